@@ -1,0 +1,37 @@
+using Android.App;
+using Android.Graphics;
+using Android.Views;
+using Android.Widget;
+using System.Collections.Generic;
+
+namespace Cyritro.Presentation
+{
+    /// <summary>
+    /// Report adapter that fills empty value cells with a configurable placeholder text and colour.
+    /// </summary>
+    class ReportAdapterEx : ReportAdapter
+    {
+        public ReportAdapterEx(Activity context, List<ReportEntry> list, int rowLayoutResource) : base(context, list, rowLayoutResource)
+        {
+        }
+
+        public string DefaultValueText { get; set; }
+
+        public Color DefaultValueColor { get; set; }
+
+        public override View GetView(int position, View convertView, ViewGroup parent)
+        {
+            var v = base.GetView(position, convertView, parent);
+
+            // The placeholder is used only when the row value is empty and a default is set.
+            // Otherwise the base styling is left as it is.
+            if (string.IsNullOrEmpty(v.FindViewById<TextView>(Resource.Id.ValueTextView).Text) && !string.IsNullOrEmpty(DefaultValueText))
+            {
+                v.FindViewById<TextView>(Resource.Id.ValueTextView).Text = DefaultValueText;
+                v.FindViewById<TextView>(Resource.Id.ValueTextView).SetTextColor(DefaultValueColor);
+            }
+
+            return v;
+        }
+    }
+}

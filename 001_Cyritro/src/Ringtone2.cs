@@ -1,0 +1,89 @@
+using Android.Content.Res;
+using Android.Media;
+using System;
+
+namespace Cyritro
+{
+    /// <summary>
+    /// Plays short alert tones through a single shared instance. Its constructor registers Play2 as
+    /// the app-wide sound player.
+    /// </summary>
+    public class Ringtone2
+    {
+        public static readonly Ringtone2 This = new Ringtone2();
+        public bool IsPlaying
+        {
+            get
+            {
+                // r is set while a tone plays and cleared once the delayed stop has run.
+                if (r != null)
+                    return r.IsPlaying;
+                else
+                    return false;
+            }
+        }
+
+        Ringtone r = null;
+        private Ringtone2()
+        {
+            Misc.Sound.This.SoundPlayer = Play2;
+        }
+        /// <summary>
+        /// Entry point for the sound player. It moves the call onto the UI thread, which both Play
+        /// and its delayed stop use.
+        /// </summary>
+        public void Play2(int beepType)
+        {
+            UIThreadRunnable.RunOnUiThread(Play, beepType);
+        }
+        public void Play(int beepType = 0)
+        {
+            try
+
+            {
+                RingtoneType type = RingtoneType.Notification;
+                // 1 plays the alarm tone on the notification stream, 2 plays the ringtone on the
+                // ring stream, and any other value plays the notification tone. Each case first
+                // sets a minimum volume on its stream.
+                switch (beepType)
+                {
+                    case 1:
+                        Misc.SoundLevel.SetMinimumVolumeLevel(Android.Media.Stream.Notification);
+                        type = RingtoneType.Alarm;
+                        break;
+                    case 2:
+                        Misc.SoundLevel.SetMinimumVolumeLevel(Android.Media.Stream.Ring);
+                        type = RingtoneType.Ringtone;
+                        break;
+                    default:
+                        Misc.SoundLevel.SetMinimumVolumeLevel(Android.Media.Stream.Notification);
+                        break;
+                }
+                // A request made while a tone is still playing is dropped instead of overlapping.
+                // The volume change above has still been applied.
+                if (!IsPlaying)
+                {
+                    var uri = RingtoneManager.GetDefaultUri(type);
+                    r = RingtoneManager.GetRingtone(Android.App.Application.Context, uri);
+                    if (r != null)
+                    {
+                        r.Play();
+                        // Stops and releases the tone after 2000 ms, so each alert lasts at most
+                        // about two seconds. The null check covers a tone that was already
+                        // cleared.
+                        UIThreadRunnable.PostDelayed(() =>
+                        {
+                            if (r == null) return;
+                            r.Stop();
+                            r.Dispose();
+                            r = null;
+                        }, 2000);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Evteza {
+    /// <summary>
+    /// Fires the notification on demand.
+    /// </summary>
+    public interface INotify {
+                    
+        /// <summary>
+        /// A programmatic interface to fire the notification manually.
+		/// </summary>
+        void Notify ();
+    }
+}

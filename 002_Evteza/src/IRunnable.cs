@@ -1,0 +1,9 @@
+namespace Evteza {
+
+	/// <summary>
+	/// A unit of work that is run once.
+	/// </summary>
+	internal interface IRunnable {
+		void Run ();
+	}
+}

@@ -1,0 +1,13 @@
+namespace Evteza.Text.Smdp {
+	/// <summary>
+	/// Endpoints that an SMDP message may name.
+	/// </summary>
+	public enum DeviceKey {
+		Server,
+		Mnav,
+		Conex,
+		Qube,
+		Dcu
+	}
+
+}

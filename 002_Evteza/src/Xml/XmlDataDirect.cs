@@ -1,0 +1,9 @@
+namespace Evteza.Xml {
+	/// <summary>
+	/// Direction of XML data flow.
+	/// </summary>
+	public enum XmlDataDirect {
+		In,
+		Out
+	}
+}

@@ -1,0 +1,26 @@
+using Android.Runtime;
+using static Cyritro.Presentation.ELD.ListTags;
+using Cyritro.Service.ELD;
+using Cyritro.Service.ELD.Engine;
+using Cyritro.Views;
+using Android.Views;
+using Android.Content.PM;
+using Android.OS;
+using static Cyritro.Presentation.UI;
+using Android.Widget;
+
+namespace Cyritro.Presentation.ELD
+{
+    /// <summary>
+    /// Driver status menu screen; it adds nothing beyond BaseMenu yet.
+    /// </summary>
+    public class ELDDriverStatusList : BaseMenu
+    {
+        const string TAG = "ELDDriverStatusList";
+
+        public ELDDriverStatusList()
+        {
+
+        }
+    }
+}

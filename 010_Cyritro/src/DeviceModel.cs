@@ -1,0 +1,13 @@
+namespace Cyritro
+{
+	/// <summary>
+	/// Protobuf values; keep them fixed.
+	/// </summary>
+	[ProtoBuf.ProtoContract()]
+			public enum DeviceModel
+	{
+		iPhone = 0,
+		Android = 1,
+		Windows = 2
+	}
+}

@@ -1,0 +1,57 @@
+namespace Cyritro.Service.DVIR
+{
+	/// <summary>
+	/// Numbering is shared with the trailer enums: 1 to 38, then 69 to 77, with 39 to 68 taken by
+	/// trailer parts.
+	/// </summary>
+	public enum TractorPartTypeID
+	{
+		Other = 1,
+		AirCompressor = 2,
+		AirLines = 3,
+		Battery = 4,
+		Body = 5,
+		BrakeAccessories = 6,
+		BrakesParking = 7,
+		BrakesService = 8,
+		Clutch = 9,
+		CouplingDevices = 10,
+		DefrosterHeater = 11,
+		DriveLine = 12,
+		Engine = 13,
+		FluidsLevels = 14,
+		Exhaust = 15,
+		FifthWheel = 16,
+		FrameAndAssembly = 17,
+		FrontAxle = 18,
+		FuelTanks = 19,
+		Horn = 20,
+		LightsHeadStop = 21,
+		Mirrors = 22,
+		Muffler = 23,
+		OilPressure = 24,
+		Radiator = 25,
+		RearEnd = 26,
+		Reflectors = 27,		
+		FireExtinguisher = 28,
+		SuspensionSystem = 29,
+		Starter = 30,
+		Steering = 31,
+		Tachograph = 32,
+		Tires = 33,
+		TireChains = 34,
+		Transmission = 35,
+		WheelsAndRims = 36,		
+		Windows = 37,
+		WindshieldWipers = 38,
+		BeltsAndHoses = 69,
+		LightsTailDash = 70,
+		LightsTurnIndicators = 71,
+		LightsClearanceMarker = 72,
+		FlagsFlaresFuses = 73,
+		ReflectiveTriangles = 74,
+		SpareBulbsAndFuses = 75,
+		SpareSealBeam = 76,
+		TripRecorder = 77,
+	}
+}

@@ -1,0 +1,37 @@
+using System;
+using Cyritro.Core.Comparison;
+using Cyritro.Data;
+using Cyritro.Data.Core;
+using ProtoBuf;
+using System.Collections.Generic;
+using Cyritro.Core.Conversion;
+
+namespace Cyritro.Service.Messaging.Form {
+	//==========================================
+	//  selectable - base
+	//==========================================
+	public abstract class SelectableField : BaseField {
+		public Action<OptionField> OptionalAction { get; set; }
+		protected List<OptionField> items = new List<OptionField> ();
+		public SelectableField() {
+		}
+		public SelectableField(SelectableField selectedField) : base(selectedField) {
+			foreach (var item in selectedField.items) {
+				// Copies each option so the copy doesn't share option instances with the source;
+				// Add sets Owner again.
+				Add (new OptionField (item) { Owner = this });
+			}
+		}
+		public virtual void Add(OptionField item) {
+			item.Owner = this;
+			items.Add (item);
+		}
+		public List<OptionField> Items {
+			get {
+				// Returns the live list; options added through it bypass Add and keep their old
+				// Owner.
+				return this.items;
+			}
+		}
+	}
+}

@@ -1,0 +1,12 @@
+using ProtoBuf;
+using Cyritro.Authentication.Utaility;
+namespace Cyritro.Service.Workflow.Data
+{
+    /// <summary>
+    /// Acknowledgement with no fields beyond the base response.
+    /// </summary>
+    [ProtoContract]
+    public class WorkflowInstanceActivityResponseSmdp : ResponseSmdp
+    {
+    }
+}

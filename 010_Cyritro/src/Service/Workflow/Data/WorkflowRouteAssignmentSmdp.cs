@@ -1,0 +1,16 @@
+using ProtoBuf;
+using Cyritro.Authentication.Utaility;
+
+
+namespace Cyritro.Service.Workflow.Data
+{
+    /// <summary>
+    /// Routes assigned to this owner, sent as headers only.
+    /// </summary>
+    [ProtoContract]
+    public class WorkflowRouteAssignmentSmdp : ResponseSmdp
+    {
+        [ProtoMember(1)]
+        public RouteHeaderSmdp[] Routes { get; set; }
+    }
+}
