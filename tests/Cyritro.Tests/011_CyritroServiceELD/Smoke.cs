@@ -1,0 +1,2 @@
+using Xunit;
+namespace Cyritro.Tests { public class Smoke { [Fact] public void Runs() { Assert.True(true); } } }
