@@ -368,7 +368,7 @@ namespace System.Data.SQLite
 
 		public void AddColumn (string colName, ColType colDataType, string defaultValue)
 		{
-			columns.Add (new SQLiteColumn (colName, defaultValue));
+			columns.Add (new SQLiteColumn (colName, colDataType, false, false, false, defaultValue));
 		}
 		#endregion
 	}
