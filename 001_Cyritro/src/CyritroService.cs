@@ -9,11 +9,9 @@ using Android.Locations;
 using Cyritro.Misc;
 using Cyritro.Service;
 using Cyritro.Services;
-using Cyritro.Service.HttpUpload.Impl;
 using Cyritro.RunTime;
 using Cyritro.Presentation;
 using Cyritro.Theme;
-using Cyritro.ConfigKeys;
 using Cyritro.Locations;
 using Cyritro.Service.Messaging;
 using Cyritro.Views;
@@ -29,7 +27,7 @@ namespace Cyritro
 	/// Bound service that owns the GPS state listener and the connectivity monitor; it lives as
 	/// long as something keeps it started or bound.
 	/// </summary>
-	[Service]
+	[Android.App.Service]
 	[IntentFilter(new String[] {"com.xamarin.BareLocation"})]
 	public class CyritroService : Android.App.Service
 	{

@@ -3,7 +3,6 @@ using Android.Runtime;
 using Cyritro.Service.NavAPI;
 using Evteza;
 using Evteza.Diagnostics;
-using Evteza.Services.SecureStorageService;
 using System;
 using Android.Graphics;
 using Android.Views;

@@ -64,5 +64,10 @@ namespace Cyritro
                 UIThreadRunnable.RunOnUiThread<T>(action, args);
             }
         }
+
+        public override void ShowView(int viewId)
+        {
+            UIThreadRunnable.RunOnUiThread(() => ServiceContainer.GetService<IViewManager>().ShowView(viewId));
+        }
     }
 }

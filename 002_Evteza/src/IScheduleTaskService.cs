@@ -12,7 +12,11 @@ namespace Evteza
 	public enum ScheduleTaskOption
 	{
 		Once,
-		Cycle
+		Cycle,
+		/// <summary>
+		/// Repeats like Cycle until the task is stopped.
+		/// </summary>
+		Cancel
 	}
 
 	/// <summary>

@@ -9,6 +9,13 @@ namespace System.Data.SQLite {
 		DateTime,
 		Integer,
 		Decimal,
-		BLOB
+		BLOB,
+		/// <summary>
+		/// Names the tables use for the types above.
+		/// </summary>
+		INT = Integer,
+		Int = Integer,
+		Long = Integer,
+		DATETIME = DateTime
 	}
 }

@@ -659,7 +659,7 @@ namespace Cyritro.Service.ELD
 		/// </summary>
 		public ELDDriverInfo()
 		{
-			DriverOption1 = DriverOption1enum.UseDrivingMinutesDefinition;
+			DriverOption1 = DriverOption1enum.NONE;
 			LogLength = 7;
 
 			// Default 14 hours in Back1 and Back2
@@ -754,7 +754,7 @@ namespace Cyritro.Service.ELD
 			eldService = Evteza.ServiceContainer.GetService<IELDService>();
 			ExemptDrivingLabel = "Hyrail";
 			ExemptDrivingComment = "Hyrail";
-			SBShiftResetOption = SBShiftResetOptionType.OptionNone;
+			SBShiftResetOption = SBShiftResetOptionType.AfterFirstRest;
 			// Must stay after MaxDutyShiftTimeMinutes is assigned, or it would take 0. With the
 			// defaults it is 840.
 			MaxAdverseDutyShiftTimeMinutes = MaxDutyShiftTimeMinutes;
@@ -888,10 +888,10 @@ namespace Cyritro.Service.ELD
 				QualifiedDutyShiftReturnHome = smdp.GetInt(++index);
 				BigDayCycleLength = smdp.GetInt(++index);
 				MaximumBigDaysAllowed = smdp.GetInt(++index);
-				ExemptionType = smdp[++index].ToExemptionType();
-				// Exemption is enabled only for the Hyrail and AdverseDrive types. All other types
+				ExemptionType = ELDEnums.ToExemptionType(smdp[++index]);
+				// Exemption is enabled only for the Exempt type. All other types
 				// leave it false.
-				EldExemptDriverEnable = ExemptionType == ELDDriverExemptionType.Hyrail || ExemptionType == ELDDriverExemptionType.AdverseDrive;
+				EldExemptDriverEnable = ExemptionType == ELDDriverExemptionType.Exempt;
 				ExemptionRadius = smdp.GetInt(++index); 	// Required distance away from Terminal Home Base to allow timers to reset and continue driving
 				MaxExemptTimeMinutes = smdp.GetInt(++index) * MINUTES_PER_HOUR; 	// Max time allowed driving when the driver is permitted to reset timers
 				ExemptionReturnHomeEnable = smdp.GetBool(++index); 	// Specifies whether the driver would have to return within the restricted radius
@@ -922,7 +922,7 @@ namespace Cyritro.Service.ELD
 					ExemptDrivingComment = smdp[++index];
 					ExemptDrivingLabel = smdp[++index];
 				}
-				// With no field left, the option is explicitly reset to OptionNone rather than
+				// With no field left, the option is explicitly reset to AfterFirstRest rather than
 				// left at its previous value.
 				if (smdp.Count > index + 1)
 				{
@@ -930,7 +930,7 @@ namespace Cyritro.Service.ELD
 				}
 				else
 				{
-					SBShiftResetOption = SBShiftResetOptionType.OptionNone;
+					SBShiftResetOption = SBShiftResetOptionType.AfterFirstRest;
 				}
 				// With no field left, this keeps its current value. On a fresh instance that is
 				// the constructor default of 840, copied from MaxDutyShiftTimeMinutes.

@@ -31,7 +31,7 @@ namespace Cyritro.Service.ELD
         /// <summary>
         /// The Last Known Status at the end of this Log Day
         /// </summary>
-        private StatusCode lastKnownStatus = ELDConstants.StatusCode.OFF_DUTY;
+        private StatusCode lastKnownStatus = StatusCode.OffDuty;
 
         public DateTime LastCalculation { get; private set; }
 
@@ -212,9 +212,9 @@ namespace Cyritro.Service.ELD
             // before midnight is never counted here.
             lastStatusTime = this.Date;
 
-            StatusCode lastStatusBeforeThisEntry = StatusCode.OFF_DUTY;
+            StatusCode lastStatusBeforeThisEntry = StatusCode.OffDuty;
 
-            lastKnownStatus = StatusCode.OFF_DUTY;
+            lastKnownStatus = StatusCode.OffDuty;
 
             decimal startDistanceOdo = 0;
             decimal endDistanceOdo = 0;
@@ -331,13 +331,12 @@ namespace Cyritro.Service.ELD
 
                 // These statuses mean the vehicle is moving, so they open or continue a distance
                 // segment.
-                if (dlog.Status == StatusCode.DRIVING ||
-                    dlog.Status == StatusCode.INTERMEDIATE_LOG ||
-                    dlog.Status == StatusCode.INTERMEDIATE_LOG_CONVENTIONAL ||
-                    dlog.Status == StatusCode.INTERMEDIATE_LOG_REDUCED_PRECISION ||
-                    dlog.Status == StatusCode.YARD_MOVE ||
-                    dlog.Status == StatusCode.PERSONAL_CONVEYANCE ||
-                    dlog.Status == ELDConstants.StatusCode.ATOS_YM_IOTHER)
+                if (dlog.Status == StatusCode.Driving ||
+                    dlog.Status == StatusCode.IntermediateLogConventional ||
+                    dlog.Status == StatusCode.IntermediateLogReduced ||
+                    dlog.Status == StatusCode.YardMoveOn ||
+                    dlog.Status == StatusCode.PersonalUseOn ||
+                    dlog.Status == StatusCode.ExemptDriving)
                 { 
 
 
@@ -464,31 +463,31 @@ namespace Cyritro.Service.ELD
         /// </summary>
         void assignTimeToAccumulator(StatusCode itemStatus, double timeDelta)
         {
-            // Statuses not listed here, such as NO_STATUS, add time to no bucket. Yard move counts
+            // Statuses not listed here add time to no bucket. Yard move counts
             // as on duty, and personal conveyance counts as off duty.
             switch (itemStatus)
             {
-                case StatusCode.OFF_DUTY:
+                case StatusCode.OffDuty:
                     this.offDutyTimeMinutes += timeDelta;
                     break;
-                case StatusCode.ON_DUTY:
+                case StatusCode.OnDuty:
                     this.onDutyTimeMinutes += timeDelta;
                     this.onDutyNotDrivingOrRestingTimeMinutes += timeDelta;
                     break;
-                case StatusCode.DRIVING:
+                case StatusCode.Driving:
                     this.onDutyTimeMinutes += timeDelta;
                     this.drivingTimeMinutes += timeDelta;
                     break;
-                case StatusCode.ON_DUTY_REST:
+                case StatusCode.SleeperBerth:
                     this.onDutyTimeMinutes += timeDelta;
                     this.breakTimeMinutes += timeDelta;
                     break;
-                case ELDConstants.StatusCode.YARD_MOVE:
+                case StatusCode.YardMoveOn:
                     this.ymTimeMinutes += timeDelta;
                     this.onDutyTimeMinutes += timeDelta;
                     this.onDutyNotDrivingOrRestingTimeMinutes += timeDelta;
                     break;
-                case ELDConstants.StatusCode.PERSONAL_CONVEYANCE:
+                case StatusCode.PersonalUseOn:
                     this.pcTimeMinutes += timeDelta;
                     this.offDutyTimeMinutes += timeDelta;
                     break;
@@ -507,32 +506,31 @@ namespace Cyritro.Service.ELD
 
             switch (newStatus)
             {
-                case StatusCode.NO_STATUS:
-                case StatusCode.OFF_DUTY:
-                case StatusCode.ON_DUTY:
-                case StatusCode.DRIVING:
-                case StatusCode.ON_DUTY_REST:
-                case ELDConstants.StatusCode.YARD_MOVE:
-                case ELDConstants.StatusCode.PERSONAL_CONVEYANCE:
+                case StatusCode.OffDuty:
+                case StatusCode.OnDuty:
+                case StatusCode.Driving:
+                case StatusCode.SleeperBerth:
+                case StatusCode.YardMoveOn:
+                case StatusCode.PersonalUseOn:
                     returnStatus = newStatus;
                     break;
                 // Assumed and edited statuses are folded into the basic duty statuses the
                 // accumulators understand.
-                case ELDConstants.StatusCode.AUTHORIZE_OFFDUTY_IOTHER:
-                    returnStatus = ELDConstants.StatusCode.OFF_DUTY;
+                case StatusCode.OilFieldOffDuty:
+                    returnStatus = StatusCode.OffDuty;
                     break;
-                case ELDConstants.StatusCode.AUTHORIZE_ONDUTY_IOTHER:
-                    returnStatus = ELDConstants.StatusCode.ON_DUTY;
+                case StatusCode.UnauthorizedOnDuty:
+                    returnStatus = StatusCode.OnDuty;
                     break;
-                case ELDConstants.StatusCode.AUTHORIZE_DRIVING_IOTHER:
-                    returnStatus = ELDConstants.StatusCode.DRIVING;
+                case StatusCode.UnauthorizedDriving:
+                    returnStatus = StatusCode.Driving;
                     break;
-                case ELDConstants.StatusCode.EDIT_YM_IOTHER:
-                case ELDConstants.StatusCode.ATOS_YM_IOTHER:
-                    returnStatus = ELDConstants.StatusCode.ON_DUTY;
+                case StatusCode.YardMoveOff:
+                case StatusCode.ExemptDriving:
+                    returnStatus = StatusCode.OnDuty;
                     break;
-                case ELDConstants.StatusCode.EDIT_PC_IOTHER:
-                    returnStatus = ELDConstants.StatusCode.OFF_DUTY;
+                case StatusCode.PersonalUseOff:
+                    returnStatus = StatusCode.OffDuty;
                     break;
             }
 
@@ -663,7 +661,7 @@ namespace Cyritro.Service.ELD
                     // is held.
                     this.signatureRecord = new ELDDriverLogItem()
                     {
-                        Status = StatusCode.DRIVER_SIGNATURE,
+                        Status = StatusCode.Signature,
                         StatusTime = DateToUTC,
                         DriverID = this.Summary.DriverInfo.DriverID
                     };
@@ -710,7 +708,7 @@ namespace Cyritro.Service.ELD
             {
                 this.signatureRecord = new ELDDriverLogItem(this.DriverID)
                 {
-                    Status = ELDConstants.StatusCode.DRIVER_SIGNATURE,
+                    Status = StatusCode.Signature,
                     StatusTime = DateToUTC,
                     IsSigned = false
                 };
@@ -731,8 +729,8 @@ namespace Cyritro.Service.ELD
                     if (Date == DateTimeHelper.GetLocalMidnightUTC(Clock.UtcNow, timeZoneInfo)) // is this DATE currently "In progress"
                     {
                         // add the currently accumulated in-progress time
-                        if (this.lastKnownStatus == StatusCode.ON_DUTY ||
-                            this.lastKnownStatus == StatusCode.DRIVING)
+                        if (this.lastKnownStatus == StatusCode.OnDuty ||
+                            this.lastKnownStatus == StatusCode.Driving)
                         {
                             // Uses the last record's time from the most recent Calculate. Values
                             // grow between calls even without a new Calculate.
@@ -757,8 +755,8 @@ namespace Cyritro.Service.ELD
                 if (Date == DateTimeHelper.GetLocalMidnightUTC(Clock.UtcNow, timeZoneInfo)) // is this DATE currently "In progress"
                 {
                     // add the currently accumulated in-progress time
-                    if (this.lastKnownStatus == StatusCode.ON_DUTY ||
-                         this.lastKnownStatus == StatusCode.YARD_MOVE)
+                    if (this.lastKnownStatus == StatusCode.OnDuty ||
+                         this.lastKnownStatus == StatusCode.YardMoveOn)
                     {
                         returnTime = returnTime + (Clock.UtcNow.Subtract(this.lastStatusTime)).TotalMinutes;
                     }
@@ -780,7 +778,7 @@ namespace Cyritro.Service.ELD
                 if (Date == DateTimeHelper.GetLocalMidnightUTC(Clock.UtcNow, timeZoneInfo)) // is this DATE currently "In progress"
                 {
                     // add the currently accumulated in-progress time
-                    if (this.lastKnownStatus == StatusCode.PERSONAL_CONVEYANCE)
+                    if (this.lastKnownStatus == StatusCode.PersonalUseOn)
                     {
                         returnTime = returnTime + (Clock.UtcNow.Subtract(this.lastStatusTime)).TotalMinutes;
                     }
@@ -802,7 +800,7 @@ namespace Cyritro.Service.ELD
                 if (Date == DateTimeHelper.GetLocalMidnightUTC(Clock.UtcNow, timeZoneInfo)) // is this DATE currently "In progress"
                 {
                     // add the currently accumulated in-progress time
-                    if (this.lastKnownStatus == StatusCode.YARD_MOVE)
+                    if (this.lastKnownStatus == StatusCode.YardMoveOn)
                     {
                         returnTime = returnTime + (Clock.UtcNow.Subtract(this.lastStatusTime)).TotalMinutes;
                     }
@@ -825,8 +823,8 @@ namespace Cyritro.Service.ELD
                 if (Date == DateTimeHelper.GetLocalMidnightUTC(Clock.UtcNow, timeZoneInfo))
                 {
                     // add the currently accumulated in-progress time
-                    if (this.lastKnownStatus == StatusCode.OFF_DUTY ||
-                        this.lastKnownStatus == StatusCode.PERSONAL_CONVEYANCE)
+                    if (this.lastKnownStatus == StatusCode.OffDuty ||
+                        this.lastKnownStatus == StatusCode.PersonalUseOn)
                     {
                         returnTime = returnTime + (Clock.UtcNow.Subtract(this.lastStatusTime)).TotalMinutes;
                     }
@@ -848,7 +846,7 @@ namespace Cyritro.Service.ELD
                 if (Date == DateTimeHelper.GetLocalMidnightUTC(Clock.UtcNow, timeZoneInfo))
                 {
                     // add the currently accumulated in-progress time
-                    if (this.lastKnownStatus == StatusCode.DRIVING)
+                    if (this.lastKnownStatus == StatusCode.Driving)
                     {
                         returnTime = returnTime + (Clock.UtcNow.Subtract(this.lastStatusTime)).TotalMinutes;
                     }
@@ -870,7 +868,7 @@ namespace Cyritro.Service.ELD
                 if (Date == DateTimeHelper.GetLocalMidnightUTC(Clock.UtcNow, timeZoneInfo))
                 {
                     // add the currently accumulated in-progress time
-                    if (this.lastKnownStatus == StatusCode.ON_DUTY_REST)
+                    if (this.lastKnownStatus == StatusCode.SleeperBerth)
                     {
                         returnTime = returnTime + (Clock.UtcNow.Subtract(this.lastStatusTime)).TotalMinutes;
                     }

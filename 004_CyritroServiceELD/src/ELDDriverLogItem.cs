@@ -25,12 +25,12 @@ namespace Cyritro.Service.ELD
         {
           ID = 0;
           DriverID = "";
-          EditType = DriverLogEditType.None;
+          EditType = DriverLogEditType.NONE;
           // SignedTimeUTC defaults to now; constructors that read a message overwrite it with the
           // event time.
           SignedTimeUTC = Clock.UtcNow;
-          EventState = EventRecordStatus.Inactive;
-          EventOrigin = EventRecordOrigin.Driver;
+          EventState = EventRecordStatus.InactiveChanged;
+          EventOrigin = EventRecordOrigin.ManualByDriver;
         }
 
         public ELDDriverLogItem(string driverID)
@@ -419,14 +419,14 @@ namespace Cyritro.Service.ELD
         #endregion
 
         /// <summary>
-        /// A suggested edit is an automatic entry in the suggested state whose edit type is Edited;
-        /// IsSuggestedAddItem below differs only by requiring Added.
+        /// A suggested edit is an entry requested by another user, in the change-request state, whose
+        /// edit type is EDIT; IsSuggestedAddItem below differs only by requiring ADD.
         /// </summary>
         public bool IsSuggestedEditItem
         {
           get
           {
-            return ((this.EventOrigin == EventRecordOrigin.Automatic) && (this.EventState == EventRecordStatus.Suggested) && (this.EditType == DriverLogEditType.Edited));
+            return ((this.EventOrigin == EventRecordOrigin.ManualByOtherUser) && (this.EventState == EventRecordStatus.InactiveChangeRequest) && (this.EditType == DriverLogEditType.EDIT));
           }
         }
 
@@ -434,7 +434,7 @@ namespace Cyritro.Service.ELD
         {
           get
           {
-            return ((this.EventOrigin == EventRecordOrigin.Automatic) && (this.EventState == EventRecordStatus.Suggested) && (this.EditType == DriverLogEditType.Added));
+            return ((this.EventOrigin == EventRecordOrigin.ManualByOtherUser) && (this.EventState == EventRecordStatus.InactiveChangeRequest) && (this.EditType == DriverLogEditType.ADD));
           }
         }
 
@@ -448,16 +448,10 @@ namespace Cyritro.Service.ELD
           {
             switch (Status)
             {
-              case StatusCode.HoursOfServicePersonalUse:
-              case StatusCode.HoursOfServicePersonalUse_Driving:
-              case StatusCode.HoursOfServicePersonalUse_OnDuty:
-              case StatusCode.HoursOfServicePersonalUse_Resting:
-              case StatusCode.HoursOfServicePersonalUse_Sleeper:
-              case StatusCode.HoursOfServiceYardMove:
-              case StatusCode.HoursOfServiceYardMove_Driving:
-              case StatusCode.HoursOfServiceYardMove_OnDuty:
-              case StatusCode.HoursOfServiceYardMove_Resting:
-              case StatusCode.HoursOfServiceYardMove_Sleeper:
+              case StatusCode.PersonalUseOn:
+              case StatusCode.PersonalUseOff:
+              case StatusCode.YardMoveOn:
+              case StatusCode.YardMoveOff:
                   return false;
               default:
                   break;

@@ -99,7 +99,7 @@ namespace Cyritro.Service.ELD
                 if ((!IsInCycleRest) || (!IsCycleRestComplete))
                 {
                     var currentDutyStatus = ELDDriverHoursEngine.GetDutyStatusFromStatusCode(lastCalculatedLogItem, lastCalculatedDutyStatus);
-                    if ((currentDutyStatus != StatusCode.Unknown) && (ELDDriverHoursEngine.CompositionContainsStatus(DriverInfo.OnDutyWorkCycleComposition, currentDutyStatus)))
+                    if ((currentDutyStatus != default(StatusCode)) && (ELDDriverHoursEngine.CompositionContainsStatus(DriverInfo.OnDutyWorkCycleComposition, currentDutyStatus)))
                     {
                         // While the current status counts toward the cycle, the time elapsed since
                         // the last item is added live, so the value grows between calculations.
@@ -111,7 +111,7 @@ namespace Cyritro.Service.ELD
                     }
                     // Under the adverse-driving exception, while off duty, the value is capped at
                     // the cycle maximum, so it does not read as exceeded before the reset.
-                    if (DriverInfo.ExemptionType == ELDDriverExemptionType.AdverseDrivingConditionException && lastCalculatedLogItem != null && lastCalculatedLogItem.Status == StatusCode.OffDuty && retVal.TotalMinutes >= DriverInfo.MaxOnDutyWorkCycleTimeMinutes)
+                    if (DriverInfo.ExemptionType == ELDDriverExemptionType.Exempt && lastCalculatedLogItem != null && lastCalculatedLogItem.Status == StatusCode.OffDuty && retVal.TotalMinutes >= DriverInfo.MaxOnDutyWorkCycleTimeMinutes)
                     {
                         retVal = TimeSpan.FromMinutes(DriverInfo.MaxOnDutyWorkCycleTimeMinutes);
                     }
@@ -127,7 +127,7 @@ namespace Cyritro.Service.ELD
                 var currentDutyStatus = ELDDriverHoursEngine.GetDutyStatusFromStatusCode(lastCalculatedLogItem, lastCalculatedDutyStatus);
 
                 // if we have logs item, last calc was driving and we are still driving
-                if ((currentDutyStatus == StatusCode.OnDutyDriving) && (lastCalculatedLogItem != null))
+                if ((currentDutyStatus == StatusCode.Driving) && (lastCalculatedLogItem != null))
                 {
                     return cycleDrivingTime.Add(Clock.UtcNow.Subtract(lastCalculatedLogItem.StatusTime));
                 }
@@ -161,7 +161,7 @@ namespace Cyritro.Service.ELD
                 {
                     var currentDutyStatus = ELDDriverHoursEngine.GetDutyStatusFromStatusCode(lastCalculatedLogItem, lastCalculatedDutyStatus);
 
-                    if (currentDutyStatus != StatusCode.Unknown && lastCalculatedLogItem != null && ELDDriverHoursEngine.CompositionContainsStatus(DriverInfo.DutyShiftComposition, currentDutyStatus))
+                    if (currentDutyStatus != default(StatusCode) && lastCalculatedLogItem != null && ELDDriverHoursEngine.CompositionContainsStatus(DriverInfo.DutyShiftComposition, currentDutyStatus))
                     {
                         retVal = shiftWorkTime.Add(Clock.UtcNow.Subtract(lastCalculatedLogItem.StatusTime));
                     }
@@ -170,7 +170,7 @@ namespace Cyritro.Service.ELD
                         retVal = shiftWorkTime;
                     }
                     //if AOBDE wait till you reset
-                    if (DriverInfo.ExemptionType == ELDDriverExemptionType.AdverseDrivingConditionException && lastCalculatedLogItem != null && lastCalculatedLogItem.Status == StatusCode.OffDuty && retVal.TotalMinutes >= DriverInfo.MaxDutyShiftTimeMinutes)
+                    if (DriverInfo.ExemptionType == ELDDriverExemptionType.Exempt && lastCalculatedLogItem != null && lastCalculatedLogItem.Status == StatusCode.OffDuty && retVal.TotalMinutes >= DriverInfo.MaxDutyShiftTimeMinutes)
                     {
                         retVal = TimeSpan.FromMinutes(DriverInfo.MaxDutyShiftTimeMinutes);
                     }
@@ -191,7 +191,7 @@ namespace Cyritro.Service.ELD
                 var currentDutyStatus = ELDDriverHoursEngine.GetDutyStatusFromStatusCode(lastCalculatedLogItem, lastCalculatedDutyStatus);
                 
                 // if we have logs item, last calc was driving and we are still driving
-                if ((currentDutyStatus == StatusCode.OnDutyDriving) && (lastCalculatedLogItem != null))
+                if ((currentDutyStatus == StatusCode.Driving) && (lastCalculatedLogItem != null))
                 {
                     return shiftDrivingTime.Add(Clock.UtcNow.Subtract(lastCalculatedLogItem.StatusTime));
                 }
@@ -521,7 +521,7 @@ namespace Cyritro.Service.ELD
             {
                 // Only an adverse-condition item between the shift start and the last calculated
                 // item makes the longer adverse limits apply.
-                hasAdverse = engine.LogItems.Any(l => (l.StatusTime >= this.ShiftStartDateTimeUTC) && (l.StatusTime <= this.lastCalculatedLogItem.StatusTime) && (l.Status == StatusCode.AdverseDrivingConditionException));
+                hasAdverse = engine.LogItems.Any(l => (l.StatusTime >= this.ShiftStartDateTimeUTC) && (l.StatusTime <= this.lastCalculatedLogItem.StatusTime) && (l.Status == StatusCode.AdverseConditions));
             }
             this.HasAdverseConditionInThisShift = hasAdverse;
         }
@@ -682,7 +682,7 @@ namespace Cyritro.Service.ELD
 
         private List<ELDDriverLogItem> weekLogsList;
 
-        private StatusCode lastCalculatedDutyStatus = StatusCode.Unknown;
+        private StatusCode lastCalculatedDutyStatus = default(StatusCode);
 
         private bool doesOffDutyTimeCountTowardsDutyStatus = false;
         public bool DoesOffDutyTimeCountTowardsDutyStatus
@@ -864,11 +864,11 @@ namespace Cyritro.Service.ELD
                     // Break interval time accrues only when at least one break interval is
                     // configured, and not while off duty under the adverse exception.
                     if ((this.DriverInfo.MaxRestBreakIntervalMinutes != 0 || this.DriverInfo.MaxLaborBreakIntervalMinutes != 0)
-                        && !((this.DriverInfo.ExemptionType == ELDDriverExemptionType.AdverseDrivingConditionException)
+                        && !((this.DriverInfo.ExemptionType == ELDDriverExemptionType.Exempt)
                         && lastCalculatedLogItem != null && (lastCalculatedLogItem.Status == StatusCode.OffDuty)))
                     {
                         var currentDutyStatus = ELDDriverHoursEngine.GetDutyStatusFromStatusCode(lastCalculatedLogItem, lastCalculatedDutyStatus);
-                        if (currentDutyStatus != StatusCode.Unknown && lastCalculatedLogItem != null && ELDDriverHoursEngine.CompositionContainsStatus(this.DriverInfo.BreakIntervalComposition, currentDutyStatus))
+                        if (currentDutyStatus != default(StatusCode) && lastCalculatedLogItem != null && ELDDriverHoursEngine.CompositionContainsStatus(this.DriverInfo.BreakIntervalComposition, currentDutyStatus))
                         {
                             retVal = restBreakIntervalTime.Add(Clock.UtcNow.Subtract(lastCalculatedLogItem.StatusTime));
                         }

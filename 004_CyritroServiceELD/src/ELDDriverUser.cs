@@ -3,11 +3,9 @@ using Cyritro;
 using Cyritro.Data;
 using Cyritro.Service;
 using Evteza;
-using Evteza.Encryption;
 using Evteza.Misc;
 using Evteza.Diagnostics;
 using Evteza.IO;
-using Evteza.Services;
 using System.Timers;
 
 namespace Cyritro.Service.ELD
@@ -130,7 +128,7 @@ namespace Cyritro.Service.ELD
             Password = password;
             Realname = realname;
 
-            ViolationStatus = DriverTimeRiskViolationStatus.None;
+            ViolationStatus = DriverTimeRiskViolationStatus.Normal;
             ViolationTimeUTC = DateTime.MinValue;
             IsBigDayExempt = false;
             IsTakingBigDay = false;
@@ -323,7 +321,7 @@ namespace Cyritro.Service.ELD
                 bool isNonCDLExemptable = false;
                 if (DriverInfo != null)
                 {
-                    isNonCDLExemptable = driverInfo.ExemptionType == ELDDriverExemptionType.NonCDL;
+                    isNonCDLExemptable = driverInfo.ExemptionType == ELDDriverExemptionType.Non_CDL;
                 }
 
                 return isNonCDLExemptable;
@@ -339,8 +337,8 @@ namespace Cyritro.Service.ELD
                 if (IsDriverNonCDLExemptable)
                 {
                     // Becomes exempt either by the driver's selection or by being in the
-                    // NonCDLExempt status; the exemption type alone is not enough.
-                    isNonCDLExempt = this.NonCDLSelected || this.Status == StatusCode.NonCDLExempt;
+                    // ExemptDriving status; the exemption type alone is not enough.
+                    isNonCDLExempt = this.NonCDLSelected || this.Status == StatusCode.ExemptDriving;
                 }
 
                 return isNonCDLExempt;
@@ -402,20 +400,20 @@ namespace Cyritro.Service.ELD
 
                     if (DriverInfo.LogSummary.IsDriveTimeInViolation(out violationTime))
                     {
-                        SetViolationStatus(DriverTimeRiskViolationStatus.DriveTimeLimitExceeded, violationTime);
+                        SetViolationStatus(DriverTimeRiskViolationStatus.DriveTimeViolation, violationTime);
                     }
                     else if (!DriverInfo.LogSummary.IsDriveCycleExempt &&
                         DriverInfo.LogSummary.IsCycleTimeInViolation(out violationTime))
                     {
-                        SetViolationStatus(DriverTimeRiskViolationStatus.CycleLimitExceeded, violationTime);
+                        SetViolationStatus(DriverTimeRiskViolationStatus.CycleTimeViolation, violationTime);
                     }
                     else if (DriverInfo.LogSummary.IsOnDutyInViolation(out violationTime))
                     {
-                        SetViolationStatus(DriverTimeRiskViolationStatus.DutyTimeLimitExceeded, violationTime);
+                        SetViolationStatus(DriverTimeRiskViolationStatus.OnDutyTimeViolation, violationTime);
                     }
                     else if (DriverInfo.LogSummary.IsBreakDue(out violationTime))
                     {
-                        SetViolationStatus(DriverTimeRiskViolationStatus.BreakTimeRequired, violationTime);
+                        SetViolationStatus(DriverTimeRiskViolationStatus.BreakTimeViolation, violationTime);
                     }
 
                     // ======================================================
@@ -425,26 +423,26 @@ namespace Cyritro.Service.ELD
                         DriverInfo.LogSummary.IsCycleTimeInViolation(out violationTime,
                             DriverInfo.LogSummary.AtRiskThresholdMinutes))
                     {
-                        SetViolationStatus(DriverTimeRiskViolationStatus.CycleLimitAtRisk, violationTime);
+                        SetViolationStatus(DriverTimeRiskViolationStatus.CycleTimeAtRisk, violationTime);
                     }
                     else if (DriverInfo.LogSummary.IsDriveTimeInViolation(out violationTime,
                         DriverInfo.LogSummary.AtRiskThresholdMinutes))
                     {
-                        SetViolationStatus(DriverTimeRiskViolationStatus.DriveTimeLimitAtRisk, violationTime);
+                        SetViolationStatus(DriverTimeRiskViolationStatus.DriveTimeAtRisk, violationTime);
                     }
                     else if (DriverInfo.LogSummary.IsOnDutyInViolation(out violationTime,
                         DriverInfo.LogSummary.AtRiskThresholdMinutes))
                     {
-                        SetViolationStatus(DriverTimeRiskViolationStatus.DutyTimeLimitAtRisk, violationTime);
+                        SetViolationStatus(DriverTimeRiskViolationStatus.OnDutyTimeAtRisk, violationTime);
                     }
                     else if (DriverInfo.LogSummary.IsBreakDue(out violationTime,
                         DriverInfo.LogSummary.AtRiskThresholdMinutes))
                     {
-                        SetViolationStatus(DriverTimeRiskViolationStatus.BreakTimeRequiredAtRisk, violationTime);
+                        SetViolationStatus(DriverTimeRiskViolationStatus.BreakTimeAtRisk, violationTime);
                     }
                     else
                     {
-                        SetViolationStatus(DriverTimeRiskViolationStatus.None, violationTime);
+                        SetViolationStatus(DriverTimeRiskViolationStatus.Normal, violationTime);
                     }
 
                     violationState.Value = (int)ViolationStatus;

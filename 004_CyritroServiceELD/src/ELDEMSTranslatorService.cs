@@ -3,10 +3,8 @@ using System.Threading;
 using Evteza;
 using Evteza.Diagnostics;
 using Evteza.IO;
-using Evteza.Services;
-using Evteza.State.Portable;
 using Cyritro.MNav.EMS;
-using Cyritro.MNav.Setup.UnitSupport;
+using static Cyritro.MNav.Setup.UnitSupport;
 using Cyritro.MNav;
 using Cyritro.Service.HoS;
 using System.Collections.Generic;
@@ -127,14 +125,14 @@ namespace Cyritro.Service.ELD
         {
             get
             {
-                return EldOdometerState.Value.ToFloat(0);
+                return NumericHelper.ToFloat(EldOdometerState.Value, 0);
             }
             private set
             {
                 var stringValue = NumericHelper.ToString(value);
                 if (EldOdometerState.Value != stringValue)
                 {
-                    var currentOdometer = EldOdometerState.Value.ToFloat(0);
+                    var currentOdometer = NumericHelper.ToFloat(EldOdometerState.Value, 0);
                     // A zero current reading is not saved as the previous odometer, so the delta
                     // check is not made against an unset baseline.
                     if (currentOdometer != 0f)
@@ -162,7 +160,7 @@ namespace Cyritro.Service.ELD
             {
                 if (lastOdometerState == 0)
                 {
-                    lastOdometerState = mainSettings.GetValue("LastOdometer", "0").ToFloat(0);
+                    lastOdometerState = NumericHelper.ToFloat(mainSettings.GetValue("LastOdometer", "0"), 0);
                 }
                 return lastOdometerState;
             }
@@ -242,14 +240,14 @@ namespace Cyritro.Service.ELD
         {
             get
             {
-                return EldEngineHoursState.Value.ToFloat(0);
+                return NumericHelper.ToFloat(EldEngineHoursState.Value, 0);
             }
             private set
             {
                 var stringValue = NumericHelper.ToString(value);
                 if (EldEngineHoursState.Value != stringValue)
                 {
-                    var currentEngineHours = EldEngineHoursState.Value.ToFloat(0);
+                    var currentEngineHours = NumericHelper.ToFloat(EldEngineHoursState.Value, 0);
                     LastEngineHours = currentEngineHours;
                     LastEngineHoursTimeUTC = EngineHoursTimeUTC;
                     EngineHoursTimeUTC = Clock.UtcNow;
@@ -266,7 +264,7 @@ namespace Cyritro.Service.ELD
             {
                 if (lastengineHoursState == 0)
                 {
-                    lastengineHoursState = mainSettings.GetValue("LastEngineHours", "0").ToFloat(0);
+                    lastengineHoursState = NumericHelper.ToFloat(mainSettings.GetValue("LastEngineHours", "0"), 0);
                 }
                 return lastengineHoursState;
             }
@@ -504,8 +502,8 @@ namespace Cyritro.Service.ELD
             if (!eldService.IsEldEnabled) return;
 
             DataTimestamp = Clock.UtcNow;
-            VIN = RtComputeData.getSM27Value(Sm27DataType.Kw_Vehicle_ID,
-                                             Sm27UnitType.NoUnit);
+            VIN = RtComputeData.getSM27Value(Sm27DataType.VEHICLE_VIN,
+                                             Sm27UnitType.NONE);
             ResetDisconnectCheckTimer();
 
             // Odometer
@@ -513,7 +511,7 @@ namespace Cyritro.Service.ELD
             {
                 // The raw total distance is divided by 10 before being stored as kilometres.
                 float odo = (float)(RtComputeData.DcuData.
-                    DcuDataHashMap[RtdType.DataType.Y_TOTAL_DISTANCE].Value)
+                    DcuDataHashMap[RtdType.DataType.RawVehicleOdo].Value)
                     / 10;
 
                 OdometerInKilometer = odo;
@@ -527,7 +525,7 @@ namespace Cyritro.Service.ELD
             try
             {
                 EngineHours = (float)(RtComputeData.DcuData.
-                    DcuDataHashMap[RtdType.DataType.Y_TOTAL_TIME].Value);
+                    DcuDataHashMap[RtdType.DataType.RawEngineHours].Value);
             }
             catch (Exception ex)
             {
@@ -537,7 +535,7 @@ namespace Cyritro.Service.ELD
             try
             {
                 // RPM
-                Int32 rpmVal = (Int32)(RtComputeData.DcuData.DcuDataHashMap[RtdType.DataType.Y_RPM].Value);
+                Int32 rpmVal = (Int32)(RtComputeData.DcuData.DcuDataHashMap[RtdType.DataType.RawRPM].Value);
 
                 EvaluateEnginePower(rpmVal);
             }
@@ -548,7 +546,7 @@ namespace Cyritro.Service.ELD
 
             try
             {
-                Int32 speedVal = (Int32)(RtComputeData.DcuData.DcuDataHashMap[RtdType.DataType.Y_WHEEL_SPEED].Value);
+                Int32 speedVal = (Int32)(RtComputeData.DcuData.DcuDataHashMap[RtdType.DataType.RawRoadSpeed].Value);
 
                 CurrentSpeed = speedVal;
 

@@ -72,7 +72,7 @@ namespace Cyritro.Service.ELD
         /// </summary>
         /// <param name="username">User to authenticate</param>
         /// <param name="password">Password to use</param>
-        ProcessLoginResult ProcessLogin(string username, string password, StatusCode initialStatusCode = StatusCode.UnidentifiedDrivingRecordOfDuty, bool assignNewStatus = false, bool changePrimaryDriver = false, string oldPassword = null);
+        ProcessLoginResult ProcessLogin(string username, string password, StatusCode initialStatusCode = StatusCode.UnauthorizedDriving, bool assignNewStatus = false, bool changePrimaryDriver = false, string oldPassword = null);
 
         ELDDriverUser UnauthorizedDriver { get; set; }
 

@@ -43,8 +43,8 @@ namespace Cyritro
         public static bool IsBluetoothChannel(this IDeviceChannelManager channelManager)
         {
             var ch = channelManager.SelectedChannel;
-	        return ch != null && (ch.Channel == (int) DevChannelKind.Beltetro3Bluetooth ||
-	                              ch.Channel == (int) DevChannelKind.Beltetro3BluetoothBle);
+	        return ch != null && (ch.Channel == (int) KindOfSmdpDeviceChannel.Bluetooth ||
+	                              ch.Channel == (int) KindOfSmdpDeviceChannel.BluetoothBle);
         }
     }
 

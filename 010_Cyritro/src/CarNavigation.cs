@@ -2,14 +2,10 @@ using System;
 using System.Text;
 
 using Evteza;
-using Evteza.Gis;
 using Evteza.Text;
-using Evteza.Energy;
-using Evteza.Device;
 using Evteza.Misc;
 using Evteza.Net;
 using Evteza.Diagnostics;
-using Evteza.Net.Http;
 
 using Cyritro.Locations;
 

@@ -2,7 +2,6 @@ using System.Text;
 using System.IO;
 using Evteza.IO;
 using Evteza;
-using Evteza.Observer;
 
 public static class ExtensionClass
 {

@@ -1,8 +1,6 @@
 using System;
 using Cyritro.Service;
 using Evteza;
-using Evteza.Observer;
-using Evteza.State.Actions;
 
 namespace Cyritro
 {

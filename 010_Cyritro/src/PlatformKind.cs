@@ -5,6 +5,7 @@ namespace Cyritro
 	/// </summary>
 	public enum PlatformKind
 	{
-		Apple, Mobile = 1, Dorleren, Emulator, Windows, Nexus7, AndroidTab = 0x1000, Lenovo = 0x1001
+		Apple, Mobile = 1, Dorleren, Emulator, Windows, Nexus7, AndroidTab = 0x1000, Lenovo = 0x1001,
+		DorlerenAndroid, Byod, Eld
 	}
 }

@@ -1,3 +1,4 @@
+using Evteza.Text;
 using Evteza.Text.Smdp;
 
 namespace Cyritro

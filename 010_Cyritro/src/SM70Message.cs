@@ -1,3 +1,4 @@
+using Evteza.Text;
 using System;
 using Evteza.Text.Smdp;
 

@@ -4,7 +4,6 @@ using Cyritro.Qube;
 using Evteza;
 using Evteza.Diagnostics;
 using Cyritro.Battery;
-using Cyritro.Battery.Droid;
 using Android.OS;
 
 namespace Cyritro.Battery

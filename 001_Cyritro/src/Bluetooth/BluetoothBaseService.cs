@@ -15,7 +15,7 @@ namespace Cyritro.Bluetooth
     /// Base for the Bluetooth device services. Subclasses supply Connect, Disconnect and Write;
     /// this class tracks connection state, publishes its changes and schedules reconnects.
     /// </summary>
-    public abstract class BluetoothBaseService : Service, IBluetoothDeviceService
+    public abstract class BluetoothBaseService : Android.App.Service, IBluetoothDeviceService
     {
         protected IBluetoothDeviceListAdapter<BluetoothDevice> listAdapter;
         readonly BluetoothTestService commandService;

@@ -23,6 +23,8 @@ namespace Cyritro.Bluetooth
     /// </summary>
     public class BluetoothChannel: SmdpBinaryDeviceChannel, IBluetoothDevice
 	{
+        public const int BluetoothId = UsbInstanceEnum.Services_Bluetooth;
+
         private IBluetoothDeviceService service;
         readonly IniSector sector;
         private string deviceAddress;

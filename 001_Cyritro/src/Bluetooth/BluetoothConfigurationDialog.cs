@@ -11,7 +11,6 @@ using Android.Runtime;
 using Cyritro.Cyradex;
 using Android.Views;
 using Cyritro.UI.Extensions;
-using Evteza.Communication;
 
 namespace Cyritro.Bluetooth
 {

@@ -15,23 +15,11 @@ using Evteza.Text;
 using Evteza.Client;
 using Evteza.Client.Hub;
 using RuntimeEnvironment = Cyritro.RuntimeEnvironment;
-using Evteza.Location;
 using Evteza.Diagnostics;
-using Evteza.Communication;
-using Cyritro.Navigation;
 using Cyritro.Cyradex;
-using Evteza.Log;
 using Java.Util;
-using Evteza.Communication.Network;
 using Evteza.Text.Smdp;
-using Evteza.AppLaunchers;
-using Cyritro.TTS;
-using Evteza.Text.Nmea;
-using Evteza.Dorleren;
-using Cyritro.App;
-using Cyritro.Presentation.POI;
 using Cyritro.UI.Extensions;
-using Evteza.Db;
 
 namespace Cyritro.Bluetooth
 {

@@ -3,7 +3,6 @@ using Android.Content;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using Cyritro.Utils;
 using Cyritro.Views;
 using Evteza;
 using System.Threading;
@@ -305,7 +304,7 @@ namespace Cyritro.Bluetooth
 
 		public override void OnCreateOptionsMenu (IMenu menu, MenuInflater inflater)
 		{
-			inflater.Inflate (Resource.Menu.bt_scan_and_setting, menu);
+			inflater.Inflate (Resource.Menu.ble_scan, menu);
 		}
 
 		/// <summary>

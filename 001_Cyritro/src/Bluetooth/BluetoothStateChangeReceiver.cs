@@ -3,7 +3,6 @@ using Android.Content;
 using Evteza;
 using Evteza.Diagnostics;
 using Cyritro.Views;
-using Cyritro.Navigation;
 
 namespace Cyritro.Bluetooth
 {

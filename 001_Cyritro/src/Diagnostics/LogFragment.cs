@@ -10,7 +10,6 @@ using System;
 using Evteza;
 using Evteza.Text;
 using Evteza.RunTime;
-using Cyritro.ConfigKeys;
 using Cyritro.Misc;
 
 namespace Cyritro.Diagnostics

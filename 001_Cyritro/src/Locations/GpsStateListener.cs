@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Android.Locations;
-using Cyritro.Service.Tracking;
 using Android.App;
 using Cyritro.Service.Messaging;
 using Evteza;
 using Evteza.Diagnostics;
-using Cyritro.Service.Monitoring;
 using Android.Content;
 using Android.OS;
 using Android.Content.PM;

@@ -1,6 +1,5 @@
 using System;
 using Android.Locations;
-using Cyritro.Service.Tracking;
 using System.Runtime.CompilerServices;
 
 namespace Cyritro.Locations

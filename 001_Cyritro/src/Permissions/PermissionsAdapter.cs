@@ -115,8 +115,8 @@ namespace Cyritro.Permissions
             {
                 this.view = view;
 
-                PermissionName = view.FindViewById<TextView>(Resource.Id.PermissionName);
-                PermissionRationale = view.FindViewById<TextView>(Resource.Id.PermissionRationale);
+                PermissionName = view.FindViewById<TextView>(Resource.Id.permissionName);
+                PermissionRationale = view.FindViewById<TextView>(Resource.Id.permission_rationale);
                 GrantPermission = view.FindViewById<Button>(Resource.Id.GrantPermission);
             }
         }

@@ -12,6 +12,7 @@ using PortAvailability = Evteza.BoolState;
 using Evteza;
 using Evteza.Text;
 using Thread = System.Threading.Thread;
+using SerialPort = Com.Dorleren.Android.Comm.SerialPort;
 using Evteza.Diagnostics;
 
 namespace Cyritro.Presentation

@@ -15,16 +15,10 @@ using Cyritro.Usb.Uart;
 using Evteza;
 using Evteza.Diagnostics;
 using Cyritro.Service;
-using Cyritro.Service.Tracking;
 using Cyritro.Service.Driver;
-using Cyritro.Service.Property;
-using Cyritro.NfcAPI;
-using Cyritro.Service.eLog;
 using Cyritro.Service.Messaging;
 
-using Usb.Serial;
 using Java.IO;
-using Cyritro.Service.Server;
 using Cyritro.Service.NavAPI;
 using Cyritro.Theme;
 using Cyritro.Views;

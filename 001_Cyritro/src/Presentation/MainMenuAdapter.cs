@@ -12,8 +12,6 @@ using Android.Text;
 using Cyritro;
 using Cyritro.Misc;
 using Cyritro.Pwm;
-using Cyritro.Service.Property;
-using Cyritro.Cyradex.Navigation;
 using Cyritro.Theme;
 using Cyritro.Service.NavAPI;
 using Cyritro.Service.Messaging;

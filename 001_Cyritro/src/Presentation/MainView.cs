@@ -8,17 +8,9 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using Evteza;
-using Cyritro.Service.Tracking;
 using Cyritro.Service.Driver;
 using Cyritro.Service.NavAPI;
-using Cyritro.Service.Property;
-using Cyritro.Service.Remotelog;
-using Cyritro.Service.PoiSearcher;
-using Cyritro.Service.CameraVideo;
-using Cyritro.Service.Server;
-using Cyritro.Service.Pod;
 
-using Cyritro.Service.Client;
 using Cyritro.Theme;
 using Cyritro.Service.Messaging;
 using Cyritro.Views;
@@ -26,7 +18,6 @@ using Cyritro;
 using Cyritro.Service;
 using Cyritro.Misc;
 
-using TelephoneDialer;
 
 namespace Cyritro.Presentation
 {        

@@ -8,8 +8,8 @@ namespace Cyritro.Presentation
     /// <summary>
     /// Service that exists only to catch task removal and shutdown.
     /// </summary>
-    [Service(Label = "NotificationIconService")]
-    public class NotificationIconService : Service
+    [Android.App.Service(Label = "NotificationIconService")]
+    public class NotificationIconService : Android.App.Service
     {
         public override void OnCreate()
         {

@@ -6,7 +6,6 @@ using Android.Text;
 using Android.Text.Style;
 using Android.Views;
 using Android.Widget;
-using Cyritro.UI.Droid;
 
 namespace Cyritro.Presentation
 {

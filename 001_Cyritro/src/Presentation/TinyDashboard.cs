@@ -3,9 +3,7 @@ using Android.Widget;
 using Cyritro.Service.Driver;
 using Evteza;
 using Cyritro.Service.NavAPI;
-using Cyritro.Service.Tracking;
 using Cyritro.Views;
-using Cyritro.Cyradex.Sdk;
 
 namespace Cyritro.Presentation
 {
@@ -107,7 +105,7 @@ namespace Cyritro.Presentation
             }
             else 
             {
-                this.statusView = dashboardLayout.FindViewById<TextView>(Resource.Id.driver_status);
+                this.statusView = dashboardLayout.FindViewById<TextView>(Resource.Id.driverStatus);
                 this.timeView2 = dashboardLayout.FindViewById<TextView>(Resource.Id.tiny_working_time2);
             }
             this.updating = false;

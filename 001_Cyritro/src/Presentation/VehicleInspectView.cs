@@ -9,7 +9,6 @@ using Android.Widget;
 
 using Cyritro;
 using Cyritro.Defines;
-using Cyritro.Service.Defines;
 using Cyritro.Service.VIS;
 using Cyritro.Views;
 using Evteza;
@@ -111,7 +110,7 @@ namespace Cyritro.Presentation
 
         public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
         {
-            inflater.Inflate(Resource.Menu.vis_options_menu, menu);
+            inflater.Inflate(Resource.Menu.vis_menu, menu);
             base.OnCreateOptionsMenu(menu, inflater);
         }
 

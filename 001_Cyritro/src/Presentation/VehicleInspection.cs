@@ -4,7 +4,6 @@ using Android.Content;
 
 using Cyritro;
 using Cyritro.Defines;
-using Cyritro.Service.Defines;
 using Cyritro.Service.VIS;
 using Cyritro.Views;
 using Evteza;

@@ -1,7 +1,6 @@
 using System;
 using Evteza;
 using Cyritro.Service.NavAPI;
-using Cyritro.Service.Tracking;
 using Cyritro.Views;
 
 namespace Cyritro.Presentation

@@ -1,7 +1,6 @@
 using Cyritro.Service;
 using Android.Content;
 using Android.OS;
-using Android.Hardware.Display;
 using Evteza.Diagnostics;
 using System;
 using Cyritro.MNav;

@@ -8,12 +8,9 @@ using Android.Provider;
 using Android.Media;
 using Android.Telephony;
 using Android.Util;
-using Android.Webkit;
-using Com.Cyritro.Droid;
 using Cyritro;
 using Cyritro.Battery;
 using Cyritro.Diagnostics;
-using Cyritro.Droid;
 using Cyritro.Dorleren;
 using Cyritro.Language;
 using Cyritro.Locations;
@@ -50,7 +47,6 @@ using System.IO.Ports;
 using System.Net.Http;
 using System.Threading;
 using System.Collections.Generic;
-using Xamarin.Android.Net;
 
 
 namespace Cyritro.RunTime

@@ -54,7 +54,7 @@ namespace Cyritro.Theme {
 
 		public int ThemeId {
 			get {
-				return IsNightMode ? Resource.Style.darkTheme : Resource.Style.AppTheme;
+				return IsNightMode ? Resource.Style.QMnavDarkTheme : Resource.Style.QMnavLightTheme;
 			}
 		}
 

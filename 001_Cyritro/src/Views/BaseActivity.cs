@@ -152,7 +152,7 @@ namespace Cyritro.Views
         public override bool OnCreateOptionsMenu(IMenu menu)
         {
             MenuInflater inflater = MenuInflater;
-            inflater.Inflate(Resource.Menu.main_menu, menu);
+            inflater.Inflate(Resource.Menu.option_menu, menu);
             OptionsMenuCreated?.Invoke(this, new ActivityOptionsMenuCreatedEventArgs(menu, inflater));
             return true;
         }

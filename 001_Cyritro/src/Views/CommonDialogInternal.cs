@@ -11,7 +11,6 @@ using Android.Graphics;
 using System.Timers;
 using Android.Graphics.Drawables;
 using Android.Text;
-using Android.Hardware.Camera2;
 using Android.Util;
 
 using AndroidBitmap = Android.Graphics.Bitmap;
@@ -20,15 +19,12 @@ using AView = Android.Views.View;
 using Evteza;
 using Evteza.Diagnostics;
 using Cyritro.Theme;
-using Cyritro.MessageBox;
 using Cyritro.Misc;
 
 namespace Cyritro.Views
 {
-    using AttachView;
     using Log = Android.Util.Log;
     using Bitmap = Android.Graphics.Bitmap;
-    using Util;
 
     /// <summary>
     /// Dialog window built from a CommonDialog description. It reports button presses, close
@@ -118,7 +114,7 @@ namespace Cyritro.Views
             contentView = FindViewById<LinearLayout>(Resource.Id.content_view);
             contentView.SetBackgroundColor(Cyritro.Theme.ThemeUtils.This.ColorTable.DialogBackground);
             titleView = FindViewById<TextView>(Resource.Id.title);
-            closeButton = FindViewById<Button>(Resource.Id.closeButton);
+            closeButton = FindViewById<Button>(Resource.Id.close_button);
             // The close button always closes the dialog. It does not check AllowCloseDialog; it is
             // hidden instead while closing is not allowed.
             closeButton.Click += (s, e) => this.commonDialog.CloseDialog();
@@ -254,7 +250,7 @@ namespace Cyritro.Views
             else
             {
                 var layout = (RelativeLayout)inflater.Inflate(Resource.Layout.common_dialogviewlabeledtextbox_layout, contentView, false);
-                TextView label = layout.FindViewById<TextView>(Resource.Id.Label);
+                TextView label = layout.FindViewById<TextView>(Resource.Id.label);
                 label?.SetText(evd.Label, TextView.BufferType.Normal);
                 editText = layout.FindViewById<EditText>(Resource.Id.Input);
 
@@ -472,7 +468,7 @@ namespace Cyritro.Views
             LinearLayout.LayoutParams layout = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
             layout.Gravity = GravityFlags.Center;
             layout.SetMargins(6, 10, 6, 10);
-            var spinnerStyle = ThemeUtils.This.IsNightMode ? Resource.Style.SpinnerItemStyleDark : Resource.Style.SpinnerItemStyle;
+            var spinnerStyle = ThemeUtils.This.IsNightMode ? Resource.Style.SpinnerDarkTheme : Resource.Style.SpinnerLightTheme;
             int apiLevel = (int)Build.VERSION.SdkInt;
             // Only on API 21 and up does the styled four-argument Spinner constructor apply. Older
             // levels get a plain spinner.
@@ -492,8 +488,8 @@ namespace Cyritro.Views
             }
             spinner.SetBackgroundResource(bkgResourceId);
             spinner.SetPopupBackgroundResource(bkgPopupResourceId);
-            spinner.Id = Resource.Id.Dropdown;
-            spinner.SetTag(Resource.Id.Dropdown, "DialogDropDown");
+            spinner.Id = Resource.Id.dropdown;
+            spinner.SetTag(Resource.Id.dropdown, "DialogDropDown");
             spinner.SetGravity(GravityFlags.Center);
             var adapter = new ArrayAdapter<string>(Context, Resource.Layout.common_droiddialog_spinner_item, items);
             spinner.Adapter = adapter;

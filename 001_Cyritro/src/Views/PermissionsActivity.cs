@@ -8,7 +8,6 @@ using Cyritro.Permissions;
 using Cyritro.Presentation;
 using Evteza.Diagnostics;
 using System;
-using Android.Hardware.Fingerprints;
 using Android.Views;
 
 namespace Cyritro.Views

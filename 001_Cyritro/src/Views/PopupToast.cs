@@ -1,7 +1,6 @@
 using Android.Content;
 using Android.Views;
 using Android.Widget;
-using Cyritro.Themes;
 using Evteza.Diagnostics;
 
 namespace Cyritro.Views

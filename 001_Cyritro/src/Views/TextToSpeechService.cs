@@ -14,8 +14,8 @@ namespace Cyritro.Views
     /// Short-lived service that speaks queued text. It stops itself 15 s after creation no matter
     /// how much is still queued.
     /// </summary>
-    [Service(Exported = false )]
-    public class TextToSpeechService : Service, Android.Speech.Tts.TextToSpeech.IOnInitListener
+    [Android.App.Service(Exported = false )]
+    public class TextToSpeechService : Android.App.Service, Android.Speech.Tts.TextToSpeech.IOnInitListener
     {
         readonly string TAG = "TextToSpeechService";
 

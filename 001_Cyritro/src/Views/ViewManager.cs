@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Cyritro.Presentation;
-using Cyritro.Themes;
 using Cyritro.Views;
 using Evteza;
 using Evteza.Diagnostics;
@@ -76,6 +75,7 @@ namespace Cyritro.Views
         private ViewItem backViewItem;
 
         public const int HOME = 0;
+        public const int MESSAGE_DETAIL_VIEW = ViewConst.Reading;
 
         private Cyritro.RunTime.CyritroBaseEngine engine;
 

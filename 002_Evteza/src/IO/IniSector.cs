@@ -68,6 +68,16 @@ namespace Evteza.IO
       SetValue(key, value.ToString());
     }
 
+    public bool GetBool(string key)
+    {
+      return GetBool(key, false);
+    }
+
+    public int GetInt(string key)
+    {
+      return GetInt(key, 0);
+    }
+
     public bool GetBool(string key, bool defaultValue)
     {
       string val = GetValue(key);

@@ -71,7 +71,7 @@ namespace Evteza.Text
 		/// Reverses Escape: every delimiter must be followed by exactly two hex digits, or
 		/// Substring or byte.Parse throws.
 		/// </summary>
-		public static string Deescape(string str, char delimiter = '\\')
+		public static string Deescape(this string str, char delimiter = '\\')
 		{
 			var s = "";
 			int i;
@@ -89,7 +89,7 @@ namespace Evteza.Text
 
 
 		//* 체크썸을 가지고 byte 값을 리턴
-		public static byte ToByte(string strHexChars)
+		public static byte ToByte(this string strHexChars)
 		{
 			return byte.Parse(strHexChars, System.Globalization.NumberStyles.HexNumber);
 		}

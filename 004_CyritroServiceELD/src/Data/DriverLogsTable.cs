@@ -23,46 +23,46 @@ namespace Cyritro.Service.ELD.Data
         {
             this.db = db;
             Name = "tblDriverLogItems";
-            AddColumn("ID", ColType.INTEGER, true, true, true, "");
-            AddColumn("DriverID", ColType.TEXT, false, false, false, "");
-            AddColumn("CoDriverID", ColType.TEXT, false, false, false, "");
-            AddColumn("VehicleID", ColType.TEXT, false, false, false, "");
-            AddColumn("Status", ColType.INTEGER, false, false, true, "1");
-            AddColumn("StatusTime", ColType.DATETIME, false, false, true, "");
-            AddColumn("EventOrigin", ColType.INTEGER, false, false, false, "");
-            AddColumn("EventState", ColType.INTEGER, false, false, false, "");
-            AddColumn("RecLock", ColType.TEXT, false, false, false, "");
-            AddColumn("OpMask", ColType.TEXT, false, false, false, "");
-            AddColumn("Latitude", ColType.TEXT, false, false, false, "0.0");
-            AddColumn("Longitude", ColType.TEXT, false, false, false, "0.0");
-            AddColumn("HDOP", ColType.TEXT, false, false, false, "0");
-            AddColumn("Odometer", ColType.REAL, false, false, false, "");
-            AddColumn("EngineHours", ColType.REAL, false, false, false, "0");
-            AddColumn("Trailer1", ColType.TEXT, false, false, false, "");
-            AddColumn("Trailer2", ColType.TEXT, false, false, false, "");
-            AddColumn("Manifest", ColType.TEXT, false, false, false, "");
-            AddColumn("Commodity", ColType.TEXT, false, false, false, "");
-            AddColumn("Shipper", ColType.TEXT, false, false, false, "");
-            AddColumn("CurrentStatus", ColType.TEXT);
-            AddColumn("Timezone", ColType.TEXT);
-            AddColumn("RestTime", ColType.TEXT);
-            AddColumn("ActiveDriverID", ColType.TEXT);
-            AddColumn("DriverType"  , ColType.TEXT);
-            AddColumn("DrivenDistance", ColType.REAL);
-            AddColumn("DiagnosticFlag", ColType.INTEGER);
-            AddColumn("MalfunctionFlag", ColType.INTEGER);
-            AddColumn("Location", ColType.TEXT);
-            AddColumn("LocationType", ColType.INTEGER);
-            AddColumn("ELDId", ColType.TEXT);
-            AddColumn("Note", ColType.TEXT);
-            AddColumn("Resettype", ColType.TEXT);
-            AddColumn("EditType", ColType.INTEGER, false, false, true, "0");
-            AddColumn("EditDate", ColType.DATETIME);
-            AddColumn("EditorName", ColType.TEXT);
-            AddColumn("OriginalStatus", ColType.INTEGER, false, false, false, "");
-            AddColumn("OriginalStatusTime", ColType.DATETIME, false, false, false, "");
-            AddColumn("ELDSequence", ColType.INTEGER);
-            AddColumn("SignedTime", ColType.DATETIME, false, false, false, "");
+            AddColumn("ID", ColType.Integer, true, true, true, "");
+            AddColumn("DriverID", ColType.Text, false, false, false, "");
+            AddColumn("CoDriverID", ColType.Text, false, false, false, "");
+            AddColumn("VehicleID", ColType.Text, false, false, false, "");
+            AddColumn("Status", ColType.Integer, false, false, true, "1");
+            AddColumn("StatusTime", ColType.DateTime, false, false, true, "");
+            AddColumn("EventOrigin", ColType.Integer, false, false, false, "");
+            AddColumn("EventState", ColType.Integer, false, false, false, "");
+            AddColumn("RecLock", ColType.Text, false, false, false, "");
+            AddColumn("OpMask", ColType.Text, false, false, false, "");
+            AddColumn("Latitude", ColType.Text, false, false, false, "0.0");
+            AddColumn("Longitude", ColType.Text, false, false, false, "0.0");
+            AddColumn("HDOP", ColType.Text, false, false, false, "0");
+            AddColumn("Odometer", ColType.Decimal, false, false, false, "");
+            AddColumn("EngineHours", ColType.Decimal, false, false, false, "0");
+            AddColumn("Trailer1", ColType.Text, false, false, false, "");
+            AddColumn("Trailer2", ColType.Text, false, false, false, "");
+            AddColumn("Manifest", ColType.Text, false, false, false, "");
+            AddColumn("Commodity", ColType.Text, false, false, false, "");
+            AddColumn("Shipper", ColType.Text, false, false, false, "");
+            AddColumn("CurrentStatus", ColType.Text);
+            AddColumn("Timezone", ColType.Text);
+            AddColumn("RestTime", ColType.Text);
+            AddColumn("ActiveDriverID", ColType.Text);
+            AddColumn("DriverType"  , ColType.Text);
+            AddColumn("DrivenDistance", ColType.Decimal);
+            AddColumn("DiagnosticFlag", ColType.Integer);
+            AddColumn("MalfunctionFlag", ColType.Integer);
+            AddColumn("Location", ColType.Text);
+            AddColumn("LocationType", ColType.Integer);
+            AddColumn("ELDId", ColType.Text);
+            AddColumn("Note", ColType.Text);
+            AddColumn("Resettype", ColType.Text);
+            AddColumn("EditType", ColType.Integer, false, false, true, "0");
+            AddColumn("EditDate", ColType.DateTime);
+            AddColumn("EditorName", ColType.Text);
+            AddColumn("OriginalStatus", ColType.Integer, false, false, false, "");
+            AddColumn("OriginalStatusTime", ColType.DateTime, false, false, false, "");
+            AddColumn("ELDSequence", ColType.Integer);
+            AddColumn("SignedTime", ColType.DateTime, false, false, false, "");
         }
 
         protected override ELDDriverLogItem Read(DbDataReader r)
@@ -328,7 +328,7 @@ as L3 ";
 
                     // The window is open at the start and closed at the end, the reverse of the
                     // other range queries.
-                    result = Select(conn, $"select * from {Name} where EditType = 0 AND [StatusTime] > ? and [StatusTime] <= ? AND [DriverID] = ? AND [Status] = ? order by StatusTime asc", CreateParameter(DbType.DateTime, statusTimeFrom), CreateParameter(DbType.DateTime, statusTimeTo), CreateParameter(DbType.String, driverId), CreateParameter(DbType.Int16 , (int)StatusCode.LogSignature));
+                    result = Select(conn, $"select * from {Name} where EditType = 0 AND [StatusTime] > ? and [StatusTime] <= ? AND [DriverID] = ? AND [Status] = ? order by StatusTime asc", CreateParameter(DbType.DateTime, statusTimeFrom), CreateParameter(DbType.DateTime, statusTimeTo), CreateParameter(DbType.String, driverId), CreateParameter(DbType.Int16 , (int)StatusCode.Signature));
 
                     conn.Close();
                 }
@@ -932,14 +932,14 @@ WHERE [ID] = ?;";
 
         /// <summary>
         /// Each check always adds its code together with its error state, so the popup also learns
-        /// which values are present. Engine hours are not checked for custom-origin events. A zero
+        /// which values are present. Engine hours are not checked for driver-entered events. A zero
         /// or negative odometer or engine hours value counts as missing.
         /// </summary>
         private void checkForMissingData(ELDDriverLogItem item)
         {
             List<TSCode> tSCodes = new List<TSCode>();
 
-            if (item.EventOrigin != EventRecordOrigin.Custom)
+            if (item.EventOrigin != EventRecordOrigin.ManualByDriver)
             {
                 addTsCode("Ts1001", item.EngineHours <= 0, ref tSCodes);
             }
@@ -1047,14 +1047,14 @@ OR ([StatusTime]= @statusTime AND [Status] = @status))";
                     item.DriverID = eldDriverLogsMessage.DriverID;
                     item.VehicleID = eldDriverLogsMessage.VehicleID;
                     //if driving log item is turned inactivated, then values need to be restored to original state from driver interface
-                    if (eldDriverLogsMessage.EventState == EventRecordStatus.Inactive && eldDriverLogsMessage.EventOrigin == EventRecordOrigin.Custom && (eldDriverLogsMessage.OriginalStatus == StatusCode.DrivingAssigned || eldDriverLogsMessage.OriginalStatus == StatusCode.DrivingUnassigned))
+                    if (eldDriverLogsMessage.EventState == EventRecordStatus.InactiveChanged && eldDriverLogsMessage.EventOrigin == EventRecordOrigin.ManualByDriver && (eldDriverLogsMessage.OriginalStatus == StatusCode.UnauthorizedOnDuty || eldDriverLogsMessage.OriginalStatus == StatusCode.UnauthorizedDriving))
                     {
                         item.Status = record.OriginalStatus;
                         item.StatusTime = record.OriginalStatusTime;
-                        item.EditType = DriverLogEditType.None;
+                        item.EditType = DriverLogEditType.NONE;
                         item.DriverID = null;
                         item.CoDriverID = null;
-                        item.EventOrigin = EventRecordOrigin.DriverInteraction;
+                        item.EventOrigin = EventRecordOrigin.AutoByELD;
                         item.EventState = EventRecordStatus.Active;
                     }
                     // Returning false when nothing changed skips the write and tells the caller
@@ -1065,7 +1065,7 @@ OR ([StatusTime]= @statusTime AND [Status] = @status))";
                     // Missing-data diagnostics run only for active records that are not accepted
                     // edits, so inactivating or accepting an edit never raises data-recording
                     // popups.
-                    Save(item, item.EditType != DriverLogEditType.Accept && item.EventState == EventRecordStatus.Active);
+                    Save(item, item.EditType != DriverLogEditType.NONE && item.EventState == EventRecordStatus.Active);
                     return true;
                 }
             }
@@ -1090,7 +1090,7 @@ OR (@eventState = 1 AND [OriginalStatus] = @status AND [OriginalStatusTime] = @s
                 conn.Close();
             }
             // Inactive messages are never inserted here, even when no match is found.
-            if (!(records.Count > 0) && eldDriverLogsMessage.EventState != EventRecordStatus.Inactive)//not found an item which is already saved
+            if (!(records.Count > 0) && eldDriverLogsMessage.EventState != EventRecordStatus.InactiveChanged)//not found an item which is already saved
             {
                 // A MinValue original time marks a fresh duty status change, so its original
                 // fields are set to its own status and time. Edit and SetLogItemChangedInactive
@@ -1119,7 +1119,7 @@ OR (@eventState = 1 AND [OriginalStatus] = @status AND [OriginalStatusTime] = @s
                 fDate.ParameterName = "@fromTime";
                 DbParameter dId = CreateParameter(DbType.String,driverId);
                 dId.ParameterName = "@driverId";
-                DbParameter statusCode = CreateParameter(DbType.Int32, StatusCode.LogSignature);
+                DbParameter statusCode = CreateParameter(DbType.Int32, StatusCode.Signature);
                 statusCode.ParameterName = "@statusCode";
                 using (SqliteConnection conn = new SqliteConnection(db.ConnectionString))
                 {

@@ -14,7 +14,7 @@ namespace Cyritro.Service.ELD.Data
 	/// Table of malfunction and diagnostic events. Each query method opens its own connection and
 	/// closes it before returning, so no connection outlives a call.
 	/// </summary>
-	public class MalfunctionDiagnosticTable : ObjectContext<ELDDiagnosticItem>
+	public class MalfunctionDiagnosticTable : DataObjectContext<ELDDiagnosticItem>
 	{
 		private IPopupService popupService = ServiceContainer.GetService<IPopupService>();
 
@@ -26,7 +26,7 @@ namespace Cyritro.Service.ELD.Data
 			AddColumn ("DriverID", ColType.Text);
 			// Status must never be null. If an insert leaves it out, the stored default applies.
 			AddColumn ("Status", ColType.Integer, notNull : true, defaultValue : "1053");
-			AddColumn ("StatusTime", ColType.Long8, notNull : true);
+			AddColumn ("StatusTime", ColType.DateTime, notNull : true);
 			AddColumn ("Odometer", ColType.Decimal);
 			AddColumn ("EngineHours", ColType.Decimal, defaultValue : "0");
 			AddColumn ("CMVOrderNumber",ColType.Text);

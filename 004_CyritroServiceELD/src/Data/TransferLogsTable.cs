@@ -45,7 +45,7 @@ namespace Cyritro.Service.ELD.Data
             Name = "DOTTransferLogsTable";
 			AddColumn ("ID", ColType.Integer, isPrimaryKey : true, autoIncrement : true);
 			AddColumn ("driverId", ColType.Text);
-			AddColumn ("RequestTime", ColType.Long8, notNull: true);
+			AddColumn ("RequestTime", ColType.DateTime, notNull: true);
 			AddColumn ("Method", ColType.Integer, notNull : false, defaultValue : "0");
 			AddColumn ("Comment", ColType.Text);
 			// The NOT NULL constraint with default "" applies only when the column is left out.
@@ -54,7 +54,7 @@ namespace Cyritro.Service.ELD.Data
 			AddColumn ("ELDID", ColType.Text, notNull : true, defaultValue : "");
 			AddColumn ("Latitude",ColType.Decimal, notNull : true);
 			AddColumn ("Longitude", ColType.Decimal, notNull : true);
-			AddColumn ("CompletedTime", ColType.Long8);
+			AddColumn ("CompletedTime", ColType.DateTime);
 			AddColumn ("Status", ColType.Integer, notNull : true, defaultValue : "-1");
 			AddColumn ("Description", ColType.Text);
         }

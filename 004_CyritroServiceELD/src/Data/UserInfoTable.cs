@@ -27,9 +27,9 @@ namespace Cyritro.Service.ELD.Data
         {
             this.db = db;
             base.Name = "tblUserInfo";
-            base.AddColumn("driverID", ColType.String, true, false, true, "");
-            base.AddColumn("password", ColType.String, false, false, false, "");
-            base.AddColumn("realName", ColType.String, false, false, false, "");
+            base.AddColumn("driverID", ColType.Text, true, false, true, "");
+            base.AddColumn("password", ColType.Text, false, false, false, "");
+            base.AddColumn("realName", ColType.Text, false, false, false, "");
             base.AddColumn("lastActivityTime", ColType.DateTime);
             base.AddColumn("isLoggedIn", ColType.Integer, false, false, false, "0");
             base.AddColumn("status", ColType.Integer);

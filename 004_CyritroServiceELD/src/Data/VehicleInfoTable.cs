@@ -26,18 +26,18 @@ namespace Cyritro.Service.ELD.Data
         {
             this.db = db;
             base.Name = "tblVehicleInfo";
-            base.AddColumn("VehicleID", ColType.String, true, false, true, "");
-            base.AddColumn("carrierName", ColType.String);
-            base.AddColumn("carrierAddress", ColType.String);
-            base.AddColumn("trailer1Id", ColType.String);
-            base.AddColumn("trailer2Id", ColType.String);
-            base.AddColumn("manifest", ColType.String);
-            base.AddColumn("commodity", ColType.String);
-            base.AddColumn("shipper", ColType.String);
-            base.AddColumn("aVL_ID", ColType.String);
-            base.AddColumn("eLDIdentifierId", ColType.String);
-            base.AddColumn("dotNumber", ColType.String);
-            base.AddColumn("SpecialInstructions", ColType.String, false, false, false, "");
+            base.AddColumn("VehicleID", ColType.Text, true, false, true, "");
+            base.AddColumn("carrierName", ColType.Text);
+            base.AddColumn("carrierAddress", ColType.Text);
+            base.AddColumn("trailer1Id", ColType.Text);
+            base.AddColumn("trailer2Id", ColType.Text);
+            base.AddColumn("manifest", ColType.Text);
+            base.AddColumn("commodity", ColType.Text);
+            base.AddColumn("shipper", ColType.Text);
+            base.AddColumn("aVL_ID", ColType.Text);
+            base.AddColumn("eLDIdentifierId", ColType.Text);
+            base.AddColumn("dotNumber", ColType.Text);
+            base.AddColumn("SpecialInstructions", ColType.Text, false, false, false, "");
             base.AddColumn("VersionDate", ColType.DateTime);
         }
 

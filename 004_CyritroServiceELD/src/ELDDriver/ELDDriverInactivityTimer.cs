@@ -67,7 +67,7 @@ namespace Cyritro.Service.ELD.ELDDriver
 			// timeout is zero or negative, so a zero setting turns logout off.
 			if (!eldService.IsInMotion
 			   && eldUser != null
-			   && eldUser.Status != StatusCode.None
+			   && eldUser.Status != default(StatusCode)
 				&& eldService.eldConfiguration.DriverInActivityTimeInMinutes > 0)
 			{
 				if (INACTIVITY_TIMER_DEBUG)
@@ -132,13 +132,14 @@ namespace Cyritro.Service.ELD.ELDDriver
 			StopInactivityTimer();
 			var eldUser = eldService.GetDriver();
 
-			if (eldUser != null && eldUser.Status != StatusCode.None)
+			if (eldUser != null && eldUser.Status != default(StatusCode))
 			{
 				// An on-duty driver is moved to off duty before the logout is recorded.
 				if (eldUser.Status == StatusCode.OnDuty)
 					eldService.UpdateDutyStatus(eldUser.DriverID,
 																	eldUser.Password,
 																	StatusCode.OffDuty,
+																	"",
 																	true);
 
 				var elapsedTime = eldUser.IsELDDriver

@@ -3,7 +3,6 @@ using System.Linq;
 using Cyritro.Service.ELD.Data;
 using Cyritro.Service.HoS;
 using Evteza;
-using Evteza.Data;
 using Evteza.Diagnostics;
 using Evteza.Misc;
 using System.Timers;
@@ -494,12 +493,12 @@ namespace Cyritro.Service.ELD.ELDDriver
 								newTrip.Start, oldTrip.Start))
 							{
 								startUdt = sendUnassignedDutyStatus(
-									StatusCode.UnassignedDriving,
+									StatusCode.UnauthorizedDriving,
 									newTrip.StartTimeUTC,
 									newTrip.Start);
 
 								endUdt = sendUnassignedDutyStatus(
-									StatusCode.UnassignedOnDuty,
+									StatusCode.UnauthorizedOnDuty,
 									oldTrip.StartTimeUTC.AddSeconds(-1),
 									oldTrip.Start);
 
@@ -526,13 +525,13 @@ namespace Cyritro.Service.ELD.ELDDriver
 									&& validateStartAndEndOfStatusEvents(oldTrip.End, newTrip.End))
 							{
 								sendUnassignedDutyStatus(
-									StatusCode.UnassignedDriving,
+									StatusCode.UnauthorizedDriving,
 									oldTrip.EndTimeUTC.AddSeconds(1),
 									oldTrip.End);
 
 								if (newTrip.End != null)
 									sendUnassignedDutyStatus(
-										StatusCode.UnassignedOnDuty,
+										StatusCode.UnauthorizedOnDuty,
 										newTrip.EndTimeUTC,
 										newTrip.End);
 
@@ -547,12 +546,12 @@ namespace Cyritro.Service.ELD.ELDDriver
 								newTrip.Start, oldTrip.Start))
 							{
 								startUdt = sendUnassignedDutyStatus(
-									StatusCode.UnassignedDriving,
+									StatusCode.UnauthorizedDriving,
 									newTrip.StartTimeUTC,
 									newTrip.Start);
 
 								endUdt = sendUnassignedDutyStatus(
-									StatusCode.UnassignedOnDuty,
+									StatusCode.UnauthorizedOnDuty,
 									oldTrip.StartTimeUTC.AddSeconds(-1),
 									oldTrip.Start);
 
@@ -565,13 +564,13 @@ namespace Cyritro.Service.ELD.ELDDriver
 									oldTrip.End, newTrip.End))
 								{
 									sendUnassignedDutyStatus(
-										StatusCode.UnassignedDriving,
+										StatusCode.UnauthorizedDriving,
 										oldTrip.EndTimeUTC.AddSeconds(1),
 										oldTrip.End);
 
 									if (!newTrip.IsOpenEnded)
 										sendUnassignedDutyStatus(
-											StatusCode.UnassignedOnDuty,
+											StatusCode.UnauthorizedOnDuty,
 											newTrip.EndTimeUTC,
 											newTrip.End);
 
@@ -590,10 +589,10 @@ namespace Cyritro.Service.ELD.ELDDriver
 						case 4:
 							if (!newTrip.IsOpenEnded
 								&& oldTrip.End == null
-								&& oldTrip.Start.Status == StatusCode.UnassignedDriving)
+								&& oldTrip.Start.Status == StatusCode.UnauthorizedDriving)
 							{
 								sendUnassignedDutyStatus(
-									StatusCode.UnassignedOnDuty,
+									StatusCode.UnauthorizedOnDuty,
 									newTrip.EndTimeUTC,
 									newTrip.End);
 
@@ -630,13 +629,13 @@ namespace Cyritro.Service.ELD.ELDDriver
 				{
 					if (newTrip.Start != null)
 						sendUnassignedDutyStatus(
-										StatusCode.UnassignedDriving,
+										StatusCode.UnauthorizedDriving,
 										newTrip.StartTimeUTC,
 										newTrip.Start);
 
 					if (newTrip.End != null)
 						sendUnassignedDutyStatus(
-							StatusCode.UnassignedOnDuty,
+							StatusCode.UnauthorizedOnDuty,
 							newTrip.EndTimeUTC,
 							newTrip.End);
 

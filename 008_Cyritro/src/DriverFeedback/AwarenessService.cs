@@ -290,7 +290,7 @@ namespace Cyritro.DriverFeedback
             Logger.Debug(this, "Save DriverFeedback States");
             try
             {
-                var xml = new XmlParser(this.FileName, XmlDataDirect.Write);
+                var xml = new XmlParser(this.FileName, XmlDataDirect.Out);
                 if (xml.Begin())
                 {
                     xml.StartElement("DriverFeedback");

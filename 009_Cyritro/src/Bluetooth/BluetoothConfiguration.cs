@@ -1,5 +1,4 @@
 using Evteza;
-using Evteza.Text.NmeaStream;
 
 namespace Cyritro.Bluetooth
 {

@@ -1,7 +1,5 @@
 using Cyritro.Views;
-using Cyritro.Views.Components;
 using Evteza;
-using Evteza.Client.View;
 using Evteza.Text;
 
 namespace Cyritro.Presentation

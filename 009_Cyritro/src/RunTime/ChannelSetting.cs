@@ -3,7 +3,6 @@ using Evteza;
 using Evteza.Client;
 using Evteza.Client.Hub;
 using Evteza.Net;
-using Evteza.State;
 using Evteza.Text;
 using Evteza.Xml;
 using System;

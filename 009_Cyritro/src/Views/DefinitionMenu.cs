@@ -1,7 +1,6 @@
 using Evteza;
 using Evteza.IO;
 using Evteza.Client;
-using Evteza.State;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,9 +12,7 @@ namespace Cyritro.Views
 	using V = ViewConst;
     using S = RuntimeEnvironment;
     using M = MenuKey;
-	using P = Permission;
     using ST = Resource.String;
-    using HW = Evteza.Client.Specific.DeviceHardwareRegistry;
 
 	/// <summary>
 	/// Keeps every item in menuSet and only the visible ones in visibleSet; Refresh sorts

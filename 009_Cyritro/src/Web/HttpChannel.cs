@@ -1,10 +1,8 @@
 using Newtonsoft.Json;
 using Evteza;
-using Evteza.BaseObjects;
 using Evteza.Client;
 using Evteza.Client.Hub;
 using Evteza.Diagnostics;
-using Evteza.Geo;
 using Evteza.IO;
 using Evteza.Maps;
 using Evteza.Net;
@@ -14,7 +12,6 @@ using Evteza.Xml;
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
-using Evteza.Service;
 using Cyritro.RunTime;
 
 namespace Cyritro.Web

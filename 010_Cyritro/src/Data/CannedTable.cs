@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using Cyritro.Service.Messaging;
 using Evteza;
-using Evteza.Data;
 using Evteza.IO;
 using Evteza.Text.Smdp;
 using System.Data.SQLite;

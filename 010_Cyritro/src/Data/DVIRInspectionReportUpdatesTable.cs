@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Android.Content;
 using Cyritro.Service.DVIR;
 using Evteza;
-using Evteza.Data;
 using Evteza.Diagnostics;
 
 namespace Cyritro.Data

@@ -1,7 +1,6 @@
 using System;
 using Evteza.Text;
 using Evteza.Misc;
-using Evteza.Runtime;
 using Evteza.IO;
 
 namespace Cyritro.Locations

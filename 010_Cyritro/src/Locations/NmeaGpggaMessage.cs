@@ -46,7 +46,7 @@ namespace Cyritro.Locations
             //_nmea[6]:1
             GPSQulaity = (GPSFixquality)SafeParseInt(_nmea[6], 0);
             // Fix quality 0 or an unparsable value means invalid.
-            Valid = GPSQulaity != GPSFixquality.Invalid;
+            Valid = GPSQulaity != GPSFixquality.invalid;
             //_nmea[7]:  Number of satellites in view, 00 - 12
             Satellites = SafeParseInt(_nmea[7], 0);
             // 99.99 stands in when HDOP is missing.

@@ -346,7 +346,7 @@ namespace Cyritro.Qube
                 var txt = new TextMessage(msg);
                 txt.RefNumber = -1;
                 var smz = SmdpBroker.ToMdt("T", 3).Format(txt.GetBody()).Parse() as SmdpMessage;
-                smz.State = SmdpState.Full;
+                smz.State = SmdpState.BuiltIn;
                 smz.Send();
             });
         }

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using ICSharpCode.SharpZipLib.Zip; //Need Assemble reference "ICSharpCode.SharpZipLib.Portable.dll"
 using Evteza.IO;
 using Evteza.Text;
-using Cyritro.Dispatching;
 using Evteza.Text.Smdp;
 using Evteza;
 using System.Threading;

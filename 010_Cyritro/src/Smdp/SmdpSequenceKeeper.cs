@@ -1,7 +1,6 @@
 using System;
 using Evteza.IO;
 using Evteza.Text;
-using Cyritro.Dispatching;
 using Evteza.Text.Smdp;
 
 namespace Cyritro.Smdp

@@ -1,5 +1,4 @@
 using System;
-using Cyritro.Dispatching;
 using Evteza;
 using System.IO;
 using Evteza.Text.Smdp;

@@ -3,7 +3,6 @@ using System.Linq;
 using Cyritro.VIM;
 using Evteza;
 using Evteza.Diagnostics;
-using Evteza.SmartDevice;
 using Evteza.Text;
 using Evteza.Text.Smdp;
 using Evteza.Xml;

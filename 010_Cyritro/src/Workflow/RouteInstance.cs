@@ -41,7 +41,7 @@ namespace Cyritro.Workflow
       }
 
       /// <summary>
-      /// Only RouteFinish and RouteAbandon are persisted; any other status, a repeat of the stored
+      /// Only RouteComplete and RouteAbandoned are persisted; any other status, a repeat of the stored
       /// status, or no loaded instance leaves the file untouched.
       /// </summary>
       public void UpdateState(EventStatus status)
@@ -51,8 +51,8 @@ namespace Cyritro.Workflow
 
          switch (status)
          {
-         case EventStatus.RouteFinish:
-         case EventStatus.RouteAbandon:
+         case EventStatus.RouteComplete:
+         case EventStatus.RouteAbandoned:
             break;
          default:
             return;

@@ -6,7 +6,6 @@ using Java.Interop;
 namespace Com.Cyradex.Sdk.Aidl {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.cyradex.sdk.aidl']/class[@name='IRemoteCyradexService.Stub']"
-	[global::Android.Runtime.Register ("com/cyradex/sdk/aidl/IRemoteCyradexService$Stub", DoNotGenerateAcw=true)]
 	public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Binder, global::Com.Cyradex.Sdk.Aidl.IRemoteCyradexService {
 		/// <summary>
 		/// JNI class handle for the Java stub type, taken from the shared member table so every

@@ -9,7 +9,6 @@ using Android.Widget;
 
 
 namespace Com.Cyradex.Sdk.Aidl {
-        [global::Android.Runtime.Register ("com/cyradex/sdk/aidl/IRemoteCyradexService$Stub", DoNotGenerateAcw=true)]
         public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Binder, global::Com.Cyradex.Sdk.Aidl.IRemoteCyradexService {
                 /// <summary>
                 /// Each cb_ field caches one JNI delegate and starts null. The field name, Func

@@ -55,44 +55,6 @@ namespace Com.Cyradex.Sdk.Aidl
 		/// returns a Bundle array. The suffixes keep their cached delegates apart.
 		/// </summary>
 		static Delegate cb_findNearbyPoi_ILjava_lang_String_III;
-		static Delegate cb_findNearbyPoiList_ILjava_lang_String_IIII;
-		static Delegate cb_flashMessage_Ljava_lang_String_I;
-		static Delegate cb_getActualGpsPosition_ZI;
-		static Delegate cb_getAddressList_Ljava_lang_String_ZII;
-		static Delegate cb_getApplicationVersion_I;
-		static Delegate cb_getCoordinatesFromOffset_Ljava_lang_String_JI;
-		static Delegate cb_getCurrentSpeedLimit_I;
-		static Delegate cb_getFavoritesList_ZI;
-		static Delegate cb_getHistoryList_ZI;
-		static Delegate cb_getItineraryList_Ljava_lang_String_I;
-		static Delegate cb_getLocationAddressInfo_arrayII;
-		static Delegate cb_getLocationRoadInfo_arrayII;
-		static Delegate cb_getMapCorrectionEvents_I;
-		static Delegate cb_getMapVersion_Ljava_lang_String_I;
-		static Delegate cb_getMobileData_I;
-		static Delegate cb_getNextInstruction_I;
-		static Delegate cb_getPoiCategoryList_I;
-		static Delegate cb_getPoiList_Ljava_lang_String_ZI;
-		static Delegate cb_getPoiOnRoute_IIIII;
-		static Delegate cb_getRouteInfo_ZI;
-		static Delegate cb_getRouteStatus_I;
-		static Delegate cb_getUniqueDeviceId_I;
-		static Delegate cb_goOnline_ZI;
-		static Delegate cb_gpsSwitchOn_ZI;
-		static Delegate cb_highlightPoi_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_arrayII;
-		static Delegate cb_isApplicationInForeground_I;
-		static Delegate cb_isApplicationRunning_I;
-		static Delegate cb_loadComputedRoute_Ljava_lang_String_II;
-		static Delegate cb_loadExternalFile_Ljava_lang_String_II;
-		static Delegate cb_loadGFFile_Ljava_lang_String_I;
-		/// <summary>
-		/// The locationFromAddress family takes different parameter lists: Ex drops one boolean,
-		/// while Ex2 matches the base variant but returns an array. The distinct suffixes keep each
-		/// cached delegate tied to one signature.
-		/// </summary>
-		static Delegate cb_locationFromAddress_Ljava_lang_String_ZZI;
-		static Delegate cb_locationFromAddressEx2_Ljava_lang_String_ZZI;
-		static Delegate cb_locationFromAddressEx_Ljava_lang_String_ZI;
 		static Delegate cb_makeUserPoiVisible_ILjava_lang_String_ZI;
 		static Delegate cb_moveBitmap_IIII;
 		static Delegate cb_navigateToAddress_Ljava_lang_String_ZII;

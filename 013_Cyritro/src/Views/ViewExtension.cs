@@ -5,7 +5,6 @@ using Android.Views;
 using System.Collections.Generic;
 using Android.Widget;
 using Android.OS;
-using Android.Service.Notification;
 
 namespace Cyritro.Views
 {

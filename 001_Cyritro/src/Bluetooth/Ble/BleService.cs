@@ -17,7 +17,6 @@ using Evteza.Text;
 using Evteza.Text.Smdp;
 using Cyritro.Views;
 using Cyritro.Services;
-using Cyritro.Controls;
 
 namespace Cyritro.Bluetooth.Ble
 {
@@ -25,7 +24,7 @@ namespace Cyritro.Bluetooth.Ble
     /// Android service that bridges a BLE serial link: it chunks outgoing bytes into small writes
     /// and feeds incoming notifications to a message scanner on a worker queue.
     /// </summary>
-    [Service]
+    [Android.App.Service]
     public class BleService : BluetoothBaseService, BluetoothAdapter.ILeScanCallback
     {
         public BleService() : base("ble")

@@ -18,7 +18,7 @@ using Cyritro.Services;
 
 namespace Cyritro.Bluetooth.Classic
 {
-	[Service]
+	[Android.App.Service]
 	public class BluetoothService: BluetoothBaseService
 	{
 		/// <summary>

@@ -1,5 +1,4 @@
 using Android.App;
-using Cyritro.MNav.Messaging;
 using Evteza;
 using Evteza.Diagnostics;
 using Evteza.IO;

@@ -122,13 +122,13 @@ namespace Cyritro.Presentation.Common
             switch (newAlertLevel)
             {
                 case YellowAlert:
-                    alertSound = Resource.Raw.caution;
+                    alertSound = Resource.Raw.violation_sound;
                     color = Resources.GetColor(Resource.Color.alert_yellow_color);
                     break;
                 case RedAlert:
                 // An unknown level is treated as red.
                 default:
-                    alertSound = Resource.Raw.warning;
+                    alertSound = Resource.Raw.warning_sound;
                     color = Resources.GetColor(Resource.Color.alert_red_color);
                     break;
             }

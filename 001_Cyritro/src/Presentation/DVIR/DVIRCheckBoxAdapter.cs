@@ -9,7 +9,6 @@ using Android.Graphics;
 using Android.Views;
 using Android.Widget;
 
-using Cyritro.Service.DayRecord;
 
 using Java.Lang;
 using Java.Util;

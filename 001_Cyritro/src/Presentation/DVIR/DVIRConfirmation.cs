@@ -6,13 +6,10 @@ using Cyritro.Views;
 using Android.Widget;
 using Android.Views;
 using System.Linq;
-using Cyritro.UI.Helpers;
 using A = Android.Content.Res.Resource.Attribute;
 using V = Android.Content.Res.Resource.Id;
-using Cyritro.Utilities;
 using Cyritro.Service.DVIR.Diatoms;
 using Android.Graphics;
-using Cyritro.Service.DVIR.Diatoms.Requests;
 using Cyritro.Service.DVIR;
 
 namespace Cyritro.Presentation.DVIR
@@ -100,10 +97,10 @@ public class DVIRConfirmation : DVIRBaseView
         base.OnCreateView(inflater, container, savedInstanceState);
             Bundle arguments = Arguments;
 
-            rootView = inflater.Inflate(Resource.Layout.Dvir_Confirmation, container, false);
+            rootView = inflater.Inflate(Resource.Layout.dvir_confirmation, container, false);
             secondBarLayout = rootView.FindViewById<LinearLayout>(V.top_bar);
             rgStatus = rootView.FindViewById<RadioGroup>(Resource.Id._rgStatus);
-            pageText = rootView.FindViewById<TextView>(Resource.Id._text);
+            pageText = rootView.FindViewById<TextView>(Resource.Id.text);
         btnAccept = secondBarLayout.FindViewById<ImageView>(Resource.Id._btnRight);
         btnCancel = secondBarLayout.FindViewById<ImageView>(Resource.Id._btnLeft);
 

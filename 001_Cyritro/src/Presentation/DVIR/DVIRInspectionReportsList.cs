@@ -4,14 +4,11 @@ using Cyritro.Service.DVIR;
 using Cyritro.Views;
 using Android.Widget;
 using Android.Views;
-using Android.Webkit;
 using Android.Graphics;
 using A = Android.Content.Res.Resource.Attribute;
 using V = Android.Content.Res.Resource.Id;
 using System.Linq;
 using System.Collections.Generic;
-using Android.OS.Storage;
-using Cyritro.Utilities;
 using System;
 using Java.IO;
 using Cyritro.Service.DVIR.Diatoms;
@@ -47,7 +44,7 @@ namespace Cyritro.Presentation.DVIR
             base.OnCreateView(inflater, container, savedInstanceState);
 
             rootView = inflater.Inflate(Resource.Layout.Dvir_InspectionReportsList, container, false);
-            listViewReports = rootView.FindViewById<ListView>(Resource.Id._listView);
+            listViewReports = rootView.FindViewById<ListView>(Resource.Id.listview);
             secondBarLayout = rootView.FindViewById<LinearLayout>(Resource.Id.top_bar);
             // Clears remarks left from an earlier report before a new one can be started.
             DVIRRemarks.Comments = string.Empty;

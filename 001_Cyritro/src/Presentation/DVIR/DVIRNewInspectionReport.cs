@@ -201,7 +201,7 @@ namespace Cyritro.Presentation.DVIR
             // The title uses the tab tag (the trailer name), not a label from an earlier rename.
             var title = string.Format(ctx.GetString(Resource.String.DVIR_Rename_Title), (tabId == 1 ? TAB_Trailer1 : TAB_Trailer2));
             var ok = ctx.GetString(Resource.String.OK);
-            var rename = ctx.GetString(Resource.String.DVIR_Rename);
+            var rename = ctx.GetString(Resource.String.dvir_rename);
             var buttons = new List<string>() { ok, rename };
             var message = ctx.GetString(Resource.String.DVIR_Rename_Message);
 

@@ -38,7 +38,7 @@ namespace Cyritro.Presentation.DVIR
         {
             base.OnCreateView(inflater, container, savedInstanceState);
 
-            rootView = inflater.Inflate(Resource.Layout.DVIRRemarks, container, false);
+            rootView = inflater.Inflate(Resource.Layout.dvir_remarks, container, false);
             this.secondBarLayout = rootView.FindViewById<LinearLayout>(Resource.Id.secondBarNav);
             this.txtComments = rootView.FindViewById<EditText>(Resource.Id.txtComments);
             this.btnSave = rootView.FindViewById<ImageView>(Resource.Id.btnSave);

@@ -44,12 +44,12 @@ namespace Cyritro.Presentation.DVIR
 
             var bundle = this.Arguments;
 
-            rootView = inflater.Inflate(Resource.Layout.DVIRReview, container, false);
+            rootView = inflater.Inflate(Resource.Layout.dvir_review, container, false);
             this.secondBarLayout = rootView.FindViewById<LinearLayout>(Resource.Id.secondBarNav);
             this.btnAddRemarks = secondBarLayout.FindViewById<ImageView>(Resource.Id.btnAddRemarks);
             this.btnContinue = secondBarLayout.FindViewById<ImageView>(Resource.Id.btnContinue);
             this.btnCancel = secondBarLayout.FindViewById<ImageView>(Resource.Id.btnSecondBarCancel);
-            this.pageText = rootView.FindViewById<TextView>(Resource.Id.pageText);
+            this.pageText = rootView.FindViewById<TextView>(Resource.Id.pagetext);
 
             InitButtons();
             // Without arguments, reportItem stays null and Continue would fail on it.

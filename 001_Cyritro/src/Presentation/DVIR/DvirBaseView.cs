@@ -5,7 +5,6 @@ using Cyritro.Views;
 using Android.Content;
 using Android.App;
 using Android.Content.PM;
-using Android.Webkit;
 using Cyritro.Service.DVIR;
 using Android.Widget;
 using Android.Util;

@@ -5,7 +5,6 @@ using Android.Views;
 using Cyritro.Services;
 using Cyritro.Views;
 using Android.Content;
-using Android.Support.V7.Widget;
 using Android.Util;
 
 namespace Cyritro.Presentation.DVIR

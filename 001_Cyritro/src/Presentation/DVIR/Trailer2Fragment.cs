@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Widget;
 using Android.Util;
 
-using Cyritro.Presentation.DVIR.Helpers;
 using Cyritro.Service.DVIR;
 using Java.Util;
 

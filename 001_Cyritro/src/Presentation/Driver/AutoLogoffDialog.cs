@@ -1,6 +1,5 @@
 namespace Cyritro.Presentation.Driver {
   using Evteza;
-  using Evteza.ExDevice;
 
   using Cyritro.Views;
   using Cyritro.Service.Driver;

@@ -8,7 +8,6 @@ namespace Cyritro.Presentation.Driver {
   using Cyritro.Service.Driver;
 
   using Evteza;
-  using Evteza.ExDevice;
 
   public class BreakAlertDialog {
     /// <summary>

@@ -7,13 +7,10 @@ namespace Cyritro.Presentation.Driver {
   using Android.Text.Format;
   using Android.Widget;
   
-  using QuickSerialBus;
 
   using Evteza;
   using Evteza.Diagnostics;
-  using Evteza.ExDevice;
   using Evteza.RunTime;
-  using Evteza.Serializer;
 
   using Cyritro.Misc;
   using Cyritro.Service;
@@ -21,7 +18,6 @@ namespace Cyritro.Presentation.Driver {
   using Cyritro.Theme;
   using Cyritro.UI.Extensions;
   using Cyritro.Views;
-  using Cyritro.Service.Dorleren;
 
   public class DriverPlugin : DriverBasePlugin {
     private int logId;

@@ -143,8 +143,8 @@ namespace Cyritro.Presentation.Driver
         }
         public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
         {
-            inflater.Inflate(Resource.Menu.login_menu, menu);
-            IMenuItem item = menu.FindItem(Resource.Id.DriverStatus);
+            inflater.Inflate(Resource.Menu.drv_work_time_menu, menu);
+            IMenuItem item = menu.FindItem(Resource.Id.driverStatus);
             // The status menu entry makes sense only where a driver status exists, which starts at
             // ServiceLevel 2.
             item.SetVisible(driverService.ServiceLevel > 1);
@@ -162,7 +162,7 @@ namespace Cyritro.Presentation.Driver
 
         public override bool OnOptionsItemSelected(IMenuItem item)
         {
-            if (item.ItemId == Resource.Id.DriverStatus)
+            if (item.ItemId == Resource.Id.driverStatus)
             {
                 DriverPlugin.ShowStatusView(StatusViewState.Change);
             }

@@ -20,11 +20,11 @@ namespace Cyritro.Presentation.ELD
         /// <summary>
         /// Left badge count content.
         /// </summary>
-        public Views.BadgeCount LeftBadgeCount
+        public Cyritro.Views.BadgeCount LeftBadgeCount
         {
             get
             {
-                Views.BadgeCount badgeCount = new Views.BadgeCount();
+                Cyritro.Views.BadgeCount badgeCount = new Cyritro.Views.BadgeCount();
                 // Queried on every read, so the count follows new suggestions within the fixed
                 // window.
                 badgeCount.NewCount = eldService.GetSuggestedEditCount(driverId, fromDate, toDate);
@@ -36,11 +36,11 @@ namespace Cyritro.Presentation.ELD
         /// <summary>
         /// Right badge count content. 
         /// </summary>
-        public Views.BadgeCount RightBadgeCount
+        public Cyritro.Views.BadgeCount RightBadgeCount
         {
             get
             {
-                Views.BadgeCount badgeCount = new Views.BadgeCount();
+                Cyritro.Views.BadgeCount badgeCount = new Cyritro.Views.BadgeCount();
                 badgeCount.NewCount = eldService.UnauthorisedLogsCount;
                 badgeCount.TextResId = Resource.String.Unauthorisedlogs;
                 return badgeCount;

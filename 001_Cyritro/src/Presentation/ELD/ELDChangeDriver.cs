@@ -14,7 +14,6 @@ using Cyritro.Views;
 using Android.Content.Res;
 using Cyritro.Service.ELD.Data;
 using Evteza.Diagnostics;
-using Cyritro.UI.Droid.Views;
 
 namespace Cyritro.Presentation.ELD
 {

@@ -14,8 +14,6 @@ using Cyritro;
 using Cyritro.Misc;
 using Cyritro.Presentation.Common.KeyboardButtonWidget;
 using Cyritro.Service.ELD;
-using Cyritro.Service.ELD.Extensions;
-using Cyritro.Service.Salmon.SM67Message;
 using Cyritro.UI;
 using System;
 using System.Collections.Generic;

@@ -118,8 +118,8 @@ namespace Cyritro.Presentation.ELD
             // and before SetSuggestedEditCount, which uses SuggestedEditsButton and
             // tvEditsMsgCount created here.
             SetSecondBarViews();
-            driverLogsListView = rootView.FindViewById<ListView>(Resource.Id.driverLogsListView);
-            suggestedDesc = rootView.FindViewById<LinearLayout>(Resource.Id.suggestedEditsDescLayout);
+            driverLogsListView = rootView.FindViewById<ListView>(Resource.Id.driverlogslistview);
+            suggestedDesc = rootView.FindViewById<LinearLayout>(Resource.Id.SuggestedEditsDescLayout);
             SetSuggestedEditCount(tvEditsMsgCount);
             logsTransferStatus = rootView.FindViewById<LinearLayout>(Resource.Id.logsTransferStatusLayout);
             logsTransferStatusText = rootView.FindViewById<TextView>(Resource.Id.logsTransferStatus);
@@ -278,7 +278,7 @@ namespace Cyritro.Presentation.ELD
                 // waiting state before any response arrives.
                 service.RequestEldLogTransfer(driverID, comment, pz.CurrentVehicle.ELDIdentifierId, transferMethod);
                 SetLogsTransferStatus();
-                sentDialog = new CommonDialog(GetString(Resource.String.dlg_log_transfer), new List<string> { GetString(Resource.String.btn_Close) }).AddContent(string.Format(GetString(Resource.String.dlg_log_transfer_Sent), driver.Realname), false, -1);
+                sentDialog = new CommonDialog(GetString(Resource.String.dlg_log_transfer), new List<string> { GetString(Resource.String.btn_close) }).AddContent(string.Format(GetString(Resource.String.dlg_log_transfer_Sent), driver.Realname), false, -1);
                 // The "sent" notice closes itself after 30 seconds if no response arrives first; a
                 // matching response closes it earlier through the TransferLogsReceived handler.
                 sentDialog.AutoHideSeconds = 30;
@@ -287,7 +287,7 @@ namespace Cyritro.Presentation.ELD
             else if (result.ButtonResult == buttonComment)
             {
                 CommonDialog d = new CommonDialog(GetString(Resource.String.dlg_log_transfer_comment_title),
-                                                    new List<string> { GetString(Resource.String.text_clear), GetString(Resource.String.btn_Close) })
+                                                    new List<string> { GetString(Resource.String.text_clear), GetString(Resource.String.btn_close) })
                                     .AddEditorView(comment, GetString(Resource.String.dlg_log_transfer_comment_Hint), false, COMMENT_CHAR_LIMIT);
                 // Whatever button closes the comment editor, the transfer dialog is shown again,
                 // so the user always goes back to choosing OK or Comment. An empty input leaves
@@ -295,7 +295,7 @@ namespace Cyritro.Presentation.ELD
                 // dialog resets it.
                 d.ShowDialog((r) =>
                 {
-                    if (r.ButtonResult == GetString(Resource.String.btn_Close) && r.InputResult != string.Empty)
+                    if (r.ButtonResult == GetString(Resource.String.btn_close) && r.InputResult != string.Empty)
                     {
                         comment = r.InputResult;
                         // The editor is already capped at COMMENT_CHAR_LIMIT, and this cut keeps
@@ -364,7 +364,7 @@ namespace Cyritro.Presentation.ELD
                     // Any status other than the three handled below shows empty text in the
                     // default colour.
                     int color = Resource.Color.logsTransferOriginal;
-                    if (transferLogsLocalData.Status == DOTTransferLogsResponseCode.WaitingDeviceLink)
+                    if (transferLogsLocalData.Status == DOTTransferLogsResponseCode.Pending)
                     {
                         statusText = string.Format(GetString(Resource.String.TransferLogs_Waiting), requestTime);
                         color = Resource.Color.logsTransferOriginal;
@@ -374,7 +374,7 @@ namespace Cyritro.Presentation.ELD
                         statusText = string.Format(GetString(Resource.String.TransferLogs_Success), requestTime, completedTime, transferLogsLocalData.Description);
                         color = Resource.Color.logsTransferSuccess;
                     }
-                    else if (transferLogsLocalData.Status == DOTTransferLogsResponseCode.Failure)
+                    else if (transferLogsLocalData.Status == DOTTransferLogsResponseCode.Failed)
                     {
                         statusText = string.Format(GetString(Resource.String.TransferLogs_Failure), requestTime, completedTime, transferLogsLocalData.Description);
                         color = Resource.Color.logsTransferFailure;

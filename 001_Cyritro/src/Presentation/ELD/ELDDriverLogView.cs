@@ -1,10 +1,8 @@
 using System;
 using Android.OS;
-using Evteza.ViewEngine;
 using Android.Views;
 using Android.Widget;
 using Android.Content;
-using Evteza.ServiceInterface;
 using Evteza.Diagnostics;
 using Cyritro.Service.ELD;
 using Cyritro.Presentation;
@@ -16,7 +14,6 @@ using System.Linq;
 using System.Collections.Generic;
 using Cyritro.Views;
 using Cyritro.Service;
-using Cyritro.Plugin.ELD;
 
 namespace Cyritro.Presentation.ELD
 {
@@ -195,8 +192,8 @@ namespace Cyritro.Presentation.ELD
                 return rootView;
             }
 
-            contentLayout = rootView.FindViewById<LinearLayout>(Resource.Id.contentLayout);
-            driverName = rootView.FindViewById<TextView>(Resource.Id.driverLog_driverName);
+            contentLayout = rootView.FindViewById<LinearLayout>(Resource.Id.ContentLayout);
+            driverName = rootView.FindViewById<TextView>(Resource.Id.driver_log_driver_name);
             profileName = rootView.FindViewById<TextView>(Resource.Id.driverLog_driverProfileName);
             LogDateRecord = rootView.FindViewById<TextView>(Resource.Id.txtLogDateRecord);
             DriverLogStatusRecord = rootView.FindViewById<TextView>(Resource.Id.txtDriverLogStatus);
@@ -233,7 +230,7 @@ namespace Cyritro.Presentation.ELD
 
         public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
         {
-            inflater.Inflate(Resource.Menu.logsmenu, menu);
+            inflater.Inflate(Resource.Menu.eld_loglist_menu, menu);
             this.addItem = menu.FindItem(Resource.Id.splus);
             SetAddMenuButton();
 
@@ -271,7 +268,7 @@ namespace Cyritro.Presentation.ELD
         // View Binding
         private void SetSecondBarViews()
         {
-            dateView = driverLogSecondBarLayout.FindViewById<TextView>(Resource.Id.dateLabel);
+            dateView = driverLogSecondBarLayout.FindViewById<TextView>(Resource.Id.date_label);
             statusView = secondBarLayout.FindViewById<TextView>(Resource.Id.statusLabel);
             signLogButton = secondBarLayout.FindViewById<ImageView>(Resource.Id.signLogButton);
             nextDayButton = secondBarLayout.FindViewById<Button>(Resource.Id.nextDayButton);

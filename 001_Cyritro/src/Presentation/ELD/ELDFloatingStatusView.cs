@@ -24,8 +24,8 @@ namespace Cyritro.Presentation.ELD
     /// to display on other views.
     /// </summary>
 
-    [Service]
-    public class ELDFloatingStatusView : Service, View.IOnTouchListener, View.IOnGenericMotionListener
+    [Android.App.Service]
+    public class ELDFloatingStatusView : Android.App.Service, View.IOnTouchListener, View.IOnGenericMotionListener
     {
         /// <summary>
         /// The overlay is registered with this manager in OnCreate and every drag step is applied

@@ -3,10 +3,8 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Evteza.RunTime;
-using Cyritro.Presentation.Common.PageTitleWidget;
 using Cyritro.Views;
 using Android.Widget;
-using Cyritro.Droid;
 using Cyritro.Service.ELD;
 
 namespace Cyritro.Presentation.ELD
@@ -49,7 +47,7 @@ namespace Cyritro.Presentation.ELD
             View view = inflater.Inflate(Resource.Layout.eld_fragment, container, false);
 
             parentEldFragment = view.FindViewById<RelativeLayout>(Resource.Id.parentEldFragment);
-            rootLayout = view.FindViewById<LinearLayout>(Resource.Id.rootLayout);
+            rootLayout = view.FindViewById<LinearLayout>(Resource.Id.root_layout);
             secondBarLayout = view.FindViewById<LinearLayout>(Resource.Id.secondBarLayout);
             // Opening any ELD fragment clears the plugin's isDOTInspection flag.
             this.ELDPlugin.isDOTInspection = false;

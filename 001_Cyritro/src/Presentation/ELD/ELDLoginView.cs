@@ -10,21 +10,13 @@ using Android.Widget;
 using Cyritro.Service.ELD;
 using Evteza.Diagnostics;
 using Evteza.RunTime;
-using Evteza.UI;
 using Cyritro.Service.DVIR;
-using Cyritro.Service.FirmwareUpdate;
-using Cyritro.Service.OBD.DataTypes;
-using Cyritro.OBD.SMJCAN.Services;
 using Cyritro.Views;
-using Cyritro.Views.Common.ListWidget;
-using Evteza.Data;
 using Evteza;
 using Android.Graphics.Drawables;
-using Evteza.States;
 using Evteza.IO;
 using Cyritro.Presentation.Common.KeyboardButtonWidget;
 using Cyritro.Service.Salmon;
-using Cyritro.Droid;
 
 namespace Cyritro.Presentation.ELD
 {

@@ -20,26 +20,17 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Cyritro;
-using ELDDriverStatusSelectionWrapperActivity = Cyritro.Presentation.ELDDriver.ELDDriverStatusSelectionWrapperActivity;
 using Cyritro.Presentation.ELDDriver;
-using Cyritro.Presentation.MNavigator;
 using Cyritro.Pwm;
 using Debug = System.Diagnostics.Debug;
 using static Cyritro.Service.ELD.ELDConfigurationMessage;
 using Evteza.IO;
 using Android.Support.V4.App;
-using Cyritro.MNav.Runtime;
 using static Cyritro.Misc.ELDHelper;
 using Cyritro.Misc;
-using Cyritro.MNav.Map;
 using Cyritro.MNav;
-using Cyritro.MNav.Action;
 using Cyritro.MNav.Setup;
 using Evteza.Diagnostics;
-using Cyritro.Service.Navigation;
-using Cyritro.Json.MNav;
-using Cyritro.Lua;
-using Cyritro.Social.Clients;
 using Cyritro.Service.DVIR;
 
 namespace Cyritro.Presentation.ELD
@@ -666,7 +657,7 @@ namespace Cyritro.Presentation.ELD
             // Keeps the menu so that later refreshes can update its items without waiting for a
             // rebuild.
             eldDriverStatusMenu = menu;
-            inflater.Inflate(Resource.Menu.eld_driver_group, menu);
+            inflater.Inflate(Resource.Menu.eld_option_menu, menu);
             // Fills the items in place; a forced redraw here would only cause another menu
             // rebuild.
             refreshDriverDashboard(false);
@@ -1137,6 +1128,12 @@ namespace Cyritro.Presentation.ELD
             viewManager.ShowHome();
         }
 
+        public override void UpdateEldHome()
+        {
+            // The home menu adapters re-read their badge counts on this broadcast.
+            application.SendBroadcast("notify.adapter.data.changed");
+        }
+
         public override void ShowAlertMessage(string message)
         {
             // locals.
@@ -1564,12 +1561,12 @@ namespace Cyritro.Presentation.ELD
             ELDDriverUser driver = eldService.GetDriver(eldTransferLogsInfoMessage.DriverId);
             // Any response code other than success or fail gives an empty message and no title
             // colour.
-            if (eldTransferLogsInfoMessage.responseCode == DOTTransferLogsResponseCode.success)
+            if (eldTransferLogsInfoMessage.responseCode == DOTTransferLogsResponseCode.Success)
             {
                 transferInfoResponseMessage = string.Format(context.GetString(Resource.String.transfer_log_info_driver_message), driver.Realname);
                 titleBarColor = context.Resources.GetColor(Resource.Color.buttongreen);
             }
-            else if (eldTransferLogsInfoMessage.responseCode == DOTTransferLogsResponseCode.fail)
+            else if (eldTransferLogsInfoMessage.responseCode == DOTTransferLogsResponseCode.Failed)
             {
                 transferInfoResponseMessage = string.Format(context.GetString(Resource.String.transfer_log_info_error_driver_message), driver.Realname);
                 titleBarColor = context.Resources.GetColor(Resource.Color.buttonred);
@@ -1635,7 +1632,7 @@ namespace Cyritro.Presentation.ELD
             base.HandleLoginResponse(response);
             Context context = (Context)ServiceContainer.GetService<Android.App.Application>();
 
-            if (response.responseCode == HOSResponseCode.success)
+            if (response.responseCode == HOSResponseCode.Success)
             {
                 Toast toast = PopupToast.MakeText(context, context.GetString(Resource.String.Logged_into_ELD), string.Format("{0} {1}",
                 response.Firstname, response.Lastname),

@@ -4,11 +4,9 @@ using System.Diagnostics;
 using Android.Content;
 using Android.App;
 using Cyritro.Views;
-using Evteza.UI;
 using Android.OS;
 using Evteza.Diagnostics;
 using Android.Graphics;
-using Cyritro.Droid;
 
 namespace Cyritro.Presentation.ELD
 {

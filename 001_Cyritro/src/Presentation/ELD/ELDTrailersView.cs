@@ -11,7 +11,6 @@ using Cyritro.Presentation.ELDDriver;
 using Cyritro.Views;
 using Android.Widget;
 using Cyritro.Presentation.ELD;
-using Cyritro.Service.ELD.Messages;
 using Android.Text;
 using Android.Content.Res;
 using Cyritro.Service.Salmon;

@@ -4,11 +4,9 @@ using Android.OS;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using Cyritro.MpdaUI.Driver;
 using Cyritro.Presentation.ELDDriver;
 using Cyritro.ELD;
 using Cyritro.Service.ELD;
-using Cyritro.Service.HOS;
 using Cyritro.Theme;
 using Cyritro.Views;
 using Newtonsoft.Json;
@@ -17,7 +15,6 @@ using Evteza.Diagnostics;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Cyritro.Presentation.UI.ELD.Base;
 
 namespace Cyritro.Presentation.ELD
 {

@@ -4,7 +4,6 @@ using Android.Content;
 using Android.Runtime;
 using Android.Text;
 using Android.Views.InputMethods;
-using Cyritro.Droid;
 using Cyritro.Service.ELD;
 using Cyritro.Views;
 using Evteza.RunTime;

@@ -21,7 +21,7 @@ namespace Cyritro.Presentation.ELDDriver
         protected IELDService eldService;
         private StringState breakTimeLeft;
         private BoolState EldMovingState;
-        private StatusCode _lastStatus = StatusCode.HSS_SLEEP;
+        private StatusCode _lastStatus = StatusCode.SleeperBerth;
 
         public ELDBreakTimerDialog(Cyritro.Presentation.ELD.ELDPlugin eldPlugin) : base(((Android.Content.Context)ServiceContainer.GetService<Android.App.Application>()).ApplicationContext.GetString(Resource.String.PCBreak))
         {
@@ -48,7 +48,7 @@ namespace Cyritro.Presentation.ELDDriver
             UIThreadRunnable.RunOnUiThread(()=> UpdateContent(dialogText));
         }
 
-        public void Show(string driverId, StatusCode lastStatus = StatusCode.HSS_SLEEP)
+        public void Show(string driverId, StatusCode lastStatus = StatusCode.SleeperBerth)
         {
             _lastStatus = lastStatus;
             this.driverId = driverId;

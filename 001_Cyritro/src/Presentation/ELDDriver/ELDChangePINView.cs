@@ -12,7 +12,6 @@ using Cyritro.Presentation.ELD;
 using Cyritro.Views;
 using Evteza;
 using Evteza.Diagnostics;
-using Evteza.Presentation;
 
 namespace Cyritro.Presentation.ELDDriver
 {
@@ -69,7 +68,7 @@ namespace Cyritro.Presentation.ELDDriver
             rootLayout = rootView.FindViewById<LinearLayout>(Resource.Id.Evteza_TabPageFragment_rootLayout);
             if (rootLayout == null)
                 rootLayout = rootView.FindViewById<LinearLayout>(Resource.Id.Evteza_TabPageFragment_rootLayout);
-            rootLayout.AddView(inflater.Inflate(Resource.Layout.ELDChangePIN, container, false));
+            rootLayout.AddView(inflater.Inflate(Resource.Layout.eld_change_pin, container, false));
 
             this.currentPin = (EditText)rootView.FindViewById(Resource.Id.ELDChangePIN_currentPinField);
             currentPin.AfterTextChanged += HandlerAfterTextAction;

@@ -6,7 +6,6 @@ using Android.Graphics;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using Cyritro.Core;
 using Cyritro.Presentation.ELD;
 using Cyritro.Service.ELD;
 

@@ -7,7 +7,6 @@ using Android.Views;
 using Cyritro.Presentation.ELD;
 using Android.Content.Res;
 using Android.Content;
-using Cyritro.Core;
 using Android.Runtime;
 using Cyritro.Service.ELD;
 

@@ -6,7 +6,6 @@ using Android.Content.PM;
 using Android.Content.Res;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using Android.Hardware.Display;
 using Android.Media;
 using Android.OS;
 using Android.Provider;
@@ -15,27 +14,11 @@ using Android.Telephony;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using Cyritro.Core;
-using Cyritro.Core.CustomTypes;
-using Cyritro.Core.Utilities;
-using Cyritro.Droid;
-using Cyritro.Droid.Notifications;
-using Cyritro.Droid.Views;
-using Cyritro.Droid.Views.Dialogs;
 using Cyritro.MNav;
-using Cyritro.MNav.Droid;
-using Cyritro.MNav.Firebase;
 using Cyritro.Presentation.ELD;
 using Cyritro.Service;
 using Cyritro.Service.ELD;
-using Cyritro.Service.ELD.Device;
-using Cyritro.Service.ELD.FiniteState;
-using Cyritro.Service.Events;
-using Cyritro.UI.Droid;
-using Cyritro.UI.Droid.Dialog;
-using Cyritro.UI.Droid.Dialog.ELD;
 using Cyritro.Views;
-using Cyritro.Wintec;
 using Evteza;
 
 namespace Cyritro.Presentation.ELDDriver
@@ -109,9 +92,9 @@ namespace Cyritro.Presentation.ELDDriver
 				SetTitle(subtitle);
 
 				this.rootView = base.OnCreateView(inflater, container, savedInstanceState);
-				rootLayout = rootView.FindViewById<LinearLayout>(Resource.Id.rootLayout);
+				rootLayout = rootView.FindViewById<LinearLayout>(Resource.Id.root_layout);
 				if (rootLayout == null)
-					rootLayout = rootView.FindViewById<LinearLayout>(Resource.Id.rootLayout);
+					rootLayout = rootView.FindViewById<LinearLayout>(Resource.Id.root_layout);
 
 				// When the user clicks on a non-menu area, hide the menu.
 				rootLayout.Touch += RootLayout_Touch;
@@ -119,7 +102,7 @@ namespace Cyritro.Presentation.ELDDriver
 				// The content must be added here because it must be added after
 				// the second bar has already been added.
 				// This way the content is always below the second bar.
-				rootLayout.AddView(inflater.Inflate(Resource.Layout.ELDDriverPanel, container, false));
+				rootLayout.AddView(inflater.Inflate(Resource.Layout.eld_driver_panel, container, false));
 
 				// get reference to list item
 				menuListView = this.rootLayout.FindViewById<ListView>(Resource.Id.menuListView);
@@ -209,10 +192,10 @@ namespace Cyritro.Presentation.ELDDriver
 					GraphWeight = graphWeight
 				};
 
-				this.rootLayout.FindViewById<LinearLayout>(Resource.Id.onDutyGraph).AddView(onDutyGraph);
+				this.rootLayout.FindViewById<LinearLayout>(Resource.Id.on_duty_graph).AddView(onDutyGraph);
 				this.rootLayout.FindViewById<LinearLayout>(Resource.Id.driveGraph).AddView(driveGraph);
 				this.rootLayout.FindViewById<LinearLayout>(Resource.Id.breakGraph).AddView(breakGraph);
-				this.rootLayout.FindViewById<LinearLayout>(Resource.Id.cycleTimeGraph).AddView(cycleTimeGraph);
+				this.rootLayout.FindViewById<LinearLayout>(Resource.Id.cycle_time_graph).AddView(cycleTimeGraph);
 
 				// The timer is created here but started only when the log summary exists; OnStart
 				// also starts it once it exists.
@@ -398,7 +381,7 @@ namespace Cyritro.Presentation.ELDDriver
 			eld_btn_nav.Visibility = ViewStates.Visible;
 			eld_btn_nav.Click += Eld_btn_nav_Click;
 
-			driver_name = secondBarLayout.FindViewById<TextView>(Resource.Id.driver_name);
+			driver_name = secondBarLayout.FindViewById<TextView>(Resource.Id.driverName);
 			driver_name.Visibility = ViewStates.Visible;
 			if (isNightMode) driver_name.SetTextColor(Android.Graphics.Color.LightBlue);
 

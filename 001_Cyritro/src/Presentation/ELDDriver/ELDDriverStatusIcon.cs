@@ -1,6 +1,5 @@
 using Android.Graphics;
 using Cyritro.Service.ELD;
-using DaldeTor.Mobile.Core;
 using Cyritro.Service;
 using Cyritro.Misc;
 using static System.Math;

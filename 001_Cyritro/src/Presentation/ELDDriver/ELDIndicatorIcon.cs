@@ -1,6 +1,5 @@
 using Android.Graphics;
 using Cyritro.Service.ELD;
-using DaldeTor.Mobile.Core;
 using System.Collections.Generic;
 
 namespace Cyritro.Presentation.ELDDriver

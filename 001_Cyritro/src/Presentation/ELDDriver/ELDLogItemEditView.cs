@@ -19,8 +19,6 @@ using Cyritro.Presentation.ELD;
 using Cyritro.Service.ELD;
 using Cyritro.Service.ELD.Data;
 using Cyritro.Service.HoS;
-using Cyritro.UI.Core;
-using Cyritro.UI.Droid;
 using Evteza;
 using Evteza.Diagnostics;
 
@@ -207,7 +205,7 @@ namespace Cyritro.Presentation.ELDDriver
             currentStatusTime = currentLogItem.StatusTime;
 
             //for zip code validation
-            _USStateAbbreviations = Resources.GetStringArray(Resource.Array.US_State_Abbreviations).ToList();
+            _USStateAbbreviations = Resources.GetStringArray(Resource.Array.us_state_abbreviation_array).ToList();
 
             if(IsEditable)
             {
@@ -236,7 +234,7 @@ namespace Cyritro.Presentation.ELDDriver
         /// </summary>
         /// <returns><c>true</c> if [is status edit allowed] [the specified status code]; otherwise, <c>false</c>.</returns>
         /// <param name="statusCode">Status code.</param>
-        private bool IsStatusEditAllowed(StatusCode statusCode, EventRecordOrigin eventOrigin = EventRecordOrigin.AutomaticallyRecorded)
+        private bool IsStatusEditAllowed(StatusCode statusCode, EventRecordOrigin eventOrigin = EventRecordOrigin.AutoByELD)
         {
             // Automatically recorded driving and all listed drivable, exempt and co-driver
             // statuses are locked. Any status not listed here can be edited.
@@ -245,7 +243,7 @@ namespace Cyritro.Presentation.ELDDriver
             {
                 case StatusCode.DRIVING:
                     // Driving that was entered or edited by hand can still be changed.
-                    if(eventOrigin == EventRecordOrigin.AutomaticallyRecorded) isEditable = false;
+                    if(eventOrigin == EventRecordOrigin.AutoByELD) isEditable = false;
                     break;
                 case StatusCode.DRIVING_MINOR:
                 case StatusCode.DRIVING_MOBILE:
@@ -656,7 +654,7 @@ namespace Cyritro.Presentation.ELDDriver
                     // time-shortened, or when the next duty item is on the same vehicle and shows
                     // more engine hours. In those cases the edited drive time may not run into
                     // that next item.
-                    intervalLimitBroken = (currentLogItem.EventOrigin == EventRecordOrigin.AutomaticallyRecorded || currentLogItem.EventOrigin == EventRecordOrigin.TimeShortened || (logItem != null && logItem.VehicleID == currentLogItem.VehicleID && logItem.EngineHours > currentLogItem.EngineHours));
+                    intervalLimitBroken = (currentLogItem.EventOrigin == EventRecordOrigin.AutoByELD || currentLogItem.EventOrigin == EventRecordOrigin.TimeShortened || (logItem != null && logItem.VehicleID == currentLogItem.VehicleID && logItem.EngineHours > currentLogItem.EngineHours));
                     if (intervalLimitBroken)
                     {
                         // If not enable or nextLogItem is driving type, then currentLogItem's StatusTime cannot be bigger than nextLogItem.StatusTime-1
@@ -676,7 +674,7 @@ namespace Cyritro.Presentation.ELDDriver
 
                     // If not enable or item is driving type, then currentLogItem's StatusTime cannot be smaller than nextLogItem.StatusTime+1
                     // Else the currentLogItem's StatusTime cannot be smaller than nextLogItem.StatusTime + (currentLogItem.EngH - nextLogItem.EngH)
-                    intervalLimitBroken = logItem != null && logItem.Status.IsDrivableStatus() && ((logItem.EventOrigin == EventRecordOrigin.AutomaticallyRecorded || logItem.EventOrigin == EventRecordOrigin.TimeShortened) || (logItem.VehicleID == currentLogItem.VehicleID && logItem.EngineHours < currentLogItem.EngineHours));
+                    intervalLimitBroken = logItem != null && logItem.Status.IsDrivableStatus() && ((logItem.EventOrigin == EventRecordOrigin.AutoByELD || logItem.EventOrigin == EventRecordOrigin.TimeShortened) || (logItem.VehicleID == currentLogItem.VehicleID && logItem.EngineHours < currentLogItem.EngineHours));
                     if (intervalLimitBroken)
                     {
                         var minimumStatusTime = currentStatusTime;  //Default to the original log date to avoid restrict validation

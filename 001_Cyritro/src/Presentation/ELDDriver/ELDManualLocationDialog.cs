@@ -11,7 +11,6 @@ using Android.Content.Res;
 using Android.Text;
 using Android.Text.Method;
 using Cyritro.Service.ELD;
-using Cyritro.Service.ELDService;
 
 using Cyritro;
 using Cyritro.Views;
@@ -242,7 +241,7 @@ namespace Cyritro.Presentation.ELDDriver
         private void InitialiseUSStateAbbreviations()
         {
             // The list comes from the app resources, so the accepted states follow that array.
-            stateAbbreviations = application.Resources.GetStringArray(Resource.Array.us_state_abbreviations).ToList(); 
+            stateAbbreviations = application.Resources.GetStringArray(Resource.Array.us_state_abbreviation_array).ToList(); 
         }
     }
 }

@@ -2,18 +2,11 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Support.V4.App;
-using Android.Support.V7.App;
 using Android.Views;
-using Android.Webkit;
 using Android.Widget;
 using Cyritro.Service;
 using Cyritro.Services;
-using Cyritro.Converters;
 using Newtonsoft.Json;
-using Plugin.Geolocator;
-using Plugin.Geolocator.Abstractions;
-using Plugin.Permissions.Abstractions;
-using Plugin.SecureStorage.Abstractions;
 using System.Net.Http;
 
 namespace Cyritro.Presentation.ELDDriver

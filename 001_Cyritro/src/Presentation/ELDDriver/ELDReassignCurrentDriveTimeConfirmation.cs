@@ -6,7 +6,6 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
-using Android.Support.V7.App;
 using Android.Views;
 using Android.Widget;
 
@@ -14,9 +13,7 @@ using Cyritro;
 using Cyritro.Views;
 using Cyritro.Service;
 using Cyritro.Service.ELD;
-using DaldeTor.Mobile.Core;
 
-using Window = Android.Support.V7.App.AlertDialog.Builder;
 using Cyritro.Services;
 using static Cyritro.CyritroApplication;
 

@@ -6,7 +6,6 @@ using Android.Widget;
 using Cyritro.MNav.EMS;
 using Cyritro.MNav.Setup;
 using Evteza.RunTime;
-using Cyritro.UI.Droid;
 using Evteza;
 using Cyritro.Views;
 using System.Collections.Generic;

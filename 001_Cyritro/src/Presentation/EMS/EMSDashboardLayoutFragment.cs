@@ -10,7 +10,6 @@ using Cyritro.Views;
 using Cyritro.MNav.EMS;
 using Cyritro.MNav.Setup;
 using static Cyritro.MNav.Setup.UnitSupport;
-using Cyritro.Resources;
 
 namespace Cyritro.Presentation.EMS
 {

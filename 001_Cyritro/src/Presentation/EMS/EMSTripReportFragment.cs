@@ -15,26 +15,15 @@ using Evteza.RunTime;
 using Cyritro;
 using Cyritro.MNav;
 using Cyritro.Service;
-using Cyritro.Service.MDT;
-using Cyritro.MNav.Setup.UnitSupport;
-using Cyritro.Service.MDT.Sm27;
+using static Cyritro.MNav.Setup.UnitSupport;
 using Cyritro.Views;
-using Cyritro.Service.Inbox.Messages;
 using Evteza.Diagnostics;
-using Cyritro.Application.MainMenu;
 using Android.Text;
 using Android.Graphics;
-using Android.Support.V4.Widget;
-using Cyritro.Location;
-using Cyritro.Service.DriverLicense;
-using Cyritro.Service.ELD.Policy;
-using Cyritro.Application.DVIR;
 using A = Android.Content.Res.Resource.Attribute;
 using D = Android.Content.Res.Resource.Drawable;
 using E = Android.Content.Res.Resource.Dimension;
 using Color = Android.Graphics.Color;
-using Cyritro.Service.MDT.Sm27.Sm27Interaction;
-using Cyritro.Service.MDT.Sm27.Messages;
 
 namespace Cyritro.Presentation.EMS
 {

@@ -11,7 +11,7 @@ using System.Collections.Generic;
 
 using Cyritro.Views;
 using Cyritro.MNav.Setup;
-using Cyritro.MNav.Setup.UnitSupport;
+using static Cyritro.MNav.Setup.UnitSupport;
 using Cyritro.MNav.EMS;
 
 namespace Cyritro.Presentation.EMS

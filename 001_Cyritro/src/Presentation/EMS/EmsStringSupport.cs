@@ -13,7 +13,7 @@ using Evteza.Diagnostics;
 using Evteza.RunTime;
 using System.Text;
 using Cyritro.MNav.Setup;
-using Cyritro.MNav.Setup.UnitSupport;
+using static Cyritro.MNav.Setup.UnitSupport;
 
 namespace Cyritro.Presentation.EMS
 {

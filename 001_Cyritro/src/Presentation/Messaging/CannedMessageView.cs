@@ -4,7 +4,6 @@ using Android.Views;
 using Android.Widget;
 using Cyritro.Service.Messaging;
 using Cyritro.Views;
-using Cyritro.Presentation.Common.Host;
 using Cyritro.Presentation.Common;
 using Evteza;
 
@@ -53,7 +52,7 @@ namespace Cyritro.Presentation.Messaging
 
         public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
         {
-            inflater.Inflate(Resource.Menu.canned_message_menu, menu);
+            inflater.Inflate(Resource.Menu.msg_canned_menu, menu);
             base.OnCreateOptionsMenu(menu, inflater);
         }
 

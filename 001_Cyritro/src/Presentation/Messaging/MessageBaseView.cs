@@ -1,13 +1,11 @@
 using Cyritro.Views;
 using Cyritro.Service;
 using Cyritro.Service.Messaging;
-using Cyritro.Messaging;
 using Evteza.RunTime;
 using Android.Widget;
 using Android.OS;
 using Cyritro.Theme;
 using Evteza;
-using Android.GestureDetectors;
 using Android.Views;
 using Android.Content;
 

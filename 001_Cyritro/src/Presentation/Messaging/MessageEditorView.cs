@@ -5,7 +5,6 @@ using Android.Views.InputMethods;
 using Android.Views;
 using Android.Widget;
 using Cyritro.Service.Messaging;
-using Cyritro.Text;
 using Cyritro.Theme;
 using Cyritro.Views;
 using Evteza;
@@ -115,7 +114,7 @@ namespace Cyritro.Presentation.Messaging
 
         public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
         {
-            inflater.Inflate(Resource.Menu.editor_menu, menu);
+            inflater.Inflate(Resource.Menu.msg_editor_menu, menu);
             base.OnCreateOptionsMenu(menu, inflater);
         }
 

@@ -48,7 +48,7 @@ namespace Cyritro.Presentation.Messaging
 
         public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
         {
-            inflater.Inflate(Resource.Menu.message_inbox_menu, menu);
+            inflater.Inflate(Resource.Menu.msg_inbox_menu, menu);
             var menuItemOutbox = menu.FindItem(Resource.Id.action_sentMessage);
             var sendIconDrawable = menuItemOutbox.Icon as BitmapDrawable;
             // The badge drawable is static and built only once, so its count survives the menu

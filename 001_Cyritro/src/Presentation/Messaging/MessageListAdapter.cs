@@ -90,7 +90,7 @@ namespace Cyritro.Presentation.Messaging
             {
                 v = inflater.Inflate(textViewResourceId, null);
 				holder = new ViewHolder();
-				holder.tvTime = v.FindViewById<TextView>(Resource.Id.tv_time);
+				holder.tvTime = v.FindViewById<TextView>(Resource.Id.tvTime);
 				holder.tvTime.SetTextColor(ThemeUtils.This.ColorTable.TimeTextColor);
 				holder.tvContent = v.FindViewById<TextView>(Resource.Id.tv_content);
 				holder.tvShortMsg = v.FindViewById<TextView>(Resource.Id.tv_shortmsg);

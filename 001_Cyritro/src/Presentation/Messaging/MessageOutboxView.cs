@@ -34,7 +34,7 @@ namespace Cyritro.Presentation.Messaging
 
         public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
 		{
-			inflater.Inflate(Resource.Menu.message_outbox_menu, menu);
+			inflater.Inflate(Resource.Menu.msg_outbox_menu, menu);
             base.OnCreateOptionsMenu(menu, inflater);
 		}
 

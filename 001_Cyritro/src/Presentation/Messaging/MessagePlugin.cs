@@ -13,7 +13,6 @@ using Cyritro.Misc;
 using Android.Graphics;
 using Cyritro.UI.Extensions;
 using Cyritro.Language;
-using Cyritro.Service.PopupMonitor;
 
 namespace Cyritro.Presentation.Messaging
 {

@@ -7,17 +7,12 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using Cyritro.Controls.ListView;
-using Cyritro.Hardware;
 using Cyritro.Language;
-using Cyritro.Messaging;
 using Cyritro.Presentation;
-using Cyritro.Sound;
 using Cyritro.Theme;
 using Evteza;
 using Cyritro.Service.Messaging;
 using System.Text;
-using Android.App.Job;
 using Android.Content.PM;
 
 namespace Cyritro.Presentation.Messaging
@@ -136,7 +131,7 @@ namespace Cyritro.Presentation.Messaging
 
 		public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
 		{
-			inflater.Inflate(Resource.Menu.message_reading_menu, menu);
+			inflater.Inflate(Resource.Menu.msg_reading_menu, menu);
             base.OnCreateOptionsMenu(menu, inflater);
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.Content;
-using Cyritro.EventCollector;
 using Cyritro.Service.Messaging;
 using Cyritro.Views;
 using Evteza;

@@ -4,6 +4,7 @@ using Cyritro.Presentation.Common;
 using Cyritro.Service.PostSpeed;
 using Cyritro.Views;
 using Evteza;
+using Cyritro.Service;
 
 namespace Cyritro.Presentation.PostSpeed
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using Cyritro.Droid;
 using Cyritro.Presentation;
 using Cyritro.Service;
 using Cyritro.Service.RPM;

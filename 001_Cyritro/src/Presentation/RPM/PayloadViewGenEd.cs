@@ -3,9 +3,6 @@ using Android.Graphics;
 using Android.Views;
 using Android.Widget;
 
-using Cyritro.Droid;
-using Cyritro.Core.Common;
-using Cyritro.Core.Model;
 using Cyritro.Service.RPM;
 using RPM = Cyritro.Presentation.RPM;
 using Cyritro.Presentation;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 
-using Cyritro.Droid;
 using Cyritro.Service;
 using Cyritro.Service.RPM;
 using Cyritro.Presentation;

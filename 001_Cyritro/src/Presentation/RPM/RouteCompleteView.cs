@@ -8,13 +8,10 @@ using Android.Views.InputMethods;
 using Android.Widget;
 
 
-using Cyritro.Droid;
 using Cyritro.Presentation;
 using Cyritro.Service.RPM;
 using Cyritro.Service.ELD;
-using Cyritro.Core.Model;
 using Cyritro.Service;
-using Cyritro.Core.Common;
 using String = System.String;
 using RPM = Cyritro.Presentation.RPM;
 using Cyritro.Views;

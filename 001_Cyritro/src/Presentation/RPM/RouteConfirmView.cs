@@ -2,7 +2,6 @@ using Android.Content;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using Cyritro.Droid;
 using Cyritro.Presentation;
 using Cyritro.Service;
 using Cyritro.Service.RPM;
@@ -10,7 +9,6 @@ using Cyritro.Service.RPM;
 using RPM = Cyritro.Presentation.RPM;
 using String = System.String;
 using Cyritro.Views;
-using Cyritro.Core.Common;
 
 namespace Cyritro.Presentation.RPM
 {
@@ -46,7 +44,7 @@ namespace Cyritro.Presentation.RPM
 			this.Activity.Title = GetString(Resource.String.rpm_route_confirmation);
 			this.rootView = inflater.Inflate(Resource.Layout.rpm_route_confirm, container, false);
 			this.btnConfirm = rootView.FindViewById<Button>(Resource.Id.btn_confirm_route);
-            this.btnCancel = rootView.FindViewById<Button>(Resource.Id.btn_cancel);
+            this.btnCancel = rootView.FindViewById<Button>(Resource.Id.btnCancel);
 			InitButtons();
 
 			route1Name = rootView.FindViewById<TextView>(Resource.Id.textview_route_1_name);

@@ -11,6 +11,7 @@ using Cyritro.Service.RPM;
 using System.Collections.Generic;
 using Cyritro.Theme;
 using Android.Views.InputMethods;
+using Evteza.RunTime;
 
 namespace Cyritro.Presentation.RPM
 {

@@ -8,9 +8,6 @@ using Android.Graphics;
 using Android.Views;
 using Android.Widget;
 
-using Cyritro.Droid;
-using Cyritro.Core.Common;
-using Cyritro.Core.Model;
 using Cyritro.Presentation;
 using Cyritro.Service.RPM;
 using Cyritro.Service;

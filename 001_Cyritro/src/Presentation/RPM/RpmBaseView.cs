@@ -63,7 +63,7 @@ namespace Cyritro.Presentation.RPM
         {
             if(RequiresOptionMenu)
             {
-                inflater.Inflate(Resource.Menu.mongoose_rpm_inflater, menu);
+                inflater.Inflate(Resource.Menu.rpm_menu_option, menu);
             }
             base.OnCreateOptionsMenu(menu, inflater);
         }

@@ -9,6 +9,7 @@ using Cyritro.Service.RPM;
 using Cyritro.Theme;
 using Cyritro.Views;
 using Evteza;
+using Evteza.RunTime;
 
 namespace Cyritro.Presentation.RPM
 {

@@ -1,11 +1,9 @@
 using System;
 using Android.Content;
-using Android.App.Admin;
 using Android.Content.PM;
 using Android.Runtime;
 using Android.Support.V4.App;
 using Android.Net;
-using Android.Support.V4.Net;
 using Cyritro.Misc;
 using System.IO;
 using Cyritro.Presentation.UpdateApp;

@@ -10,7 +10,6 @@ using Cyritro.UI.Extensions;
 using Cyritro.Views;
 using Evteza;
 using Evteza.Diagnostics;
-using Evteza.Resource;
 
 namespace Cyritro.Presentation.ShellScript
 {
@@ -34,19 +33,19 @@ namespace Cyritro.Presentation.ShellScript
             switch (status)
             {
                 case ShellScriptStatus.Started:
-                    resId = Resource.String.shell_script_status_started;
+                    resId = Resource.String.shellscript_status_started;
                     break;
                 case ShellScriptStatus.Running:
-                    resId = Resource.String.shell_script_status_running;
+                    resId = Resource.String.shellscript_status_running;
                     break;
                 case ShellScriptStatus.Done:
-                    resId = Resource.String.shell_script_status_done;
+                    resId = Resource.String.shellscript_status_done;
                     break;
                 case ShellScriptStatus.Failed:
-                    resId = Resource.String.shell_script_status_failed;
+                    resId = Resource.String.shellscript_status_failed;
                     break;
                 default:
-                    resId = Resource.String.shell_script_status_started;
+                    resId = Resource.String.shellscript_status_started;
                     break;
             }
             UIThreadRunnable.RunOnUiThread(() =>

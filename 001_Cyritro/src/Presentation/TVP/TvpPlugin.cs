@@ -10,8 +10,6 @@ using Evteza.IO;
 using Cyritro;
 using Cyritro.Defines;
 using Cyritro.Misc;
-using Cyritro.Service.TVP;
-using Cyritro.Service.Vehicle;
 using Cyritro.TVP;
 using Cyritro.Views;
 

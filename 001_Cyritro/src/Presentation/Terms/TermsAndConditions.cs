@@ -13,7 +13,6 @@ using Evteza.IO;
 using Evteza.Diagnostics;
 
 using Cyritro.Presentation.Driver;
-using Cyritro.Device;
 using Cyritro.Views;
 
 namespace Cyritro.Presentation.Terms

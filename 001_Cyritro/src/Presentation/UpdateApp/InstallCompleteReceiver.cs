@@ -1,15 +1,10 @@
 using Android.Content;
 using Android.Widget;
-using Cyritro.Logger;
 using Cyritro.RunTime;
-using Cyritro.UI.Droid.UIApps.ELD.Duty;
 using Evteza;
 using System;
 using Android.App;
 using Android.Views;
-using Cyritro.DataStore;
-using Cyritro.Service.ELD.Engine;
-using Cyritro.UI.Droid.Logging;
 using Android.Support.V4.App;
 
 namespace Cyritro.Presentation.UpdateApp

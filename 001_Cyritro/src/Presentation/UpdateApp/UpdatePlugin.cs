@@ -12,7 +12,6 @@ using Cyritro;
 using Cyritro.Misc;
 
 using Cyritro.Service.Otap;
-using Cyritro.UI.Views;
 using Cyritro.Views;
 using Newtonsoft.Json;
 using Android.Views;
@@ -397,7 +396,7 @@ namespace Cyritro.Presentation.UpdateApp
 
         private void Activity_OptionsMenuCreated(object sender, ActivityOptionsMenuCreatedEventArgs args)
         {
-            args.Inflater.Inflate(Resource.Menu.menu_update, args.Menu);
+            args.Inflater.Inflate(Resource.Menu.app_upgrade_menu, args.Menu);
             this.upgradeMenu = args.Menu;
 
             // during development determine whether a downloaded apk exists so that

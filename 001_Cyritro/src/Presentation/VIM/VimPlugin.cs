@@ -2,9 +2,7 @@ using Android.Content;
 
 using Cyritro;
 using Cyritro.Defines;
-using Cyritro.Service.VIM;
 using Cyritro.VIM;
-using Evteza.Messaging;
 
 namespace Cyritro.Presentation.VIM
 {

@@ -108,7 +108,7 @@ namespace Cyritro.Presentation.Views
         {
             // Rows are inflated without a parent and then added to rootLayout.
             RelativeLayout line = (RelativeLayout)inflater.Inflate(Resource.Layout.aboutview_fragment_item, null);
-            TextView labelText = line.FindViewById<TextView>(Resource.Id.label_text);
+            TextView labelText = line.FindViewById<TextView>(Resource.Id.labeltext);
             TextView contentText = line.FindViewById<TextView>(Resource.Id.content_text);
             if (tapDebugger )
             {

@@ -313,7 +313,7 @@ namespace Cyritro.Presentation.Views
         {
             base.OnCreate(savedInstanceState);
             Activity.SetTitle(Resource.String.settings_setting);
-            AddPreferencesFromResource(Resource.Xml.preferences);
+            AddPreferencesFromResource(Resource.Xml.settings);
             NightModePreferenceExtension.InitNightMode(this);
 
             PreferenceCategory categoryPref = FindPreference("pref_dorleren_info") as PreferenceCategory;

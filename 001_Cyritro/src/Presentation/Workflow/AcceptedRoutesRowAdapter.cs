@@ -4,13 +4,11 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Evteza.RunTime;
-using Cyritro.RPM.Presentation.Detail;
 using Cyritro.Service.Workflow.Data;
 using Cyritro.Theme;
 using Cyritro.Views;
 using Cyritro.Workflow;
 using System.Collections.Generic;
-using YP.Utils.Common;
 using java = Cyritro;
 
 namespace Cyritro.Presentation.Workflow
@@ -28,7 +26,7 @@ namespace Cyritro.Presentation.Workflow
 
         private bool showActivateRouteButton;
         private bool showRespondButton;
-        private IViewManager viewManager;
+        private Cyritro.Views.IViewManager viewManager;
 
         public AcceptedRoutesRowAdapter(Activity context, List<RouteHeaderSmdp> list, bool showActivateRouteButton, bool showRespondButton)
         {
@@ -36,7 +34,7 @@ namespace Cyritro.Presentation.Workflow
             this.entryList = list;
             this.showActivateRouteButton = showActivateRouteButton;
             this.showRespondButton = showRespondButton;
-            viewManager = Evteza.ServiceContainer.GetService<IViewManager>();
+            viewManager = Evteza.ServiceContainer.GetService<Cyritro.Views.IViewManager>();
         }
 
         /// <summary>

@@ -17,7 +17,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Cyritro.FtUart;
 using Cyritro.Theme;
 using Cyritro.Workflow;
 using AndroidSpinner = Android.Widget.Spinner;
@@ -1464,7 +1463,7 @@ namespace Cyritro.Presentation.Workflow
     #region Need to inform calls that this activity assumes back to mainactivity is back to manueltask menu 
     protected void ReturnToManualTasksMenu()
     {
-      jd.ShowView(Menu.DriverTask, null);
+      jd.ShowView(Desktop.MENU_OTHER_INPUTS, null);
     }
     #endregion
 

@@ -11,6 +11,7 @@ using Cyritro.Workflow;
 using Cyritro.Presentation;
 using Android.Graphics;
 using Cyritro.Theme;
+using Evteza.RunTime;
 
 namespace Cyritro.Presentation.Workflow
 {
@@ -36,13 +37,13 @@ namespace Cyritro.Presentation.Workflow
 			if (RouteRequired)
 			    return null;
 
-			rootLayout = rootView.FindViewById<LinearLayout> (Resource.Id.rootLayout);
+			rootLayout = rootView.FindViewById<LinearLayout> (Resource.Id.root_layout);
 
 			actionView = inflater.Inflate (Resource.Layout.WorkflowManualTaskAction, container, false);
-			LinearLayout actionLayout = actionView.FindViewById<LinearLayout> (Resource.Id.rootLayout);
+			LinearLayout actionLayout = actionView.FindViewById<LinearLayout> (Resource.Id.root_layout);
 			rootLayout.AddView (actionLayout);
 
-			headerLayout = actionView.FindViewById<LinearLayout> (Resource.Id.headerLayout);
+			headerLayout = actionView.FindViewById<LinearLayout> (Resource.Id.headerlayout);
 			headerLayout.SetBackgroundColor (Resources.GetColor (Resource.Color.workflowManualTaskHeader));
 			bodyLayout = actionView.FindViewById<LinearLayout> (Resource.Id.bodyLayout);
 			footerLayout = actionView.FindViewById<LinearLayout> (Resource.Id.footerLayout);

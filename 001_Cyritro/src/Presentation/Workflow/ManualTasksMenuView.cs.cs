@@ -4,7 +4,6 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using System;
-using Cyritro.Presentation.Base;
 using Cyritro.Theme;
 using Cyritro.Workflow;
 
@@ -150,7 +149,7 @@ namespace Cyritro.Presentation.Workflow
 
             // The task is opened by index through the bundle key "taskIndex", so the receiving
             // view has to read that same key.
-            Desktop.ShowView(Desktop.MENU_WORKFLOW_OTHER_INPUTS, bundle);
+            NavigationService.ShowView(Desktop.MENU_WORKFLOW_OTHER_INPUTS, bundle);
         }
     }
 }

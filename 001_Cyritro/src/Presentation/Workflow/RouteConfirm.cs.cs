@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using System;
-using Cyritro.Presentation.Base;
 using Cyritro.Service.Workflow.Data;
 
 namespace Cyritro.Presentation.Workflow
@@ -38,8 +37,8 @@ namespace Cyritro.Presentation.Workflow
             SetScreenItems(Location, Count);
 
             // Replace the button text
-            redButton.Text = Application.Context.GetString(Cyritro.Droid.Resource.String.ccinspection_no);
-            greenButton.Text = Application.Context.GetString(Cyritro.Droid.Resource.String.ccinspection_yes);
+            redButton.Text = Application.Context.GetString(Resource.String.ccinspection_no);
+            greenButton.Text = Application.Context.GetString(Resource.String.ccinspection_yes);
 
             // Override click actions
             redButton.Click += (a, b) =>

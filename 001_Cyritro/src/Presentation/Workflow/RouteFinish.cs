@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Views;
 using Cyritro.Presentation.Workflow;
 using Cyritro.Service.Workflow.Data;
-using Cyritro.UI.Droid;
 using Cyritro.Views;
 using Cyritro.Workflow;
 using Evteza;

@@ -1,7 +1,5 @@
 using Evteza;
 using Evteza.RunTime;
-using Schemas.util;
-using YP.Utils.Common;
 using Cyritro.Service.Workflow.Data;
 using Cyritro.Workflow;
 

@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Widget;
 using Cyritro.Service.Workflow.Data;
 using Cyritro.Theme;
-using Cyritro.UI.Droid;
 using Cyritro.Views;
 using Cyritro.Workflow;
 using Evteza;

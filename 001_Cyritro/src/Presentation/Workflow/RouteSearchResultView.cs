@@ -8,7 +8,6 @@ using Cyritro.Views;
 using Cyritro.Presentation;
 using Cyritro.Presentation.Workflow;
 using Cyritro.Service.Workflow.Data;
-using Cyritro.UI.Droid;
 using Cyritro.Workflow;
 using Evteza;
 using Evteza.Diagnostics;

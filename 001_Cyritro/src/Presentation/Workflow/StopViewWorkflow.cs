@@ -8,26 +8,13 @@ using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
 using Cyritro.Workflow;
-using Rd = Cyritro.Constants.IntentCode.RequestActivity;
-using Sid = Cyritro.Service.Workflow.Data.TaskInstanceStatusDataDictionary;
 using Field = Cyritro.Service.Workflow.Data.ActionFieldType;
 using Right = Cyritro.Service.Workflow.Data.ActionFieldDisplayPosition;
-using Cyritro.Workflow.Wrappers;
 using Cyritro.Service.Workflow.Data;
 using Cyritro.Theme;
-using Cyritro.Workflow.Tasks;
-using Cyritro.Workflow.Util;
-using Cyritro.Utilities;
-using Cyritro.Presentation.Services;
-using Cyritro.Presentation.Eld;
-using Cyritro.ViewControllers;
-using MatDtypes = Cyritro.Workflow.TripServiceHours;
 using Evteza.Diagnostics;
 using static Cyritro.Workflow.WorkflowGeofenceMonitor;
-using Cyritro.Utilities.Extensions;
 using Cyritro.Views;
-using Cyritro.Workflow.Services;
-using Cyritro.Constants;
 
 namespace Cyritro.Presentation.Workflow
 {
@@ -229,7 +216,7 @@ namespace Cyritro.Presentation.Workflow
 
             stopRootView = base.OnCreateView(inflater, container, savedInstanceState);
 
-            rootLayout = stopRootView.FindViewById<LinearLayout>(Resource.Id.rootLayout);
+            rootLayout = stopRootView.FindViewById<LinearLayout>(Resource.Id.root_layout);
             btnArrived = stopRootView.FindViewById<Button>(Resource.Id.btnArrivedFooter);
             btnPreviousStopLayout = stopRootView.FindViewById<Button>(Resource.Id.btnPreviousStopLayout);
             btnNextStopLayout = stopRootView.FindViewById<Button>(Resource.Id.btnNextStopLayout);
@@ -349,7 +336,7 @@ namespace Cyritro.Presentation.Workflow
             // whatever they showed for the previous stop.
             if (!(baseTask != null && baseTask.WorkflowAction != null) || baseTask.WorkflowAction.ActionFields == null) return;
             headerLayout = stopRootView.FindViewById<LinearLayout>(Resource.Id.headerBarWrapperContainer);
-            bodyLayout = stopRootView.FindViewById<LinearLayout>(Resource.Id.rootLayout);
+            bodyLayout = stopRootView.FindViewById<LinearLayout>(Resource.Id.root_layout);
             footerLayout = stopRootView.FindViewById<LinearLayout>(Resource.Id.footerBarWrapperContainer);
 
             var i = 0;
@@ -722,7 +709,7 @@ namespace Cyritro.Presentation.Workflow
 
         private void AnimateView(RefreshDirection direction)
         {
-            var contentView = stopRootView.FindViewById<LinearLayout>(Resource.Id.rootLayout);
+            var contentView = stopRootView.FindViewById<LinearLayout>(Resource.Id.root_layout);
             int resource;
             switch (direction)
             {
@@ -760,7 +747,7 @@ namespace Cyritro.Presentation.Workflow
         public override void OnPrepareOptionsMenu(IMenu menu)
         {
             var item = menu.FindItem(Resource.Id.details);
-            item.SetIcon(Resources.GetDrawable(Resource.Drawable.Map));
+            item.SetIcon(Resources.GetDrawable(Resource.Drawable.map));
 
             base.OnPrepareOptionsMenu(menu);
         }

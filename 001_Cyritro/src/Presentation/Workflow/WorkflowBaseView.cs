@@ -4,7 +4,6 @@ using Android.Views;
 using Android.Widget;
 using Cyritro.Presentation;
 using Cyritro.Presentation.RPM;
-using Cyritro.UI.Droid;
 using Cyritro.Views;
 using Cyritro.Workflow;
 using Evteza;
@@ -53,7 +52,7 @@ namespace Cyritro.Presentation.Workflow
             // Inflated only if the menu isn't there yet, so menu items aren't added twice.
             if (workflowMenuIcon == null)
             {
-                inflater.Inflate(Resource.Menu.workflow_menu_items, menu);
+                inflater.Inflate(Resource.Menu.workflow_menu_option, menu);
             }
             base.OnCreateOptionsMenu(menu, inflater);
         }

@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Cyritro.Service.Workflow.Data;
-using Cyritro.UI.Droid.Shared;
 using Cyritro.UI.Extensions;
 using Cyritro.Views;
 using Evteza;

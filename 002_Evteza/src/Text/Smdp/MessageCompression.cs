@@ -1,6 +1,5 @@
 using System;
 using Evteza.Text.Smdp;
-using Evteza.Runtime;
 using System.Text;
 using Evteza.Diagnostics;
 using Evteza.Net;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Evteza.Net;
-using Evteza.Runtime;
 using Evteza.Text.Smdp;
 
 namespace Evteza.Text.Smdp

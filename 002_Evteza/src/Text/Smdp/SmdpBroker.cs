@@ -1,4 +1,3 @@
-using Evteza.Collections;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,4 @@
 using Evteza.Diagnostics;
-using Evteza.Collections;
 
 namespace Evteza.Text.Smdp {
     public class SmdpDispatcher : MessageDispatcher<string, SmdpMessage> {

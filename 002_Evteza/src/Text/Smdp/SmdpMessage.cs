@@ -1,7 +1,6 @@
 namespace Evteza.Text.Smdp {
     
     using System;
-	using Evteza.Smdp;
 
 
 	/// <summary>Class to handle SMDP Messages</summary>
@@ -14,6 +13,10 @@ namespace Evteza.Text.Smdp {
             /// Acknowledgement type of acknowledgement
             /// </summary>
             Ack,
+            /// <summary>
+            /// Same value as Ack
+            /// </summary>
+            Ok = Ack,
             /// <summary>
             /// Type of not acknowledgement
             /// </summary>
@@ -37,7 +40,32 @@ namespace Evteza.Text.Smdp {
             /// <summary>
             /// Type of Message is not supported or permitted
             /// </summary>
-            NotSupported
+            NotSupported,
+            /// <summary>
+            /// Names the handlers use for the reasons above.
+            /// </summary>
+            NoReason = Ack,
+            NoError = Ack,
+            BadParam = InvalidParameter,
+            INVALID_PARAMETER = InvalidParameter,
+            InvalidArgument = InvalidParameter,
+            IncorrectValue = InvalidParameter,
+            Incorrect = InvalidParameter,
+            InvalidData = InvalidParameter,
+            INVALID_DATA = InvalidParameter,
+            REQUEST_NOT_ACCEPTED_INVALID_DATA = InvalidParameter,
+            DataError = InvalidParameter,
+            InvalField = InvalidParameter,
+            InvalidFieldValue = InvalidParameter,
+            Invalid = InvalidParameter,
+            ParseError = InvalidContext,
+            DataFormatError = InvalidContext,
+            DataMissingOrInvalid = InvalidContext,
+            InvalidMessage = InvalidContext,
+            InvalidSemantics = InvalidContext,
+            BAD_SIZE = InvalidContext,
+            NoStorageMemory = ProcessingFailed,
+            ParmSptError = NotSupported
         }
         
         /// <summary>

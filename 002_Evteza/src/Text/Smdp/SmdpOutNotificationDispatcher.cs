@@ -1,4 +1,3 @@
-using Evteza.Runtime;
 using Evteza.Net;
 
 namespace Evteza.Text.Smdp

@@ -1,12 +1,9 @@
 using Android.Runtime;
-using static Cyritro.Presentation.ELD.ListTags;
 using Cyritro.Service.ELD;
-using Cyritro.Service.ELD.Engine;
 using Cyritro.Views;
 using Android.Views;
 using Android.Content.PM;
 using Android.OS;
-using static Cyritro.Presentation.UI;
 using Android.Widget;
 
 namespace Cyritro.Presentation.ELD

@@ -1,7 +1,5 @@
 using Android.Runtime;
-using static Cyritro.Presentation.ELD.ListTags;
 using Cyritro.Service.ELD;
-using Cyritro.Service.ELD.Engine;
 using Cyritro.Views;
 
 namespace Cyritro.Presentation.ELD

@@ -100,7 +100,7 @@ namespace Cyritro.MNav.EMS
 
                     // Checks if event is overspeed and if it needs to perform an
                     // alert.
-                    if (dataType == (int)RtdType.DataType.RtDataEvent)
+                    if (dataType == (int)RtdType.DataType.EventState)
                     {
 
                         // Threshold, trip and PTO checks run before the value is stored; any parse
@@ -110,12 +110,12 @@ namespace Cyritro.MNav.EMS
                     }
 
                     //when the trip is started, reset the RtComputeData;
-                    if (dataType == (int)RtdType.DataType.RTD_TRIP_DATA_USER_STATUS)
+                    if (dataType == (int)RtdType.DataType.TripStarted)
                     {
                         checkIfTripStarted(int.Parse(value));
                     }
 
-                    if (dataType == (int)RtdType.DataType.RTD_VEHICLE_DATA_POWER_TAKE_OFF)
+                    if (dataType == (int)RtdType.DataType.RawPtoStatus)
                     {
                         checkIfPtoStarted(int.Parse(value));
                     }
@@ -128,9 +128,9 @@ namespace Cyritro.MNav.EMS
                     {
 
                         //for an example, string msg instead of float number;
-                        case (int)RtdType.DataType.RTD_VEHICLE_VIN_TEXT:
-                        case (int)RtdType.DataType.RTD_VIN_INFO:
-                        case (int)RtdType.DataType.RTD_VEHICLE_VIN:
+                        case (int)RtdType.DataType.VehicleVIN:
+                        case (int)RtdType.DataType.TripStartTime:
+                        case (int)RtdType.DataType.TripStopTime:
                             dcuDataHashMap[(RtdType.DataType) dataType] =
                                 new ValueTimePair(this, DateTime.Now, value);
                             break;

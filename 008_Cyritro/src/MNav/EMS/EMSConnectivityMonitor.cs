@@ -1,5 +1,4 @@
 using Evteza;
-using Evteza.Channels;
 
 namespace Cyritro.MNav.EMS
 {

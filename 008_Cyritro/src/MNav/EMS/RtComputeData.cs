@@ -1,5 +1,5 @@
 using Cyritro.MNav.Setup;
-using Cyritro.MNav.Setup.UnitSupport;
+using static Cyritro.MNav.Setup.UnitSupport;
 using Evteza.Diagnostics;
 using System;
 

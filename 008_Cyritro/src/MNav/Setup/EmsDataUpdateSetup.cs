@@ -113,7 +113,7 @@ namespace Cyritro.MNav.Setup
                 // duplicates and None are skipped so each identifier appears once.
                 foreach (RtdType.DataType dataIdentifier in RtMappingTable.mappingTableHashMap[screenCell.sm27DataType])
                 {
-                    if (!rtdDataIdentifiers.Contains(dataIdentifier) && dataIdentifier != RtdType.DataType.None)
+                    if (!rtdDataIdentifiers.Contains(dataIdentifier) && dataIdentifier != RtdType.DataType.NONE)
                     {
                         rtdDataIdentifiers.Add(dataIdentifier);
                     }

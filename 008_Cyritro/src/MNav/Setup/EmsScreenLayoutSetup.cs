@@ -5,7 +5,6 @@ using Android.Content;
 using Evteza.Diagnostics;
 
 using Cyritro.MNav.Setup;
-using Cyritro.MNav.Services.MdtReader;
 using Evteza.Text.Smdp;
 using System.Collections.Generic;
 using Newtonsoft.Json;
@@ -129,9 +128,8 @@ namespace Cyritro.MNav.Setup
 						int r = 7 + i;
 
 						UnitSupport.Sm27DataType firstDataType = (UnitSupport.Sm27DataType)int.Parse(smdp.Fields[r]);
-						// The unit comes from the stored unit system, not from the value in this
-						// message, because setUnitSystem is only called after the loop.
-						UnitSupport.Sm27UnitType firstUnitType = UnitSupport.GetUnitType(this.unitSystem, firstDataType);
+						// The unit comes from the unit system this message carries.
+						UnitSupport.Sm27UnitType firstUnitType = UnitSupport.GetUnitType(unitSystem, firstDataType);
 						if (!UnitSupport.Validate(firstDataType, firstUnitType))
 						{
 							return ReturnByInvalidParameter(smdp);

@@ -6,7 +6,6 @@ using RtdType = Cyritro.MNav.EMS.RtdType;
 using Cyritro.MNav.Setup;
 using Evteza.Diagnostics;
 using Evteza.Text.Smdp;
-using Cyritro.MNav.Services.MdtReader;
 
 namespace Cyritro.MNav.Setup
 {
@@ -30,14 +29,14 @@ namespace Cyritro.MNav.Setup
     static RtMappingTable()
     {
 			mappingTableHashMap[UnitSupport.Sm27DataType.ENGINE_HOURS] = new List<RtdType.DataType>() { RtdType.DataType.RawEngineHours };
-			mappingTableHashMap[UnitSupport.Sm27DataType.KM_HOUR] = new List<RtdType.DataType> { RtdType.DataType.RawVehicleOdo };
+			mappingTableHashMap[UnitSupport.Sm27DataType.VEHICLE_ODOMETER] = new List<RtdType.DataType> { RtdType.DataType.RawVehicleOdo };
 
-			mappingTableHashMap[UnitSupport.Sm27DataType.TRIP_DISTANCE] = new List<RtdType.DataType> { RtdType.DataType.TripDistance};
-			mappingTableHashMap[UnitSupport.Sm27DataType.START_STOP_TIME] = new List<RtdType.DataType> { RtdType.DataType.TripStartTime, RtdType.DataType.TripStopTime};
+			mappingTableHashMap[UnitSupport.Sm27DataType.VEHICLE_TRIP_DISTANCE] = new List<RtdType.DataType> { RtdType.DataType.TripDistance};
+			mappingTableHashMap[UnitSupport.Sm27DataType.TRIP_TIME] = new List<RtdType.DataType> { RtdType.DataType.TripStartTime, RtdType.DataType.TripStopTime};
 			// NONE is mapped as well so an empty cell still resolves to an entry.
 			mappingTableHashMap[UnitSupport.Sm27DataType.NONE] = new List<RtdType.DataType>() { RtdType.DataType.NONE };
 			mappingTableHashMap[UnitSupport.Sm27DataType.IDLE_TIME] = new List<RtdType.DataType>() { RtdType.DataType.TripIdleTime };
-			mappingTableHashMap[UnitSupport.Sm27DataType.VIN] = new List<RtdType.DataType>() { RtdType.DataType.VehicleVIN };
+			mappingTableHashMap[UnitSupport.Sm27DataType.VEHICLE_VIN] = new List<RtdType.DataType>() { RtdType.DataType.VehicleVIN };
 
 			mappingTableHashMap[UnitSupport.Sm27DataType.WHEEL_BASED_SPEED] = new List<RtdType.DataType> { RtdType.DataType.RawRoadSpeed};
 			mappingTableHashMap[UnitSupport.Sm27DataType.GPS_SPEED] = new List<RtdType.DataType> { RtdType.DataType.RawGpsSpeed};
@@ -45,25 +44,25 @@ namespace Cyritro.MNav.Setup
 			mappingTableHashMap[UnitSupport.Sm27DataType.OVER_SPPED_COUNT] = new List<RtdType.DataType> { RtdType.DataType.RawRoadSpeed, RtdType.DataType.TripOverSpdCount};
 			mappingTableHashMap[UnitSupport.Sm27DataType.OVER_SPEED_TIME] = new List<RtdType.DataType> { RtdType.DataType.RawRoadSpeed, RtdType.DataType.TripOverSpdTime};
 			// Combined time entries add trip start and stop times to the over-speed time.
-			mappingTableHashMap[UnitSupport.Sm27DataType.OVER_SPEED_TIME_START_STOP_TIME] = new List<RtdType.DataType> { RtdType.DataType.RawRoadSpeed, RtdType.DataType.TripOverSpdTime, RtdType.DataType.TripStartTime, RtdType.DataType.TripStopTime};
+			mappingTableHashMap[UnitSupport.Sm27DataType.OVER_SPPED_PERCENTAGE_AGE_OF_THE_TRIP_TIME] = new List<RtdType.DataType> { RtdType.DataType.RawRoadSpeed, RtdType.DataType.TripOverSpdTime, RtdType.DataType.TripStartTime, RtdType.DataType.TripStopTime};
 			mappingTableHashMap[UnitSupport.Sm27DataType.RPM] = new List<RtdType.DataType> { RtdType.DataType.RawRPM};
 			mappingTableHashMap[UnitSupport.Sm27DataType.OVER_REV_COUNT] = new List<RtdType.DataType> { RtdType.DataType.RawRPM, RtdType.DataType.TripOverRevCount};
 			mappingTableHashMap[UnitSupport.Sm27DataType.OVER_REV_TIME] = new List<RtdType.DataType> { RtdType.DataType.RawRPM, RtdType.DataType.TripOverRevTime};
-			mappingTableHashMap[UnitSupport.Sm27DataType.OVER_REV_TIME_START_STOP_TIME] = new List<RtdType.DataType> { RtdType.DataType.RawRPM, RtdType.DataType.TripOverRevTime, RtdType.DataType.TripStartTime, RtdType.DataType.TripStopTime};
+			mappingTableHashMap[UnitSupport.Sm27DataType.OVER_REV_PERCENTAGE_AGE_OF_THE_TRIP_TIME] = new List<RtdType.DataType> { RtdType.DataType.RawRPM, RtdType.DataType.TripOverRevTime, RtdType.DataType.TripStartTime, RtdType.DataType.TripStopTime};
 			// Fuel per distance needs both trip fuel and trip distance.
-			mappingTableHashMap[UnitSupport.Sm27DataType.FUEL_BASED_ON_RAW_FUEL_AND_ROAD] = new List<RtdType.DataType> { RtdType.DataType.TripVehicleFuel, RtdType.DataType.TripDistance};
-			mappingTableHashMap[UnitSupport.Sm27DataType.FUEL_BASED_R] = new List<RtdType.DataType> { RtdType.DataType.RawFuelUsage, RtdType.DataType.RawFuelRate, RtdType.DataType.RawRoadSpeed};
-			mappingTableHashMap[UnitSupport.Sm27DataType.FUEL_BASE_ON_RAW_FUEL_USED] = new List<RtdType.DataType> { RtdType.DataType.TripVehicleFuel};
-			mappingTableHashMap[UnitSupport.Sm27DataType.BRAKING_DISTANCE] = new List<RtdType.DataType> { RtdType.DataType.TripBrakeDistance};
+			mappingTableHashMap[UnitSupport.Sm27DataType.FUEL_ECONOMY_TRIP] = new List<RtdType.DataType> { RtdType.DataType.TripVehicleFuel, RtdType.DataType.TripDistance};
+			mappingTableHashMap[UnitSupport.Sm27DataType.FUEL_ECONOMY_INSTANT] = new List<RtdType.DataType> { RtdType.DataType.RawFuelUsage, RtdType.DataType.RawFuelRate, RtdType.DataType.RawRoadSpeed};
+			mappingTableHashMap[UnitSupport.Sm27DataType.FUEL_USAGE] = new List<RtdType.DataType> { RtdType.DataType.TripVehicleFuel};
+			mappingTableHashMap[UnitSupport.Sm27DataType.BRAKING_DISTANCE_TRIP] = new List<RtdType.DataType> { RtdType.DataType.TripBrakeDistance};
 			mappingTableHashMap[UnitSupport.Sm27DataType.BRAKING_COUNT] = new List<RtdType.DataType> { RtdType.DataType.TripBrakeCount};
-			mappingTableHashMap[UnitSupport.Sm27DataType.BRAKING_TIME] = new List<RtdType.DataType> { RtdType.DataType.TripBrakeOn};
-			mappingTableHashMap[UnitSupport.Sm27DataType.BRAKE_INVERSE_SPEED] = new List<RtdType.DataType> { RtdType.DataType.TripBrakeDistance, RtdType.DataType.TripDistance};
+			mappingTableHashMap[UnitSupport.Sm27DataType.BRAKING_TIME_TRIP] = new List<RtdType.DataType> { RtdType.DataType.TripBrakeOn};
+			mappingTableHashMap[UnitSupport.Sm27DataType.BRAKING_DISTANCE_PERCENTAGE_AGE_OF_THE_TRIP_TIME] = new List<RtdType.DataType> { RtdType.DataType.TripBrakeDistance, RtdType.DataType.TripDistance};
 			mappingTableHashMap[UnitSupport.Sm27DataType.BRAKING_HARSH_TRIP_COUNT] = new List<RtdType.DataType> { RtdType.DataType.TripHarshBrakeCount};
-			mappingTableHashMap[UnitSupport.Sm27DataType.HARSH_BRAKING_TIME] = new List<RtdType.DataType> { RtdType.DataType.TripBrakeOn, RtdType.DataType.TripStartTime, RtdType.DataType.TripStopTime};
+			mappingTableHashMap[UnitSupport.Sm27DataType.BRAKING_TIME_PERCENTAGE_AGE_OF_THE_TRIP_TIME] = new List<RtdType.DataType> { RtdType.DataType.TripBrakeOn, RtdType.DataType.TripStartTime, RtdType.DataType.TripStopTime};
 			// Trip complete status depends on the trip-started flag and PTO status.
-			mappingTableHashMap[UnitSupport.Sm27DataType.TRIP_COMPLETE_STATUS] = new List<RtdType.DataType> { RtdType.DataType.TripStarted, RtdType.DataType.RawPtoStatus};
-			mappingTableHashMap[UnitSupport.Sm27DataType.PTO_COUNT] = new List<RtdType.DataType> { RtdType.DataType.TripPTOTime};
-			mappingTableHashMap[UnitSupport.Sm27DataType.OIL_PRESS] = new List<RtdType.DataType> { RtdType.DataType.RawOilPressure};
+			mappingTableHashMap[UnitSupport.Sm27DataType.PTO_COUNT] = new List<RtdType.DataType> { RtdType.DataType.TripStarted, RtdType.DataType.RawPtoStatus};
+			mappingTableHashMap[UnitSupport.Sm27DataType.PTO_TIME] = new List<RtdType.DataType> { RtdType.DataType.TripPTOTime};
+			mappingTableHashMap[UnitSupport.Sm27DataType.OIL_PRESSURE] = new List<RtdType.DataType> { RtdType.DataType.RawOilPressure};
 			mappingTableHashMap[UnitSupport.Sm27DataType.WATER_TEMP] = new List<RtdType.DataType> { RtdType.DataType.RawCoolantTemp};
 
 			// Every enum value must have an entry above; a value added without a mapping throws

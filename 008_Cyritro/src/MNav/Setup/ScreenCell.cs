@@ -1,7 +1,6 @@
 using Cyritro.MNav.EMS;
 using RtdType = Cyritro.MNav.EMS.RtdType;
 using Cyritro.MNav.Setup;
-using Cyritro.MNav.Services.MdtReader;
 using Evteza.Text.Smdp;
 
 namespace Cyritro.MNav.Setup
@@ -36,24 +35,24 @@ namespace Cyritro.MNav.Setup
 				case UnitSupport.Sm27DataType.BRAKING_HARSH_TRIP_COUNT:
 					tripData = new TripData(false);
 					break;
-				case UnitSupport.Sm27DataType.START_STOP_TIME:
+				case UnitSupport.Sm27DataType.TRIP_TIME:
 				case UnitSupport.Sm27DataType.OVER_SPEED_TIME:
-				case UnitSupport.Sm27DataType.OVER_SPEED_TIME_START_STOP_TIME:
+				case UnitSupport.Sm27DataType.OVER_SPPED_PERCENTAGE_AGE_OF_THE_TRIP_TIME:
 				case UnitSupport.Sm27DataType.OVER_REV_TIME:
-				case UnitSupport.Sm27DataType.OVER_REV_TIME_START_STOP_TIME:
-				case UnitSupport.Sm27DataType.FUEL_BASE_ON_RAW_FUEL_USED:
-				case UnitSupport.Sm27DataType.FUEL_BASED_ON_RAW_FUEL_AND_ROAD:
-				case UnitSupport.Sm27DataType.FUEL_BASED_R:
-				case UnitSupport.Sm27DataType.KM_HOUR:
-				case UnitSupport.Sm27DataType.BRAKING_TIME:
-				case UnitSupport.Sm27DataType.HARSH_BRAKING_TIME:
-				case UnitSupport.Sm27DataType.BRAKE_INVERSE_SPEED:
-				case UnitSupport.Sm27DataType.BRAKING_DISTANCE:
-				case UnitSupport.Sm27DataType.TRIP_DISTANCE:
-				case UnitSupport.Sm27DataType.TRIP_COMPLETE_STATUS:
+				case UnitSupport.Sm27DataType.OVER_REV_PERCENTAGE_AGE_OF_THE_TRIP_TIME:
+				case UnitSupport.Sm27DataType.FUEL_USAGE:
+				case UnitSupport.Sm27DataType.FUEL_ECONOMY_TRIP:
+				case UnitSupport.Sm27DataType.FUEL_ECONOMY_INSTANT:
+				case UnitSupport.Sm27DataType.VEHICLE_ODOMETER:
+				case UnitSupport.Sm27DataType.BRAKING_TIME_TRIP:
+				case UnitSupport.Sm27DataType.BRAKING_TIME_PERCENTAGE_AGE_OF_THE_TRIP_TIME:
+				case UnitSupport.Sm27DataType.BRAKING_DISTANCE_PERCENTAGE_AGE_OF_THE_TRIP_TIME:
+				case UnitSupport.Sm27DataType.BRAKING_DISTANCE_TRIP:
+				case UnitSupport.Sm27DataType.VEHICLE_TRIP_DISTANCE:
+				case UnitSupport.Sm27DataType.PTO_TIME:
 				case UnitSupport.Sm27DataType.ENGINE_HOURS:
-				case UnitSupport.Sm27DataType.VIN:
-				case UnitSupport.Sm27DataType.OIL_PRESS:
+				case UnitSupport.Sm27DataType.VEHICLE_VIN:
+				case UnitSupport.Sm27DataType.OIL_PRESSURE:
 				// Unlisted data types also fall through to TripData(true).
 				default:
 					tripData = new TripData(true);

@@ -3,7 +3,6 @@ using Cyritro.MNav.EMS;
 using RtdType = Cyritro.MNav.EMS.RtdType;
 
 using Evteza.Text.Smdp;
-using Cyritro.MNav.Services.MdtReader;
 
 namespace Cyritro.MNav.Setup
 {

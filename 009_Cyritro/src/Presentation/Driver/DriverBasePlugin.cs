@@ -20,7 +20,7 @@ namespace Cyritro.Presentation.Driver
 	{
 		private const int MaxPinNumber = 20;
 
-		Views.IViewManager viewManager;
+		Cyritro.Views.IViewManager viewManager;
 
 		protected MenuItem logonButton;
 		

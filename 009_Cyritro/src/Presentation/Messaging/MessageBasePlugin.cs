@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Cyritro.Language;
-using Cyritro.Runtime;
 using Cyritro.Service.Messaging;
 using Cyritro.Views;
 using Evteza;
@@ -13,6 +12,14 @@ namespace Cyritro.Presentation.Messaging {
 	/// counts and sent messages.
 	/// </summary>
 	public abstract class MessageBasePlugin : CyritroPlugin {
+
+		public const int InboxView = ViewConst.Inbox;
+		public const int OutboxView = ViewConst.Outbox;
+		public const int CannedMessageView = ViewConst.Canned;
+		public const int MessageEditorView = ViewConst.Editor;
+		public const int MessageView = ViewConst.Reading;
+		public const int FormView = ViewConst.Form;
+		public const int FormEditorView = ViewConst.LinkForm;
 
 		readonly IViewManager viewManager;
 		protected readonly MenuItem messagingButton;

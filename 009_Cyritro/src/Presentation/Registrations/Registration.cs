@@ -1,5 +1,4 @@
 using Cyritro.Language;
-using Cyritro.Runtime;
 using Evteza;
 using Evteza.Diagnostics;
 using Cyritro.RunTime;

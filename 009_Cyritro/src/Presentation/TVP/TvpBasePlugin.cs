@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Cyritro.Service.TVP;
 using Cyritro.TVP;
 using Cyritro.Views;
 using Evteza;

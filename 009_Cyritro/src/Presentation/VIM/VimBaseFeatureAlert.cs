@@ -1,4 +1,3 @@
-using Evteza.Client.View;
 using Evteza;
 using Cyritro.VIM;
 using Evteza.Xml;

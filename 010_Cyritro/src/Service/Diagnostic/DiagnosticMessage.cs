@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Evteza;
 using Evteza.Text;
 using Evteza.Text.Smdp;
-using Cyritro.Service.Setting;
 
 namespace Cyritro.Service.Diagnostic
 {

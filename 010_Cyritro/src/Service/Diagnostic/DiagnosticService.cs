@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Cyritro.Locations;
 using Cyritro.Service.Diagnostic.Listeners;
-using Cyritro.Service.Setting;
 using Evteza;
 using Evteza.Diagnostics;
 using Evteza.IO;
@@ -180,7 +179,7 @@ namespace Cyritro.Service.Diagnostic
 				smdpMessage.HwStatus = ignitionState.Value;
 				smdpMessage.EventCounter = eventCounter;
 				int speed = 0;
-				GpsProvider.GetSpeed(out speed);
+				GpsProvider.GetSpeed(ref speed);
 				smdpMessage.Speed = speed;
 				if (extra != null)
 				{

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Cyritro.Data.Extensions;
-using Cyritro.Data.Model.TABLES.AUTOGEN;
-using Cyritro.Service.Setting;
 using Newtonsoft.Json;
 using Evteza;
 using Evteza.Text;

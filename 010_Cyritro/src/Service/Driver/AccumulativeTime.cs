@@ -1,9 +1,7 @@
 using Evteza;
 using Evteza.Diagnostics;
-using Evteza.Model;
 using Evteza.Text.Smdp;
 using Smdp=Evteza.Text.Smdp;
-using Evteza.Messaging;
 using System;
 
 namespace Cyritro.Service.Driver

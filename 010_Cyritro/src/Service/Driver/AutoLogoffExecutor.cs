@@ -1,9 +1,6 @@
 using Evteza;
-using Evteza.Model;
 using Evteza.Text.Smdp;
 using Evteza.Diagnostics;
-using Evteza.Utility;
-using Evteza.Messaging;
 
 namespace Cyritro.Service.Driver
 {

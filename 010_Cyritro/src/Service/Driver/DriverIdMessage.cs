@@ -1,17 +1,14 @@
 using System;
 
-using Smdp=Evteza.Text.Smdp;
 using Text=Evteza.Text;
 using Evteza;
 using Evteza.Text.Smdp;
-using Evteza.Config;
-using Evteza.Model;
 using Evteza.Diagnostics;
 
-using Cyritro.Service.Driver.Diatoms;
 
 namespace Cyritro.Service.Driver
 {
+    using Smdp=Evteza.Text.Smdp;
     /// <summary>
     /// Driver login settings: login type, the auto-logoff flag, grace period and auto-logoff time.
     /// </summary>

@@ -65,7 +65,7 @@ namespace Cyritro.Service.Driver
 		private void Parse( SmdpMessage smdp ) {
 			int fields = NumOfFields;
 			// Common messages have 9 fields, dedicated ones 10 with the driver PIN in field 9.
-			if ( subMsgType==SubType.Common )
+			if ( subMsgType==SubType.Default )
 				fields--; // one less field than dedicated
 			
 			if ( smdp.Count!=fields ) {
@@ -104,7 +104,7 @@ namespace Cyritro.Service.Driver
 			if ( firstAlertTime<0 || firstAlertTime>CONST_MaxTime )
 				firstAlertTime=CONST_FirstAlertTime;
 
-			if ( subMsgType==SubType.Common )
+			if ( subMsgType==SubType.Default )
 				return;
 
 			try {

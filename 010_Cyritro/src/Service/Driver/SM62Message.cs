@@ -1,10 +1,11 @@
 using System;
 
-using Smdp=Evteza.Text.Smdp;
 using Text=Evteza.Text;
+using Evteza.Text.Smdp;
 
 namespace Cyritro.Service.Driver
 {
+    using Smdp=Evteza.Text.Smdp;
     /// <summary>
     /// Holds the optional-message setting: an enabled flag and a hint text.
     /// </summary>

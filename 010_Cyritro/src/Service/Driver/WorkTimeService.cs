@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Cyritro.Data.Extensions;
-using Cyritro.Data.Model.TABLES.AUTOGEN;
-using Cyritro.Service.Setting;
 using Evteza;
 using Evteza.Diagnostics;
 using Evteza.IO;

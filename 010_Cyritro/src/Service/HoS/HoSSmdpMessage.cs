@@ -5,11 +5,6 @@ using Evteza.Text.Smdp;
 using Evteza.Diagnostics;
 using Evteza.Misc;
 
-#if __IOS__
-using NSObject = Foundation.NSObject;
-#else
-using NSObject = Java.Lang.Object;
-#endif
 
 using Cyritro.Locations;
 

@@ -86,7 +86,7 @@ namespace Cyritro.Service.JDS
 			};
 		}
 
-		private void PrepareJob(Cyritro.Service.NavAPI.IRouteTo route, bool go)
+		private void PrepareJob(IRouteTo route, bool go)
 		{
 			if (!Enabled)
 				return;
@@ -95,7 +95,7 @@ namespace Cyritro.Service.JDS
 			if (IsNavigating && destination != null)
 				OnCancelRoute();
 			IsNavigating = false;
-			destination = new Cyritro.Service.JDS.GpsPosition(route);
+			destination = new GpsPosition(route);
 			newJob = new Job(this, route);
 			// The new job is dropped if no route is created within two minutes.
 			waitJobStartTime = DateTime.Now.Add(new TimeSpan(0, 2, 0));

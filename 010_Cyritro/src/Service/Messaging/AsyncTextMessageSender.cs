@@ -1,6 +1,5 @@
 using System;
 using Evteza;
-using Evteza.Collections;
 using Evteza.IO;
 using Evteza.Threading;
 using Evteza.Diagnostics;

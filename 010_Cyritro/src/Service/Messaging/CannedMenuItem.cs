@@ -1,9 +1,7 @@
 using System;
 using Evteza;
-using Evteza.Collections;
 using Evteza.Diagnostics;
 using Evteza.Text;
-using Evteza.Text.Message;
 using Evteza.Text.Smdp;
 using Cyritro.Service.Messaging.Form;
 

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
-using Evteza.Collections;
 using Evteza;
 using Evteza.Diagnostics;
 using Evteza.Text;
-using Evteza.Text.Message;
 using Evteza.Text.Smdp;
 using Cyritro.Service.Messaging.Form;
 
@@ -11,6 +9,14 @@ namespace Cyritro.Service.Messaging
 {
 	public class Inbox : MessageContainer
 	{
+		/// <summary>
+		/// Entry of the protobuf MessageContainer's inbox list; it carries no fields of its own.
+		/// </summary>
+		[ProtoBuf.ProtoContract]
+		public class InboxItem
+		{
+		}
+
 		private MessageService msgService;
 		private int newCount;
 		private bool frezen;

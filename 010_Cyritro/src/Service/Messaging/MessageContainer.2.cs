@@ -20,7 +20,7 @@ namespace Cyritro.Service.Messaging
 	/// </summary>
 	[Serializable]
 	[ProtoContract (IgnoreListHandling = true)]
-			public class MessageContainer
+			public partial class MessageContainer
 	{
 		private MessageContainer ()
 		{

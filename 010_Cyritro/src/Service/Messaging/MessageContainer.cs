@@ -7,7 +7,7 @@ namespace Cyritro.Service.Messaging {
 	/// Named list of messages backed by an IDataStorage service looked up by Name, such as "Inbox"
 	/// or "Outbox".
 	/// </summary>
-	public abstract class MessageContainer {
+	public abstract partial class MessageContainer {
 		protected bool initialized;
 		List<MessageItem> items = new List<MessageItem>();
 		public List<MessageItem> Items {

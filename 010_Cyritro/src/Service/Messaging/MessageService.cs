@@ -1,13 +1,9 @@
 using System.Collections.Generic;
 using Evteza;
 using Evteza.Text;
-using Evteza.Text.Message;
-using Evteza.Collections;
 using Evteza.Diagnostics;
-using Evteza.Serialization;
 using Evteza.Text.Smdp;
 using Evteza.Threading;
-using Evteza.ComponentModel;
 using Cyritro.Service.NavAPI;
 using Cyritro.Language;
 using Cyritro.Service.Messaging.Form;

@@ -90,7 +90,10 @@ namespace Cyritro.Service.NavAPI
         None = 0,
         Dorleren = 1,
         Google = 2,
-        Cyradex = 3
+        Cyradex = 3,
+        ThirdParty = 4,
+        Carrier = 5,
+        OnlineMaps = 6
     }
 
     public enum ScreenCode

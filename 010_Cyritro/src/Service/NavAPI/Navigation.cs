@@ -1,6 +1,5 @@
 using System;
 
-using Cyritro.Core;
 
 using Evteza;
 

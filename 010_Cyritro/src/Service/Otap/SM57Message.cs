@@ -2,7 +2,6 @@ using Evteza.IO;
 using Evteza.Text;
 using Evteza.Text.Smdp;
 using System;
-using Evteza.Text.Message;
 using Evteza.Diagnostics;
 using Evteza.Misc;
 

@@ -1,10 +1,7 @@
 using System;
 using Evteza;
 using Evteza.IO;
-using Evteza.State;
-using Evteza.ComponentModel;
 using Evteza.Diagnostics;
-using Evteza.Template;
 using Evteza.Text;
 using Evteza.Text.Smdp;
 

@@ -2,10 +2,7 @@ using System;
 using Evteza;
 using Evteza.IO;
 using Evteza.Misc;
-using Evteza.State;
 using Evteza.Text;
-using Evteza.Text.Json;
-using Evteza.Text.Message;
 using Evteza.Text.Smdp;
 
 namespace Cyritro.Service.PostSpeed

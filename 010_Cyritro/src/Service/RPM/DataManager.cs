@@ -29,13 +29,13 @@ namespace Cyritro.Service.RPM
         {
             switch (rdm.PackageType)
             {
-                case RpmPackageTypeEnumSmdp.RouteHeaderResponse:
+                case RpmDataOptions.RouteHeaderResponse:
                     return ProcessRouteHeaderResponse(rdm);
-                case RpmPackageTypeEnumSmdp.RouteConfirmationResponse:
+                case RpmDataOptions.RouteConfirmationResponse:
                     return ProcessRouteConfirmationResponse(rdm);
-                case RpmPackageTypeEnumSmdp.ConfigurationPush:
+                case RpmDataOptions.ConfigurationPush:
                     return ProcessConfigurationPush(rdm);
-                case RpmPackageTypeEnumSmdp.RouteAssignmentChange:
+                case RpmDataOptions.RouteAssignmentChange:
                     return ProcessRouteAssignmentChange(rdm);
             }
 

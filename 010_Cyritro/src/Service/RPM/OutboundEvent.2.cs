@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Cyritro.Language;
 using Evteza;
 using Evteza.Diagnostics;
-using Evteza.Language;
 using Cyritro.RPM.Common;
 
 namespace Cyritro.Service.RPM

@@ -1,6 +1,5 @@
 using Cyritro.Language;
 using Cyritro.Data;
-using Evteza.Language;
 using Evteza;
 
 namespace Cyritro.Service.RPM

@@ -3,7 +3,6 @@ using Evteza.Text.Smdp;
 
 namespace Cyritro.Service.RPM
 {
-    using Buffer = Evteza.Buffer;
 
     public class RpmExperiment
     {

@@ -2,7 +2,6 @@ using System;
 using Cyritro.Language;
 using Evteza;
 using Evteza.Diagnostics;
-using Evteza.Language;
 using Cyritro.RPM.Common;
 
 namespace Cyritro.Service.RPM

@@ -1,4 +1,3 @@
-using Cyritro.Service.PortConfig;
 using Evteza;
 using Evteza.IO;
 

@@ -1,4 +1,3 @@
-using Cyritro.Service.PortConfig;
 using Evteza.Client.Hub;
 using System;
 

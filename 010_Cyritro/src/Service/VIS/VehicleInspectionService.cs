@@ -1,11 +1,8 @@
 using System;
 using Evteza.Text.Smdp;
 using Evteza;
-using Evteza.Extension;
 using Evteza.Diagnostics;
 using Evteza.IO;
-using Evteza.Application;
-using Evteza.Devices.Telephony;
 
 namespace Cyritro.Service.VIS
 {

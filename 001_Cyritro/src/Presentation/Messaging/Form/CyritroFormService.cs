@@ -10,7 +10,6 @@ using Cyritro;
 using Cyritro.Views;
 using Android.App;
 using Android.Content;
-using Cyritro.Views.Messaging;
 
 namespace Cyritro.Presentation.Messaging.Form
 {

@@ -9,7 +9,6 @@ using Cyritro.Views;
 using Cyritro.Service.Messaging.Form;
 using Cyritro.Service;
 using Cyritro;
-using Cyritro.Views.Messaging;
 using Evteza;
 
 namespace Cyritro.Presentation.Messaging.Form
@@ -43,7 +42,7 @@ namespace Cyritro.Presentation.Messaging.Form
 
         public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
         {
-            inflater.Inflate(Resource.Menu.formeditor, menu);
+            inflater.Inflate(Resource.Menu.form_menu, menu);
         }
 
         public override void OnPrepareOptionsMenu(IMenu menu)

@@ -21,7 +21,6 @@ using Evteza.Diagnostics;
 using Android.Views.InputMethods;
 using Object = Java.Lang.Object;
 using Math = System.Math;
-using Cyritro.Langauge;
 
 namespace Cyritro.Presentation.Messaging.Form
 {
@@ -43,7 +42,7 @@ namespace Cyritro.Presentation.Messaging.Form
         protected FormTextMessage formMessage = null;
         private int maxWidth;
         private bool measured = false;
-        private FieldKind currFieldKind = FieldKind.Undefined;
+        private FieldKind currFieldKind = FieldKind.None;
         private bool isRotation = false;
 
         public MessageItem Item { get; set; }
@@ -1064,9 +1063,9 @@ namespace Cyritro.Presentation.Messaging.Form
         private class ViewHolder : Java.Lang.Object
         {
             public object Tag;
-            public FieldKind Kind = FieldKind.Undefined;
+            public FieldKind Kind = FieldKind.None;
 
-            public ViewHolder(object tag, FieldKind kind = FieldKind.Undefined)
+            public ViewHolder(object tag, FieldKind kind = FieldKind.None)
             {
                 Tag = tag;
                 Kind = kind;

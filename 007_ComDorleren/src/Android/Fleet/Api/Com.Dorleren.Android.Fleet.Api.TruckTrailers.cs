@@ -139,7 +139,7 @@ namespace Com.Dorleren.Android.Fleet.Api {
 		}
 
 		public unsafe int NumberOfTrailers {
-			[Android.Runtime.Register ("getNumberOfTrailers", "()I", "GetGetNumberOfTrailersHandler")]
+			[global::Android.Runtime.Register ("getNumberOfTrailers", "()I", "GetGetNumberOfTrailersHandler")]
 			get {
 				// The call is dispatched on the Java object's runtime class, so a constant that
 				// overrides getNumberOfTrailers in Java reports its own count.

@@ -44,7 +44,7 @@ namespace Com.Dorleren.Android.Fleet.Api
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.dorleren.android.fleet.api']/class[@name='TripFormatException']/constructor[@name='TripFormatException' and count(parameter)=0]"
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public TripFormatException () : base (IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
+		public unsafe TripFormatException () : base (IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
 		{
 			// A subclass or the runtime may already have bound a Java object before this body
 			// runs; creating a second one would leak it and replace the handle.

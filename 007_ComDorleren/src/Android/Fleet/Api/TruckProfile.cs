@@ -180,7 +180,7 @@ namespace Com.Dorleren.Android.Fleet.Api {
 		internal TruckProfile (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		[Register (".ctor", "()V", "")]
-		public TruckProfile () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe TruckProfile () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero handle means the Java object already exists and this managed peer is
 			// being attached to it. Creating a second Java object would leave two instances.

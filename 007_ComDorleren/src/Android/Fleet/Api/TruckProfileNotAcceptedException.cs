@@ -40,7 +40,7 @@ namespace Com.Dorleren.Android.Fleet.Api {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.dorleren.android.fleet.api']/class[@name='TruckProfileNotAcceptedException']/constructor[@name='TruckProfileNotAcceptedException' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public TruckProfileNotAcceptedException () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe TruckProfileNotAcceptedException () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero handle means the Java object already exists, so no second one is created.
 			if (Handle != IntPtr.Zero)

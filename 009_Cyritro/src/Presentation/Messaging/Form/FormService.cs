@@ -6,7 +6,6 @@ using Cyritro.Service.Messaging.Form;
 using Cyritro.Views;
 
 using Evteza;
-using Evteza.Client.Ui.View;
 
 namespace Cyritro.Presentation.Messaging.Form
 {

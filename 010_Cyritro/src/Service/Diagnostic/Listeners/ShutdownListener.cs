@@ -3,7 +3,6 @@ using System.IO;
 using Evteza;
 using Evteza.Diagnostics;
 using Evteza.IO;
-using Evteza.Observer;
 using Evteza.Text.Smdp;
 
 namespace Cyritro.Service.Diagnostic.Listeners

@@ -86,6 +86,7 @@ namespace Cyritro.Service.Messaging.Form
     {
         public TextField()
         {
+            Kind = FieldKind.Text;
         }
         protected TextField(TextField textField)
             : base(textField)

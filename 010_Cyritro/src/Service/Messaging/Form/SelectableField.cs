@@ -1,10 +1,7 @@
 using System;
-using Cyritro.Core.Comparison;
 using Cyritro.Data;
-using Cyritro.Data.Core;
 using ProtoBuf;
 using System.Collections.Generic;
-using Cyritro.Core.Conversion;
 
 namespace Cyritro.Service.Messaging.Form {
 	//==========================================

@@ -1,7 +1,5 @@
 using System;
 using ProtoBuf;
-using Cyritro.Authentication.Utaility;
-using Cyritro.Core;
 
 namespace Cyritro.Service.Workflow.Data
 {

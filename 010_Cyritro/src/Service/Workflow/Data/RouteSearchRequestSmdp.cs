@@ -1,7 +1,6 @@
 using System;
 using ProtoBuf;
 using System.ComponentModel;
-using Cyritro.Authentication.Utaility;
 
 namespace Cyritro.Service.Workflow.Data
 {

@@ -1,6 +1,5 @@
 using ProtoBuf;
 using System;
-using Cyritro.Authentication.Utaility;
 
 namespace Cyritro.Service.Workflow.Data
 {

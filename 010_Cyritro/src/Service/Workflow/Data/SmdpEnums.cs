@@ -243,7 +243,19 @@ namespace Cyritro.Service.Workflow.Data
         [EnumMember]
         RouteUnAssigned,
         [EnumMember]
-        TaskSaveDraft
+        TaskSaveDraft,
+        [EnumMember]
+        ArrivedEarly,
+        [EnumMember]
+        ArrivedLate,
+        [EnumMember]
+        DepartedEarly,
+        [EnumMember]
+        DepartedLate,
+        [EnumMember]
+        BackToNormalFromEarlyArrival,
+        [EnumMember]
+        BackToNormalFromEarlyDeparture
     }
 
     /// <summary>

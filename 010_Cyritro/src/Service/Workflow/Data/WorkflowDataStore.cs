@@ -1,8 +1,6 @@
 namespace Cyritro.Service.Workflow.Data
 {
-    using Cyritro.Service.DataService;
     using Cyritro.Service.RPM;
-    using Cyritro.Service.WebAPI;
     using ProtoBuf;
     using Newtonsoft.Json;
     using Cyritro.Workflow;

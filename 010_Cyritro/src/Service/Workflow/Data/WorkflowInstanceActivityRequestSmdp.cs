@@ -1,7 +1,6 @@
 using System;
 using ProtoBuf;
 using System.Collections.Generic;
-using Cyritro.Authentication.Utaility;
 
 namespace Cyritro.Service.Workflow.Data
 {

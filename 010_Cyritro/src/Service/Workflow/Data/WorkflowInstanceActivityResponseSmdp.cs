@@ -1,5 +1,4 @@
 using ProtoBuf;
-using Cyritro.Authentication.Utaility;
 namespace Cyritro.Service.Workflow.Data
 {
     /// <summary>

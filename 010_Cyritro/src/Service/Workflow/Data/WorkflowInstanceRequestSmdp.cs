@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using System.ComponentModel;
-using Cyritro.Authentication.Utaility;
 
 namespace Cyritro.Service.Workflow.Data
 {

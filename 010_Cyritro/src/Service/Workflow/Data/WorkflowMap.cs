@@ -5,7 +5,6 @@ namespace Cyritro.Service.Workflow.Data
     using System.IO;
     using System.Linq;
 
-    using Cyritro.Core;
     using Cyritro.Service.RPM;
 
     using Evteza.Diagnostics;

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Cyritro.Core;
 using Cyritro.Language;
 using Cyritro.Workflow;
-using Cyritro.Authentication.Utaility;
 using Evteza;
 namespace Cyritro.Service.Workflow.Data
 {

@@ -1,0 +1,9 @@
+using Cyritro.Views;
+
+namespace Cyritro.Presentation
+{
+    public static class NavDrawerItem
+    {
+        public const int ITEM_DEBUG_TRACKING = ViewConst.Tracking;
+    }
+}

@@ -1,0 +1,15 @@
+using Cyritro.Views;
+
+namespace Cyritro.Presentation
+{
+    public enum RpmViews
+    {
+        RouteRequest = ViewConst.WorkflowRouteAcceptedAssignedView,
+        RouteSearch = ViewConst.WorkflowRouteSearchResult,
+        RouteNew = ViewConst.RouteSubscribeConfirmation,
+        RouteResponse = ViewConst.RouteRespondConfirmation,
+        RouteAccepted = ViewConst.RouteDeclineConfirmation,
+        RouteStart = ViewConst.WorkflowStartRoute,
+        RouteActivate = ViewConst.WorkflowActivateRoute
+    }
+}

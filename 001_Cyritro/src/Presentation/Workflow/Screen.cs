@@ -1,0 +1,11 @@
+using Cyritro.Views;
+
+namespace Cyritro.Presentation.Workflow
+{
+    public enum Screen
+    {
+        WORKFLOW_STOP_VIEW = ViewConst.StopViewWorkflow,
+        WORKFLOW_TRIP_SUMMARY = ViewConst.RPMRouteCompleteView,
+        WORKFLOW_ROUTE_SUMMARY = ViewConst.RPMRouteSummaryView
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the Android framework (Xamarin.Android's Mono.Android): plain, in-process, no real Java VM.
+namespace Android.Bluetooth
+{
+	public enum ProfileState
+	{
+		Disconnected = 0,
+		Connecting = 1,
+		Connected = 2,
+		Disconnecting = 3
+	}
+}

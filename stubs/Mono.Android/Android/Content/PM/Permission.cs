@@ -1,0 +1,9 @@
+// Stand-in for the Android framework (Xamarin.Android's Mono.Android): plain, in-process, no real Java VM.
+namespace Android.Content.PM
+{
+	public enum Permission
+	{
+		Denied = -1,
+		Granted = 0,
+	}
+}

@@ -1,0 +1,28 @@
+// Stand-in for the Android framework (Xamarin.Android's Mono.Android): plain, in-process, no real Java VM.
+// Nothing is drawn: a drawable keeps its bounds and asks its view to redraw.
+using System;
+using Android.Runtime;
+
+namespace Android.Graphics.Drawables
+{
+	public abstract class Drawable : Java.Lang.Object
+	{
+		protected Drawable ()
+		{
+		}
+
+		protected Drawable (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		public Rect Bounds { get; set; } = new Rect ();
+
+		public void SetBounds (int left, int top, int right, int bottom) => Bounds = new Rect (left, top, right, bottom);
+
+		public abstract void Draw (Canvas canvas);
+
+		public virtual void InvalidateSelf ()
+		{
+		}
+	}
+}

@@ -1,0 +1,33 @@
+// Stand-in for the Android framework (Xamarin.Android's Mono.Android): plain, in-process, no real Java VM.
+namespace Android.Graphics
+{
+	public sealed class Rect : Java.Lang.Object
+	{
+		public Rect ()
+		{
+		}
+
+		public Rect (int left, int top, int right, int bottom)
+		{
+			Set (left, top, right, bottom);
+		}
+
+		public int Left { get; set; }
+		public int Top { get; set; }
+		public int Right { get; set; }
+		public int Bottom { get; set; }
+
+		public int Width () => Right - Left;
+		public int Height () => Bottom - Top;
+
+		public void Set (int left, int top, int right, int bottom)
+		{
+			Left = left;
+			Top = top;
+			Right = right;
+			Bottom = bottom;
+		}
+
+		public override string ToString () => "Rect(" + Left + ", " + Top + " - " + Right + ", " + Bottom + ")";
+	}
+}

@@ -1,0 +1,10 @@
+// Stand-in for the Android framework (Xamarin.Android's Mono.Android): plain, in-process, no real Java VM.
+using Android.Runtime;
+
+namespace Android.OS
+{
+	public interface IInterface : IJavaObject
+	{
+		IBinder AsBinder ();
+	}
+}

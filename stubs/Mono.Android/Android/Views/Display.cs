@@ -1,0 +1,23 @@
+// Stand-in for the Android framework (Xamarin.Android's Mono.Android): plain, in-process, no real Java VM.
+using Android.Content.Res;
+using Android.Util;
+
+namespace Android.Views
+{
+	public class Display : Java.Lang.Object
+	{
+		internal static readonly Display Default = new Display ();
+
+		public int DisplayId => 0;
+
+		public void GetMetrics (DisplayMetrics outMetrics)
+		{
+			outMetrics.SetTo (Resources.System.DisplayMetrics);
+		}
+
+		public void GetRealMetrics (DisplayMetrics outMetrics)
+		{
+			GetMetrics (outMetrics);
+		}
+	}
+}

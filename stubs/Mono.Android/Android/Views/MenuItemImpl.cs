@@ -1,0 +1,81 @@
+// Stand-in for the Android framework (Xamarin.Android's Mono.Android): plain, in-process, no real Java VM.
+using Android.Content.Res;
+using Java.Lang;
+
+namespace Android.Views
+{
+	public sealed class MenuItemImpl : Java.Lang.Object, IMenuItem
+	{
+		string title;
+
+		internal MenuItemImpl (int groupId, int itemId, int order, string title)
+		{
+			GroupId = groupId;
+			ItemId = itemId;
+			Order = order;
+			this.title = title;
+		}
+
+		internal MenuBuilder Sub;
+
+		public int ItemId { get; }
+		public int GroupId { get; }
+		public int Order { get; }
+
+		public string Title => title;
+
+		public ICharSequence TitleFormatted => title == null ? null : new Java.Lang.String (title);
+
+		public IMenuItem SetTitle (ICharSequence title)
+		{
+			this.title = title?.ToString ();
+			return this;
+		}
+
+		public IMenuItem SetTitle (int title) => SetTitle (new Java.Lang.String (Resources.System.GetString (title)));
+
+		public bool IsVisible { get; private set; } = true;
+
+		public IMenuItem SetVisible (bool visible)
+		{
+			IsVisible = visible;
+			return this;
+		}
+
+		public bool IsEnabled { get; private set; } = true;
+
+		public IMenuItem SetEnabled (bool enabled)
+		{
+			IsEnabled = enabled;
+			return this;
+		}
+
+		public bool IsCheckable { get; private set; }
+
+		public IMenuItem SetCheckable (bool checkable)
+		{
+			IsCheckable = checkable;
+			return this;
+		}
+
+		public bool IsChecked { get; private set; }
+
+		public IMenuItem SetChecked (bool @checked)
+		{
+			IsChecked = @checked;
+			return this;
+		}
+
+		public int IconResId { get; private set; }
+
+		public IMenuItem SetIcon (int iconRes)
+		{
+			IconResId = iconRes;
+			return this;
+		}
+
+		public bool HasSubMenu => Sub != null;
+
+		public ISubMenu SubMenu => Sub;
+	}
+}

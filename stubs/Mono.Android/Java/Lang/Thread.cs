@@ -1,0 +1,23 @@
+// Stand-in for the Android framework (Xamarin.Android's Mono.Android): plain, in-process, no real Java VM.
+using System;
+using Android.Runtime;
+
+namespace Java.Lang
+{
+	[Register ("java/lang/Thread", DoNotGenerateAcw = true)]
+	public class Thread : Object, IRunnable
+	{
+		public Thread ()
+		{
+		}
+
+		protected Thread (IntPtr javaReference, JniHandleOwnership transfer)
+			: base (javaReference, transfer)
+		{
+		}
+
+		public virtual void Run ()
+		{
+		}
+	}
+}

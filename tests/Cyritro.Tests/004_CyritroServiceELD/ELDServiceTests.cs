@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Cyritro.Service.ELD;
+using Cyritro.Service.ELD.Data;
+using Evteza.Text.Smdp;
+using Xunit;
+
+namespace Cyritro.Tests.HoursOfService
+{
+	[Collection("Evteza")]
+	public class ELDServiceTests
+	{
+		static DateTime Now()
+		{
+			var now = Clock.UtcNow;
+			return new DateTime(now.Ticks - now.Ticks % TimeSpan.TicksPerSecond, DateTimeKind.Utc);
+		}
+
+		static ELDVehicleSnapshot At(DateTime time)
+		{
+			return new ELDVehicleSnapshot { Time = time, Latitude = 45.5m, Longitude = -73.6m, Satelites_HDOP = "1/8/1.2" };
+		}
+
+		[Fact]
+		public void LoginCreatesTheDriverAndItsFirstLogAndTheServerConfirmsIt()
+		{
+			using (var host = new EldServiceHost())
+			{
+				var result = host.Service.ProcessLogin("D1", "1234", StatusCode.OffDuty, assignNewStatus: true);
+
+				Assert.Equal(ProcessLoginResult.NewUser, result);
+				var driver = host.Service.GetDriver("D1");
+				Assert.Equal("D1", host.Service.DriverID);
+				Assert.False(driver.IsAuthenticated);
+				var logs = host.Table<DriverLogsTable>().GetDriverLogsByStatusTimeRange("D1", Now().AddHours(-1), Now().AddHours(1));
+				Assert.Equal(new List<StatusCode> { StatusCode.LogIn, StatusCode.OffDuty }, logs.Select(l => l.Status).ToList());
+				var login = host.SentHs(ELDSmdpMessage.EventRecord).First();
+				Assert.Equal(new[] { "D1", "1234", "1005" }, new[] { login[5], login[6], login[9] });
+
+				host.Receive(EldServiceHost.DriverSettings("D1", "1234"));
+
+				Assert.True(driver.IsAuthenticated);
+				Assert.True(driver.IsELDDriver);
+				Assert.Equal("Ann Driver", driver.Realname);
+				Assert.Equal(840, host.Table<DriverInfoTable>().GetDriverInfo("D1").MaxDutyShiftTimeMinutes);
+				var answer = host.Popups.Raised.Last(p => p.Item1 == ELDPopupEvents.LoginUpdate).Item2 as ELDDriverInfoMessage;
+				Assert.Equal(HOSResponseCode.Success, answer.responseCode);
+			}
+		}
+
+		[Fact]
+		public void AWrongPinIsRefusedUntilTheOfficeResetsIt()
+		{
+			using (var host = new EldServiceHost())
+			{
+				host.LoginConfirmed("D1", "1234");
+				host.Service.ProcessLogout("D1", "1234");
+
+				Assert.Equal(ProcessLoginResult.PINMismatch, host.Service.ProcessLogin("D1", "9999"));
+				Assert.Equal(0, host.Service.LoggedInDriverCount);
+				Assert.Equal(ProcessLoginResult.Success, host.Service.ProcessLogin("D1", "1234"));
+				host.Service.ProcessLogout("D1", "1234");
+
+				host.Receive("8,D1,0");
+
+				Assert.Equal(ProcessLoginResult.NewUser, host.Service.ProcessLogin("D1", "9999"));
+				Assert.False(host.Service.GetDriver("D1").IsAuthenticated);
+			}
+		}
+
+		[Fact]
+		public void DutyStatusChangesAreLoggedAndTheRemainingHoursFollow()
+		{
+			using (var host = new EldServiceHost())
+			{
+				var driver = host.LoginConfirmed("D1", "1234");
+				var summary = driver.DriverInfo.LogSummary;
+
+				host.Service.UpdateDutyStatus("D1", "1234", StatusCode.OnDuty, "", false, At(Now().AddHours(-3)));
+
+				Assert.Equal(StatusCode.OnDuty, driver.Status);
+				Assert.InRange(summary.ShiftWorkMinutesRemaining, 659, 661);
+				Assert.InRange(summary.ShiftDrivingMinutesRemaining, 659, 661);
+
+				host.Service.UpdateDutyStatus("D1", "1234", StatusCode.Driving, "", false, At(Now().AddHours(-1)));
+
+				Assert.InRange(summary.ShiftWorkMinutesRemaining, 659, 661);
+				Assert.InRange(summary.ShiftDrivingMinutesRemaining, 599, 601);
+				var sent = host.SentHs(ELDSmdpMessage.EventRecord).Last();
+				Assert.Equal(new[] { "D1", "1003", "2" }, new[] { sent[5], sent[9], sent[13] });
+			}
+		}
+
+		[Fact]
+		public void ALogEditKeepsTheFormerValuesAndTheDayCanBeCertified()
+		{
+			using (var host = new EldServiceHost())
+			{
+				var driver = host.LoginConfirmed("D1", "1234");
+				var onDutyAt = Now().AddHours(-2);
+				host.Service.UpdateDutyStatus("D1", "1234", StatusCode.OnDuty, "", false, At(onDutyAt));
+				var item = host.Table<DriverLogsTable>().GetDriverLogsByStatusTimeRange("D1", onDutyAt, Now().AddMinutes(1)).Single(l => l.Status == StatusCode.OnDuty);
+
+				item.StatusTime = onDutyAt.AddMinutes(-30);
+				item.EditType = DriverLogEditType.EDIT;
+				item.Note = "started earlier";
+				Assert.True(host.Service.SendDriverLogEdit(item));
+
+				var edited = host.Service.GetDriverLogItemByID(item.ID);
+				Assert.Equal(onDutyAt.AddMinutes(-30), edited.StatusTime);
+				Assert.Equal(onDutyAt, edited.OriginalStatusTime);
+				Assert.Equal(DriverLogEditType.EDIT, edited.EditType);
+				Assert.Equal(onDutyAt, host.Table<DriverLogsEditHistoryTable>().GetEditHistory(item.ID).Single().StatusTime);
+				Assert.InRange(driver.DriverInfo.LogSummary.ShiftWorkMinutesRemaining, 689, 691);
+
+				var today = driver.DriverInfo.LogSummary.Logs[0];
+				Assert.False(today.IsSigned);
+				host.Service.DriverSignLog("D1", today.Date, true);
+
+				Assert.True(today.IsSigned);
+				Assert.Equal(((int)StatusCode.Signature).ToString(), host.SentHs(ELDSmdpMessage.EventRecord).Last()[9]);
+			}
+		}
+
+		[Fact]
+		public void UnassignedDrivingIsAssignedToTheDriver()
+		{
+			using (var host = new EldServiceHost())
+			{
+				var driver = host.LoginConfirmed("D1", "1234");
+				host.Service.SendUnassignedDutyStatus(StatusCode.UnauthorizedDriving, Now().AddMinutes(-90), "", "45.50000", "-73.60000", 1000, 10);
+				host.Service.SendUnassignedDutyStatus(StatusCode.UnauthorizedOnDuty, Now().AddMinutes(-60), "", "45.60000", "-73.70000", 1500, 10.5);
+				Assert.Equal(1, host.Service.UnauthorisedLogsCount);
+				var unassigned = host.Service.GetUnauthorizedDriverLogs(Now().AddDays(-1), Now().AddMinutes(1));
+				Assert.Equal(2, unassigned.Count);
+
+				host.Service.AssignLogsToDriver(unassigned, "D1");
+
+				Assert.Empty(host.Service.GetUnauthorizedDriverLogs(Now().AddDays(-1), Now().AddMinutes(1)));
+				Assert.Equal(0, host.Service.UnauthorisedLogsCount);
+				var mine = host.Table<DriverLogsTable>().GetDriverLogsByStatusTimeRange("D1", Now().AddDays(-1), Now().AddMinutes(1));
+				Assert.Equal(EventRecordOrigin.AssumeFromUnidentified, mine.Single(l => l.Status == StatusCode.UnauthorizedDriving).EventOrigin);
+				Assert.InRange(driver.DriverInfo.LogSummary.ShiftDrivingMinutesRemaining, 629, 631);
+			}
+		}
+
+		[Fact]
+		public void ADotTransferRequestIsSentAndItsAnswerRecorded()
+		{
+			using (var host = new EldServiceHost())
+			{
+				host.LoginConfirmed("D1", "1234");
+
+				var request = host.Service.RequestEldLogTransfer("D1", "roadside, I-95", "ELD01", DOTTransferLogsDeliveryMethod.Email);
+
+				var sent = host.SentHs(ELDSmdpMessage.TransferLogs).Single();
+				Assert.Equal(new[] { "D1", request.RequestTime.ToString("HHmmss ddMMyy"), "1", "roadside, I-95", "ELD01", "45.50000", "-73.60000" },
+					Enumerable.Range(5, 7).Select(i => sent[i]));
+				Assert.Equal(DOTTransferLogsResponseCode.Pending, host.Table<TransferLogsTable>().GetLastDOTTransferLogsData("D1").Status);
+
+				host.Receive("6,D1," + sent[6] + ",0,delivered");
+
+				var stored = host.Table<TransferLogsTable>().GetLastDOTTransferLogsData("D1");
+				Assert.Equal(DOTTransferLogsResponseCode.Success, stored.Status);
+				Assert.Equal("delivered", stored.Description);
+				Assert.Contains(host.Popups.Raised, p => p.Item1 == ELDPopupEvents.TransferLogsResponse);
+			}
+		}
+
+		[Fact]
+		public void AMalfunctionIsRecordedAndClearedAndRecordsCarryItMeanwhile()
+		{
+			using (var host = new EldServiceHost())
+			{
+				host.LoginConfirmed("D1", "1234");
+
+				host.Service.LogDiagnosticMalfunction("P", ELDDiagnosticEventCode.MALFUNCTION_LOGGED, true);
+				host.Service.UpdateDutyStatus("D1", "1234", StatusCode.OnDuty, "");
+				host.Service.LogDiagnosticMalfunction("P", ELDDiagnosticEventCode.MALFUNCTION_CLEARED, true);
+				host.Service.UpdateDutyStatus("D1", "1234", StatusCode.Driving, "");
+
+				var events = host.Service.GetAllMalfunctionDiagnosticEvents(Now().AddHours(-1), Now().AddHours(1));
+				Assert.Equal(new List<ELDDiagnosticEventCode> { ELDDiagnosticEventCode.MALFUNCTION_LOGGED, ELDDiagnosticEventCode.MALFUNCTION_CLEARED },
+					events.OrderBy(e => e.ELDSequence).Select(e => e.EventCode).ToList());
+				Assert.All(events, e => Assert.Equal("P", e.MalfunctionDiagnosticCode));
+				var logs = host.Table<DriverLogsTable>().GetDriverLogsByStatusTimeRange("D1", Now().AddHours(-1), Now().AddHours(1));
+				Assert.Equal(1, logs.Single(l => l.Status == StatusCode.OnDuty).MalfunctionFlag);
+				Assert.Equal(0, logs.Single(l => l.Status == StatusCode.Driving).MalfunctionFlag);
+				Assert.Equal(2, host.SentHs(ELDSmdpMessage.MalfunctionDiagnostic).Count);
+			}
+		}
+	}
+}
