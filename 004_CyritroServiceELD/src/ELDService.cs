@@ -80,7 +80,19 @@ namespace Cyritro.Service.ELD
             restoreDrivers();
             restoreDiagnostics();
 
-            SmdpDispatcher.This.Add(ELDSmdpMessage.MessageType, OnHosMessage);
+            foreach (var key in HosMessageKeys())
+                SmdpDispatcher.This.Add(key, OnHosMessage);
+        }
+
+        /// <summary>
+        /// The pre-parser routes an "HS" message by its kind, for example "HS.4".
+        /// </summary>
+        static IEnumerable<string> HosMessageKeys()
+        {
+            var kinds = new[] { ELDSmdpMessage.LocationResponse, ELDSmdpMessage.EventRecord, ELDSmdpMessage.Configuration, ELDSmdpMessage.TransferLogs,
+                ELDSmdpMessage.PinReset, ELDSmdpMessage.VehicleInformation, ELDSmdpMessage.LogRequestComplete, ELDSmdpMessage.UnassignedActivity }
+                .Concat(Enum.GetValues(typeof(HOSResponseCode)).Cast<int>().Select(code => code.ToString()));
+            return kinds.Distinct().Select(kind => ELDSmdpMessage.MessageType + "." + kind);
         }
 
         #region IService
@@ -106,7 +118,8 @@ namespace Cyritro.Service.ELD
             {
                 scheduler.RemoveTask("eld.driver.evaluate");
             }
-            SmdpDispatcher.This[ELDSmdpMessage.MessageType].Handler -= OnHosMessage;
+            foreach (var key in HosMessageKeys())
+                SmdpDispatcher.This[key].Handler -= OnHosMessage;
             driverInactivityTimer.StopInactivityTimer();
             SaveAllLoggedInDriverStates();
         }

@@ -13,7 +13,7 @@ using Android.Widget;
 
 namespace DroidHost
 {
-	sealed class Commands
+	public sealed class Commands
 	{
 		public const string Help =
 			"commands: screen | tap ID | item ID N | type ID TEXT | menu [ID] | back | wait MS | quit\n" +
@@ -81,7 +81,8 @@ namespace DroidHost
 			}
 		}
 
-		void Execute (string line)
+		/// <summary>Runs one command line on the calling thread, which must be the UI (main looper) thread.</summary>
+		public void Execute (string line)
 		{
 			var parts = line.Split (new [] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
 			string verb = parts [0].ToLowerInvariant ();
@@ -316,6 +317,7 @@ namespace DroidHost
 			var view = Find (id);
 			if (!view.Enabled)
 				throw new InvalidOperationException ("'" + id + "' is disabled");
+			ActivityThread.Touch ();
 			if (view.PerformClick ())
 				return;
 			// A tap on a list row that nothing else takes is the row's click.
@@ -340,6 +342,7 @@ namespace DroidHost
 				throw new ArgumentException ("'" + id + "' has " + list.Count + " rows");
 			if (!list.Enabled)
 				throw new InvalidOperationException ("'" + id + "' is disabled");
+			ActivityThread.Touch ();
 			if (list is ListView)
 				list.PerformItemClick (list.GetChildAt (n), n, list.GetItemIdAtPosition (n));
 			else
@@ -353,6 +356,7 @@ namespace DroidHost
 				throw new ArgumentException ("'" + id + "' is not a text field");
 			if (!edit.Enabled)
 				throw new InvalidOperationException ("'" + id + "' is disabled");
+			ActivityThread.Touch ();
 			edit.RequestFocus ();
 			edit.SelectAll ();
 			if (text.Length == 0)

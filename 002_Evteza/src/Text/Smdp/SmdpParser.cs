@@ -18,6 +18,8 @@ namespace Evteza.Text.Smdp {
                 SmdpPreParser.PreParse(smdp);
             } else if (key.Equals("Q")) {
                 return ParseQuery(smdp);
+            } else {
+                SmdpPreParser.This.Parse(smdp);
             }
             return SmdpDispatcher.This.Parse(smdp.Key, smdp);
         }

@@ -253,6 +253,21 @@ namespace Android.App
 			ActivityThread.RecreateActivity (this);
 		}
 
+		public virtual void OnUserInteraction ()
+		{
+		}
+
+		public virtual bool OnKeyDown ([GeneratedEnum] Keycode keyCode, KeyEvent e) => keyCode == Keycode.Back;
+
+		/// <summary>The back key goes to OnBackPressed when it is let go.</summary>
+		public virtual bool OnKeyUp ([GeneratedEnum] Keycode keyCode, KeyEvent e)
+		{
+			if (keyCode != Keycode.Back)
+				return false;
+			OnBackPressed ();
+			return true;
+		}
+
 		/// <summary>The back key: by default the fragment back stack pops, or else the activity finishes.</summary>
 		public virtual void OnBackPressed ()
 		{

@@ -355,14 +355,27 @@ namespace Android.App
 		/// <summary>The activity or dialog a window is for.</summary>
 		public static Java.Lang.Object GetWindowHost (Android.Views.Window window) => window?.Callback;
 
-		/// <summary>The back key: the top dialog or else the top activity gets it.</summary>
+		/// <summary>A touch on the screen: the activity whose window is on top hears of it.</summary>
+		public static void Touch ()
+		{
+			(TopWindow?.Callback as Activity)?.OnUserInteraction ();
+		}
+
+		/// <summary>The back key, pressed and let go: the top dialog or else the top activity gets it.</summary>
 		public static void PressBack ()
 		{
 			var host = TopWindow?.Callback;
-			if (host is Dialog dialog)
+			if (host is Dialog dialog) {
 				dialog.OnBackPressed ();
-			else
-				((host as Activity) ?? TopActivity)?.OnBackPressed ();
+				return;
+			}
+			var activity = (host as Activity) ?? TopActivity;
+			if (activity == null)
+				return;
+			activity.OnUserInteraction ();
+			if (!activity.OnKeyDown (Android.Views.Keycode.Back, new Android.Views.KeyEvent (Android.Views.KeyEventActions.Down, Android.Views.Keycode.Back)))
+				return;
+			activity.OnKeyUp (Android.Views.Keycode.Back, new Android.Views.KeyEvent (Android.Views.KeyEventActions.Up, Android.Views.Keycode.Back));
 		}
 
 		/// <summary>The menu key: the top activity's options menu, or null when it shows none.</summary>

@@ -12,6 +12,7 @@ namespace Android.Widget
 		public EditText (Context context) : base (context)
 		{
 			Focusable = true;
+			OnSetText ();
 		}
 
 		public EditText (Context context, IAttributeSet attrs) : this (context, attrs, 0)
@@ -21,6 +22,7 @@ namespace Android.Widget
 		public EditText (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr)
 		{
 			Focusable = true;
+			OnSetText ();
 		}
 
 		protected EditText (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
@@ -52,6 +54,8 @@ namespace Android.Widget
 		public void Type (string keys)
 		{
 			RequestFocus ();
+			if (SelectionStart < 0 || SelectionEnd < 0)
+				SetSelection (Length ());
 			foreach (char c in keys) {
 				int st = Math.Max (0, Math.Min (SelectionStart, SelectionEnd));
 				int en = Math.Max (st, Math.Max (SelectionStart, SelectionEnd));

@@ -87,6 +87,14 @@ namespace Android.Content.Res
 
 		public int GetDimensionPixelOffset (int id) => (int) GetDimension (id);
 
+		/// <summary>A drawable is a blank placeholder (a colour for a colour resource).</summary>
+		public Android.Graphics.Drawables.Drawable GetDrawable (int id)
+		{
+			var name = Table.GetName (id) ?? throw new NotFoundException ("Drawable resource ID #0x" + id.ToString ("x"));
+			var color = name.Contains ("color/") ? ResolveColor ("@" + name) : null;
+			return new Android.Graphics.Drawables.ColorDrawable (new Color (color ?? 0));
+		}
+
 		/// <summary>A raw (or any) resource file by id; a blank stream for a file that is not there.</summary>
 		public Stream OpenRawResource (int id) => Table.Open (id) ?? new MemoryStream ();
 

@@ -6,6 +6,10 @@ namespace Android.Support.V4.Content
 {
 	public class ContextCompat : Java.Lang.Object
 	{
+		public static Android.Graphics.Drawables.Drawable GetDrawable (Context context, int id) => context.Resources.GetDrawable (id);
+
+		public static int GetColor (Context context, int id) => context.Resources.GetColor (id).ToArgb ();
+
 		public static Permission CheckSelfPermission (Context context, string permission) => context.CheckSelfPermission (permission);
 	}
 }
