@@ -28,7 +28,7 @@ namespace Cyritro
             // checks below match prefixes of this string, so the format has to stay as it is.
             // Substring throws if the manufacturer has fewer than three characters.
             this.Name = string.Concat(Android.OS.Build.Manufacturer.Substring(0, 3).ToLower(), "-", Android.OS.Build.Model.ToLower());
-            this.DeviceModel = DeviceModel.PT50A;
+            this.DeviceModel = DeviceModel.Android;
             InitDeviceSerial();
 
             var manager = application.PackageManager;
@@ -58,17 +58,17 @@ namespace Cyritro
             }
             else if (this.Name.StartsWith("asu-nexus"))
             {
-                this.Platform = PlatformKind.AsusAndroid;
+                this.Platform = PlatformKind.Nexus7;
                 this.IsTablet = true;
             }
             else if (this.Name.StartsWith("len-lenov"))
             {
-                this.Platform = PlatformKind.LenovoAndroid;
+                this.Platform = PlatformKind.Lenovo;
                 this.IsTablet = true;
             }
             else if (!isMobile)
             {
-                this.Platform = PlatformKind.AndroidTablet;
+                this.Platform = PlatformKind.AndroidTab;
                 this.IsTablet = true;
             }
             else

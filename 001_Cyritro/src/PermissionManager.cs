@@ -57,7 +57,7 @@ namespace Cyritro
             var isDorleren = (Build.Manufacturer.Substring(0, 3).ToLower().Equals("gar"));
             bool shouldCheckValidSerial = DroidDevice.MustAskForValidSerial();
 
-            AddPermission(PermissionCode.WriteExternalStorage, Resource.String.write_external_storage_name, Resource.String.write_external_storage_reason, true, new[] { Android.Manifest.Permission.WriteExternalStorage }, HasPermission);
+            AddPermission(PermissionCode.ExternalStorage, Resource.String.write_external_storage_name, Resource.String.write_external_storage_reason, true, new[] { Android.Manifest.Permission.WriteExternalStorage }, HasPermission);
 
             if (isDorleren)
             {
@@ -65,7 +65,7 @@ namespace Cyritro
                 AddPermission(PermissionCode.DorlerenSilentInstall, Resource.String.dorleren_silent_install_name, Resource.String.dorleren_silent_install_reason, false, new[] { "com.dorleren.android.platform.permission.SILENT_INSTALL" }, HasPermission);
             }
 
-            AddPermission(PermissionCode.SystemAlertWindow, Resource.String.system_alert_window_name, Resource.String.system_alert_window_reason, false, null, this.HasSystemAlertWindowPermission);
+            AddPermission(PermissionCode.AlertWindow, Resource.String.system_alert_window_name, Resource.String.system_alert_window_reason, false, null, this.HasSystemAlertWindowPermission);
             AddPermission(PermissionCode.SystemSettings, Resource.String.system_settings_name, Resource.String.system_settings_reason, false, null, this.HasSystemSettingsPermission);
             // Read-phone-state is required only when the serial has to be fetched through
             // GetSerial.
@@ -106,14 +106,14 @@ namespace Cyritro
         [System.Obsolete(ObsoleteMessage, false)]
         public bool HasSystemAlertWindowPermission(bool requestIfNotGranted = true, Activity activity = null, System.Action grantedAction = null, System.Action deniedAction = null)
         {
-            var permission = Permissions[PermissionCode.SystemAlertWindow];
+            var permission = Permissions[PermissionCode.AlertWindow];
             return permission.HasPermission(requestIfNotGranted, grantedAction, deniedAction);
         }
 
         [System.Obsolete(ObsoleteMessage, false)]
         public bool HasWriteExternalStoragePermission(bool requestIfNotGranted = true, Activity activity = null, System.Action grantedAction = null, System.Action deniedAction = null)
         {
-            var permission = Permissions[PermissionCode.WriteExternalStorage];
+            var permission = Permissions[PermissionCode.ExternalStorage];
             return permission.HasPermission(requestIfNotGranted, grantedAction, deniedAction);
         }
 

@@ -313,6 +313,7 @@ namespace Cyritro.Service.ELD
         LoginFail = 3,
         LogFail = 2,
         InformationFail = 1,
+        AlreadyLoggedIn = 4,
     }
 
     public enum ForcedLogoutTriggerSource

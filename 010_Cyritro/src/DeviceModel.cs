@@ -8,6 +8,8 @@ namespace Cyritro
 	{
 		iPhone = 0,
 		Android = 1,
-		Windows = 2
+		Windows = 2,
+		SmartPhone = 3,
+		VIMIII = 4
 	}
 }

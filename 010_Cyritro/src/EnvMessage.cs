@@ -75,6 +75,11 @@ namespace Cyritro
             InvalidState,
 
             HaloOffline,
+
+            NoConfig,
+            NoApn,
+            NoSim,
+            Debug,
         }
         public event Action<ModemState> ModemStateChanged;
         public event Action<DateTime> EnvMessageUpdated;

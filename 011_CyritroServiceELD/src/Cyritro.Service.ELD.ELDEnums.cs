@@ -27,7 +27,13 @@ namespace Cyritro.Service.ELD
         /// <summary>
         /// Driver can use Driving Exempt status
         /// </summary>
-        DRIVING_EXEMPT = 4
+        DRIVING_EXEMPT = 4,
+
+        ExemptPersonalConveyance = 8,
+        RestartUsePCFlag = 16,
+        ForceDriverRero = 32,
+        ForceDriverShift = 64,
+        CdsOnExemptChange = 128
     }
 
     /// <summary>
@@ -95,7 +101,12 @@ namespace Cyritro.Service.ELD
         AutoByELD = 1,
         ManualByDriver = 2,
         ManualByOtherUser = 3,
-        AssumeFromUnidentified = 4
+        AssumeFromUnidentified = 4,
+
+        /// <summary>
+        /// An automatically recorded driving time the driver has shortened.
+        /// </summary>
+        TimeShortened = 5
     }
 
     /// <summary>
@@ -159,7 +170,10 @@ namespace Cyritro.Service.ELD
         /// <summary>
         /// Exiting record is being deleted
         /// </summary>
-        DELETE = 3
+        DELETE = 3,
+
+        SuggestedViolation = 4,
+        Unassigned = 5
     }
 
     /// <summary>
@@ -313,7 +327,31 @@ namespace Cyritro.Service.ELD
         /// <summary>
         /// Driver accepted or declined unauthorized on/off driving, implicit state: On Duty
         /// </summary>
-        AcceptDecline = 1056
+        AcceptDecline = 1056,
+
+        /// <summary>
+        /// Statuses the app's screens name that no SMDP code above stands for; they get their own
+        /// values from 1100 so they never collide with a wire code.
+        /// </summary>
+        ACCOMPANIED_SLEEPER_BERTH_PALM = 1100, AUTO_DRIVING = 1101, ActiveDriver = 1102, AttendanceIndicatorSwitchOn = 1103,
+        CHECKED_NOT_UPDATED = 1104, CO_DRIVER = 1105, CREW_DRIVING = 1106, CREW_OFF = 1107, CREW_ONDUTY = 1108,
+        CREW_SLEEPER = 1109, CREW_WORK = 1110, CREW_WORKDRIVING = 1111, DIAG_DATA_RECORD = 1112, DIAG_ENGINE_SYNC = 1113,
+        DIAG_POWER = 1114, DIAG_TIME_POS_COMPLIANCE = 1115, DRIVERAUTHORITY = 1116, DRIVER_STATUS_1 = 1117, DRIVING_DEFERRAL_DEFERRAL = 1118,
+        DRIVING_DEVICE_FAULT = 1119, DRIVING_ELD = 1120, DRIVING_FMCSA_FLEX = 1121, DRIVING_IFTA = 1122, DRIVING_MANITOBA_COMPRESSED = 1123,
+        DRIVING_MANUAL = 1124, DRIVING_MAXHOURS_EXCEPTION_EDIT = 1125, DRIVING_MINOR = 1126, DRIVING_MINOR_PC = 1127,
+        DRIVING_MOBILE = 1128, DRIVING_MOBILE_PC = 1129, DRIVING_PALM = 1130, DRIVING_PAPER = 1131, DRIVING_PAPER_PC = 1132,
+        DRIVING_TIME_SHORTENED = 1133, DRIVING_TODAY = 1134, DriverWaiting = 1135, DutyStatusExemptDrivingEnded = 1136,
+        DutyStatusInactive = 1137, DutyStatusNone = 1138, DutyStatusOnDutyDriving = 1139, DutyStatusOnDutyDrivingForTrueUpVehiclePositioning = 1140,
+        DutyStatusPersonalExempt = 1141, ErdNonDriving = 1142, Extra30MinuteBreakTime = 1143, ExtraShortOffDutyTime = 1144,
+        FMCSAEXEMPTED = 1145, FMCSAEXEMPTEDX = 1146, FMCSA_EXEMPT_PERSONAL_USE_W_RESTART = 1147, FMCSA_RESTART_EDIT = 1148,
+        IN_MOTION = 1149, MALF_AE = 1150, MALF_BLUETOOTH = 1151, MALF_ECM = 1152, MALF_ELD_EXT = 1153, MALF_ENGINE_SYNC = 1154,
+        MALF_NO_ECM = 1155, MALF_POWER = 1156, MALF_SENSOR = 1157, MiscClockNonDriving = 1158, NOT_CHECKED = 1159,
+        NOT_DEFINED = 1160, NOT_DRIVING_TODAY = 1161, ONDUTY_NOTDRIVING = 1162, ON_DUTY_DRIVING_DEFERRAL = 1163,
+        ON_DUTY_NOT_DRIVING_DEFERRAL_DEFERRAL = 1164, ON_DUTY_NOT_DRIVING_PALM = 1165, OilWellDrivingPrivate = 1166,
+        OilWellOffDutyPrivate = 1167, OilWellYardMove = 1168, OnDutyFueling = 1169, OnDutyInspection = 1170, PERSONAL_CONVEYANCE_MINOR = 1171,
+        PERSONAL_TIME = 1172, PersonalSelection = 1173, STANDBY = 1174, UNASSIGNED_DRIVER_STATUS = 1175, UNASSIGNED_DRIVING_PERIOD_CHANGE = 1176,
+        UNASSIGNED_NON_DRIVING_PERIOD_CHANGE = 1177, UNCERTIFIED_EDITS = 1178, UNCERTIFIED_EVENTS_AVAILABLE = 1179,
+        YARD_MOVES_PALM = 1180, YardMovesPrivate = 1181, YardMovesPublic = 1182
     }
 
     /// <summary>

@@ -40,6 +40,8 @@ namespace DroidHost
 				return File.Exists (file) ? Assembly.LoadFrom (file) : null;
 			};
 			Run (Path.GetFullPath (app), data == null ? null : Path.GetFullPath (data));
+			// The app's own threads do not keep the device on.
+			System.Environment.Exit (0);
 			return 0;
 		}
 

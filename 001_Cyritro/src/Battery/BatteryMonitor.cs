@@ -34,8 +34,8 @@ namespace Cyritro.Battery
             Logger.Debug(this, "Battery power state: ", state.Status);
             switch (state.Status)
             {
-                case BatteryKind.Ac:
-                case BatteryKind.Wireless:
+                case BatteryKind.Charging:
+                case BatteryKind.Full:
                     powerOn.Value = true;
                     break;
                 case BatteryKind.Discharging:
@@ -131,7 +131,7 @@ namespace Cyritro.Battery
             switch (status)
             {
                 case BatteryStatus.Charging:
-                    batteryState.Status = BatteryKind.Ac;
+                    batteryState.Status = BatteryKind.Charging;
                     break;
                 case BatteryStatus.Discharging:
                     batteryState.Status = BatteryKind.Discharging;
@@ -140,7 +140,7 @@ namespace Cyritro.Battery
                     batteryState.Status = BatteryKind.NotCharging;
                     break;
                 case BatteryStatus.Full:
-                    batteryState.Status = BatteryKind.Wireless;
+                    batteryState.Status = BatteryKind.Full;
                     break;
                 case BatteryStatus.Unknown:
                     batteryState.Status = BatteryKind.Unknown;

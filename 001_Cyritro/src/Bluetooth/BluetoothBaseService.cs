@@ -127,7 +127,7 @@ namespace Cyritro.Bluetooth
                     deviceName = this.GetType().Name;
                 Logger.Debug(this, string.Format("Device '{2}' state changed from '{0}' to '{1}'", connectionState, value, deviceName));
                 connectionState = value;
-                if (connectionState == BluetoothConnectionState.ConnectFailed)
+                if (connectionState == BluetoothConnectionState.Error)
                     Logger.Error(this, string.Format("'{0}'", this.Error));
                 popupService.Popup(BluetoothConstants.BtStateChanged, connectionState);
                 // The shared bool state is true only for Connected; every other state, including

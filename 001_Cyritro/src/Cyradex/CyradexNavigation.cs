@@ -141,7 +141,7 @@ namespace Cyritro.Cyradex
         {
             switch(code)
             {
-                case ScreenCode.MapScreen:
+                case ScreenCode.Map:
                     try
                     {
                         CyradexApi.Show(false);

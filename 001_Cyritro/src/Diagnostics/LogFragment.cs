@@ -210,7 +210,7 @@ namespace Cyritro.Diagnostics
             levelBackgounds.Add(LogKind.Debug, Android.Graphics.Color.DarkGreen);
             levelBackgounds.Add(LogKind.Error, Android.Graphics.Color.DarkMagenta);
             levelBackgounds.Add(LogKind.Fatal, Android.Graphics.Color.Firebrick);
-            levelBackgounds.Add(LogKind.Warn, Android.Graphics.Color.DarkGoldenrod);
+            levelBackgounds.Add(LogKind.Warning, Android.Graphics.Color.DarkGoldenrod);
             levelBackgounds.Add(LogKind.Info, Android.Graphics.Color.OliveDrab);
 
             tagColors.Add(Android.Graphics.Color.DarkBlue);

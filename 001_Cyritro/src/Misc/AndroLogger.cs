@@ -29,7 +29,7 @@ namespace Cyritro.Misc
                     break;
                 // Diagnostic has no own platform level and goes to debug; kinds not listed are
                 // dropped.
-                case LogKind.Diagnostic:
+                case LogKind.Terminal:
                     Log.Debug(tag, text);
                     break;
                 case LogKind.Trace:
@@ -41,7 +41,7 @@ namespace Cyritro.Misc
                 case LogKind.Info:
                     Log.Info(tag, text);
                     break;
-                case LogKind.Wtf:
+                case LogKind.Fatal:
                     Log.Wtf(tag, text);
                     break;
             }

@@ -9,7 +9,7 @@ namespace Cyritro.Misc
         /// Maps an ELD status to display text. Some codes share a string, and unmapped codes fall
         /// back to the enum name.
         /// </summary>
-        public static string GetStatusString(Service.ELD.StatusCode status, ELDDriverUser driver = null)
+        public static string GetStatusString(this Service.ELD.StatusCode status, ELDDriverUser driver = null)
         {
             string result = "";
 
@@ -17,21 +17,21 @@ namespace Cyritro.Misc
             {
                 // UNASSIGNED_DRIVING shows the personal-conveyance text, and UNASSIGNED_OFF_DUTY
                 // below shows yard moves. Display depends on these pairings.
-                case Service.ELD.StatusCode.UNASSIGNED_DRIVING:
+                case Service.ELD.StatusCode.PersonalUseOn:
                     result = Application.Context.GetString(Resource.String.DriverStatus_PersonalConveyance);
                     break;
-                case Service.ELD.StatusCode.OFF_DUTY:
+                case Service.ELD.StatusCode.OffDuty:
                 // DRIVER_STATUS_1 is shown the same way as OFF_DUTY.
                 case Service.ELD.StatusCode.DRIVER_STATUS_1:
                     result = Application.Context.GetString(Resource.String.DriverStatus_OFF);
                     break;
-                case Service.ELD.StatusCode.ON_DUTY:
+                case Service.ELD.StatusCode.OnDuty:
                     result = Application.Context.GetString(Resource.String.DriverStatus_ON);
                     break;
-                case Service.ELD.StatusCode.DRIVER_DRIVING:
+                case Service.ELD.StatusCode.Driving:
                     result = Application.Context.GetString(Resource.String.DriverStatus_DRIVING);
                     break;
-                case Service.ELD.StatusCode.UNASSIGNED_OFF_DUTY:
+                case Service.ELD.StatusCode.YardMoveOn:
                     result = Application.Context.GetString(Resource.String.DriverStatus_YARD_MOVES);
                     break;
                 case Service.ELD.StatusCode.CHECKED_NOT_UPDATED:
@@ -52,7 +52,7 @@ namespace Cyritro.Misc
                 case Service.ELD.StatusCode.UNCERTIFIED_EVENTS_AVAILABLE:
                     result = Application.Context.GetString(Resource.String.UncertifiedLogs);
                     break;
-                case Service.ELD.StatusCode.INTERMEDIATE_RECORD:
+                case Service.ELD.StatusCode.IntermediateLogConventional:
                     result = Application.Context.GetString(Resource.String.CheckDetail_IntermediateRecord);
                     break;
                 case Service.ELD.StatusCode.IN_MOTION:
@@ -94,7 +94,7 @@ namespace Cyritro.Misc
                 case Service.ELD.StatusCode.DIAG_DATA_RECORD:
                     result = Application.Context.GetString(Resource.String.CheckDetail_DataRecordDiag);
                     break;
-                case Service.ELD.StatusCode.DIAG_NEEDS_CAL:
+                case Service.ELD.StatusCode.ExemptDriving:
                     // The driver's own exemption label wins when driver info is present; otherwise
                     // the generic adverse-driving text is shown.
                     if (driver != null && driver.DriverInfo != null)
@@ -117,13 +117,13 @@ namespace Cyritro.Misc
         {
             switch (origin)
             {
-                case EventRecordOrigin.SMARTMOBILE:
+                case EventRecordOrigin.ManualByDriver:
                     return Application.Context.GetString(Resource.String.SingleDriverOrigin_Driver);
-                case EventRecordOrigin.ENGINE:
+                case EventRecordOrigin.AutoByELD:
                     return Application.Context.GetString(Resource.String.SingleDriverOrigin_Engine);
-                case EventRecordOrigin.OTHERELDSOURCE:
+                case EventRecordOrigin.ManualByOtherUser:
                     return Application.Context.GetString(Resource.String.SingleDriverOrigin_Vehicle);
-                case EventRecordOrigin.UNIDENTIFIED:
+                case EventRecordOrigin.AssumeFromUnidentified:
                     return Application.Context.GetString(Resource.String.SingleDriverOrigin_Unidentified);
                 default:
                     return origin.ToString();
@@ -134,13 +134,13 @@ namespace Cyritro.Misc
         /// The set of active statuses includes uncertified, diagnostic and check codes as well as
         /// ON_DUTY and DRIVER_DRIVING. Any code not listed counts as inactive.
         /// </summary>
-        public static bool IsActiveDutyStatus(StatusCode status)
+        public static bool IsActiveDutyStatus(this StatusCode status)
         {
             switch (status)
             {
-                case Service.ELD.StatusCode.ON_DUTY:
-                case Service.ELD.StatusCode.DRIVER_DRIVING:
-                case Service.ELD.StatusCode.DIAG_NEEDS_CAL:
+                case Service.ELD.StatusCode.OnDuty:
+                case Service.ELD.StatusCode.Driving:
+                case Service.ELD.StatusCode.ExemptDriving:
                 case Service.ELD.StatusCode.UNCERTIFIED_EVENTS_AVAILABLE:
                 case Service.ELD.StatusCode.UNCERTIFIED_EDITS:
                 case Service.ELD.StatusCode.IN_MOTION:
@@ -163,15 +163,15 @@ namespace Cyritro.Misc
             switch(status)
             {
                 case Service.ELD.StatusCode.DRIVER_STATUS_1:
-                case Service.ELD.StatusCode.OFF_DUTY:
-                case Service.ELD.StatusCode.ON_DUTY:
-                case Service.ELD.StatusCode.DRIVER_DRIVING:
-                case Service.ELD.StatusCode.INTERMEDIATE_RECORD:
+                case Service.ELD.StatusCode.OffDuty:
+                case Service.ELD.StatusCode.OnDuty:
+                case Service.ELD.StatusCode.Driving:
+                case Service.ELD.StatusCode.IntermediateLogConventional:
                 case Service.ELD.StatusCode.NOT_CHECKED:
                 case Service.ELD.StatusCode.CHECKED_NOT_UPDATED:
                 case Service.ELD.StatusCode.DRIVING_TODAY:
                 case Service.ELD.StatusCode.NOT_DRIVING_TODAY:
-                case Service.ELD.StatusCode.DIAG_NEEDS_CAL:
+                case Service.ELD.StatusCode.ExemptDriving:
                     return true;
                 default:
                     return false;

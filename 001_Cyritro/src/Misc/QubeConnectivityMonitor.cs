@@ -41,7 +41,7 @@ namespace Cyritro.Misc
             {
                 // The modem state becomes Unknown while no messages arrive, instead of keeping the
                 // last reported value.
-                EnvMessage.This.Modem = EnvBaseMessage.ModemState.Unknown;
+                EnvMessage.This.Modem = EnvBaseMessage.ModemState.HaloOffline;
             }
         }
 

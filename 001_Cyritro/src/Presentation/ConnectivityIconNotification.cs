@@ -77,7 +77,7 @@ namespace Cyritro.Presentation
                     return;
                 connected = value;
                 if (!connected)
-                    EnvMessage.This.Modem = EnvMessage.ModemState.STATUS_NONE;
+                    EnvMessage.This.Modem = EnvMessage.ModemState.HaloOffline;
             }
         }
 

@@ -103,9 +103,9 @@ namespace Cyritro.Presentation
             PageIdentifier pageId;
             switch (code)
             {
-            case ScreenCode.MAP:    pageId = PageIdentifier.PageNavMap; break;
-            case ScreenCode.NAV:    pageId = PageIdentifier.PageNavWhereTo; break;
-            case ScreenCode.CONFIG: pageId = PageIdentifier.PageSettingsMain; break;
+            case ScreenCode.Map:    pageId = PageIdentifier.PageNavMap; break;
+            case ScreenCode.Goto:    pageId = PageIdentifier.PageNavWhereTo; break;
+            case ScreenCode.Preferences: pageId = PageIdentifier.PageSettingsMain; break;
             // Screen codes without a Dorleren page are ignored silently.
             default:
                 return;

@@ -248,7 +248,7 @@ namespace Cyritro.Presentation
                 ShowMessage();
             }
             else
-                nav.ShowPage(ScreenCode.MapScreen);
+                nav.ShowPage(ScreenCode.Map);
         }
 
         private void SetDebugVisible(bool visible)

@@ -24,8 +24,8 @@ namespace Cyritro.Presentation
             {
                 switch (EnvModemState)
                 {
-                    case EnvBaseMessage.ModemState.Connected: return Resource.Drawable.nav_full;
-                    case EnvBaseMessage.ModemState.Disabled: return Resource.Drawable.nav_off;
+                    case EnvBaseMessage.ModemState.Online: return Resource.Drawable.nav_full;
+                    case EnvBaseMessage.ModemState.NoService: return Resource.Drawable.nav_off;
                     // Every state except Connected and Disabled, including Connecting and NoSim,
                     // shows the empty receiver icon.
                     default: return Resource.Drawable.nav_none;
@@ -45,11 +45,11 @@ namespace Cyritro.Presentation
                     case EnvBaseMessage.ModemState.NoConfig: return Application.Context.GetString(Resource.String.ModemNoConfig);
                     case EnvBaseMessage.ModemState.NoApn: return Application.Context.GetString(Resource.String.ModemNoApn);
                     case EnvBaseMessage.ModemState.NoSim: return Application.Context.GetString(Resource.String.ModemNoSim);
-                    case EnvBaseMessage.ModemState.Connected: return Application.Context.GetString(Resource.String.ModemConnected);
+                    case EnvBaseMessage.ModemState.Online: return Application.Context.GetString(Resource.String.ModemConnected);
                     case EnvBaseMessage.ModemState.Connecting: return Application.Context.GetString(Resource.String.ModemConnecting);
                     case EnvBaseMessage.ModemState.Debug: return Application.Context.GetString(Resource.String.ModemDebug);
-                    case EnvBaseMessage.ModemState.ServiceError: return Application.Context.GetString(Resource.String.ModemServiceError);
-                    case EnvBaseMessage.ModemState.Disabled: return Application.Context.GetString(Resource.String.ModemDisabled);
+                    case EnvBaseMessage.ModemState.Error: return Application.Context.GetString(Resource.String.ModemServiceError);
+                    case EnvBaseMessage.ModemState.NoService: return Application.Context.GetString(Resource.String.ModemDisabled);
                     default: return Application.Context.GetString(Resource.String.ModemUnknown);
                 }
             }

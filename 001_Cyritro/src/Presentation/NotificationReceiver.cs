@@ -44,12 +44,12 @@ namespace Cyritro.Presentation
 
         public override void OnReceive(Context context, Intent intent)
         {
-            if (NavigationProvider.Action_StartupCompleted == intent.Action)
+            if (NavigationProvider.ActionStartupCompleted == intent.Action)
             {
                 return;
             }
 
-            if (NavigationProvider.Action_SpeedLimitChanged.Equals(intent.Action))
+            if (NavigationProvider.ActionSpeedLimitChanged.Equals(intent.Action))
             {
                 var mpsSpeed = intent.GetFloatExtra("com.dorleren.android.fleet.intent.extra.SPEED_LIMIT_MPS", 0f);
                 // A zero or missing limit is ignored if it comes within two seconds of the last

@@ -38,7 +38,7 @@ namespace Cyritro.Presentation
             // knows the view is still pending.
             visService.IsShowingInspectionView = true;
             // Back from notify.
-            if (visService.Stage != InspectionStage.NOTIFY) visService.Stage = InspectionStage.INSPECT;
+            if (visService.Stage != InspectionStage.ResultPage) visService.Stage = InspectionStage.Begin;
         }
 
         public override void OnCreate(Bundle savedInstanceState)
@@ -55,7 +55,7 @@ namespace Cyritro.Presentation
 
             // Immediate priority and the disabled back button and popups keep the driver on this
             // view until a result is chosen.
-            Priority = ViewPriority.Immediately;
+            Priority = ViewPriority.High;
             // Hide home button.
             BaseActivity.EnableBackButton = false;
             // Disable popup.
@@ -105,7 +105,7 @@ namespace Cyritro.Presentation
         {
             base.OnResume();
             // A view rebuilt while the stage is already NOTIFY goes straight to the result list.
-            if (visService.Stage == InspectionStage.NOTIFY) ShowInspectResultView();
+            if (visService.Stage == InspectionStage.ResultPage) ShowInspectResultView();
         }
 
         public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
@@ -123,7 +123,7 @@ namespace Cyritro.Presentation
             menu.SetGroupVisible(Resource.Id.menu_group_2, false);
 
             // Show START or DONE menu.
-            var doneID = visService.Stage == InspectionStage.INSPECT ? Resource.Id.vis_menu_complete : Resource.Id.vis_menu_notify;
+            var doneID = visService.Stage == InspectionStage.Begin ? Resource.Id.vis_menu_complete : Resource.Id.vis_menu_notify;
             // FindItem is expected to find both ids in vis_options_menu, otherwise SetVisible
             // throws.
             var done = menu.FindItem(doneID);
@@ -141,12 +141,12 @@ namespace Cyritro.Presentation
             switch (itemId)
             {
                 case Resource.Id.vis_menu_notify:
-                    visService.Stage = InspectionStage.NOTIFY;
+                    visService.Stage = InspectionStage.ResultPage;
                     ShowInspectResultView();
                     result = GetString(Resource.String.VVIR_Action_Repair);
                     break;
                 case Resource.Id.vis_menu_complete:
-                    visService.Stage = InspectionStage.COMPLETE;
+                    visService.Stage = InspectionStage.End;
                     // Priority is lowered before ShowHome so that home is allowed to replace this
                     // view.
                     visService.IsShowingInspectionView = false;

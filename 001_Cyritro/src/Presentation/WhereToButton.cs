@@ -13,7 +13,7 @@ namespace Cyritro.Presentation
             // map screen through INavigation.
             BaseMenu menus = ServiceContainer.GetService<BaseMenu>("main.menu");
             MenuItem mapButton = menus.AddItem((int)MenuAction.MapView, Resource.String.WhereTo2, Resource.Drawable.menu_destination);
-            mapButton.Click = (s, arg) => ServiceContainer.GetService<INavigation>().ShowPage(ScreenCode.MapScreen);
+            mapButton.Click = (s, arg) => ServiceContainer.GetService<INavigation>().ShowPage(ScreenCode.Map);
         }
     }
 }

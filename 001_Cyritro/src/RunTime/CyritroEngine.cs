@@ -113,7 +113,7 @@ namespace Cyritro.RunTime
             string rootPath = System.IO.Path.Combine(Android.OS.Environment.ExternalStorageDirectory.AbsolutePath, "nw");
             provisioningResult = ProvisioningProcess.This.Run(rootPath);
 
-            LoggerConfiguration.This.AddGroupAlias(EnvLoggingKeyword, LogMask.Bug);
+            LoggerConfiguration.This.AddGroupAlias(EnvLoggingKeyword, LogMask.Log01);
             Logger.Debug(this, "Application Root: " + rootPath);
             RuntimeEnvironment.This.RootFolder = rootPath;
 

@@ -474,7 +474,7 @@ namespace Cyritro.Views
 
         public static void Debug(object sender, params object[] args)
         {
-            Logger.Log(sender, LogMask.GoogleTask, args);
+            Logger.Log(sender, LogMask.Log02, args);
         }
 
         private void StartAutoCloseTimer()

@@ -170,7 +170,7 @@ namespace Cyritro.Views
                 if (viewItem != null && Owner.ActivityId == viewItem.ActivityId)
                 {
                     frontView = Owner.SwitchView(viewId, args);
-                    engine.GetSmdpQueue(RunTime.QueueFetchTriggers.ShowMainView);
+                    engine.GetSmdpQueue(RunTime.QueueFetchTriggers.ViewChanged);
                 }
             }
         }

@@ -57,7 +57,7 @@ namespace Cyritro.RunTime
             {
                 // A lookup failure is swallowed, leaving http null, and the HTTP cases then skip
                 // selecting it.
-                http = manager[(int)DevChannelKind.Http] as HttpChannel;
+                http = manager[(int)DevChannelKind.CyritroHttp] as HttpChannel;
             }
             catch
             {
@@ -116,7 +116,7 @@ namespace Cyritro.RunTime
                 case DevChannelKind.Qube:
                     // Selects the Udp channel without setting an endpoint, and touches
                     // EnvMessage.This for its side effect of initialization.
-                    manager.SelectedChannel = manager[(int)DevChannelKind.Udp];
+                    manager.SelectedChannel = manager[(int)DevChannelKind.CyritroUdp];
                     _ = EnvMessage.This;
                      break;
 

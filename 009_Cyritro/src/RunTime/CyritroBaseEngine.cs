@@ -712,7 +712,7 @@ namespace Cyritro.RunTime
         if (!isUpdated)
           isUpdated = !savedVersion.Equals(info.Version);
 
-        var isNoRequery = (info.Platform == PlatformKind.Linux) || (info.Platform == PlatformKind.iOS);
+        var isNoRequery = (info.Platform == PlatformKind.Linux) || (info.Platform == PlatformKind.Apple);
 
         if (isUpdated && !isNoRequery)
         {

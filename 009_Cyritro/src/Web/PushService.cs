@@ -94,7 +94,7 @@ namespace Cyritro.Web
 
         internal void Start()
         {
-            inputDataAcceptor = NmeaScannerFactory.New(DevChannelKind.Http);
+            inputDataAcceptor = NmeaScannerFactory.New(DevChannelKind.CyritroHttp);
         }
     }
 }

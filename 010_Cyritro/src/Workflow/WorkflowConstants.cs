@@ -8,7 +8,8 @@ namespace Cyritro.Workflow
         Manual,
         Route,
         Stop,
-        Task
+        Task,
+        SignatureTask
     }
 
     /// <summary>
@@ -32,6 +33,8 @@ namespace Cyritro.Workflow
         TaskInstanceSmdps = 500,
         TaskInstanceAttributeSmdps = 600,
 
-        RouteHeader = 700
+        RouteHeader = 700,
+
+        UnknownRoute = 800
     }
 }

@@ -91,18 +91,18 @@ namespace Cyritro.Bluetooth.Ble
             if (remoteDevice == null)
             {
                 this.Error = "Device not found.  Unable to connect.";
-                this.ConnectionState = BluetoothConnectionState.Close;
+                this.ConnectionState = BluetoothConnectionState.Error;
                 return false;
             }
 
             if (string.IsNullOrEmpty(remoteDevice.Address))
             {
                 this.Error = "Device was found with unknown address";
-                this.ConnectionState = BluetoothConnectionState.Close;
+                this.ConnectionState = BluetoothConnectionState.Error;
                 return false;
             }
 
-            this.ConnectionState = BluetoothConnectionState.Prepare;
+            this.ConnectionState = BluetoothConnectionState.Connecting;
             this.device = remoteDevice;
             this.bleCallback.RegisterReceiver();
             // Before Android M the transport overload of ConnectGatt does not exist. From M onward
@@ -152,7 +152,7 @@ namespace Cyritro.Bluetooth.Ble
                 }
                 catch { }
                 gatt = null;
-                ConnectionState = BluetoothConnectionState.None;
+                ConnectionState = BluetoothConnectionState.Disconnected;
             }
             // Receivers are unregistered even when gatt is already null. The helper swallows the
             // error if they were never registered.
@@ -377,14 +377,14 @@ namespace Cyritro.Bluetooth.Ble
                         // handle is not acted on.
                         if (gatt != null && service.Gatt == null)
                         {
-                            service.ConnectionState = BluetoothConnectionState.None;
+                            service.ConnectionState = BluetoothConnectionState.Disconnected;
                             Logger.Warn(this, "BluetoothGatt instance was cloased when received a remote connection");
                         }
                         else
                         {
-                            if (service.ConnectionState == BluetoothConnectionState.None)
+                            if (service.ConnectionState == BluetoothConnectionState.Disconnected)
                             {
-                                service.ConnectionState = BluetoothConnectionState.Prepare;
+                                service.ConnectionState = BluetoothConnectionState.Connecting;
                             }
                             if (!gatt.DiscoverServices())
                             {
@@ -399,12 +399,12 @@ namespace Cyritro.Bluetooth.Ble
                         if (service.IsConnected)
                         {
                             OnSerialIOError("gatt status " + status);
-                            service.ConnectionState = BluetoothConnectionState.None;
+                            service.ConnectionState = BluetoothConnectionState.Disconnected;
                         }
                         else
                         {
                             OnSerialConnectError("gatt status " + status);
-                            service.ConnectionState = BluetoothConnectionState.None;
+                            service.ConnectionState = BluetoothConnectionState.Disconnected;
                         }
                         break;
                     default:
@@ -528,7 +528,7 @@ namespace Cyritro.Bluetooth.Ble
                 return;
             Logger.Debug(this, "Stopping the scan for devices.");
             isDiscovering = false;
-            Cyritro.UIThreadRunnable.RunOnUiThread<BluetoothNotify, bool>(listAdapter.UpdateScanState, BluetoothNotify.ScanDone, false);
+            Cyritro.UIThreadRunnable.RunOnUiThread<BluetoothNotify, bool>(listAdapter.UpdateScanState, BluetoothNotify.Scanner, false);
             adapter.StopLeScan(this);
         }
 
@@ -775,7 +775,7 @@ namespace Cyritro.Bluetooth.Ble
         /// A Connected state without a GATT handle is reset to None here, so the state cannot
         /// report a link that no longer exists.
         /// </summary>
-        public override bool IsConnected { get { if (gatt == null && ConnectionState == BluetoothConnectionState.Connected) { this.ConnectionState = BluetoothConnectionState.None; }; return this.ConnectionState == BluetoothConnectionState.Connected && gatt != null; } }
+        public override bool IsConnected { get { if (gatt == null && ConnectionState == BluetoothConnectionState.Connected) { this.ConnectionState = BluetoothConnectionState.Disconnected; }; return this.ConnectionState == BluetoothConnectionState.Connected && gatt != null; } }
         /// <summary>
         /// True as soon as ConnectGatt has returned a handle, even before the link is up.
         /// </summary>
@@ -785,7 +785,7 @@ namespace Cyritro.Bluetooth.Ble
         {
             this.Error = err;
             Logger.Warn(this, err);
-            this.ConnectionState = BluetoothConnectionState.Close;
+            this.ConnectionState = BluetoothConnectionState.Error;
         }
 
         public void Test(int cmd, NmeaDataMessage nmea)

@@ -58,7 +58,7 @@ namespace Cyritro.Bluetooth.Classic
 
 		public BluetoothService () : base ("bl0")
 		{
-			ConnectionState = BluetoothConnectionState.Idle;
+			ConnectionState = BluetoothConnectionState.Disconnected;
 			Acceptor = NmeaScannerFactory.New (UsbInstanceEnum.Services_Bluetooth);
 
 			foundDeviceBroadcastReceiver = new FoundDeviceBroadcastReceiver(this);
@@ -104,7 +104,7 @@ namespace Cyritro.Bluetooth.Classic
 				workThread = null;
 			}
 
-			ConnectionState = BluetoothConnectionState.Idle;
+			ConnectionState = BluetoothConnectionState.Disconnected;
 		}
 
 		public override void Write (byte[] data, int size = -1)
@@ -297,7 +297,7 @@ namespace Cyritro.Bluetooth.Classic
 							service.OnReconnect(60);
 						} else {
 							Logger.Info (this, "Disconnected the bluetooth connection");
-							service.ConnectionState = BluetoothConnectionState.Idle;
+							service.ConnectionState = BluetoothConnectionState.Disconnected;
 						}
 						break;
 					}

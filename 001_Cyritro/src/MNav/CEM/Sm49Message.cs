@@ -63,7 +63,7 @@ namespace Cyritro.MNav.CEM
             }
             catch (Exception)
             {
-                smdp.Reason = SmdpMessage.AckReason.NRSY;
+                smdp.Reason = SmdpMessage.AckReason.ParseError;
             }
         }
 

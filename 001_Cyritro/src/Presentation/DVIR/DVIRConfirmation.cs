@@ -36,8 +36,8 @@ public class DVIRConfirmation : DVIRBaseView
     #endregion
 
 
-    private UpdateStatusType updateStatus = UpdateStatusType.Unknown;
-    private DvirReportUpdateType updateType = DvirReportUpdateType.Unknown;
+    private UpdateStatusType updateStatus = UpdateStatusType.None;
+    private DvirReportUpdateType updateType = DvirReportUpdateType.None;
     private DVIRInspectionReportItem reportItem;
     private DVIRInspectionReportUpdateItem updateItem;
     public DVIRConfirmation() : base(MainMenu.DVIR_CONFIRMATION, "DVIRConfirmation")
@@ -125,15 +125,15 @@ public class DVIRConfirmation : DVIRBaseView
                 switch (updateStatus)
                 {
                     // Defensive guard: no status chosen means nothing is sent.
-                    case UpdateStatusType.Unknown:
+                    case UpdateStatusType.None:
                         return;
-                    case UpdateStatusType.NoDefectNoNeedToRepair:
+                    case UpdateStatusType.VehicleSatisfactoryDefectsCorrected:
                         reportItem.Summary = GetString(Resource.String.dvir_status_no_defect_no_need_to_repair);
                         break;
-                    case UpdateStatusType.Bad:
+                    case UpdateStatusType.VehicleUnsatisfactoryRepairRequired:
                         reportItem.Summary = GetString(Resource.String.dvir_status_bad);
                         break;
-                    case UpdateStatusType.Good:
+                    case UpdateStatusType.VehicleSatisfactoryNoSafetyDefects:
                         reportItem.Summary = GetString(Resource.String.dvir_status_good);
                         break;
                 }
@@ -145,7 +145,7 @@ public class DVIRConfirmation : DVIRBaseView
 
                 // A Repair update sends and saves the whole report along with the update; any
                 // other type sends and saves only the update.
-                if (updateType == DvirReportUpdateType.Repair)
+                if (updateType == DvirReportUpdateType.MechanicInspection)
                 {
                     DVIRService.SendInspection(content, updateContent);
                     DVIRService.SaveDvirReport(reportItem);
@@ -180,16 +180,16 @@ public class DVIRConfirmation : DVIRBaseView
                 switch (b.CheckedId)
                 {
                     case Resource.Id.rbGood:
-                        updateStatus = UpdateStatusType.Good;
+                        updateStatus = UpdateStatusType.VehicleSatisfactoryNoSafetyDefects;
                         break;
                     case Resource.Id.rbBad:
-                        updateStatus = UpdateStatusType.Bad;
+                        updateStatus = UpdateStatusType.VehicleUnsatisfactoryRepairRequired;
                         break;
                     case Resource.Id.rbNoDefect:
-                        updateStatus = UpdateStatusType.NoDefectNoNeedToRepair;
+                        updateStatus = UpdateStatusType.VehicleSatisfactoryDefectsCorrected;
                         break;
                     default:
-                        updateStatus = UpdateStatusType.Unknown;
+                        updateStatus = UpdateStatusType.None;
                         break;
                 }
             };

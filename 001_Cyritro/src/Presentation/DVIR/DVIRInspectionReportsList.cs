@@ -55,7 +55,7 @@ namespace Cyritro.Presentation.DVIR
             foreach (var report in allReports)
             {
                 // Start with 0 so we can always get the latest update type. (There is always at least the create report update type!)
-                UpdateStatusType statusType = UpdateStatusType.Unknown;
+                UpdateStatusType statusType = UpdateStatusType.None;
                 var date = report.Date;
 
                 var updates = DVIRService.GetDvirReportUpdatesByReportId(report.ReportId);
@@ -70,14 +70,14 @@ namespace Cyritro.Presentation.DVIR
                 string summary = string.Empty;
                 switch (statusType)
                 {
-                    case UpdateStatusType.Unknown:
-                    case UpdateStatusType.NoDefectNoNeedToRepair:
+                    case UpdateStatusType.None:
+                    case UpdateStatusType.VehicleSatisfactoryDefectsCorrected:
                         summary = GetString(Resource.String.dvir_status_no_defect_no_need_to_repair);
                         break;
-                    case UpdateStatusType.Good:
+                    case UpdateStatusType.VehicleSatisfactoryNoSafetyDefects:
                         summary = GetString(Resource.String.dvir_status_good);
                         break;
-                    case UpdateStatusType.Bad:
+                    case UpdateStatusType.VehicleUnsatisfactoryRepairRequired:
                         summary = GetString(Resource.String.dvir_status_bad);
                         break;
                 }

@@ -62,12 +62,12 @@ namespace Cyritro.Presentation.DVIR
 
             // Every field is set again on each call, because a recycled row still shows the
             // previous entry's icon.
-            if (entry.Status == UpdateStatusType.Certified)
+            if (entry.Status == UpdateStatusType.VehicleSatisfactoryNoSafetyDefects)
             {
                 status.Visibility = ViewStates.Visible;
                 status.SetImageDrawable( context.Resources.GetDrawable(Resource.Drawable.dvircheck));
             } 
-            else if (entry.Status == UpdateStatusType.Resolved)
+            else if (entry.Status == UpdateStatusType.VehicleSatisfactoryDefectsCorrected)
             {
                 status.Visibility = ViewStates.Visible;
                 status.SetImageDrawable( context.Resources.GetDrawable(Resource.Drawable.dvirscratchedout));

@@ -51,32 +51,32 @@ namespace Cyritro.Presentation.DVIR
 
                 switch (updateItem.Status)
                 {
-                    case UpdateStatusType.Bad:
+                    case UpdateStatusType.VehicleUnsatisfactoryRepairRequired:
                         statusText = Resource.String.dvir_status_bad;
                         break;
 
-                    case UpdateStatusType.Good:
+                    case UpdateStatusType.VehicleSatisfactoryNoSafetyDefects:
                         statusText = Resource.String.dvir_status_good;
                         break;
 
-                    case UpdateStatusType.NoDefectNoNeedToRepair:
+                    case UpdateStatusType.VehicleSatisfactoryDefectsCorrected:
                         statusText = Resource.String.dvir_status_no_defect_no_need_to_repair;
                         break;
                 }
 
                 switch (updateItem.UpdateType)
                 {
-                    case DvirReportUpdateType.Sign:
+                    case DvirReportUpdateType.PreTripInspection:
                         displayFormat = Resource.String.dvir_driver_sign_display_format;
                         defaultText = Resource.String.dvir_driver_sign_default_text;
                         break;
 
-                    case DvirReportUpdateType.Repair:
+                    case DvirReportUpdateType.MechanicInspection:
                         displayFormat = Resource.String.dvir_driver_repair_display_format;
                         defaultText = Resource.String.dvir_driver_repair_menchanic_default_text;
                         break;
 
-                    case DvirReportUpdateType.Concul:
+                    case DvirReportUpdateType.PostInspection:
                         displayFormat = Resource.String.dvir_driver_conclude_display_format;
                         defaultText = Resource.String.dvir_driver_conclude_default_text;
                         break;

@@ -30,7 +30,7 @@ namespace Cyritro.Presentation.Driver {
         if (yes.Equals(r.ButtonResult)) {
           // Home is shown before the logoff message goes out.
           ServiceContainer.GetService<IViewManager>().ShowHome();
-          fragment.DriverService.SendLogoffMessage(LogonType.Auto);
+          fragment.DriverService.SendLogoffMessage(LogonType.AutoLogoff);
         }
       });
     }

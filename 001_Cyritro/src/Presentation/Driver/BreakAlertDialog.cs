@@ -52,7 +52,7 @@ namespace Cyritro.Presentation.Driver {
       int textSize = Android.Content.Res.Resources.System.DisplayMetrics.WidthPixels > 800 ? 18 : 16;
       notifyWindow = new CommonDialog(title, response).AddContent(popupContent, 0.54f).SetTextSize(textSize);
       // Only the rest break text holds a live countdown, so only it needs the timer.
-      timer.Start = BreakEvent == RestBreakEvent.RequireRestBreak;
+      timer.Start = BreakEvent == RestBreakEvent.FirstBreakAlert;
 
       notifyWindow.ShowDialog(r => {
         // Clearing the window lets the next Show open a new dialog.
@@ -65,13 +65,13 @@ namespace Cyritro.Presentation.Driver {
     private string PopupContent(bool first = false) {
       string content = string.Empty;
       switch (BreakEvent) {
-      case RestBreakEvent.DutyComplianceRequired:
+      case RestBreakEvent.TooShortAlert:
         content = application.GetString(Resource.String.pop_break_title1);
         break;
-      case RestBreakEvent.RequireRestBreak:
+      case RestBreakEvent.FirstBreakAlert:
         content = application.GetString(Resource.String.pop_break_title2) + GetRemainWorkingTime();
         break;
-      case RestBreakEvent.RequireShiftBreak:
+      case RestBreakEvent.SecondBreakAlert:
         content = application.GetString(Resource.String.pop_break_title3);
         break;
       }
@@ -92,13 +92,13 @@ namespace Cyritro.Presentation.Driver {
     public void Ok() {
       try {
         switch (BreakEvent) {
-        case RestBreakEvent.DutyComplianceRequired:
+        case RestBreakEvent.TooShortAlert:
           break;
-        case RestBreakEvent.RequireRestBreak:
-          drvService.worktimeService.SendDriverBreakAlert(BreakAlertReason.BreakReason);
+        case RestBreakEvent.FirstBreakAlert:
+          drvService.worktimeService.SendDriverBreakAlert(BreakAlertReason.First);
           break;
-        case RestBreakEvent.RequireShiftBreak:
-          drvService.worktimeService.SendDriverBreakAlert(BreakAlertReason.ShiftReason);
+        case RestBreakEvent.SecondBreakAlert:
+          drvService.worktimeService.SendDriverBreakAlert(BreakAlertReason.Second);
           break;
         }
       }

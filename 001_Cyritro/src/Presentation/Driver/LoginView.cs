@@ -31,7 +31,7 @@ namespace Cyritro.Presentation.Driver {
     private IniFile config;
 
     public LoginView()
-      : base((int)ViewId.Login, "Login") {
+      : base((int)Evteza.RunTime.ViewId.Login, "Login") {
     }
 
     public override void OnCreate(Bundle savedInstanceState) {
@@ -87,7 +87,7 @@ namespace Cyritro.Presentation.Driver {
       pinEditor.RequestFocus();
       var info = ServiceContainer.GetService<DeviceInfo>();
       // The Dorleren 340 gets no soft keyboard.
-      if (PlatformKind.Dorleren340 != info.Platform) {
+      if (PlatformKind.Dorleren != info.Platform) {
         KeypadHelper.ShowSoftKeyboard(Activity, true);
       }
     }
@@ -124,7 +124,7 @@ namespace Cyritro.Presentation.Driver {
       else if (ValidPin(pin)) {
         var bundle = new Bundle();
         bundle.PutString("pin", pin);
-        viewManager.ShowView((int)ViewId.Info, bundle);
+        viewManager.ShowView((int)Evteza.RunTime.ViewId.Info, bundle);
       }
     }
     

@@ -57,7 +57,7 @@ namespace Cyritro.Presentation.Driver {
 
     private void Highlight(DriverStatus s, TextView tv) {
       switch (kind) {
-      case StatusViewState.Reason:
+      case StatusViewState.Logon:
         // In the reason view login statuses are highlighted, and in the unidentified view logout
         // statuses; other rows use the theme colour.
         if (s.IsLoginStatus) {
@@ -66,7 +66,7 @@ namespace Cyritro.Presentation.Driver {
           return;
         }
         break;
-      case StatusViewState.Unidentified:
+      case StatusViewState.Logout:
         if (s.IsLogoutStatus) {
           tv.SetTextColor(Context.Resources.GetColor(Resource.Color.highlightedstatuscolor));
           return;

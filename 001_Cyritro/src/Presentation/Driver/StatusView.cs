@@ -128,19 +128,19 @@ namespace Cyritro.Presentation.Driver {
       kind = (StatusViewState)bundle.GetInt("kind");
       inAutoLogoff = false;
       switch (kind) {
-      case StatusViewState.Reason:
+      case StatusViewState.Logon:
         pin = bundle.GetString("pin");
         IsTopLevel = true;
         // The reason view is top level with Back disabled, so the driver has to choose.
         BaseActivity.EnableBackButton = false;
         break;
-      case StatusViewState.Unidentified:
+      case StatusViewState.Logout:
         inAutoLogoff = bundle.GetBoolean("auto");
         break;
-      case StatusViewState.AutoOffShift:
+      case StatusViewState.ChangeInIgnitionOn:
         doAutoStatusChange = true;
         break;
-      case StatusViewState.AutoOffDrive:
+      case StatusViewState.ChangeInIgnitionOff:
         doAutoStatusChange = true;
         break;
       }

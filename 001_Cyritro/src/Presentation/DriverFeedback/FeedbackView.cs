@@ -21,7 +21,7 @@ namespace Cyritro.Presentation.DriverFeedback
         public AlertIconPopup()
         {
             Evteza.ServiceContainer.GetService<IPopupService>().Add<IAwarenessService>("dfb.awareness.state", i => {
-                if (i.PopupKind == PopupKind.Window)
+                if (i.PopupKind == PopupKind.Alert)
                     RaiseAlert(((IAwarenessAlert)i).DfbEvent);
             });
         }
@@ -43,16 +43,16 @@ namespace Cyritro.Presentation.DriverFeedback
 
             switch (eventType)
             {
-                case DfbEventType.Brake:
+                case DfbEventType.HarshBrake:
                     resId = Resource.Drawable.alert_popup_event_brake;
                     break;
-                case DfbEventType.Speed:
+                case DfbEventType.HarshAcceleration:
                     resId = Resource.Drawable.alert_popup_event_speeding;
                     break;
-                case DfbEventType.RPM:
+                case DfbEventType.HarshLeft:
                     resId = Resource.Drawable.alert_popup_event_rpm;
                     break;
-                case DfbEventType.Cruise:
+                case DfbEventType.HarshRight:
                     resId = Resource.Drawable.alert_popup_event_cruise_control;
                     break;
             }
@@ -66,13 +66,13 @@ namespace Cyritro.Presentation.DriverFeedback
 
             switch (eventType)
             {
-                case DfbEventType.Brake:
+                case DfbEventType.HarshBrake:
                     return context.GetString(Resource.String.metric_report_brake_use_for_wheelbase);
-                case DfbEventType.Speed:
+                case DfbEventType.HarshAcceleration:
                     return context.GetString(Resource.String.metric_report_speed);
-                case DfbEventType.RPM:
+                case DfbEventType.HarshLeft:
                     return context.GetString(Resource.String.metric_report_rpm_over_chart);
-                case DfbEventType.Cruise:
+                case DfbEventType.HarshRight:
                     return context.GetString(Resource.String.metric_report_cruise_control);
                 default:
                     return string.Empty;
@@ -143,10 +143,10 @@ namespace Cyritro.Presentation.DriverFeedback
             {
                 switch (awarenessService.PopupKind)
                 {
-                    case PopupKind.Auto:
+                    case PopupKind.Reset:
                         RefreshView();
                         break;
-                    case PopupKind.Window:
+                    case PopupKind.Alert:
                         // A window popup refreshes only the subtype that fired; auto refreshes
                         // every subtype. Other kinds do nothing.
                         RefreshView(((IAwarenessAlert)awarenessService).DfbEvent.Subtype);
@@ -176,35 +176,35 @@ namespace Cyritro.Presentation.DriverFeedback
             // and the cast view throws on use.
             switch (item.DfbEvent.Subtype)
             {
-                case DfbEventSubtype.BrakeUse:
+                case DfbEventSubtype.HarshBrakeLower:
                     tempKeyId = Resource.Id.dwTempNumView_EventBrake;
                     tripKeyId = Resource.Id.dwTripNumView_EventBrake;
                     break;
-                case DfbEventSubtype.CoastDownBrake:
+                case DfbEventSubtype.HarshBrakekUpper:
                     tempKeyId = Resource.Id.dwTempNumView_EventCoast;
                     tripKeyId = Resource.Id.dwTripNumView_EventCoast;
                     break;
-                case DfbEventSubtype.SpeedAcel:
+                case DfbEventSubtype.HarshAccelerationLower:
                     tempKeyId = Resource.Id.dwTempNumView_EventSpeedAccel;
                     tripKeyId = Resource.Id.dwTripNumView_EventSpeedAccel;
                     break;
-                case DfbEventSubtype.IdleSpeed:
+                case DfbEventSubtype.HarshAccelerationUpper:
                     tempKeyId = Resource.Id.dwTempNumView_EventIdleRPM;
                     tripKeyId = Resource.Id.dwTripNumView_EventIdleRPM;
                     break;
-                case DfbEventSubtype.CruiseControl:
+                case DfbEventSubtype.HarshRightLower:
                     tempKeyId = Resource.Id.dwTempNumView_EventCruiseControl;
                     tripKeyId = Resource.Id.dwTripNumView_EventCruiseControl;
                     break;
-                case DfbEventSubtype.WarmUp:
+                case DfbEventSubtype.HarshRightUpper:
                     tempKeyId = Resource.Id.dwTempNumView_EventIdleWarmUp;
                     tripKeyId = Resource.Id.dwTripNumView_EventIdleWarmUp;
                     break;
-                case DfbEventSubtype.OverRPM:
+                case DfbEventSubtype.HarshLeftLower:
                     tempKeyId = Resource.Id.dwTempNumView_EventOverRPM;
                     tripKeyId = Resource.Id.dwTripNumView_EventOverRPM;
                     break;
-                case DfbEventSubtype.RPMChart:
+                case DfbEventSubtype.HarshLeftUpper:
                     tempKeyId = Resource.Id.dwTempNumView_EventRPMOverChart;
                     tripKeyId = Resource.Id.dwTripNumView_EventRPMOverChart;
                     break;

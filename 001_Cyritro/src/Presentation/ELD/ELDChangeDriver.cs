@@ -71,12 +71,12 @@ namespace Cyritro.Presentation.ELD
 
 			// With no current driver the list also takes in non-ELD users, and the title says add
 			// user instead of change driver.
-			if ((PluginService as ELDService).GetDriver () == null) {
+			if ((eldService as ELDService).GetDriver () == null) {
 				Activity.Title = GetString(Resource.String.eld_title_main_add_user);
-				driverList = (PluginService as ELDService).GetAllCoDriverUsersWithNonEld ();
+				driverList = (eldService as ELDService).GetAllCoDriverUsersWithNonEld ();
 			} else {
 				Activity.Title = GetString (Resource.String.eld_title_change_driver);
-				driverList = PluginService.GetAllCoDriverUsers ();
+				driverList = eldService.GetAllCoDriverUsers ();
 			}
 
 
@@ -91,7 +91,7 @@ namespace Cyritro.Presentation.ELD
 			addDriverButton.Click += OnAddDriverButtonClick;
 			// Adding is allowed only while fewer than 5 drivers are logged in and the vehicle is
 			// not moving; VehicleMoveStateChanged checks the same rule again.
-			addDriverButton.Enabled = PluginService.LoggedInDriverCount < MAX_DRIVERS_ALLOWED && !EldMovingState.Value;
+			addDriverButton.Enabled = eldService.LoggedInDriverCount < MAX_DRIVERS_ALLOWED && !EldMovingState.Value;
 
 			var orientation = Resources.Configuration.Orientation;
 
@@ -119,7 +119,7 @@ namespace Cyritro.Presentation.ELD
 		{
 			// With no current driver and no driver left, the add button goes to view 401 instead
 			// of the co-driver login.
-			if ((PluginService as ELDService).GetDriver() == null && !PluginService.AtLeastOneDriverRemains)
+			if ((eldService as ELDService).GetDriver() == null && !eldService.AtLeastOneDriverRemains)
 			{
 				NavigationService.ShowView (401, null);
 			}
@@ -135,11 +135,11 @@ namespace Cyritro.Presentation.ELD
 
 				// True when no driver is current, even though the name says otherwise; the chosen
 				// driver then simply becomes the current driver.
-				var hadLoggedInDriverBefore = PluginService.GetDriver () == null;
+				var hadLoggedInDriverBefore = eldService.GetDriver () == null;
 
 				if (hadLoggedInDriverBefore)
 				{
-					PluginService.DriverID = driver.DriverID;
+					eldService.DriverID = driver.DriverID;
 					driver.LastActivity = Clock.UtcNow;
 					if (driver.IsELDDriver)
 						ELDPlugin.ShowEldDriverHome ();
@@ -164,7 +164,7 @@ namespace Cyritro.Presentation.ELD
 		/// <param name="coDriver">Co driver.</param>
 		private void processSuccesfulCoDriverVerification(ELDDriverUser coDriver)
 		{
-			var currentDriver = PluginService.GetDriver ();
+			var currentDriver = eldService.GetDriver ();
 
 			// Drive time is offered for handover only once per vehicle stop: the flag is cleared
 			// here before the prompt, so a second switch goes straight to the driver panel.
@@ -187,16 +187,16 @@ namespace Cyritro.Presentation.ELD
 		{
 			// The current driver is fetched again inside the callback, so it reflects whoever is
 			// current when the user confirms.
-			ELDPlugin.ShowReassignCurrentDriveTimeView((PluginService as ELDService).GetDriver (), coDriver, () => {
+			ELDPlugin.ShowReassignCurrentDriveTimeView((eldService as ELDService).GetDriver (), coDriver, () => {
 				// Reassign last drive log entry from current to co driver
-				var last = ReassignLastDriveLogEntry ((PluginService as ELDService).GetDriver (), coDriver);
+				var last = ReassignLastDriveLogEntry ((eldService as ELDService).GetDriver (), coDriver);
 				if (last != null)
-					(PluginService as ELDService).SendDriveTimeReassignmentMessage ((PluginService as ELDService).GetDriver ().DriverID, coDriver.DriverID, last);
+					(eldService as ELDService).SendDriveTimeReassignmentMessage ((eldService as ELDService).GetDriver ().DriverID, coDriver.DriverID, last);
 
 				// The outgoing driver gets the last status from their past-day log after the
 				// reassignment, so the moved entry no longer counts for them; then the co-driver
 				// is set to Driving.
-				ELDPlugin.AssignStatus ((PluginService as ELDService).GetDriver ().DriverID, getLastStatusFromLog ((PluginService as ELDService).GetDriver ()));
+				ELDPlugin.AssignStatus ((eldService as ELDService).GetDriver ().DriverID, getLastStatusFromLog ((eldService as ELDService).GetDriver ()));
 				ELDPlugin.AssignStatus (coDriver.DriverID, StatusCode.Driving);
 
 				ELDPlugin.ShowSwitchDrivers (coDriver.DriverID);
@@ -291,7 +291,7 @@ namespace Cyritro.Presentation.ELD
 				// The state event can come from a thread other than the UI thread, so the view
 				// update is posted to the UI thread.
 				UIThreadRunnable.RunOnUiThread(() =>	{
-					addDriverButton.Enabled = PluginService.LoggedInDriverCount < MAX_DRIVERS_ALLOWED && !isMoving;
+					addDriverButton.Enabled = eldService.LoggedInDriverCount < MAX_DRIVERS_ALLOWED && !isMoving;
 					this.ELDPlugin.UpdateImageViewStyle (addDriverButton);
 				});
 			}

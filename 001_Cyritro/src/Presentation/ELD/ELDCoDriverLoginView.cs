@@ -85,7 +85,7 @@ namespace Cyritro.Presentation.ELD
             // and no view is built.
             if (!string.IsNullOrEmpty(lastUserName))
             {
-                var nameCheck = pz.GetDriver(lastUserName);
+                var nameCheck = eldService.GetDriver(lastUserName);
                 if (nameCheck != null && nameCheck.IsLoggedInAndAuthenticated)
                 {
                     Finish();
@@ -106,12 +106,12 @@ namespace Cyritro.Presentation.ELD
             {
                 var username = usernameEditor.Text.Trim();
                 var password = passwordEditor.Text.Trim();
-                List<ELDDriverUser> list = pz.GetAllLoggedInDriverUsers();
+                List<ELDDriverUser> list = eldService.GetAllLoggedInDriverUsers();
 
                 // Blocks a second sign-in of a driver who is already logged in. The duplicate
                 // check runs before the length checks, so it fires even for names that would fail
                 // them.
-                if (list.Contains(pz.GetDriver(username)))
+                if (list.Contains(eldService.GetDriver(username)))
                 {
                     Toast toast = Toast.MakeText(Activity, GetString(Resource.String.Duplicate_User), ToastLength.Long);
                     toast.Show();
@@ -196,10 +196,10 @@ namespace Cyritro.Presentation.ELD
 
             // The flag is set on every view creation, except when the early return above closes
             // the screen.
-            pz.DoingLogin = true;
+            eldService.DoingLogin = true;
 
-            KeyboardSetup.SetUpKeyboardButtons(Activity, rootView, DataType.filtered, Resource.Id.button_Username, usernameEditor, "username_editor");
-            KeyboardSetup.SetUpKeyboardButtons(Activity, rootView, DataType.password, Resource.Id.button_Password, passwordEditor, "username_password");
+            KeyboardSetup.SetUpKeyboardButtons(Activity, rootView, DataType.NumLockELDdriver, Resource.Id.button_Username, usernameEditor, "username_editor");
+            KeyboardSetup.SetUpKeyboardButtons(Activity, rootView, DataType.NumLockELDpin, Resource.Id.button_Password, passwordEditor, "username_password");
 			return rootView;
         }
 
@@ -256,7 +256,7 @@ namespace Cyritro.Presentation.ELD
             addedStatus.Add(new StatusValue(StatusCode.OnDuty, ELDHelper.GetStatusString(StatusCode.OnDuty)));
             // The Active Driver option is offered only while the truck is not moving, so a
             // co-driver cannot take over driving in motion.
-            if (!pz.IsInMotion)
+            if (!eldService.IsInMotion)
                 addedStatus.Add(new StatusValue(StatusCode.ActiveDriver, application.ApplicationContext.GetString(Resource.String.Active_Driver)));
 
             statusSpinner = (Spinner)rootView.FindViewById(Resource.Id.spin_duty_status);

@@ -89,7 +89,7 @@ namespace Cyritro.Presentation.ELD
             // Read before SetSecondBarViews runs, because that method uses it to enable the
             // transfer button and SetLogsTransferStatus uses it to decide whether the status line
             // is shown.
-            transferLogsEnabled = pz.IsTransferLogsEnabled;
+            transferLogsEnabled = eldService.IsTransferLogsEnabled;
             isDrilldownDispose = false;
             rootView = base.OnCreateView(inflater, container, savedInstanceState);
             if (rootLayout == null)
@@ -100,10 +100,10 @@ namespace Cyritro.Presentation.ELD
             // An unauthorized-driver view during an inspection uses the service's unauthorized
             // driver, which skips the logged-in check that ordinary drivers must pass.
             if (IsDOTUnauthorised)
-                driver = pz.UnauthorizedDriver;
+                driver = eldService.UnauthorizedDriver;
             else
             {
-                driver = pz.GetDriver(driverID);
+                driver = eldService.GetDriver(driverID);
                 // Closes the screen when the driver is unknown or no longer authenticated;
                 // returning null gives the fragment no view.
                 if (driver == null || !driver.IsLoggedInAndAuthenticated)
@@ -210,8 +210,8 @@ namespace Cyritro.Presentation.ELD
             switch (senderButton.Id)
             {
                 case (summaryBtn):
-                    ELDDriverUser driverInfo = pz.GetDriver(driverID);
-                    ELDVehicleInfo vehicleInfo = (pz as ELDService).CurrentVehicle;
+                    ELDDriverUser driverInfo = eldService.GetDriver(driverID);
+                    ELDVehicleInfo vehicleInfo = (eldService as ELDService).CurrentVehicle;
                     ELDDriverLogSummary logSummary = null;
                     if (driverInfo != null && driverInfo.DriverInfo != null)
                         logSummary = driverInfo.DriverInfo.LogSummary;
@@ -273,10 +273,10 @@ namespace Cyritro.Presentation.ELD
 
             if (result.ButtonResult == buttonOK)
             {
-                ELDService service = pz as ELDService;
+                ELDService service = eldService as ELDService;
                 // The status line is refreshed straight after the request so it can show the
                 // waiting state before any response arrives.
-                service.RequestEldLogTransfer(driverID, comment, pz.CurrentVehicle.ELDIdentifierId, transferMethod);
+                service.RequestEldLogTransfer(driverID, comment, eldService.CurrentVehicle.ELDIdentifierId, transferMethod);
                 SetLogsTransferStatus();
                 sentDialog = new CommonDialog(GetString(Resource.String.dlg_log_transfer), new List<string> { GetString(Resource.String.btn_close) }).AddContent(string.Format(GetString(Resource.String.dlg_log_transfer_Sent), driver.Realname), false, -1);
                 // The "sent" notice closes itself after 30 seconds if no response arrives first; a
@@ -431,8 +431,8 @@ namespace Cyritro.Presentation.ELD
                 
                 // If the driver has no suggested edits in the log range any more, the filter is
                 // switched off, so the screen does not come back to a filtered, empty list.
-                pz.GetLogDatesFromLogLengthLocalUTC(out DateTime startDate, out DateTime endDate, driverID);
-                if (pz.GetSuggestedEditCount(driverID, startDate, endDate) <= 0)
+                eldService.GetLogDatesFromLogLengthLocalUTC(out DateTime startDate, out DateTime endDate, driverID);
+                if (eldService.GetSuggestedEditCount(driverID, startDate, endDate) <= 0)
                 {
                     IsSuggestedEdits = false;
                     this.HasSuggestedEditsBtnBeenPressed = false;
@@ -492,7 +492,7 @@ namespace Cyritro.Presentation.ELD
         public override void OnDestroy()
         {
             base.OnDestroy();
-            ELDDriverUser driver = pz.GetDriver(driverID);
+            ELDDriverUser driver = eldService.GetDriver(driverID);
             // The unsigned-logs warning is shown only when leaving outside an inspection, not into
             // a drill-down view, and only while the driver is logged in or present.
             if (!DOTInspection && !isDrilldownDispose)
@@ -553,7 +553,7 @@ namespace Cyritro.Presentation.ELD
 
         private void SetUnauthorizedMsgCount(TextView tvMsgCount)
         {
-            UnAuthorizedMessageCount = pz.UnauthorisedLogsCount;
+            UnAuthorizedMessageCount = eldService.UnauthorisedLogsCount;
             if (unAuthorizedMessageCount > 0)
             {
                 tvMsgCount.Visibility = ViewStates.Visible;
@@ -567,8 +567,8 @@ namespace Cyritro.Presentation.ELD
 
         private void SetSuggestedEditCount(TextView tvEditsMsgCount)
         {
-            pz.GetLogDatesFromLogLengthLocalUTC(out DateTime startDate, out DateTime endDate, driverID);
-            SuggestedEditsMessageCount = pz.GetSuggestedEditCount(driverID, startDate, endDate);
+            eldService.GetLogDatesFromLogLengthLocalUTC(out DateTime startDate, out DateTime endDate, driverID);
+            SuggestedEditsMessageCount = eldService.GetSuggestedEditCount(driverID, startDate, endDate);
             // The button and its badge are shown only when there is at least one suggested edit in
             // the driver's log range.
             SuggestedEditsButton.Visibility = tvEditsMsgCount.Visibility = SuggestedEditsMessageCount > 0 ? ViewStates.Visible : ViewStates.Gone;

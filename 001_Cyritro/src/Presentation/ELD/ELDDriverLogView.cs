@@ -127,7 +127,7 @@ namespace Cyritro.Presentation.ELD
 
             NoMoreDays = Activity.GetString(Resource.String.noMoreDays);
 
-            TransferLogsEnabled = pz.IsTransferLogsEnabled;
+            TransferLogsEnabled = eldService.IsTransferLogsEnabled;
 
             SetSecondBarViews();
             Bundle arguments = Arguments;
@@ -163,7 +163,7 @@ namespace Cyritro.Presentation.ELD
 
             if (!IsDOTUnauthorised)
             {
-                driver = pz.GetDriver(DriverID);
+                driver = eldService.GetDriver(DriverID);
 
                 if (driver == null || !driver.IsLoggedInAndAuthenticated)
                 {
@@ -174,9 +174,9 @@ namespace Cyritro.Presentation.ELD
                 }
             }
             else
-                driver = (pz as ELDService).UnauthorizedDriver;
+                driver = (eldService as ELDService).UnauthorizedDriver;
 
-            vehicle = (pz as ELDService).CurrentVehicle;
+            vehicle = (eldService as ELDService).CurrentVehicle;
 
             if (driver != null && driver.DriverInfo != null)
             {
@@ -205,10 +205,10 @@ namespace Cyritro.Presentation.ELD
             if (contentLayout != null)
             {
                 logheader = new Cyritro.Presentation.ELDDriver.ELDLogHeaderView(
-                    Activity, inflater, container, pz, IsDOTUnauthorised, DriverID);
+                    Activity, inflater, container, eldService, IsDOTUnauthorised, DriverID);
                 contentLayout.AddView(logheader);
                 logTable = new Cyritro.Presentation.ELDDriver.ELDLogTableView(Activity, inflater, 
-                    container, IsDOTUnauthorised, driverLocalTimezone, pz, Resources.GetColor(getTextColorPrimaryIDFromTheme()), Controller);
+                    container, IsDOTUnauthorised, driverLocalTimezone, eldService, Resources.GetColor(getTextColorPrimaryIDFromTheme()), Controller);
                 // Edits made from the table re-run updateData so the graph, header and sign button
                 // reflect them.
                 logTable.UpdateDataCallback = () => updateData();
@@ -352,11 +352,11 @@ namespace Cyritro.Presentation.ELD
             }
             if (driverName != null)
                 driverName.Text = IsDOTUnauthorised ? ((Context)app).ApplicationContext.GetText(Resource.String.lbSelectUnAuthDriver) : 
-                                        (pz.DriverID != DriverID || DOTInspection ? driver.Realname : "");
+                                        (eldService.DriverID != DriverID || DOTInspection ? driver.Realname : "");
             if (string.IsNullOrEmpty(driverName.Text)) driverName.Visibility = ViewStates.Gone;
             else driverName.Visibility = ViewStates.Visible;
             if (profileName != null)
-                profileName.Text = !(pz.DriverID != DriverID || DOTInspection) || driver.DriverInfo == null 
+                profileName.Text = !(eldService.DriverID != DriverID || DOTInspection) || driver.DriverInfo == null 
                                                 ? "" : driver.DriverInfo.ELDRegulationName;
             if (string.IsNullOrEmpty(profileName.Text)) profileName.Visibility = ViewStates.Gone;
             else profileName.Visibility = ViewStates.Visible;
@@ -416,7 +416,7 @@ namespace Cyritro.Presentation.ELD
         {
             if (this.addItem == null) return;
 
-            this.addItem.SetVisible(pz.IsLogEditsEnabled);
+            this.addItem.SetVisible(eldService.IsLogEditsEnabled);
         }
 
         private bool IsTodaysLog()
@@ -438,7 +438,7 @@ namespace Cyritro.Presentation.ELD
             // Signing is blocked while moving and for today's log while on active duty. Otherwise,
             // an unsigned log or one with suggested edits can be signed; a signed log without
             // edits stays enabled only outside DOT unauthorised mode.
-            return !pz.IsInMotion && (driverLog.IsSigned && !IsDOTUnauthorised
+            return !eldService.IsInMotion && (driverLog.IsSigned && !IsDOTUnauthorised
                  || (!driverLog.IsSigned || (driverLog.GetSuggestedEditLogs().Count())
                     > 0)) && !notAllowEditToActiveDuty;
         }
@@ -570,7 +570,7 @@ namespace Cyritro.Presentation.ELD
             }
             else if (result.ButtonResult.Equals(((ServiceContainer.GetService<Android.App.Application>()) as Android.Content.Context).ApplicationContext.GetString(Resource.String.lbRejectAll)))
             {
-                showCommentDialog(AcceptDeclineRecordStatus.Reject);
+                showCommentDialog(AcceptDeclineRecordStatus.Decline);
             }
             else if (result.ButtonResult.Equals(GetString(Resource.String.lbAcceptAll)))
             {
@@ -580,7 +580,7 @@ namespace Cyritro.Presentation.ELD
 
         private void showCommentDialog(AcceptDeclineRecordStatus status, bool acceptAll = false)
         {
-            if (status == AcceptDeclineRecordStatus.Reject)
+            if (status == AcceptDeclineRecordStatus.Decline)
                 ShowAcceptRejectConfirmation(rejectDialogResultHandler);
             else if (acceptAll)
                 ShowAcceptRejectConfirmation(acceptAllDialogResultHandler);
@@ -608,11 +608,11 @@ namespace Cyritro.Presentation.ELD
             if (result.ButtonResult.Equals(((ServiceContainer.GetService<Android.App.Application>()) as Android.Content.Context).ApplicationContext.GetString(Resource.String.ok)))
             {
                 if (!string.IsNullOrEmpty(result.InputResult))
-                    acceptRejectCurrentEdit(AcceptDeclineRecordStatus.Reject, result.InputResult);
+                    acceptRejectCurrentEdit(AcceptDeclineRecordStatus.Decline, result.InputResult);
                 else
                 {
                     // Rejecting requires a comment; an empty one reopens the confirmation dialog.
-                    showCommentDialog(AcceptDeclineRecordStatus.Reject);
+                    showCommentDialog(AcceptDeclineRecordStatus.Decline);
                 }
             }
         }
@@ -646,14 +646,14 @@ namespace Cyritro.Presentation.ELD
                     logItem.Note = comment;
                     if (status == AcceptDeclineRecordStatus.Accept)
                     {
-                        logItem.EventOrigin = EventRecordOrigin.Edited;
+                        logItem.EventOrigin = EventRecordOrigin.ManualByOtherUser;
                         logItem.EventState = EventRecordStatus.Active;
                         
                     }
                     else
                     {
-                        logItem.EventOrigin = EventRecordOrigin.Edited;
-                        logItem.EventState = EventRecordStatus.Inactive;
+                        logItem.EventOrigin = EventRecordOrigin.ManualByOtherUser;
+                        logItem.EventState = EventRecordStatus.InactiveChanged;
                         // A single rejection in the batch means the log is not changed, so
                         // certification is skipped and the edits are processed directly.
                         isLogChange = false;
@@ -693,7 +693,7 @@ namespace Cyritro.Presentation.ELD
                 foreach (var logItem in suggesteAddOrEditItems)
                 {
                     logItem.Note = comment;
-                    logItem.EventOrigin = EventRecordOrigin.Edited;
+                    logItem.EventOrigin = EventRecordOrigin.ManualByOtherUser;
                     logItem.EventState = EventRecordStatus.Active;
                     SuggestedEditItems.Add(logItem);
                 }
@@ -720,7 +720,7 @@ namespace Cyritro.Presentation.ELD
             // before returning to the log list view.
             foreach (var logItem in SuggestedEditItems)
             {
-                pz.ProcessSuggestedEditItem(logItem);
+                eldService.ProcessSuggestedEditItem(logItem);
             }
             driverLog.Calculate(false);
             if (driver.DriverInfo != null && driver.DriverInfo.LogSummary != null)

@@ -128,9 +128,9 @@ namespace Cyritro.Presentation.ELD
             if (activeDriver != null && activeDriver.DriverInfo != null)
             {
                 selectedStatus = activeDriver.Status;
-                if (!activeDriver.DriverInfo.DriverOption1.HasFlag(DriverOption1enum.PC))
+                if (!activeDriver.DriverInfo.DriverOption1.HasFlag(DriverOption1enum.PERSONAL_CONVEYANCE))
                     AddOrRemoveMenuItems(MenuKeys.PC, false);
-                if (!activeDriver.DriverInfo.DriverOption1.HasFlag(DriverOption1enum.YM))
+                if (!activeDriver.DriverInfo.DriverOption1.HasFlag(DriverOption1enum.YARD_MOVE))
                     AddOrRemoveMenuItems(MenuKeys.YM, false);
             }
 
@@ -187,7 +187,7 @@ namespace Cyritro.Presentation.ELD
             // Only YM and PC can remain.
             if (eldDriver.DriverInfo != null && eldDriver.IsELDDriver)
             {
-                if (eldDriver.DriverInfo.DriverOption1.HasFlag(DriverOption1enum.AsphaltExempt) || eldDriver.IsDriverNonCDLExemptable)
+                if (eldDriver.DriverInfo.DriverOption1.HasFlag(DriverOption1enum.DRIVING_EXEMPT) || eldDriver.IsDriverNonCDLExemptable)
                     eldStatusSelectionMenu[MenuKeys.OthersLabelable].Text = eldDriver.DriverInfo.ExemptDrivingLabel;
                 // Non-CDL exempt drivers keep the basic duty statuses but lose break, waiting,
                 // non-driving and the labelled exempt item.
@@ -287,7 +287,7 @@ namespace Cyritro.Presentation.ELD
             {
                 if (result.ButtonResult == appContext.GetString(Resource.String.label_Yes))
                 {
-                    setSelectedStatus(StatusCode.OilWellWaitTime, true, appContext.GetString(Resource.String.annotation_waitingatwell));
+                    setSelectedStatus(StatusCode.OilFieldOffDuty, true, appContext.GetString(Resource.String.annotation_waitingatwell));
                 }
                 else
                 {
@@ -339,7 +339,7 @@ namespace Cyritro.Presentation.ELD
             ELDDriverUser activeDriverObj = (eldService as ELDService).GetDriver(driverID);
 
             //Program to temporary exempt from mandatory break
-            if (selectedStatus == StatusCode.RestBreak)
+            if (selectedStatus == StatusCode._30MinBreak)
             {
                 //temporary disable the mandatory break timer
                 eldService.driverInactivityTimer.StopInactivityTimer();
@@ -349,7 +349,7 @@ namespace Cyritro.Presentation.ELD
 
                 //set the next driving mode
                 StatusCode nextStatus =
-                        activeDriverObj.DriverInfo != null && activeDriverObj.DriverInfo.DriverOption1.HasFlag(DriverOption1enum.AsphaltExempt) && activeDriverObj.Status == StatusCode.ExemptDriving
+                        activeDriverObj.DriverInfo != null && activeDriverObj.DriverInfo.DriverOption1.HasFlag(DriverOption1enum.DRIVING_EXEMPT) && activeDriverObj.Status == StatusCode.ExemptDriving
                             ? activeDriverObj.Status : StatusCode.OnDuty;
                 // The 30-minute break timer starts before the timer dialog is shown. nextStatus is
                 // the status that dialog is given: exempt driving for an asphalt-exempt driver
@@ -393,15 +393,15 @@ namespace Cyritro.Presentation.ELD
                 { //Handle the case when Non-ELD driver is driving 
 
                         //Change the status of a Non-ELD driver back if his PC/YM indicator is on
-                        if (activeDriverObj.Status == StatusCode.MiscClockPersonalConveyance)
+                        if (activeDriverObj.Status == StatusCode.PersonalUseOn)
                         {
                             // For a non-ELD driver whose clock is in PC or YM, the matching ERD
                             // status is recorded first, then the selected status is applied.
-                            eldPlugin.UpdateStatusChange(driverID, StatusCode.MiscErdPersonalConveyance, comment);
+                            eldPlugin.UpdateStatusChange(driverID, StatusCode.PersonalUseOff, comment);
                         }
-                        else if (activeDriverObj.Status == StatusCode.MiscClockYardMove)
+                        else if (activeDriverObj.Status == StatusCode.YardMoveOn)
                     {
-                        eldPlugin.UpdateStatusChange(driverID, StatusCode.ErdYardMove, comment);
+                        eldPlugin.UpdateStatusChange(driverID, StatusCode.YardMoveOff, comment);
                     }
 
                     //Perform status change on ED driver as well
@@ -454,10 +454,10 @@ namespace Cyritro.Presentation.ELD
             // PC and YM show only for the active driver or a non-ELD driver, and only when the
             // driver's options allow them.
             eldStatusSelectionMenu[MenuKeys.YM].Visible = (isActiveDriver || ! isELDDriver) 
-                && driverOption.HasFlag(DriverOption1enum.YM);
+                && driverOption.HasFlag(DriverOption1enum.YARD_MOVE);
 
             eldStatusSelectionMenu[MenuKeys.PC].Visible = (isActiveDriver || !isELDDriver) 
-                && driverOption.HasFlag(DriverOption1enum.PC);
+                && driverOption.HasFlag(DriverOption1enum.PERSONAL_CONVEYANCE);
             eldStatusSelectionMenu[MenuKeys.Waiting].Visible = isELDDriver && isActiveDriver && !isNonCDLExempt;
             eldStatusSelectionMenu[MenuKeys.NonDriving].Visible = isELDDriver && !isNonCDLExempt;
             eldStatusSelectionMenu[MenuKeys.RestBreak].Visible = isELDDriver && !driver.IsDriverAsphaltExempt && !isNonCDLExempt;
@@ -465,7 +465,7 @@ namespace Cyritro.Presentation.ELD
             eldStatusSelectionMenu[MenuKeys.SleeperBerth].Visible = isELDDriver;
             eldStatusSelectionMenu[MenuKeys.OffDuty].Visible = isELDDriver;
             eldStatusSelectionMenu[MenuKeys.Driving].Visible = isELDDriver && isActiveDriver;
-            eldStatusSelectionMenu[MenuKeys.OthersLabelable].Visible = isELDDriver && isActiveDriver && (driverOption.HasFlag(DriverOption1enum.AsphaltExempt) || isCanbeNonCDLExempt);
+            eldStatusSelectionMenu[MenuKeys.OthersLabelable].Visible = isELDDriver && isActiveDriver && (driverOption.HasFlag(DriverOption1enum.DRIVING_EXEMPT) || isCanbeNonCDLExempt);
             // Runs after the base rules, so the current status is hidden even if a rule above made
             // it visible.
             eldStatusSelectionMenu[menuKey].Visible = false;
@@ -632,7 +632,7 @@ namespace Cyritro.Presentation.ELD
                     key = MenuKeys.Driving;
                     break;
                 case StatusCode.OffDuty:
-                case StatusCode.OilWellWaitTime:
+                case StatusCode.OilFieldOffDuty:
                     key = MenuKeys.OffDuty;
                     break;
                 case StatusCode.OnDuty:
@@ -655,18 +655,18 @@ namespace Cyritro.Presentation.ELD
                 case StatusCode.MiscClockNonDriving:
                     key = MenuKeys.NonDriving;
                     break;
-                case StatusCode.ErdYardMove:
-                case StatusCode.MiscClockYardMove:
+                case StatusCode.YardMoveOff:
+                case StatusCode.YardMoveOn:
                     key = MenuKeys.YM;
                     break;
-                case StatusCode.MiscErdPersonalConveyance:
-                case StatusCode.MiscClockPersonalConveyance:
+                case StatusCode.PersonalUseOff:
+                case StatusCode.PersonalUseOn:
                     key = MenuKeys.PC;
                     break;
                 case StatusCode.DriverWaiting:
                     key = MenuKeys.Waiting;
                     break;
-                case StatusCode.RestBreak:
+                case StatusCode._30MinBreak:
                     key = MenuKeys.RestBreak;
                     break;
                 case StatusCode.ExemptDriving:
@@ -687,10 +687,10 @@ namespace Cyritro.Presentation.ELD
             switch (menuKey)
             {
                 case MenuKeys.YM:
-                    status = StatusCode.MiscClockYardMove;
+                    status = StatusCode.YardMoveOn;
                     break;
                 case MenuKeys.PC:
-                    status = StatusCode.MiscClockPersonalConveyance;
+                    status = StatusCode.PersonalUseOn;
                     break;
                 case MenuKeys.Waiting:
                     status = StatusCode.DriverWaiting;
@@ -699,7 +699,7 @@ namespace Cyritro.Presentation.ELD
                     status = StatusCode.MiscClockNonDriving;
                     break;
                 case MenuKeys.RestBreak:
-                    status = StatusCode.RestBreak;
+                    status = StatusCode._30MinBreak;
                     break;
                 case MenuKeys.OnDuty:
                     status = StatusCode.OnDuty;

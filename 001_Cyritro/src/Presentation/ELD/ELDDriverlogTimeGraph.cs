@@ -375,12 +375,12 @@ namespace Cyritro.Presentation.ELD
             // and bottom quarter of row 0. SLEEPER_BERTH is centred in row 1 and DRIVING in row 2.
             // ON_DUTY_NOT_DRIVING and ON_YARD_MOVES sit at the top and bottom quarter of row 3.
             // statusToY looks up only these six keys.
-            statusY[StatusCode.DRIVING] = headerHeight + (keyHeight * 2) + (keyHeight / 2f);
-            statusY[StatusCode.SLEEPER_BERTH] = headerHeight + (keyHeight * 1) + (keyHeight / 2f);
-            statusY[StatusCode.ON_DUTY_NOT_DRIVING] = headerHeight + (keyHeight * 3) + (keyHeight / 4f);
-            statusY[StatusCode.ON_YARD_MOVES] = headerHeight + (keyHeight * 3) + ((keyHeight / 4f) * 3f);
-            statusY[StatusCode.OFF_DUTY] = headerHeight + (keyHeight * 0) + (keyHeight / 4f);
-            statusY[StatusCode.ACCOMPANIED_SLEEPER_BERTH] = headerHeight + (keyHeight * 0) + ((keyHeight / 4f) * 3f);
+            statusY[StatusCode.Driving] = headerHeight + (keyHeight * 2) + (keyHeight / 2f);
+            statusY[StatusCode.SleeperBerth] = headerHeight + (keyHeight * 1) + (keyHeight / 2f);
+            statusY[StatusCode.OnDuty] = headerHeight + (keyHeight * 3) + (keyHeight / 4f);
+            statusY[StatusCode.YardMoveOn] = headerHeight + (keyHeight * 3) + ((keyHeight / 4f) * 3f);
+            statusY[StatusCode.OffDuty] = headerHeight + (keyHeight * 0) + (keyHeight / 4f);
+            statusY[StatusCode.PersonalUseOn] = headerHeight + (keyHeight * 0) + ((keyHeight / 4f) * 3f);
         }
 
         private void calculateKeyWidth()
@@ -629,7 +629,7 @@ namespace Cyritro.Presentation.ELD
             var currentViolationIndex = -1;
             var startIndex = -1;
             var editIndex = -1;
-            var originalStatus = StatusCode.OFF_DUTY;
+            var originalStatus = StatusCode.OffDuty;
 
             #region Build Path
             // Builds several paths in one pass over Data. The main line follows the recorded
@@ -650,7 +650,7 @@ namespace Cyritro.Presentation.ELD
                 else
                 {
                     firstItemIndex = 0;
-                    currentStatus = StatusCode.OFF_DUTY;
+                    currentStatus = StatusCode.OffDuty;
                 }
                 lastPoint = getStatusPoint(currentStatus, currentStatus, logDate);
                 mainLinePath.MoveTo(lastPoint.X, lastPoint.Y);
@@ -700,15 +700,15 @@ namespace Cyritro.Presentation.ELD
 
                     // Regular items, and non-suggested edits of original violations other than
                     // deferrals, extend the main line only.
-                    if (Data[i].EditType == DriverLogEditType.Regular || 
-                        (Data[i].EditType == DriverLogEditType.EditOriginalViolation && !Data[i].IsSuggestedEditItem && Data[i].OriginalStatus !=
-                        StatusCode.DRIVING_DEFERRAL && Data[i].OriginalStatus != StatusCode.ON_DUTY_NOT_DRIVING_DEFERRAL))
+                    if (Data[i].EditType == DriverLogEditType.NONE || 
+                        (Data[i].EditType == DriverLogEditType.EDIT && !Data[i].IsSuggestedEditItem && Data[i].OriginalStatus !=
+                        StatusCode.UnauthorizedDriving && Data[i].OriginalStatus != StatusCode.UnauthorizedOnDuty))
                     {
                         addPathPoint(mainLinePath, lastPoint, originalStatusEndPoint);
                     }
-                    else if(Data[i].EditType == DriverLogEditType.AddViolation && !Data[i].IsSuggestedAddItem ||
-                            (Data[i].EditType == DriverLogEditType.EditOriginalViolation && !Data[i].IsSuggestedEditItem && 
-                            (Data[i].OriginalStatus == StatusCode.DRIVING_DEFERRAL || Data[i].OriginalStatus == StatusCode.ON_DUTY_NOT_DRIVING_DEFERRAL)))
+                    else if(Data[i].EditType == DriverLogEditType.ADD && !Data[i].IsSuggestedAddItem ||
+                            (Data[i].EditType == DriverLogEditType.EDIT && !Data[i].IsSuggestedEditItem && 
+                            (Data[i].OriginalStatus == StatusCode.UnauthorizedDriving || Data[i].OriginalStatus == StatusCode.UnauthorizedOnDuty)))
                     {
                         //Is Original Violation
                         isOriginalViolationPath = true;
@@ -792,7 +792,7 @@ namespace Cyritro.Presentation.ELD
                                 // A suggested driving deferral is paired with the later linked
                                 // on-duty deferral. Both are highlighted, and the segment
                                 // stretches to the linked item's time.
-                                if (Data[i].Status == StatusCode.DRIVING && Data[i].OriginalStatus == StatusCode.DRIVING_DEFERRAL)
+                                if (Data[i].Status == StatusCode.Driving && Data[i].OriginalStatus == StatusCode.UnauthorizedDriving)
                                 {
                                     addAltEditPathPoint(violationPath, lastPoint, originalStatusEndPoint);
 
@@ -817,14 +817,14 @@ namespace Cyritro.Presentation.ELD
                                         highlightPathStartIndex = currentViolationIndex = Data.IndexOf(driving);
                                     }
                                 }
-                                else if (Data[i].OriginalStatus != StatusCode.ON_DUTY_NOT_DRIVING_DEFERRAL)
+                                else if (Data[i].OriginalStatus != StatusCode.UnauthorizedOnDuty)
                                 {
                                     addAltEditPathPoint(violationPath, lastPoint, originalStatusEndPoint);
                                 }
                             }
                             else
                             {
-                                if (Data[i].Status == StatusCode.DRIVING && Data[i].OriginalStatus == StatusCode.DRIVING_DEFERRAL)
+                                if (Data[i].Status == StatusCode.Driving && Data[i].OriginalStatus == StatusCode.UnauthorizedDriving)
                                 {
                                     addAltEditPathPoint(violationPath, lastPoint, originalStatusEndPoint);
 
@@ -836,7 +836,7 @@ namespace Cyritro.Presentation.ELD
                                         addPathPoint(violationPath, tempPoint, originalStatusEndPoint);
                                     }
                                 }
-                                else if (Data[i].OriginalStatus != StatusCode.ON_DUTY_NOT_DRIVING_DEFERRAL)
+                                else if (Data[i].OriginalStatus != StatusCode.UnauthorizedOnDuty)
                                 {
                                     addPathPoint(violationPath, lastPoint, originalStatusEndPoint);
                                 }
@@ -858,7 +858,7 @@ namespace Cyritro.Presentation.ELD
                             // For suggested edits the main line follows the original status at its
                             // original time. Deferral edits skip this, and the continue leaves
                             // lastPoint unchanged.
-                            if (Data[i].OriginalStatus != StatusCode.DRIVING_DEFERRAL && Data[i].OriginalStatus != StatusCode.ON_DUTY_NOT_DRIVING_DEFERRAL)
+                            if (Data[i].OriginalStatus != StatusCode.UnauthorizedDriving && Data[i].OriginalStatus != StatusCode.UnauthorizedOnDuty)
                             {
                                 originalStatusEndPoint = getStatusPoint(Data[i].OriginalStatus, currentStatus, Data[i].OriginalStatusTime);
                                 addPathPoint(mainLinePath, lastPoint, originalStatusEndPoint);
@@ -879,7 +879,7 @@ namespace Cyritro.Presentation.ELD
 
                     // A non-suggested edit of an original violation also draws the status it
                     // replaced as an edit path.
-                    if (Data[i].EditType == DriverLogEditType.EditOriginalViolation && !Data[i].IsSuggestedEditItem)
+                    if (Data[i].EditType == DriverLogEditType.EDIT && !Data[i].IsSuggestedEditItem)
                     {
                         isSuggestedViolationPath = true;
                         editIndex = i;
@@ -902,8 +902,8 @@ namespace Cyritro.Presentation.ELD
 
                 // The end of the main line uses the last regular item or the last active edited
                 // item. If none exists, it falls back to the final item.
-                var lastItem = Data.LastOrDefault(x => (int)x.EditType > (int)DriverLogEditType.Regular && x.EventState == EventRecordStatus.ACTIVE ||
-                        x.EditType == DriverLogEditType.Regular);
+                var lastItem = Data.LastOrDefault(x => (int)x.EditType > (int)DriverLogEditType.NONE && x.EventState == EventRecordStatus.Active ||
+                        x.EditType == DriverLogEditType.NONE);
 
                 if (lastItem == null)//Get an end point for current status
                     lastItem = Data[Data.Count - 1];
@@ -952,13 +952,13 @@ namespace Cyritro.Presentation.ELD
                 if (Data != null && Data.Count > 0)
                     updateCurrentStatus(Data[0].Status);
                 else
-                    updateCurrentStatus(StatusCode.OFF_DUTY);
+                    updateCurrentStatus(StatusCode.OffDuty);
                 
                 // With no data the whole day is drawn as one flat line, in OFF_DUTY unless the
                 // first item says otherwise.
-                lastPoint = getStatusPoint(currentStatus, StatusCode.OFF_DUTY, logDate);
+                lastPoint = getStatusPoint(currentStatus, StatusCode.OffDuty, logDate);
 
-                var statusEndPoint = getStatusEndPoint(currentStatus, StatusCode.OFF_DUTY);
+                var statusEndPoint = getStatusEndPoint(currentStatus, StatusCode.OffDuty);
 
                 drawLine(canvas, lastPoint, statusEndPoint, paintForMainLine);
             }
@@ -1005,33 +1005,33 @@ namespace Cyritro.Presentation.ELD
         {
             switch (newStatus)
             {
-                case StatusCode.OFF_DUTY:
-                case StatusCode.SLEEPER_BERTH:
-                case StatusCode.ON_DUTY_NOT_DRIVING:
-                case StatusCode.DRIVING:
+                case StatusCode.OffDuty:
+                case StatusCode.SleeperBerth:
+                case StatusCode.OnDuty:
+                case StatusCode.Driving:
                     currentStatus = newStatus;
                     break;
-                case StatusCode.ACCOMPANIED_SLEEPER_BERTH:
+                case StatusCode.PersonalUseOn:
                 case StatusCode.ACCOMPANIED_SLEEPER_BERTH_PALM:
-                    currentStatus = StatusCode.ACCOMPANIED_SLEEPER_BERTH;
+                    currentStatus = StatusCode.PersonalUseOn;
                     break;
                 case StatusCode.PERSONAL_TIME:
-                    currentStatus = StatusCode.OFF_DUTY;
+                    currentStatus = StatusCode.OffDuty;
                     break;
-                case StatusCode.ON_YARD_MOVES:
+                case StatusCode.YardMoveOn:
                 case StatusCode.YARD_MOVES_PALM:
-                    currentStatus = StatusCode.ON_YARD_MOVES;
+                    currentStatus = StatusCode.YardMoveOn;
                     break;
-                case StatusCode.ON_DUTY_NOT_DRIVING_DEFERRAL:
+                case StatusCode.UnauthorizedOnDuty:
                 case StatusCode.ON_DUTY_DRIVING_DEFERRAL:
                 case StatusCode.ON_DUTY_NOT_DRIVING_PALM:
                 case StatusCode.ON_DUTY_NOT_DRIVING_DEFERRAL_DEFERRAL:
-                    currentStatus = StatusCode.ON_DUTY_NOT_DRIVING;
+                    currentStatus = StatusCode.OnDuty;
                     break;
-                case StatusCode.DRIVING_DEFERRAL:
+                case StatusCode.UnauthorizedDriving:
                 case StatusCode.DRIVING_PALM:
                 case StatusCode.DRIVING_DEFERRAL_DEFERRAL:
-                    currentStatus = StatusCode.DRIVING;
+                    currentStatus = StatusCode.Driving;
                     break;
                 default:
                     break;
@@ -1319,40 +1319,40 @@ namespace Cyritro.Presentation.ELD
             switch (newStatus)
             {
                 case StatusCode.NOT_DEFINED:
-                case StatusCode.OFF_DUTY:
-                case StatusCode.SLEEPER_BERTH:
-                case StatusCode.ON_DUTY_NOT_DRIVING:
-                case StatusCode.DRIVING:
-                case StatusCode.ON_YARD_MOVES:
-                case StatusCode.ACCOMPANIED_SLEEPER_BERTH:
+                case StatusCode.OffDuty:
+                case StatusCode.SleeperBerth:
+                case StatusCode.OnDuty:
+                case StatusCode.Driving:
+                case StatusCode.YardMoveOn:
+                case StatusCode.PersonalUseOn:
                     {
                         result = newStatus;
                         break;
                     }
                 case StatusCode.PERSONAL_TIME:
                     {
-                        result = StatusCode.OFF_DUTY;
+                        result = StatusCode.OffDuty;
                         break;
                     }
-                case StatusCode.DRIVING_DEFERRAL:
+                case StatusCode.UnauthorizedDriving:
                     {
-                        result = StatusCode.DRIVING;
+                        result = StatusCode.Driving;
                         break;
                     }
-                case StatusCode.ON_DUTY_NOT_DRIVING_DEFERRAL:
+                case StatusCode.UnauthorizedOnDuty:
                     {
-                        result = StatusCode.ON_DUTY_NOT_DRIVING;
+                        result = StatusCode.OnDuty;
                         break;
                     }
                 case StatusCode.ON_DUTY_DRIVING_DEFERRAL:
                 case StatusCode.YARD_MOVES_PALM:
                     {
-                        result = StatusCode.ON_DUTY_NOT_DRIVING;
+                        result = StatusCode.OnDuty;
                         break;
                     }
                 case StatusCode.ACCOMPANIED_SLEEPER_BERTH_PALM:
                     {
-                        result = StatusCode.OFF_DUTY;
+                        result = StatusCode.OffDuty;
                         break;
                     }
             }
@@ -1366,7 +1366,7 @@ namespace Cyritro.Presentation.ELD
         /// </summary>
         private ELDDriverLogItem findLinkedItem(ELDDriverLogItem item)
         {
-            var linkedItem = Data.Where(f => (f.OriginalStatus == StatusCode.ON_DUTY_NOT_DRIVING_DEFERRAL) && f.Status != StatusCode.DRIVING 
+            var linkedItem = Data.Where(f => (f.OriginalStatus == StatusCode.UnauthorizedOnDuty) && f.Status != StatusCode.Driving 
             && f.StatusTime > item.StatusTime && f.IsSuggestedEditItem).OrderBy(f => f.StatusTime).FirstOrDefault();
 
             return linkedItem;

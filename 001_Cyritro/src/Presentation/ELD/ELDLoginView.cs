@@ -151,14 +151,14 @@ namespace Cyritro.Presentation.ELD
 
 			Cyritro.Presentation.Common.KeyboardButtonWidget.KeyboardSetup.SetUpKeyboardButtons(this.Activity,
 																							  view,
-			                                                                                  SM67Message.DataType.Username,
+			                                                                                  SM67Message.DataType.NumLockELDdriver,
 			                                                                                  Resource.Id.inputLayout1,
 			                                                                                  this.usernameEditor,
 			                                                                                  "username_editor"); 
 
 			Cyritro.Presentation.Common.KeyboardButtonWidget.KeyboardSetup.SetUpKeyboardButtons(this.Activity,
 																							  view,
-			                                                                                  SM67Message.DataType.Password,
+			                                                                                  SM67Message.DataType.NumLockELDpin,
 			                                                                                  Resource.Id.inputLayout2,
 			                                                                                  this.passwordEditor,
 			                                                                                  "username_password"); 

@@ -58,10 +58,10 @@ namespace Cyritro.Presentation.ELD
 
             if (data != null && data.ContainsKey("parDriverLogDriverID"))
             {
-                driverId = data.GetString("parDriverLogDriverID", pz.DriverID);
+                driverId = data.GetString("parDriverLogDriverID", eldService.DriverID);
             }
             else
-                driverId = pz.DriverID;
+                driverId = eldService.DriverID;
 
             rootView = base.OnCreateView(inflater, container, savedInstanceState);
             if (rootLayout == null)

@@ -126,9 +126,9 @@ namespace Cyritro.Presentation.ELD
         {
             // A field is disabled only when its type value is ReadOnly; every other value leaves
             // it editable.
-            ManifestEditText.Enabled = SM67Message.ManifestRoTypeFields.ReadOnly == SM67Message.This.GetManifestRoTypeValue(SM67Message.DataType.ManifestNumber) ? false : true;
-            CommodityEditText.Enabled = SM67Message.ManifestRoTypeFields.ReadOnly == SM67Message.This.GetManifestRoTypeValue(SM67Message.DataType.CommodityClass) ? false : true;
-            ShipperEditText.Enabled = SM67Message.ManifestRoTypeFields.ReadOnly == SM67Message.This.GetManifestRoTypeValue(SM67Message.DataType.ShipperReceiver) ? false : true;
+            ManifestEditText.Enabled = SM67Message.ManifestRoTypeFields.READ_ONLY == SM67Message.This.GetManifestRoTypeValue(SM67Message.DataType.ManifestRO) ? false : true;
+            CommodityEditText.Enabled = SM67Message.ManifestRoTypeFields.READ_ONLY == SM67Message.This.GetManifestRoTypeValue(SM67Message.DataType.CommondityRO) ? false : true;
+            ShipperEditText.Enabled = SM67Message.ManifestRoTypeFields.READ_ONLY == SM67Message.This.GetManifestRoTypeValue(SM67Message.DataType.ShipperRO) ? false : true;
         }
 
         void ELDManifest_TextChanged(object sender, Android.Text.TextChangedEventArgs e)

@@ -307,12 +307,12 @@ namespace Cyritro.Presentation.ELD
                 if (!powerEngineOn)
                 {
                     // yard moves end when the engine is switched off
-                    if (driver.Status == StatusCode.DutyStatusYardMove || driver.Status == StatusCode.DutyStatusOnDutyDrivingForTrueUpVehiclePositioning)
+                    if (driver.Status == StatusCode.YardMoveOn || driver.Status == StatusCode.DutyStatusOnDutyDrivingForTrueUpVehiclePositioning)
                     {
                         // Yard move and true-up positioning end when the engine is switched off.
                         // The driver goes on duty, not driving, through the UI thread, since
                         // ChangeStatus may open a dialog.
-                        UIThreadRunnable.RunOnUiThread(() => ChangeStatus(eldService.DriverID, StatusCode.DutyStatusOnDutyNotDriving, true, true, null));
+                        UIThreadRunnable.RunOnUiThread(() => ChangeStatus(eldService.DriverID, StatusCode.OnDuty, true, true, null));
                     }
                     // Records the power-off so that the next engine-on knows a power cycle
                     // happened.
@@ -322,7 +322,7 @@ namespace Cyritro.Presentation.ELD
                 {
                     // ask whether personal conveyance continues after a power cycle
                     if (eldService.DriverStatePowerStateCycle &&
-                        (driver.Status == StatusCode.DutyStatusPersonal || driver.Status == StatusCode.DutyStatusPersonalExempt))
+                        (driver.Status == StatusCode.PersonalUseOn || driver.Status == StatusCode.DutyStatusPersonalExempt))
                     {
                         UIThreadRunnable.RunOnUiThread(() =>
                         {
@@ -366,7 +366,7 @@ namespace Cyritro.Presentation.ELD
         {
             UIThreadRunnable.RunOnUiThread(() =>
             {
-                ChangeStatus(eldService.DriverID, StatusCode.DutyStatusOffDuty, false, true, null);
+                ChangeStatus(eldService.DriverID, StatusCode.OffDuty, false, true, null);
             });
         }
 
@@ -671,7 +671,7 @@ namespace Cyritro.Presentation.ELD
             // when stopped.
             if (driver == null || driver.DriverInfo == null)
             {
-                statusText = eldService.IsInMotion ? GetStatusString(StatusCode.DrivingDurationManualFix, null) : application.GetString(Resource.String.na);
+                statusText = eldService.IsInMotion ? GetStatusString(StatusCode.UnauthorizedDriving, null) : application.GetString(Resource.String.na);
             }
             else if (driver.IsExemptDriver && !driver.IsDriverAsphaltExempt)
             {
@@ -680,21 +680,21 @@ namespace Cyritro.Presentation.ELD
             else
             {
                 statusText = GetStatusString(driver.Status, driver);
-                if (driver.Status == StatusCode.DrivingDurationHoS)
+                if (driver.Status == StatusCode.Driving)
                 {
                     // Minutes left before the shift driving limit, with fractions dropped. For
                     // example, a limit of 660 and 600.5 minutes driven gives 59, shown as "00:59".
                     int minutesShort = (int)(driver.DriverInfo.MaxDutyShiftDrivingTimeMinutes - driver.DriverInfo.LogSummary.ShiftDrivingTime.TotalMinutes);
                     statusText = application.ApplicationContext.GetString(Resource.String.approachingDrivingLimit) + " (" + new TimeSpan(0, 0, minutesShort, 0).ToString("hh\\:mm") + ")";
                 }
-                else if (driver.Status == StatusCode.DutyStatusOnDutyNotDriving)
+                else if (driver.Status == StatusCode.OnDuty)
                 {
                     // The same calculation against the on-duty shift limit, for example 840 − 800
                     // = 40, shown as "00:40".
                     int minutesShort = (int)(driver.DriverInfo.MaxDutyShiftTimeMinutes - driver.DriverInfo.LogSummary.ShiftWorkTime.TotalMinutes);
                     statusText = application.ApplicationContext.GetString(Resource.String.nearWorkShiftCompletion) + " (" + new TimeSpan(0, 0, minutesShort, 0).ToString("hh\\:mm") + ")";
                 }
-                else if (driver.Status == StatusCode.DutyStatusOffDuty)
+                else if (driver.Status == StatusCode.OffDuty)
                 {
                     // During a rest break, off duty is shown as the break with its remaining time.
                     if (driver.BreakTimer.IsInRestBreak())
@@ -1391,29 +1391,29 @@ namespace Cyritro.Presentation.ELD
 
             switch (status)
             {
-                case StatusCode.DutyStatusPersonal:
+                case StatusCode.PersonalUseOn:
                     statusCode = Resource.Drawable.eld_personal_conveyance;
                     break;
-                case StatusCode.DutyStatusOnDutyNotDriving:
+                case StatusCode.OnDuty:
                     statusCode = Resource.Drawable.eld_onduty_live;
                     break;
-                case StatusCode.DutyStatusOffDuty:
+                case StatusCode.OffDuty:
                 case StatusCode.DutyStatusInactive:
                     statusCode = Resource.Drawable.eld_offduty;
                     break;
-                case StatusCode.DrivingDurationHoS:
+                case StatusCode.Driving:
                     statusCode = Resource.Drawable.eld_driving_live;
                     break;
                 case StatusCode.DutyStatusOnDutyDriving:
                     statusCode = Resource.Drawable.eld_driving_live_excluded;
                     break;
-                case StatusCode.DutyStatusSleeperBerthAppliedforSplit:
+                case StatusCode.SleeperBerth:
                     statusCode = Resource.Drawable.eld_sleeper;
                     break;
-                case StatusCode.DutyStatusYardMove:
+                case StatusCode.YardMoveOn:
                     statusCode = Resource.Drawable.eld_yard_move;
                     break;
-                case StatusCode.DutyStatusExemptDriving:
+                case StatusCode.ExemptDriving:
                     statusCode = Resource.Drawable.eld_exempt_driving;
                     break;
                 default:
@@ -2005,7 +2005,7 @@ namespace Cyritro.Presentation.ELD
             };
 
             ELDStatusChangeConfirmation eldStatusChangeConfirmationLogOutInfo = new ELDStatusChangeConfirmation(this, changed, unableToChange);
-            eldStatusChangeConfirmationLogOutInfo.Show(eldService.DriverID, StatusCode.DutyStatusOnDutyNotDriving);
+            eldStatusChangeConfirmationLogOutInfo.Show(eldService.DriverID, StatusCode.OnDuty);
         }
 
         /// <summary>
@@ -2045,17 +2045,17 @@ namespace Cyritro.Presentation.ELD
 
             switch (statusCode)
             {
-                case StatusCode.DutyStatusOnDutyNotDriving:
-                case StatusCode.DrivingDurationHoS:
+                case StatusCode.OnDuty:
+                case StatusCode.Driving:
                     // Automatic on-duty and driving changes go through without a manual location,
                     // even when the position is not compliant.
                     isPositionCompliant |= isAutoStatus;
                     break;
                 case StatusCode.DutyStatusNone:
-                case StatusCode.DrivingDurationNoLongerHoS:
-                case StatusCode.DrivingDurationManualFix:
-                case StatusCode.LoginActivity:
-                case StatusCode.LogoutActivity:
+                case StatusCode.UnauthorizedOnDuty:
+                case StatusCode.UnauthorizedDriving:
+                case StatusCode.LogIn:
+                case StatusCode.LogOut:
                     // These statuses never ask for a location.
                     isPositionCompliant = true;
                     break;
@@ -2094,7 +2094,7 @@ namespace Cyritro.Presentation.ELD
 
                 switch (statusCode)
                 {
-                    case StatusCode.DutyStatusOffDuty:
+                    case StatusCode.OffDuty:
                         // The break check uses the current driver, not driverId.
                         if (eldService.GetDriver().BreakTimer.IsInRestBreak())
                             message = application.GetString(Resource.String.TOAST_REST);
@@ -2102,15 +2102,15 @@ namespace Cyritro.Presentation.ELD
                             message = application.GetString(Resource.String.off_duty);
                         color = Resource.Color.offduty;
                         break;
-                    case StatusCode.DutyStatusOnDutyNotDriving:
+                    case StatusCode.OnDuty:
                         message = application.GetString(Resource.String.ON_DUTY);
                         color = Resource.Color.offduty;
                         break;
-                    case StatusCode.DutyStatusSleeperBerthAppliedforSplit:
+                    case StatusCode.SleeperBerth:
                         message = application.GetString(Resource.String.TOAST_SLEEPER);
                         color = Resource.Color.offduty;
                         break;
-                    case StatusCode.DrivingDurationHoS:
+                    case StatusCode.Driving:
                         message = application.GetString(Resource.String.DRIVING);
                         color = Resource.Color.Driving;
                         break;
@@ -2118,7 +2118,7 @@ namespace Cyritro.Presentation.ELD
                         message = application.GetString(Resource.String.ONDUTY_DRIVING);
                         color = Resource.Color.offduty;
                         break;
-                    case StatusCode.DutyStatusYardMove:
+                    case StatusCode.YardMoveOn:
                         message = application.GetString(Resource.String.YARD_MOVE);
                         color = Resource.Color.offduty;
                         break;
@@ -2126,7 +2126,7 @@ namespace Cyritro.Presentation.ELD
                         message = application.GetString(Resource.String.TOAST_TRUE_UP);
                         color = Resource.Color.offduty;
                         break;
-                    case StatusCode.DutyStatusExemptDriving:
+                    case StatusCode.ExemptDriving:
                         message = application.GetString(Resource.String.EXEMPT_DRIVING);
                         color = Resource.Color.exempt;
                         break;
@@ -2134,7 +2134,7 @@ namespace Cyritro.Presentation.ELD
                         message = application.GetString(Resource.String.EXEMPT_DRIVING_ENDED);
                         color = Resource.Color.exempt;
                         break;
-                    case StatusCode.DutyStatusPersonal:
+                    case StatusCode.PersonalUseOn:
                         message = application.GetString(Resource.String.PC_ENTERED);
                         color = Resource.Color.offduty;
                         break;
@@ -2189,22 +2189,22 @@ namespace Cyritro.Presentation.ELD
 
                 switch (statusCode)
                 {
-                    case StatusCode.DutyStatusOffDuty:                        
+                    case StatusCode.OffDuty:                        
                         if (eldService.GetDriver().BreakTimer.IsInRestBreak())
                             message = application.GetString(Resource.String.TOAST_REST);
                         else
                             message = application.GetString(Resource.String.off_duty);
                         color = Resource.Color.offduty;
                         break;
-                    case StatusCode.DutyStatusOnDutyNotDriving:
+                    case StatusCode.OnDuty:
                         message = application.GetString(Resource.String.ON_DUTY);
                         color = Resource.Color.offduty;
                         break;
-                    case StatusCode.DutyStatusSleeperBerthAppliedforSplit:
+                    case StatusCode.SleeperBerth:
                         message = application.GetString(Resource.String.TOAST_SLEEPER);
                         color = Resource.Color.offduty;
                         break;
-                    case StatusCode.DrivingDurationHoS:
+                    case StatusCode.Driving:
                         message = application.GetString(Resource.String.DRIVING);
                         color = Resource.Color.Driving;
                         break;
@@ -2212,7 +2212,7 @@ namespace Cyritro.Presentation.ELD
                         message = application.GetString(Resource.String.ONDUTY_DRIVING);
                         color = Resource.Color.offduty;
                         break;
-                    case StatusCode.DutyStatusYardMove:
+                    case StatusCode.YardMoveOn:
                         message = application.GetString(Resource.String.YARD_MOVE);
                         color = Resource.Color.offduty;
                         break;
@@ -2220,7 +2220,7 @@ namespace Cyritro.Presentation.ELD
                         message = application.GetString(Resource.String.TOAST_TRUE_UP);
                         color = Resource.Color.offduty;
                         break;
-                    case StatusCode.DutyStatusExemptDriving:
+                    case StatusCode.ExemptDriving:
                         message = application.GetString(Resource.String.EXEMPT_DRIVING);
                         color = Resource.Color.exempt;
                         break;
@@ -2228,7 +2228,7 @@ namespace Cyritro.Presentation.ELD
                         message = application.GetString(Resource.String.EXEMPT_DRIVING_ENDED);
                         color = Resource.Color.exempt;
                         break;
-                    case StatusCode.DutyStatusPersonal:
+                    case StatusCode.PersonalUseOn:
                         message = application.GetString(Resource.String.PC_ENTERED);
                         color = Resource.Color.offduty;
                         break;
@@ -2343,7 +2343,7 @@ namespace Cyritro.Presentation.ELD
                         {
                             // "Yes" switches to on duty using the snapshot from the end of motion,
                             // with the third argument false.
-                            ChangeStatus(driverID, StatusCode.DutyStatusOnDutyNotDriving, false, true, EndMotionSnapshot);
+                            ChangeStatus(driverID, StatusCode.OnDuty, false, true, EndMotionSnapshot);
                             eldService.driverInactivityTimer.StartInactivityTimer();
                             driver_.LastActivity = Clock.UtcNow;
                         }
@@ -2351,7 +2351,7 @@ namespace Cyritro.Presentation.ELD
                         {
                             // A timeout with no answer switches to on duty with the third argument
                             // true and leaves the idle timer alone.
-                            ChangeStatus(driverID, StatusCode.DutyStatusOnDutyNotDriving, true, true, EndMotionSnapshot);
+                            ChangeStatus(driverID, StatusCode.OnDuty, true, true, EndMotionSnapshot);
                         }
                         // Cleared last so the next reminder builds a fresh dialog.
                         driverStatusReminderDialog = null;
@@ -2450,10 +2450,10 @@ namespace Cyritro.Presentation.ELD
                 switch (state)
                 {
                     // driving 14-15 hours.
-                    case DriverTimeRiskViolationStatus.Approaching14_15: 
+                    case DriverTimeRiskViolationStatus.DriveTimeAtRisk: 
                         // Each case shows its toast only in the listed duty statuses; in all
                         // others only the dashboard is refreshed.
-                        showToast_ = driver.Status == StatusCode.DrivingDurationHoS; 
+                        showToast_ = driver.Status == StatusCode.Driving; 
                         colorID = Resource.Color.DriverTimeDanger;
                         message = string.Format(application.GetString(Resource.String.approaching14_15), timeLeft);
                                                                          
@@ -2461,8 +2461,8 @@ namespace Cyritro.Presentation.ELD
                         break;
 
                     // driving 15 - 16 hours. 
-                    case DriverTimeRiskViolationStatus.Approaching15_16:
-                        showToast_ = driver.Status == StatusCode.DrivingDurationHoS || driver.Status == StatusCode.DutyStatusOnDutyNotDriving;
+                    case DriverTimeRiskViolationStatus.OnDutyTimeAtRisk:
+                        showToast_ = driver.Status == StatusCode.Driving || driver.Status == StatusCode.OnDuty;
                         colorID = Resource.Color.DriverTimeDanger;
                         message = string.Format(application.GetString(Resource.String.approaching15_16), timeLeft);
                         // Big-day exempt drivers are told to use the exemption instead of taking a
@@ -2471,17 +2471,17 @@ namespace Cyritro.Presentation.ELD
                         break;
 
                     // driving 60 - 72 hours. 
-                    case DriverTimeRiskViolationStatus.Approaching60_72:
-                        showToast_ = driver.Status == StatusCode.DrivingDurationHoS || driver.Status == StatusCode.DutyStatusOnDutyNotDriving;
+                    case DriverTimeRiskViolationStatus.CycleTimeAtRisk:
+                        showToast_ = driver.Status == StatusCode.Driving || driver.Status == StatusCode.OnDuty;
                         colorID = Resource.Color.DriverTimeDanger;
                         message = string.Format(application.GetString(Resource.String.approaching60_72), timeLeft);
                         appendage = isBigDayExempt ? application.GetString(Resource.String.insert_skip) : application.GetString(Resource.String.insert_break);
                         break;
 
                     // driving 15 - 16 in violation. 
-                    case DriverTimeRiskViolationStatus.Limited_15_16:
+                    case DriverTimeRiskViolationStatus.DriveTimeViolation:
                         showToast_
-                            = driver.Status == StatusCode.DrivingDurationHoS; 
+                            = driver.Status == StatusCode.Driving; 
                         colorID = Resource.Color.DriverTimeInViolation;
                         message = application.GetString(Resource.String.driver_time_limited_15_16_violation);
                         appendage = application.GetString(Resource.String.take_break);
@@ -2498,39 +2498,39 @@ namespace Cyritro.Presentation.ELD
                         break;
 
                     // driving 60 - 72 in violation. 
-                    case DriverTimeRiskViolationStatus.Urgent_60_72:
+                    case DriverTimeRiskViolationStatus.CycleTimeViolation:
                         showToast_
-                            = driver.Status == StatusCode.DrivingDurationHoS;
+                            = driver.Status == StatusCode.Driving;
                         colorID = Resource.Color.DriverTimeInViolation;
                         message = application.GetString(Resource.String.driver_time_urgent_60_72_violation);
                         appendage = application.GetString(Resource.String.take_break);
                         break;
 
                     // time exceded.
-                    case DriverTimeRiskViolationStatus.Exceded:
+                    case DriverTimeRiskViolationStatus.BreakTimeViolation:
                         showToast_
-                            = driver.Status == StatusCode.DrivingDurationHoS;
+                            = driver.Status == StatusCode.Driving;
                         colorID = Resource.Color.DriverTimeInViolation;
                         message = application.GetString(Resource.String.driver_time_exceded_violation);
                         appendage = application.GetString(Resource.String.take_break);
                         break;
 
                     // time ok.
-                    case DriverTimeRiskViolationStatus.OKTime: 
-                        showToast_ = driver.Status == StatusCode.DrivingDurationHoS || driver.Status == StatusCode.DutyStatusOnDutyNotDriving;
+                    case DriverTimeRiskViolationStatus.BreakTimeAtRisk: 
+                        showToast_ = driver.Status == StatusCode.Driving || driver.Status == StatusCode.OnDuty;
                         colorID = Resource.Color.DriverTimeDanger;
                         message = application.GetString(Resource.String.driver_time_ok_violation);
                         appendage = "";
                         break;
 
-                    case DriverTimeRiskViolationStatus.OutOfRange:
-                        showToast_ = driver.Status == StatusCode.DrivingDurationHoS || driver.Status == StatusCode.DutyStatusOnDutyNotDriving;
+                    case DriverTimeRiskViolationStatus.OnDutyTimeViolation:
+                        showToast_ = driver.Status == StatusCode.Driving || driver.Status == StatusCode.OnDuty;
                         colorID = Resource.Color.DriverTimeInViolation;
                         message = application.GetString(Resource.String.driver_time_out_of_range);
                         appendage = "";
                         break;
                     // any.
-                    case DriverTimeRiskViolationStatus.None:
+                    case DriverTimeRiskViolationStatus.Normal:
                     // None and unknown states never show a toast.
                     default: showToast_ = false; break;
                 }
@@ -2669,7 +2669,7 @@ namespace Cyritro.Presentation.ELD
                     // vialations must be mutually exclusive
                     if (fItr.Start != null && fItr.End != null &&
                         fItr.Start.EditType != DriverLogEditType.Unassigned && fItr.End.EditType != DriverLogEditType.Unassigned &&
-                        fItr.Start.Status != StatusCode.DutyStatusYardMove && fItr.Start.Status != StatusCode.PersonalSelection)
+                        fItr.Start.Status != StatusCode.YardMoveOn && fItr.Start.Status != StatusCode.PersonalSelection)
                     {
                         // find the difference between the engine hours and the trip duration as decimal
                         var diff = (fItr.End.EngineHours - fItr.Start.EngineHours) * 60 - (decimal)(fItr.EndTimeUTC - fItr.StartTimeUTC).TotalMinutes;
@@ -2682,8 +2682,8 @@ namespace Cyritro.Presentation.ELD
                 // the total amount in decimal allowed before event is created
                 if (totalOdometerMinutes > 30)
                 {
-                    logDiagnosticMalfunction("P", ELDDiagnosticEventCode.MalfunctionDetected, 
-                        ELDDiagnosticEventType.Malfunction, Resource.String.eld_malfunction_power, "Ts2999");
+                    logDiagnosticMalfunction("P", ELDDiagnosticEventCode.MALFUNCTION_LOGGED, 
+                        ELDDiagnosticEventType.MALFUNCTION, Resource.String.eld_malfunction_power, "Ts2999");
 
                     // Returns early so that the clear below is not reached.
                     return;
@@ -2720,7 +2720,7 @@ namespace Cyritro.Presentation.ELD
             }
             else if (troubleshootCodes.Count > 0 && !(eldService.CurrentELDDiagnosticEvents.Where(x => x.MalfunctionDiagnosticCode == "3").Count() > 0))
             {
-                logDiagnosticMalfunction("1", ELDDiagnosticEventCode.DataDiagnosticDetected, ELDDiagnosticEventType.DataDiagnostic,
+                logDiagnosticMalfunction("1", ELDDiagnosticEventCode.DIAGNOSTIC_LOGGED, ELDDiagnosticEventType.DIAGNOSTIC,
                     Resource.String.eld_malfunction_power_diagnostic, troubleshootCodes.Select(x => x.Code).ToList());
             }
         }
@@ -2734,8 +2734,8 @@ namespace Cyritro.Presentation.ELD
 
             if (isNoLog)
             {
-                logDiagnosticMalfunction("E", ELDDiagnosticEventCode.MalfunctionDetected,
-                    ELDDiagnosticEventType.Malfunction, Resource.String.eld_malfunction_engine, "Ts3999");
+                logDiagnosticMalfunction("E", ELDDiagnosticEventCode.MALFUNCTION_LOGGED,
+                    ELDDiagnosticEventType.MALFUNCTION, Resource.String.eld_malfunction_engine, "Ts3999");
             }
             else
             {
@@ -2758,8 +2758,8 @@ namespace Cyritro.Presentation.ELD
             // clears it.
             if (minsDifference.Value >= 10)
             {
-                logDiagnosticMalfunction("T", ELDDiagnosticEventCode.MalfunctionDetected,
-                    ELDDiagnosticEventType.Malfunction, Resource.String.eld_malfunction_timing, "Ts4999");
+                logDiagnosticMalfunction("T", ELDDiagnosticEventCode.MALFUNCTION_LOGGED,
+                    ELDDiagnosticEventType.MALFUNCTION, Resource.String.eld_malfunction_timing, "Ts4999");
             }
             else
                 clearDiagnosticMalfunction("T");
@@ -2822,8 +2822,8 @@ namespace Cyritro.Presentation.ELD
 
             if (complianceOccurrence)
             {
-                logDiagnosticMalfunction("L", ELDDiagnosticEventCode.MalfunctionDetected, 
-                    ELDDiagnosticEventType.Malfunction, Resource.String.eld_malfunction_position_compliance, "Ts5999");
+                logDiagnosticMalfunction("L", ELDDiagnosticEventCode.MALFUNCTION_LOGGED, 
+                    ELDDiagnosticEventType.MALFUNCTION, Resource.String.eld_malfunction_position_compliance, "Ts5999");
             }
             else
             {
@@ -2840,8 +2840,8 @@ namespace Cyritro.Presentation.ELD
             {
                 if (!(eldService.CurrentELDDiagnosticEvents.Where(x => x.MalfunctionDiagnosticCode == "R").Count() > 0))
                 {
-                    logDiagnosticMalfunction("R", ELDDiagnosticEventCode.MalfunctionDetected,
-                        ELDDiagnosticEventType.Malfunction, Resource.String.eld_malfunction_data_recording_compliance, "Ts6999", false);
+                    logDiagnosticMalfunction("R", ELDDiagnosticEventCode.MALFUNCTION_LOGGED,
+                        ELDDiagnosticEventType.MALFUNCTION, Resource.String.eld_malfunction_data_recording_compliance, "Ts6999", false);
                 }
             }
             else
@@ -2869,7 +2869,7 @@ namespace Cyritro.Presentation.ELD
                 }
                 else if (troubleshootCodes.Count > 0 && !(eldService.CurrentELDDiagnosticEvents.Where(x => x.MalfunctionDiagnosticCode == "3").Count() > 0))
                 {
-                    logDiagnosticMalfunction("3", ELDDiagnosticEventCode.DataDiagnosticDetected, ELDDiagnosticEventType.DataDiagnostic,
+                    logDiagnosticMalfunction("3", ELDDiagnosticEventCode.DIAGNOSTIC_LOGGED, ELDDiagnosticEventType.DIAGNOSTIC,
                         Resource.String.eld_malfunction_data_diagnostic, troubleshootCodes.Select(x => x.Code).ToList());
                 }
             }
@@ -2880,7 +2880,7 @@ namespace Cyritro.Presentation.ELD
             string DiagnosticCode = "5";
             string DescriptionText = application.GetString(Resource.String.eld_malfunction_unidentified);
 
-            bool isUnidentfiedErrorPresent = eldService.CurrentELDDiagnosticEvents.Where(x => x.Type == ELDDiagnosticEventType.Malfunction).Count() > 0;
+            bool isUnidentfiedErrorPresent = eldService.CurrentELDDiagnosticEvents.Where(x => x.Type == ELDDiagnosticEventType.MALFUNCTION).Count() > 0;
 
             DateTime nowUTC;
             DateTime last24HourUTC;
@@ -2917,7 +2917,7 @@ namespace Cyritro.Presentation.ELD
 
                         if (driverDurationMins >= 30)
                         {
-                            logDiagnosticMalfunction(DiagnosticCode, ELDDiagnosticEventCode.DataDiagnosticDetected, ELDDiagnosticEventType.DataDiagnostic, Resource.String.eld_malfunction_unidentified, "Ts7001");
+                            logDiagnosticMalfunction(DiagnosticCode, ELDDiagnosticEventCode.DIAGNOSTIC_LOGGED, ELDDiagnosticEventType.DIAGNOSTIC, Resource.String.eld_malfunction_unidentified, "Ts7001");
                             break;
                         }
                     }
@@ -2941,14 +2941,14 @@ namespace Cyritro.Presentation.ELD
 
             if (driverLogItems.Count > 0)
             {
-                var startItem = driverLogItems.Where(x => x.Status == StatusCode.DrivingDurationManualFix).FirstOrDefault();
+                var startItem = driverLogItems.Where(x => x.Status == StatusCode.UnauthorizedDriving).FirstOrDefault();
 
                 // Add up starts and stop event durations
                 while (startItem != null)
                 {
                     startItemId = startItem.ID;
                     // IDs must rise past the previous stop, so no stop is counted twice.
-                    ELDDriverLogItem stopItem = driverLogItems.Where(x => x.ID > stopItemId && x.Status == StatusCode.DrivingDurationNoLongerHoS && x.StatusTime >= startItem.StatusTime).FirstOrDefault();
+                    ELDDriverLogItem stopItem = driverLogItems.Where(x => x.ID > stopItemId && x.Status == StatusCode.UnauthorizedOnDuty && x.StatusTime >= startItem.StatusTime).FirstOrDefault();
 
                     if (stopItem != null)
                     {
@@ -2957,7 +2957,7 @@ namespace Cyritro.Presentation.ELD
 
                         unauthDrivingMins += driverUseMinutes.TotalMinutes;
 
-                        startItem = driverLogItems.Where(x => x.ID > startItemId && x.StatusTime >= stopItem.StatusTime && x.Status == StatusCode.DrivingDurationManualFix).FirstOrDefault();
+                        startItem = driverLogItems.Where(x => x.ID > startItemId && x.StatusTime >= stopItem.StatusTime && x.Status == StatusCode.UnauthorizedDriving).FirstOrDefault();
                     }
                     else
                         startItem = null;
@@ -2977,8 +2977,8 @@ namespace Cyritro.Presentation.ELD
             if (PreviousHasMalfunction)
             {
                 // The Logic will remain malfunction state until compliance results in no Malfunction
-                logDiagnosticMalfunction("S", ELDDiagnosticEventCode.MalfunctionDetected,
-                    ELDDiagnosticEventType.Malfunction, Resource.String.eld_malfunction_data_transfer, "Ts8999", true, false);
+                logDiagnosticMalfunction("S", ELDDiagnosticEventCode.MALFUNCTION_LOGGED,
+                    ELDDiagnosticEventType.MALFUNCTION, Resource.String.eld_malfunction_data_transfer, "Ts8999", true, false);
             }
             long nextDataTransferCheckTicks = 0;
             // With no stored check time, the check is due now.
@@ -3012,16 +3012,16 @@ namespace Cyritro.Presentation.ELD
                     Clock.UtcNow)).Where(x => x.MalfunctionDiagnosticCode == "4");
 
                 // Diagnostic for failure to transfer data in near real time 
-                logDiagnosticMalfunction("4", ELDDiagnosticEventCode.DataDiagnosticDetected,
-                    ELDDiagnosticEventType.DataDiagnostic, Resource.String.eld_malfunction_data_transfer_near_real_time, "Ts8001", true, true);
+                logDiagnosticMalfunction("4", ELDDiagnosticEventCode.DIAGNOSTIC_LOGGED,
+                    ELDDiagnosticEventType.DIAGNOSTIC, Resource.String.eld_malfunction_data_transfer_near_real_time, "Ts8001", true, true);
 
                 if (nextMalfunctionCheckUTC <= Clock.UtcNow)
                 {
                     // 3 or more diagnostics within 3 days and no empty queue for 3 days
                     if (currentEvents.Count() >= 3 && MissedTransferPeriod.TotalDays >= 3)
                     {
-                        logDiagnosticMalfunction("S", ELDDiagnosticEventCode.MalfunctionDetected,
-                            ELDDiagnosticEventType.Malfunction, Resource.String.eld_malfunction_data_transfer, "Ts8999");
+                        logDiagnosticMalfunction("S", ELDDiagnosticEventCode.MALFUNCTION_LOGGED,
+                            ELDDiagnosticEventType.MALFUNCTION, Resource.String.eld_malfunction_data_transfer, "Ts8999");
                         MainSettings.SetBool("HasDataTransferMalfunction", true);
                     }
                     else
@@ -3096,7 +3096,7 @@ namespace Cyritro.Presentation.ELD
 
                         // The repair dialog appears only when an existing malfunction is
                         // re-stamped; it replaces any open one.
-                        if (type == ELDDiagnosticEventType.Malfunction)
+                        if (type == ELDDiagnosticEventType.MALFUNCTION)
                         {
                             // dialog must be dismissed
                             if (malfunctionDialog != null)
@@ -3151,7 +3151,7 @@ namespace Cyritro.Presentation.ELD
                 var type = current.Type;
                 // Removes every entry with the code, then logs the matching "cleared" event type.
                 eldService.CurrentELDDiagnosticEvents.RemoveAll(x => x.MalfunctionDiagnosticCode == current.MalfunctionDiagnosticCode);
-                (eldService as ELDService).LogDiagnosticMalfunction(diagCode, type == ELDDiagnosticEventType.DataDiagnostic ? ELDDiagnosticEventCode.DataDiagnosticDetectedCleared : ELDDiagnosticEventCode.MalfunctionDetectedCleared, true);
+                (eldService as ELDService).LogDiagnosticMalfunction(diagCode, type == ELDDiagnosticEventType.DIAGNOSTIC ? ELDDiagnosticEventCode.DIAGNOSTIC_CLEARED : ELDDiagnosticEventCode.MALFUNCTION_CLEARED, true);
             }
 
             RefreshDriverDashboard();
@@ -3181,8 +3181,8 @@ namespace Cyritro.Presentation.ELD
                 }
                 
                 // Logged on every low-battery call, but resent only under the 24-hour rule.
-                logDiagnosticMalfunction("6", ELDDiagnosticEventCode.DataDiagnosticDetected,
-                    ELDDiagnosticEventType.DataDiagnostic, Resource.String.eld_malfunction_power_data, "Ts9001");
+                logDiagnosticMalfunction("6", ELDDiagnosticEventCode.DIAGNOSTIC_LOGGED,
+                    ELDDiagnosticEventType.DIAGNOSTIC, Resource.String.eld_malfunction_power_data, "Ts9001");
             }
             else
             {
@@ -3209,14 +3209,14 @@ namespace Cyritro.Presentation.ELD
                 ELDDriverUser authDriver = eldService.GetDriver();
                 if (authDriver != null && !authDriver.IsLocked)
                 {
-                    if (authDriver.Status == StatusCode.DrivingDurationHoS)
+                    if (authDriver.Status == StatusCode.Driving)
                     {
                         string drivingNote = Application.Context.GetString(Resource.String.auto_driving_low_voltage);
 
                         if (authDriver.IsExemptDriver)
                         {
                             // Exempt drivers go on duty automatically, without a prompt.
-                            ChangeStatus(authDriver.DriverID, StatusCode.DutyStatusOnDutyNotDriving, drivingNote, true /* auto */);
+                            ChangeStatus(authDriver.DriverID, StatusCode.OnDuty, drivingNote, true /* auto */);
                         }
                         else
                         {
@@ -3242,7 +3242,7 @@ namespace Cyritro.Presentation.ELD
                                 if (r.ButtonResult.Equals(btnYes) || String.IsNullOrEmpty(r.ButtonResult))
                                 {
                                     // switch current driver status to on duty
-                                    ChangeStatus(authDriver.DriverID, StatusCode.DutyStatusOnDutyNotDriving, drivingNote, true/* auto */);
+                                    ChangeStatus(authDriver.DriverID, StatusCode.OnDuty, drivingNote, true/* auto */);
                                 }
                             });
                         }
@@ -3251,10 +3251,10 @@ namespace Cyritro.Presentation.ELD
                 else
                 {
                     // With no active unlocked driver, ongoing unidentified driving is ended.
-                    if (eldService.UnauthorizedDriver.Status == StatusCode.DrivingDurationManualFix)
+                    if (eldService.UnauthorizedDriver.Status == StatusCode.UnauthorizedDriving)
                     {
                         // end unauthorised driving
-                        ChangeStatus(null, StatusCode.DrivingDurationNoLongerHoS, true /* auto */, true, null);
+                        ChangeStatus(null, StatusCode.UnauthorizedOnDuty, true /* auto */, true, null);
                     }
                 }
             }
@@ -3325,8 +3325,8 @@ namespace Cyritro.Presentation.ELD
             if (!emsConnectityState.Value && ignitionState.Value)
             {
                 EldMovingState.Value = false;
-                logDiagnosticMalfunction("2", ELDDiagnosticEventCode.DataDiagnosticDetected,
-                    ELDDiagnosticEventType.DataDiagnostic, Resource.String.eld_malfunction_ems_device, "Ts3000");
+                logDiagnosticMalfunction("2", ELDDiagnosticEventCode.DIAGNOSTIC_LOGGED,
+                    ELDDiagnosticEventType.DIAGNOSTIC, Resource.String.eld_malfunction_ems_device, "Ts3000");
             }
             else
                 clearDiagnosticMalfunction("2");
@@ -3446,7 +3446,7 @@ namespace Cyritro.Presentation.ELD
                     if (!(eldService.CurrentELDDiagnosticEvents.Where(x => x.MalfunctionDiagnosticCode == "3").Count() > 0))
                     {
                         List<string> tsCodes = new List<string>() { "Ts1010" };
-                        logDiagnosticMalfunction("3", ELDDiagnosticEventCode.DataDiagnosticDetected, ELDDiagnosticEventType.DataDiagnostic, Resource.String.eld_malfunction_data_diagnostic, tsCodes);
+                        logDiagnosticMalfunction("3", ELDDiagnosticEventCode.DIAGNOSTIC_LOGGED, ELDDiagnosticEventType.DIAGNOSTIC, Resource.String.eld_malfunction_data_diagnostic, tsCodes);
                     }
                 }
 

@@ -5,6 +5,7 @@ using Android.Content;
 using Android.App;
 using Cyritro.Views;
 using Android.OS;
+using Evteza;
 using Evteza.Diagnostics;
 using Android.Graphics;
 

@@ -56,7 +56,7 @@ namespace Cyritro.Presentation.ELD
 				
 			SetTitle (Resources.GetString (Resource.String.trailers_title));
 
-			vehicleInfo = (PluginService as ELDService).CurrentVehicle;
+			vehicleInfo = (eldService as ELDService).CurrentVehicle;
 
 			// Without a linked vehicle the whole view is replaced by a plain message, so none of
 			// the controls below exist and no handlers are attached.
@@ -109,25 +109,25 @@ namespace Cyritro.Presentation.ELD
 				TextView trailorInstructionLabel = rootView.FindViewById<TextView> (Resource.Id.trailerInstructionTextView);
 				// A ShowNone setting hides the whole label table for that trailer slot, but the
 				// edit box and button stay in place.
-				if (SM67Message.This.GetShowTypeValue (SM67Message.DataType.Trailer) == SM67Message.ShowTypeFields.ShowNone) {
+				if (SM67Message.This.GetShowTypeValue (SM67Message.DataType.ShowTrailer1) == SM67Message.ShowTypeFields.HIDE) {
 					rootView.FindViewById<RelativeLayout> (Resource.Id.trailorLabelTable).Visibility = ViewStates.Gone;
 				}
 
 				// A configured label is treated as HTML; without one the built-in instruction
 				// string is used.
-				if ( !string.IsNullOrEmpty(SM67Message.This.GetLabel (SM67Message.DataType.Comment))) {
-					var Label = SM67Message.This.GetLabel(SM67Message.DataType.Comment);
+				if ( !string.IsNullOrEmpty(SM67Message.This.GetLabel (SM67Message.DataType.LabelTrailer1))) {
+					var Label = SM67Message.This.GetLabel(SM67Message.DataType.LabelTrailer1);
 					trailorInstructionLabel.TextFormatted = Html.FromHtml(Label);
 				}else 
 				trailorInstructionLabel.Text =  GetString (Resource.String.trailerInstructionLabel);
 
 				TextView hook2DropInstructionLabel = rootView.FindViewById<TextView> (Resource.Id.hook2DropInstructionTextView);
-				if (SM67Message.This.GetShowTypeValue (SM67Message.DataType.Trailer2) == SM67Message.ShowTypeFields.ShowNone) {
+				if (SM67Message.This.GetShowTypeValue (SM67Message.DataType.ShowTrailer2) == SM67Message.ShowTypeFields.HIDE) {
 					rootView.FindViewById<RelativeLayout> (Resource.Id.hook2DropLabelTable).Visibility = ViewStates.Gone;
 				}
 
-				if ( !string.IsNullOrEmpty(SM67Message.This.GetLabel (SM67Message.DataType.Comment2))) {
-					var Label = SM67Message.This.GetLabel(SM67Message.DataType.Comment2);
+				if ( !string.IsNullOrEmpty(SM67Message.This.GetLabel (SM67Message.DataType.LabelTrailer2))) {
+					var Label = SM67Message.This.GetLabel(SM67Message.DataType.LabelTrailer2);
 					hook2DropInstructionLabel.TextFormatted = Html.FromHtml(Label);
 				}else 
 				hook2DropInstructionLabel.Text =  GetString (Resource.String.hook2DropInstructionLabel);
@@ -137,8 +137,8 @@ namespace Cyritro.Presentation.ELD
 				populateTrailerList ();
 
 				// The keyboard buttons are wired after the edit boxes hold their stored IDs.
-				KeyboardSetup.SetUpKeyboardButtons (Activity, rootView, SM67Message.DataType.ControlNumber1, Resource.Id.HookDropKeyboardButtonWrapper, HookDropEditText1, "trailer_1");
-				KeyboardSetup.SetUpKeyboardButtons (Activity, rootView, SM67Message.DataType.ControlNumber2, Resource.Id.HookDropKeyboardButtonWrapper2, HookDropEditText2, "trailer_2");
+				KeyboardSetup.SetUpKeyboardButtons (Activity, rootView, SM67Message.DataType.NumlockTrailer1, Resource.Id.HookDropKeyboardButtonWrapper, HookDropEditText1, "trailer_1");
+				KeyboardSetup.SetUpKeyboardButtons (Activity, rootView, SM67Message.DataType.NumlockTrailer2, Resource.Id.HookDropKeyboardButtonWrapper2, HookDropEditText2, "trailer_2");
 					
 			}
 		
@@ -178,10 +178,10 @@ namespace Cyritro.Presentation.ELD
 
 			// When there is no current vehicle this works on a fresh, unsaved ELDVehicleInfo, so a
 			// later hook has no VehicleID and only shows the error toast.
-			if ((PluginService as ELDService).CurrentVehicle == null){ // First trip
+			if ((eldService as ELDService).CurrentVehicle == null){ // First trip
 				vehicleInfo = new ELDVehicleInfo ();
 			} else {
-				vehicleInfo = (PluginService as ELDService).CurrentVehicle;
+				vehicleInfo = (eldService as ELDService).CurrentVehicle;
 			}
 
 			// Populate current trailer ids
@@ -239,8 +239,8 @@ namespace Cyritro.Presentation.ELD
 				workBtton.SetBackgroundResource (Resource.Drawable.custom_button_red_click);
 				workBtton.Text = GetString (Resource.String.DropLabel);
 				editControl.Enabled = false;
-				PluginService.SendVehicleInformationMessage (vehicleInfo);
-				(PluginService as ELDService).CurrentVehicle = vehicleInfo;
+				eldService.SendVehicleInformationMessage (vehicleInfo);
+				(eldService as ELDService).CurrentVehicle = vehicleInfo;
 			} else {
 				string errorTitle1 = GetString (Resource.String.invalid_manifest), errorMessage1 = GetString (Resource.String.error_not_linked);
 				PopupToast.MakeText (ServiceContainer.GetService<Android.App.Application> () as CyritroApplication, errorMessage1, errorTitle1, ToastLength.Long).Show (); 
@@ -267,8 +267,8 @@ namespace Cyritro.Presentation.ELD
 			workBtton.SetBackgroundResource (Resource.Drawable.custom_button_orange_click);
 			workBtton.Text = GetString (Resource.String.HookUpLabel);
 			editControl.Enabled = true;
-			PluginService.SendVehicleInformationMessage (vehicleInfo);
-			(PluginService as ELDService).CurrentVehicle = vehicleInfo;
+			eldService.SendVehicleInformationMessage (vehicleInfo);
+			(eldService as ELDService).CurrentVehicle = vehicleInfo;
 		}
 
 	}

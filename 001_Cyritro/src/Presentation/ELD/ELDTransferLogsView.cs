@@ -55,8 +55,8 @@ namespace Cyritro.Presentation.ELD
             rootLayout.AddView(inflater.Inflate(Resource.Layout.eld_transfer_logs_content, container, false));
 
             ELDPlugin.isDOTInspection = true;
-            pz = ServiceContainer.GetService<IELDService>();
-            Vehicle = (pz as ELDService).CurrentVehicle;
+            eldService = ServiceContainer.GetService<IELDService>();
+            Vehicle = (eldService as ELDService).CurrentVehicle;
             // Throws if there is no current vehicle.
             EldId = Vehicle.ELDIdentifierId;
             vehicleInfoTable = ServiceContainer.GetService<VehicleInfoTable>();
@@ -100,8 +100,8 @@ namespace Cyritro.Presentation.ELD
             
             ELDPlugin.Comment = text.Text;
 
-            (pz as ELDService).RequestEldLogTransfer(pz.DriverID, ELDPlugin.Comment, eldId,
-                DOTTransferLogsDeliveryMethod.Websevice);
+            (eldService as ELDService).RequestEldLogTransfer(eldService.DriverID, ELDPlugin.Comment, eldId,
+                DOTTransferLogsDeliveryMethod.WebService);
 
             text.Text = null;
             

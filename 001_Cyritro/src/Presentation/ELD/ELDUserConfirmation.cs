@@ -7,6 +7,7 @@ using Android.Views.InputMethods;
 using Cyritro.Service.ELD;
 using Cyritro.Views;
 using Evteza.RunTime;
+using Evteza;
 using Evteza.Diagnostics;
 using Android.Views;
 

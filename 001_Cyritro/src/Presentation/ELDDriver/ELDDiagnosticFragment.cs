@@ -60,8 +60,8 @@ namespace Cyritro.Presentation.ELDDriver
 
             // Data events are listed under their own header, sorted by description, before the
             // malfunction events.
-            var allDataEvents = diagnosticEventList.Where(x => x.Type == ELDDiagnosticEventType.Data).OrderBy(x => x.Description).ToList();
-            addRow(Resources.GetString(Resource.String.eld_fragment_diagnostic_data_events), ELDDiagnosticState.Unknown, Resources.GetString(Resource.String.eld_fragment_diagnostic_datetime), true);
+            var allDataEvents = diagnosticEventList.Where(x => x.Type == ELDDiagnosticEventType.DIAGNOSTIC).OrderBy(x => x.Description).ToList();
+            addRow(Resources.GetString(Resource.String.eld_fragment_diagnostic_data_events), ELDDiagnosticState.UNKNOWN, Resources.GetString(Resource.String.eld_fragment_diagnostic_datetime), true);
 
             foreach (var dataEvent in allDataEvents)
             {
@@ -69,11 +69,11 @@ namespace Cyritro.Presentation.ELDDriver
 
                 // DateTime.MinValue marks a placeholder that was never logged. It shows as NoEvent
                 // with an empty time, and every other data event shows as Logged.
-                addRow(description, dataEvent.EventDateTime == DateTime.MinValue ? ELDDiagnosticState.NoEvent : ELDDiagnosticState.Logged, dataEvent.EventDateTime == DateTime.MinValue ? "" : dataEvent.EventDateTime.ToLocalTime().ToString());
+                addRow(description, dataEvent.EventDateTime == DateTime.MinValue ? ELDDiagnosticState.OK : ELDDiagnosticState.WARNING, dataEvent.EventDateTime == DateTime.MinValue ? "" : dataEvent.EventDateTime.ToLocalTime().ToString());
             }
 
-            var allMalfunctionEvents = diagnosticEventList.Where(x => x.Type == ELDDiagnosticEventType.Malfunction).OrderBy(x => x.Description).ToList();
-            addRow(Resources.GetString(Resource.String.eld_fragment_diagnostic_malfunction_events), ELDDiagnosticState.Unknown, Resources.GetString(Resource.String.eld_fragment_diagnostic_datetime_malfunction), true);
+            var allMalfunctionEvents = diagnosticEventList.Where(x => x.Type == ELDDiagnosticEventType.MALFUNCTION).OrderBy(x => x.Description).ToList();
+            addRow(Resources.GetString(Resource.String.eld_fragment_diagnostic_malfunction_events), ELDDiagnosticState.UNKNOWN, Resources.GetString(Resource.String.eld_fragment_diagnostic_datetime_malfunction), true);
 
             foreach (var malfunctionEvent in allMalfunctionEvents)
             {
@@ -81,7 +81,7 @@ namespace Cyritro.Presentation.ELDDriver
 
                 // Malfunctions that have a real time show as Active rather than Logged, so they
                 // get a different state colour.
-                addRow(description, malfunctionEvent.EventDateTime == DateTime.MinValue ? ELDDiagnosticState.NoEvent : ELDDiagnosticState.Active, malfunctionEvent.EventDateTime == DateTime.MinValue ? "" : malfunctionEvent.EventDateTime.ToLocalTime().ToString());
+                addRow(description, malfunctionEvent.EventDateTime == DateTime.MinValue ? ELDDiagnosticState.OK : ELDDiagnosticState.ERROR, malfunctionEvent.EventDateTime == DateTime.MinValue ? "" : malfunctionEvent.EventDateTime.ToLocalTime().ToString());
             }
         }
 
@@ -159,16 +159,16 @@ namespace Cyritro.Presentation.ELDDriver
 
                 switch (state)
                 {
-                    case ELDDiagnosticState.NoEvent:
+                    case ELDDiagnosticState.OK:
                         textViewState.SetTextColor(Color.DarkGreen);
                         break;
-                    case ELDDiagnosticState.Active:
+                    case ELDDiagnosticState.ERROR:
                         textViewState.SetTextColor(Color.Orange);
                         break;
-                    case ELDDiagnosticState.Logged:
+                    case ELDDiagnosticState.WARNING:
                         textViewState.SetTextColor(Color.Red);
                         break;
-                    case ELDDiagnosticState.Unknown:
+                    case ELDDiagnosticState.UNKNOWN:
                         textViewState.SetText("", TextView.BufferType.Normal);
                         break;
                 }
@@ -188,22 +188,22 @@ namespace Cyritro.Presentation.ELDDriver
         /// </summary>
         void generateFullEventList()
         {
-            diagnosticEventList = new List<ELDDiagnosticEvent>(pz.CurrentELDDiagnosticEvents);
+            diagnosticEventList = new List<ELDDiagnosticEvent>(eldService.CurrentELDDiagnosticEvents);
 
             // Malfunction placeholders use codes "1" to "5", and the data placeholders below use
             // letter codes. A code is matched against MalfunctionDiagnosticCode.
-            addDiagnosticEvent(Resource.String.data_transfer_data_event, "4", ELDDiagnosticEventType.Malfunction, DateTime.MinValue);
-            addDiagnosticEvent(Resource.String.engine_synch_data_event, "2", ELDDiagnosticEventType.Malfunction, DateTime.MinValue);
-            addDiagnosticEvent(Resource.String.missing_data_elements_event, "3", ELDDiagnosticEventType.Malfunction, DateTime.MinValue);
-            addDiagnosticEvent(Resource.String.unidentified_driving_event, "5", ELDDiagnosticEventType.Malfunction, DateTime.MinValue);
-            addDiagnosticEvent(Resource.String.power_data_event, "1", ELDDiagnosticEventType.Malfunction, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.data_transfer_data_event, "4", ELDDiagnosticEventType.MALFUNCTION, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.engine_synch_data_event, "2", ELDDiagnosticEventType.MALFUNCTION, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.missing_data_elements_event, "3", ELDDiagnosticEventType.MALFUNCTION, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.unidentified_driving_event, "5", ELDDiagnosticEventType.MALFUNCTION, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.power_data_event, "1", ELDDiagnosticEventType.MALFUNCTION, DateTime.MinValue);
 
-            addDiagnosticEvent(Resource.String.data_recording_event, "R", ELDDiagnosticEventType.Data, DateTime.MinValue);
-            addDiagnosticEvent(Resource.String.data_transfer_event, "S", ELDDiagnosticEventType.Data, DateTime.MinValue);
-            addDiagnosticEvent(Resource.String.engine_synch_event, "E", ELDDiagnosticEventType.Data, DateTime.MinValue);
-            addDiagnosticEvent(Resource.String.positioning_compliance_event, "L", ELDDiagnosticEventType.Data, DateTime.MinValue);
-            addDiagnosticEvent(Resource.String.power_compliance_event, "P", ELDDiagnosticEventType.Data, DateTime.MinValue);
-            addDiagnosticEvent(Resource.String.timing_compliance_event, "T", ELDDiagnosticEventType.Data, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.data_recording_event, "R", ELDDiagnosticEventType.DIAGNOSTIC, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.data_transfer_event, "S", ELDDiagnosticEventType.DIAGNOSTIC, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.engine_synch_event, "E", ELDDiagnosticEventType.DIAGNOSTIC, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.positioning_compliance_event, "L", ELDDiagnosticEventType.DIAGNOSTIC, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.power_compliance_event, "P", ELDDiagnosticEventType.DIAGNOSTIC, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.timing_compliance_event, "T", ELDDiagnosticEventType.DIAGNOSTIC, DateTime.MinValue);
         }
 
         /// <summary>

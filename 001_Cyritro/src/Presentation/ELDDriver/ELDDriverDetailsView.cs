@@ -75,7 +75,7 @@ namespace Cyritro.Presentation.ELDDriver
             // the screen with no view. When no driverId is given, this check is skipped.
             if (!string.IsNullOrEmpty(driverId))
             {
-                var currentDriver = pz.GetDriver(driverId);
+                var currentDriver = eldService.GetDriver(driverId);
 
                 if (currentDriver == null || !currentDriver.IsLoggedInAndAuthenticated)
                 {

@@ -68,13 +68,13 @@ namespace Cyritro.Presentation.ELDDriver
             {
                 // Dropdown values are matched by display text; any other value keeps the off-duty
                 // default set in GetSpinnerItems.
-                if (result.DropdownResult == Misc.ELDHelper.GetStatusString(StatusCode.HSS_OFFDUTY))
+                if (result.DropdownResult == Misc.ELDHelper.GetStatusString(StatusCode.OffDuty))
                 {
-                    dutyStatus = new StatusValue(StatusCode.HSS_OFFDUTY, Misc.ELDHelper.GetStatusString(StatusCode.HSS_OFFDUTY));
+                    dutyStatus = new StatusValue(StatusCode.OffDuty, Misc.ELDHelper.GetStatusString(StatusCode.OffDuty));
                 }
-                if (result.DropdownResult == Misc.ELDHelper.GetStatusString(StatusCode.HSS_SLEEP))
+                if (result.DropdownResult == Misc.ELDHelper.GetStatusString(StatusCode.SleeperBerth))
                 {
-                    dutyStatus = new StatusValue(StatusCode.HSS_SLEEP, Misc.ELDHelper.GetStatusString(StatusCode.HSS_SLEEP));
+                    dutyStatus = new StatusValue(StatusCode.SleeperBerth, Misc.ELDHelper.GetStatusString(StatusCode.SleeperBerth));
                 }
                 setDutyStatus();
                 afterOKAction?.Invoke();
@@ -105,15 +105,15 @@ namespace Cyritro.Presentation.ELDDriver
         /// </summary>
         private List<string> GetSpinnerItems()
         {
-            dutyStatus = new StatusValue(StatusCode.HSS_OFFDUTY, Misc.ELDHelper.GetStatusString(StatusCode.HSS_OFFDUTY));
+            dutyStatus = new StatusValue(StatusCode.OffDuty, Misc.ELDHelper.GetStatusString(StatusCode.OffDuty));
             // With automatic off duty the sleeper option is not offered.
             if (!autoOffDuty)
             {
-                return new List<string> { Misc.ELDHelper.GetStatusString(StatusCode.HSS_OFFDUTY), Misc.ELDHelper.GetStatusString(StatusCode.HSS_SLEEP) };
+                return new List<string> { Misc.ELDHelper.GetStatusString(StatusCode.OffDuty), Misc.ELDHelper.GetStatusString(StatusCode.SleeperBerth) };
             }
             else
             {
-                return new List<string> { Misc.ELDHelper.GetStatusString(StatusCode.HSS_OFFDUTY) };
+                return new List<string> { Misc.ELDHelper.GetStatusString(StatusCode.OffDuty) };
             }
         }
 

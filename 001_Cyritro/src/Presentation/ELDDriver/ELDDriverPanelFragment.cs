@@ -60,14 +60,14 @@ namespace Cyritro.Presentation.ELDDriver
 				// primary driver.
 				if (extras != null && extras.ContainsKey("parCoDriverID"))
 				{
-					driverId = extras.GetString("parCoDriverID", pz.DriverID);
+					driverId = extras.GetString("parCoDriverID", eldService.DriverID);
 				}
 				else
 				{
-					driverId = pz.DriverID;
+					driverId = eldService.DriverID;
 				}
 
-				ELDDriverUser driver = pz.GetDriver(driverId);
+				ELDDriverUser driver = eldService.GetDriver(driverId);
 
 				// if there isn't any driver info available show the
 				// please wait prompt.
@@ -85,9 +85,9 @@ namespace Cyritro.Presentation.ELDDriver
 					return null;
 				}
 
-				// The primary driver is the one whose id equals pz.DriverID. This same test drives
+				// The primary driver is the one whose id equals eldService.DriverID. This same test drives
 				// titles, icons, menu visibility and enabling.
-				bool isPrimaryDriver = driverId == pz.DriverID;
+				bool isPrimaryDriver = driverId == eldService.DriverID;
 				string subtitle = isPrimaryDriver ? GetString(Resource.String.Driver) : GetString(Resource.String.CoDriver);
 				SetTitle(subtitle);
 
@@ -207,7 +207,7 @@ namespace Cyritro.Presentation.ELDDriver
 				{
 					// Driver time is evaluated before the first tick so the gauges start from
 					// current figures.
-					pz.EvaluateDriverTime(driverId);
+					eldService.EvaluateDriverTime(driverId);
 					updateTimer.Start = true;
 				}
 
@@ -269,12 +269,12 @@ namespace Cyritro.Presentation.ELDDriver
 				base.OnDetach();
 				// Leaving a co-driver panel whose driver never got DriverInfo logs that driver
 				// out, so a half-loaded co-driver is not left signed in.
-				if (driverId != pz.DriverID)
+				if (driverId != eldService.DriverID)
 				{
-					ELDDriverUser driver = pz.GetDriver(driverId);
+					ELDDriverUser driver = eldService.GetDriver(driverId);
 					if (driver != null && driver.DriverInfo == null)
 					{
-						pz.ProcessLogout(driverId, "", true, true);
+						eldService.ProcessLogout(driverId, "", true, true);
 					}
 				}
 
@@ -295,24 +295,24 @@ namespace Cyritro.Presentation.ELDDriver
 			// The numeric ids are keys reused by the click wiring and SetButtonStates; changing
 			// one here means changing it everywhere.
 			ELDMenuList menu = new ELDMenuList();
-			bool isPrimary = pz.DriverID == driverId;
+			bool isPrimary = eldService.DriverID == driverId;
 
 			// Manifest
-			menu.AddItem(21, Resource.String.ShippingDocuments, Resource.Drawable.document, null).Enabled = !pz.IsInMotion;
+			menu.AddItem(21, Resource.String.ShippingDocuments, Resource.Drawable.document, null).Enabled = !eldService.IsInMotion;
 			// Trailer
-			menu.AddItem(22, Resource.String.Vehicle, Resource.Drawable.trailer, null).Enabled = !pz.IsInMotion;
+			menu.AddItem(22, Resource.String.Vehicle, Resource.Drawable.trailer, null).Enabled = !eldService.IsInMotion;
 			// Inspections
-			menu.AddItem(23, Resource.String.DVIR, Resource.Drawable.inspection_226, null).Enabled = !pz.IsInMotion;
+			menu.AddItem(23, Resource.String.DVIR, Resource.Drawable.inspection_226, null).Enabled = !eldService.IsInMotion;
 			// Lock Out
-			menu.AddItem(24, Resource.String.Cancel, Resource.Drawable.close, null).Enabled = !pz.IsInMotion;
+			menu.AddItem(24, Resource.String.Cancel, Resource.Drawable.close, null).Enabled = !eldService.IsInMotion;
 			// Logoff
-			menu.AddItem(26, Resource.String.Logout, Resource.Drawable.logout, null).Enabled = !pz.IsInMotion;
+			menu.AddItem(26, Resource.String.Logout, Resource.Drawable.logout, null).Enabled = !eldService.IsInMotion;
 			// Edit
-			menu.AddItem(25, Resource.String.Edit, Resource.Drawable.edit, null).Enabled = !pz.IsInMotion || !isPrimary;
+			menu.AddItem(25, Resource.String.Edit, Resource.Drawable.edit, null).Enabled = !eldService.IsInMotion || !isPrimary;
 			// Transfer
-			menu.AddItem(27, Resource.String.Periods, Resource.Drawable.manage_violations, null).Enabled = !pz.IsInMotion || !isPrimary;
+			menu.AddItem(27, Resource.String.Periods, Resource.Drawable.manage_violations, null).Enabled = !eldService.IsInMotion || !isPrimary;
 			// Change Status
-			menu.AddItem(28, Resource.String.ChangeStatus, Resource.Drawable.change_status, null).Enabled = !pz.IsInMotion || !isPrimary;
+			menu.AddItem(28, Resource.String.ChangeStatus, Resource.Drawable.change_status, null).Enabled = !eldService.IsInMotion || !isPrimary;
 
 			// Item 29 opens the co-driver list for the primary driver and a driver switch
 			// otherwise.
@@ -325,7 +325,7 @@ namespace Cyritro.Presentation.ELDDriver
 			else
 			{
 				// Co-Driver icon is a generic person icon because this is not the primary driver.
-				menu.AddItem(29, Resource.String.CoDrivers, Resource.Drawable.persongeneric, null).Enabled = !pz.IsInMotion;
+				menu.AddItem(29, Resource.String.CoDrivers, Resource.Drawable.persongeneric, null).Enabled = !eldService.IsInMotion;
 				menu[29].Click += (a1, a2) => Eld_btn_coDriver_Click(null, null);
 			}
 
@@ -401,7 +401,7 @@ namespace Cyritro.Presentation.ELDDriver
 			eld_btn_coDriver.Click += Eld_btn_coDriver_Click;
 
 			// Log button
-			ELDDriverUser driver = pz.GetDriver(driverId);
+			ELDDriverUser driver = eldService.GetDriver(driverId);
 			eld_btn_logs = secondBarLayout.FindViewById<ImageView>(Resource.Id.eld_btn_logs);
 			eld_btn_logs.SetImageResource(Resource.Drawable.logs);
 			// Logs are hidden for exempt drivers unless they are non-CDL exempt.
@@ -412,13 +412,13 @@ namespace Cyritro.Presentation.ELDDriver
 			// Force Download Log Button
 			eld_btn_ForceDownload = secondBarLayout.FindViewById<ImageView>(Resource.Id.eld_btn_forceDownload);
 			eld_btn_ForceDownload.SetImageResource(Resource.Drawable.refresh);
-			eld_btn_ForceDownload.Visibility = pz.GetDriver(driverId).AllowForceDownloadLogs ? ViewStates.Visible : ViewStates.Gone;
+			eld_btn_ForceDownload.Visibility = eldService.GetDriver(driverId).AllowForceDownloadLogs ? ViewStates.Visible : ViewStates.Gone;
 			eld_btn_ForceDownload.Click += Eld_btn_ForceDownload_Click;
 		}
 
 		private void Eld_btn_ForceDownload_Click(object sender, EventArgs e)
 		{
-			(pz as Cyritro.Service.ELD.ELDService).RequestEldDriverLog(driverId, true);
+			(eldService as Cyritro.Service.ELD.ELDService).RequestEldDriverLog(driverId, true);
 		}
 
 		private void Eld_btn_coDriver_Click(object sender, EventArgs e)
@@ -426,14 +426,14 @@ namespace Cyritro.Presentation.ELDDriver
 			menuListView.Visibility = Android.Views.ViewStates.Gone;
 			// With no primary driver, or on the primary panel, the co-driver list is shown;
 			// otherwise this panel switches drivers.
-			if (pz.DriverID == driverId || string.IsNullOrEmpty(pz.DriverID))
+			if (eldService.DriverID == driverId || string.IsNullOrEmpty(eldService.DriverID))
 				ELDPlugin.ShowCoDriverList();
 			else
 			{
 				// If co-driver is currentl on duty then they want to make them the
 				// current driver otherwise they want to go back to the primary driver.
-				if (pz.GetDriver().Status == StatusCode.OnDuty)
-					ELDPlugin.CoDriverStillOnDuty = pz.DriverID;
+				if (eldService.GetDriver().Status == StatusCode.OnDuty)
+					ELDPlugin.CoDriverStillOnDuty = eldService.DriverID;
 				ELDPlugin.ShowSwitchDrivers(driverId);
 			}
 
@@ -442,7 +442,7 @@ namespace Cyritro.Presentation.ELDDriver
 		private void Eld_btn_logs_Click(object sender, EventArgs e)
 		{
 			bool transfer = true;
-			bool transferEnabled = pz.IsTransferLogsEnabled;
+			bool transferEnabled = eldService.IsTransferLogsEnabled;
 
 			// Only a boxed true selects transfer mode; a clicked view as sender opens plain logs.
 			if (sender.Equals(transfer))
@@ -508,7 +508,7 @@ namespace Cyritro.Presentation.ELDDriver
 				int defaultKPIFontIDFrmTheme = getTextColorSecondaryIDFromTheme();
 				int defaultValueFontIDFrmTheme = getTextColorPrimaryIDFromTheme();
 				int defaultTimeGraphColor = isNightMode ? Resource.Color.green_light_pressed : Resource.Color.MidGrayStroke;
-				ELDDriverUser driver = pz.GetDriver(driverId);
+				ELDDriverUser driver = eldService.GetDriver(driverId);
 				ELDDriverInfo driverInfo = driver.DriverInfo;
 				ELDDriverLogSummary logSummary = driverInfo.LogSummary;
 
@@ -598,7 +598,7 @@ namespace Cyritro.Presentation.ELDDriver
 				}
 				// Menu and buttons are re-evaluated on every tick as well as on moving-state
 				// changes.
-				SetButtonStates(pz.IsInMotion);
+				SetButtonStates(eldService.IsInMotion);
 			}
 			catch (Exception)
 			{
@@ -662,10 +662,10 @@ namespace Cyritro.Presentation.ELDDriver
 		/// </summary>
 		private void SetButtonStates(bool isInMotion)
 		{
-			ELDDriverUser driver = pz.GetDriver(driverId);
+			ELDDriverUser driver = eldService.GetDriver(driverId);
 
 			// The name reads as transfer, but it is true on the primary driver's panel.
-			bool isTransferDriver = pz.DriverID == driverId;
+			bool isTransferDriver = eldService.DriverID == driverId;
 			bool enableMenu = (driver != null && driver.IsELDDriver && driver.IsAuthenticated);
 
 			// Change status
@@ -679,7 +679,7 @@ namespace Cyritro.Presentation.ELDDriver
 
 			if (!isTransferDriver)
 			{
-				ELDDriverUser codriver = pz.GetDriver();
+				ELDDriverUser codriver = eldService.GetDriver();
 
 				// Transfer
 				if (codriver != null)
@@ -734,7 +734,7 @@ namespace Cyritro.Presentation.ELDDriver
 				// The red counter sums new items from both badges and is hidden for exempt
 				// drivers.
 				int count = badges.RightBadgeCount.NewCount + badges.LeftBadgeCount.NewCount;
-				if (count > 0 && !pz.GetDriver(driverId).IsExemptDriver)
+				if (count > 0 && !eldService.GetDriver(driverId).IsExemptDriver)
 				{
 					logs_count_red.Visibility = ViewStates.Visible;
 					logs_count_red.SetText(count.ToString(), TextView.BufferType.Normal);
@@ -816,7 +816,7 @@ namespace Cyritro.Presentation.ELDDriver
 		/// <param name="item">The clicked item.</param>
 		void logoff_click(int index, object item)
 		{
-			ELDDriverUser driver = pz.GetDriver(driverId);
+			ELDDriverUser driver = eldService.GetDriver(driverId);
 			// Exempt drivers skip signing: they are set off duty if needed and logged out at once.
 			if (driver.IsExemptDriver)
 			{
@@ -829,7 +829,7 @@ namespace Cyritro.Presentation.ELDDriver
 				// Define the Logoff code in a lambda
 				Action logoffAction = () =>
 				{
-					ELDPlugin.ShowLogoffDialog(driverId, pz.IsAutoOffDutyEnabled, () =>
+					ELDPlugin.ShowLogoffDialog(driverId, eldService.IsAutoOffDutyEnabled, () =>
 					{
 						// The flag is cleared only after the logoff dialog completes, and then the
 						// panel closes.
@@ -839,7 +839,7 @@ namespace Cyritro.Presentation.ELDDriver
 				};
 
 				// check to see if we need to prompt for signature
-				ELDPlugin.ShowSignLogsDialog(driverId, logoffAction, pz.IsSignLogsPromptOnLogOutEnabed);
+				ELDPlugin.ShowSignLogsDialog(driverId, logoffAction, eldService.IsSignLogsPromptOnLogOutEnabed);
 			}
 		}
 

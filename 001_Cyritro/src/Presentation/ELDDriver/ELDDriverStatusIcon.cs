@@ -56,22 +56,22 @@ namespace Cyritro.Presentation.ELDDriver
             switch (driver.Status)
             {
 
-                case StatusCode.OFF:
+                case StatusCode.OffDuty:
                     iconRes = DimIcon ? Resource.Drawable.eld_status_off_dim : Resource.Drawable.eld_status_off;
                     color = Context.Resources.GetColor(Resource.Color.eldbg_black);
                     text = Context.Resources.GetString(Resource.String.eld_statustext_off_duty);
                     break;
-                case StatusCode.SLEEPINGBUNK:
+                case StatusCode.SleeperBerth:
                     iconRes = Resource.Drawable.eld_status_unidentified;
                     color = Context.Resources.GetColor(Resource.Color.eldbg_black);
                     text = Context.Resources.GetString(Resource.String.eld_statustext_sleep);
                     break;
-                case StatusCode.YARDMOVE:
+                case StatusCode.YardMoveOn:
                     iconRes = Resource.Drawable.eld_status_unidentified;
                     color = Context.Resources.GetColor(Resource.Color.eldbg_black);
                     text = Context.Resources.GetString(Resource.String.eld_statustext_yard);
                     break;
-                case StatusCode.DRIVING:
+                case StatusCode.Driving:
                     iconRes = Resource.Drawable.eld_status_drive;
                     color = Context.Resources.GetColor(Resource.Color.eldbg_black);
                     text = Context.Resources.GetString(Resource.String.eld_statustext_driving);
@@ -80,7 +80,7 @@ namespace Cyritro.Presentation.ELDDriver
                     if (!driver.IsExemptDriver)
                         selectTextColorAndIconForViolationState(driver, Resource.Drawable.eld_status_drive, Resource.Drawable.eld_status_drive_warning, Resource.Drawable.eld_status_drive_violation, Resource.Drawable.eld_status_drive_violation_dim, ref iconRes, ref color, ref text);
                     break;
-                case StatusCode.ONDUTY:
+                case StatusCode.OnDuty:
                     iconRes = Resource.Drawable.eld_status_work;
                     color = Context.Resources.GetColor(Resource.Color.eldbg_black);
                     text = Context.Resources.GetString(Resource.String.eld_statustext_onduty);
@@ -134,7 +134,7 @@ namespace Cyritro.Presentation.ELDDriver
                     if (!driver.IsExemptDriver)
                         selectTextColorAndIconForViolationState(driver, Resource.Drawable.eld_status_teamdrive, Resource.Drawable.eld_status_teamdrive_warning, Resource.Drawable.eld_status_teamdrive_violation, Resource.Drawable.eld_status_teamdrive_violation_dim, ref iconRes, ref color, ref text);
                     break;
-                case StatusCode.CERTIFICATION:
+                case StatusCode.ExemptDriving:
                     iconRes = Resource.Drawable.eld_status_certify_logs;
                     color = Context.Resources.GetColor(Resource.Color.eldbg_black);
                     // A driver with no DriverInfo falls back to the generic exempt-driving string.
@@ -166,53 +166,53 @@ namespace Cyritro.Presentation.ELDDriver
             switch (driver.ViolationStatus)
             {
                 //This is OK
-                case DriverTimeRiskViolationStatus.OK:
+                case DriverTimeRiskViolationStatus.Normal:
                     iconRes = iconOK;
                     break;
 
-                case DriverTimeRiskViolationStatus.WARN_DD:
+                case DriverTimeRiskViolationStatus.OnDutyTimeAtRisk:
                     iconRes = iconWarn;
                     color = Context.Resources.GetColor(Resource.Color.eldbg_warningOrange);
                     text = Context.Resources.GetString(Resource.String.eld_statustext_onduty);
                     break;
 
-                case DriverTimeRiskViolationStatus.WARN_DS:
+                case DriverTimeRiskViolationStatus.DriveTimeAtRisk:
                     iconRes = iconWarn;
                     color = Context.Resources.GetColor(Resource.Color.eldbg_warningOrange);
                     text = Context.Resources.GetString(Resource.String.eld_statustext_driving);
                     break;
 
-                case DriverTimeRiskViolationStatus.WARN_DH:
+                case DriverTimeRiskViolationStatus.CycleTimeAtRisk:
                     iconRes = iconWarn;
                     color = Context.Resources.GetColor(Resource.Color.eldbg_warningOrange);
                     text = Context.Resources.GetString(Resource.String.eld_statustext_dhviolation);
                     break;
 
-                case DriverTimeRiskViolationStatus.VIOLATE_DD:
+                case DriverTimeRiskViolationStatus.OnDutyTimeViolation:
                     iconRes = DimIcon ? iconViolateDim : iconViolate;
                     color = Context.Resources.GetColor(Resource.Color.eldbg_warningRed);
                     text = Context.Resources.GetString(Resource.String.eld_statustext_onduty);
                     break;
 
-                case DriverTimeRiskViolationStatus.VIOLATE_DS:
+                case DriverTimeRiskViolationStatus.DriveTimeViolation:
                     iconRes = DimIcon ? iconViolateDim : iconViolate;
                     color = Context.Resources.GetColor(Resource.Color.eldbg_warningRed);
                     text = Context.Resources.GetString(Resource.String.eld_statustext_driving);
                     break;
 
-                case DriverTimeRiskViolationStatus.VIOLATE_DH:
+                case DriverTimeRiskViolationStatus.CycleTimeViolation:
                     iconRes = DimIcon ? iconViolateDim : iconViolate;
                     color = Context.Resources.GetColor(Resource.Color.eldbg_warningRed);
                     text = Context.Resources.GetString(Resource.String.eld_statustext_dhviolation);
                     break;
 
-                case DriverTimeRiskViolationStatus.WARN_DDSH:
+                case DriverTimeRiskViolationStatus.BreakTimeAtRisk:
                     iconRes = iconWarn;
                     color = Context.Resources.GetColor(Resource.Color.eldbg_warningOrange);
                     text = Context.Resources.GetString(Resource.String.eld_statustext_off_duty);
                     break;
 
-                case DriverTimeRiskViolationStatus.VIOLATE_DDSH:
+                case DriverTimeRiskViolationStatus.BreakTimeViolation:
                     iconRes = DimIcon ? iconViolateDim : iconViolate;
                     color = Context.Resources.GetColor(Resource.Color.eldbg_warningRed);
                     text = Context.Resources.GetString(Resource.String.eld_statustext_off_duty);

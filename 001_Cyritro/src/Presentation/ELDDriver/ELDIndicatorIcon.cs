@@ -27,7 +27,7 @@ namespace Cyritro.Presentation.ELDDriver
             iconResId = Resource.Drawable.eld_id_status_nodiag;
 
             // The label text is never changed by the events; only the colour and icon are.
-            var warnings = eldService.CurrentELDDiagnosticEvents.FindAll(e => e.Type == ELDDiagnosticEventType.WARN);
+            var warnings = eldService.CurrentELDDiagnosticEvents.FindAll(e => e.Type == ELDDiagnosticEventType.DIAGNOSTIC);
             if (warnings != null && warnings.Count > 0)
             {                
                 color = Context.Resources.GetColor(Resource.Color.eldbg_warningOrange);
@@ -36,7 +36,7 @@ namespace Cyritro.Presentation.ELDDriver
 
             // This check comes after the warning check so an alert takes priority when both kinds
             // are present.
-            List<ELDDiagnosticEvent> alerts = eldService.CurrentELDDiagnosticEvents.FindAll(e => e.Type == ELDDiagnosticEventType.FAIL);
+            List<ELDDiagnosticEvent> alerts = eldService.CurrentELDDiagnosticEvents.FindAll(e => e.Type == ELDDiagnosticEventType.MALFUNCTION);
             if (alerts != null && alerts.Count > 0)
             {             
                 color = Context.Resources.GetColor(Resource.Color.eldbg_warningRed);

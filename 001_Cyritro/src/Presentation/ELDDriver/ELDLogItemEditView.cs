@@ -185,19 +185,19 @@ namespace Cyritro.Presentation.ELDDriver
                 // A new entry starts as a single off-duty edit at the log date. It has ID 0 and no
                 // original time; the originals are filled in on save.
                 currentLogItem.ID = 0;
-                currentLogItem.EditType = DriverLogEditType.Single;
-                currentLogItem.EventOrigin = EventRecordOrigin.DriverEdited;
+                currentLogItem.EditType = DriverLogEditType.ADD;
+                currentLogItem.EventOrigin = EventRecordOrigin.ManualByDriver;
                 currentLogItem.EditorName = driver.Realname;
-                currentLogItem.Status = StatusCode.OFF_DUTY;   // set off_duty as default
+                currentLogItem.Status = StatusCode.OffDuty;   // set off_duty as default
                 currentLogItem.StatusTime = logDate;
-                currentLogItem.OriginalStatus = StatusCode.OFF_DUTY;
+                currentLogItem.OriginalStatus = StatusCode.OffDuty;
                 currentLogItem.OriginalStatusTime = DateTime.MinValue;
             }
             else
             {
                 Activity.SetTitle(Resource.String.eld_log_item_win_title_edit);
-                currentLogItem.EditType = DriverLogEditType.Edit;
-                currentLogItem.EventOrigin = EventRecordOrigin.DriverEdited;
+                currentLogItem.EditType = DriverLogEditType.EDIT;
+                currentLogItem.EventOrigin = EventRecordOrigin.ManualByDriver;
                 currentLogItem.EditorName = driver.Realname;
             }
             currentLogItem.EventState = EventRecordStatus.Active;
@@ -241,7 +241,7 @@ namespace Cyritro.Presentation.ELDDriver
             bool isEditable = true;
             switch(statusCode)
             {
-                case StatusCode.DRIVING:
+                case StatusCode.Driving:
                     // Driving that was entered or edited by hand can still be changed.
                     if(eventOrigin == EventRecordOrigin.AutoByELD) isEditable = false;
                     break;
@@ -252,11 +252,11 @@ namespace Cyritro.Presentation.ELDDriver
                 case StatusCode.DRIVING_IFTA:
                 case StatusCode.DRIVING_DEVICE_FAULT:
                 case StatusCode.DRIVING_FMCSA_FLEX:
-                case StatusCode.MINOR_OFF:
-                case StatusCode.PERSONAL_CONVEYANCE:
+                case StatusCode.YardMoveOn:
+                case StatusCode.PersonalUseOn:
                 case StatusCode.PERSONAL_CONVEYANCE_MINOR:
                 case StatusCode.FMCSA_RESTART_EDIT:
-                case StatusCode.FMCSA_RESTART_PERSONAL_USE:
+                case StatusCode.ExemptDriving:
                 case StatusCode.FMCSA_EXEMPT_PERSONAL_USE_W_RESTART:
                 case StatusCode.FMCSAEXEMPTEDX:
                 case StatusCode.FMCSAEXEMPTED:
@@ -548,19 +548,19 @@ namespace Cyritro.Presentation.ELDDriver
             // on the driver's options.
             if(currentStatusCode.IsDrivableStatus()) //Restricted to only Drivable status
             {
-                statusDict.Add(StatusCode.DRIVING, StatusCode.DRIVING.GetStatusString());
-                if(driver.DriverInfo.DriverOption1.HasFlag(DriverOption1enum.PersonalConvInDriving)) statusDict.Add(StatusCode.PERSONAL_CONVEYANCE, StatusCode.PERSONAL_CONVEYANCE.GetStatusString());
-                if(driver.DriverInfo.DriverOption1.HasFlag(DriverOption1enum.YardMoveInDriving)) statusDict.Add(StatusCode.MINOR_OFF, StatusCode.MINOR_OFF.GetStatusString());
-                if(driver.DriverInfo.DriverOption1.HasFlag(DriverOption1enum.RestartUsePCFlag) || driver.IsDriverNonCDLExemptable) statusDict.Add(StatusCode.FMCSA_RESTART_PERSONAL_USE, driver.DriverInfo.ExemptDrivingLabel ?? StatusCode.MINOR_OFF.GetStatusString());
+                statusDict.Add(StatusCode.Driving, StatusCode.Driving.GetStatusString());
+                if(driver.DriverInfo.DriverOption1.HasFlag(DriverOption1enum.PERSONAL_CONVEYANCE)) statusDict.Add(StatusCode.PersonalUseOn, StatusCode.PersonalUseOn.GetStatusString());
+                if(driver.DriverInfo.DriverOption1.HasFlag(DriverOption1enum.YARD_MOVE)) statusDict.Add(StatusCode.YardMoveOn, StatusCode.YardMoveOn.GetStatusString());
+                if(driver.DriverInfo.DriverOption1.HasFlag(DriverOption1enum.RestartUsePCFlag) || driver.IsDriverNonCDLExemptable) statusDict.Add(StatusCode.ExemptDriving, driver.DriverInfo.ExemptDrivingLabel ?? StatusCode.YardMoveOn.GetStatusString());
             }
             else
             {
-                statusDict.Add(StatusCode.OFF_DUTY, StatusCode.OFF_DUTY.GetStatusString());
-                statusDict.Add(StatusCode.SLEEPER, StatusCode.SLEEPER.GetStatusString());
-                statusDict.Add(StatusCode.ON_DUTY, StatusCode.ON_DUTY.GetStatusString());
-                statusDict.Add(StatusCode.DRIVING, StatusCode.DRIVING.GetStatusString());
+                statusDict.Add(StatusCode.OffDuty, StatusCode.OffDuty.GetStatusString());
+                statusDict.Add(StatusCode.SleeperBerth, StatusCode.SleeperBerth.GetStatusString());
+                statusDict.Add(StatusCode.OnDuty, StatusCode.OnDuty.GetStatusString());
+                statusDict.Add(StatusCode.Driving, StatusCode.Driving.GetStatusString());
                 statusDict.Add(StatusCode.UNASSIGNED_DRIVER_STATUS, StatusCode.UNASSIGNED_DRIVER_STATUS.GetStatusString());
-                if(driver.DriverInfo.OilWellWaitEnable > 0) statusDict.Add(StatusCode.WAIT_TIME, StatusCode.WAIT_TIME.GetStatusString());
+                if(driver.DriverInfo.OilWellWaitEnable > 0) statusDict.Add(StatusCode.OilFieldOffDuty, StatusCode.OilFieldOffDuty.GetStatusString());
             }
             
             //after all check if it doesn't contain the current status, must in the tab although it can't be selectable
@@ -845,7 +845,7 @@ namespace Cyritro.Presentation.ELDDriver
         private bool ValidateVehicleID()
         {
             //Check if vehicle Id is empty
-            if (String.IsNullOrEmpty(vehicleIdEditText.Text) && (currentLogItem.Status == StatusCode.DRIVING || currentLogItem.Status == StatusCode.ON_DUTY || currentLogItem.Status == StatusCode.UNASSIGNED_DRIVER_STATUS))
+            if (String.IsNullOrEmpty(vehicleIdEditText.Text) && (currentLogItem.Status == StatusCode.Driving || currentLogItem.Status == StatusCode.OnDuty || currentLogItem.Status == StatusCode.UNASSIGNED_DRIVER_STATUS))
             {
                 vehicleIdValidation.SetText(Resource.String.eld_log_edit_vehicle_id_validation,TextView.BufferType.Normal);
                 vehicleIdValidation.Visibility = ViewStates.Visible;

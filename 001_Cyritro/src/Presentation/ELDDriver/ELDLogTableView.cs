@@ -92,7 +92,7 @@ namespace Cyritro.Presentation.ELDDriver
 
                 if (driverLog.IsSuggestedAddItem || driverLog.IsSuggestedEditItem)
                 {
-                    if (driverLog.EventState == EventRecordStatus.InactiveChangeRequested && !isSuggestionHighlighted)
+                    if (driverLog.EventState == EventRecordStatus.InactiveChangeRequest && !isSuggestionHighlighted)
                     {
                         setBackground(cdView, true);
                         isSuggestionHighlighted = true;
@@ -217,7 +217,7 @@ namespace Cyritro.Presentation.ELDDriver
             if(claimed != null)
             {
                 if (claimed.Status.IsDrivableStatus() && 
-                    claimed.EventOrigin == EventRecordOrigin.AutomationRecorded &&
+                    claimed.EventOrigin == EventRecordOrigin.AutoByELD &&
                     claimed.OriginalStatus == StatusCode.OffDuty)
                 {
                     // Despite the name, this is the first non-driving item after the claimed one,
@@ -226,8 +226,8 @@ namespace Cyritro.Presentation.ELDDriver
                         .OrderBy(l => l.StatusTime).FirstOrDefault();
 
                     if (previousItem != null &&
-                        previousItem.EventOrigin == EventRecordOrigin.AutomationRecorded &&
-                        previousItem.OriginalStatus == StatusCode.OffDutyUnassignedDrivingRecord)
+                        previousItem.EventOrigin == EventRecordOrigin.AutoByELD &&
+                        previousItem.OriginalStatus == StatusCode.UnauthorizedOnDuty)
                     {
                         // Order matters: index 0 is the claimed driving item and index 1 is the
                         // item that ends it, and the unclaim dialog formats its times in that
@@ -348,9 +348,9 @@ namespace Cyritro.Presentation.ELDDriver
                 claimedItem.OriginalStatus = temp;
                 claimedItem.OriginalStatusTime = tempTime;
 
-                claimedItem.EventOrigin = EventRecordOrigin.Driver;
-                claimedItem.EventState = EventRecordStatus.Inactive;
-                claimedItem.EditType = DriverLogEditType.ClearedUnassignedDrivingRecord;
+                claimedItem.EventOrigin = EventRecordOrigin.ManualByDriver;
+                claimedItem.EventState = EventRecordStatus.InactiveChanged;
+                claimedItem.EditType = DriverLogEditType.EDIT;
                 claimedItem.EditorName = !string.IsNullOrEmpty(driver.Realname) ? driver.Realname : driver.DriverID;
                 claimedItem.EditDate = editDate;
 
@@ -361,7 +361,7 @@ namespace Cyritro.Presentation.ELDDriver
                     claimedItem.DriverID = null;
                     claimedItem.OriginalStatus = claimedItem.Status;
                     claimedItem.OriginalStatusTime = claimedItem.StatusTime;
-                    claimedItem.EditType = DriverLogEditType.None;
+                    claimedItem.EditType = DriverLogEditType.NONE;
                     driverLogsTable.Save(claimedItem, true);
                 }
             }

@@ -22,7 +22,7 @@ namespace Cyritro.Presentation.ELDDriver
 
         private string yesString = "Y";
         private string noString = "N";
-        private StatusCode _lastStatus = StatusCode.HSS_SLEEP;
+        private StatusCode _lastStatus = StatusCode.SleeperBerth;
         /// <summary>
         /// Zero is passed as the auto-hide timeout.
         /// </summary>

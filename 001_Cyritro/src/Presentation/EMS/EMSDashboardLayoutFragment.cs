@@ -45,7 +45,7 @@ namespace Cyritro.Presentation.EMS
         /// changed only by the items button.
         /// </summary>
         int screenEntryCount = 4;
-        int currentUnit = (int)Sm27UnitType.US;
+        int currentUnit = (int)UnitSupport.US;
 
         private Button usButton, ukButton, siButton, noneButton, itemsButton;
         private RelativeLayout relativeLayout;
@@ -177,15 +177,15 @@ namespace Cyritro.Presentation.EMS
                     highlightUnitButtonsColor(noneButton);
                     break;
 
-                case (int)Sm27UnitType.SI:
+                case (int)UnitSupport.SI:
                     highlightUnitButtonsColor(siButton);
                     break;
 
-                case (int)Sm27UnitType.UK:
+                case (int)UnitSupport.UK:
                     highlightUnitButtonsColor(ukButton);
                     break;
 
-                case (int)Sm27UnitType.US:
+                case (int)UnitSupport.US:
                     highlightUnitButtonsColor(usButton);
                     break;
             }
@@ -229,7 +229,7 @@ namespace Cyritro.Presentation.EMS
                     break;
 
                 case Resource.Id.button_us:
-                    currentUnit = (int)Sm27UnitType.US;
+                    currentUnit = (int)UnitSupport.US;
                     highlightUnitButtonsColor(usButton);
                     // When a unit system is picked, every row goes back to that system's default
                     // unit for its data type.
@@ -237,13 +237,13 @@ namespace Cyritro.Presentation.EMS
                     break;
 
                 case Resource.Id.button_uk:
-                    currentUnit = (int)Sm27UnitType.UK;
+                    currentUnit = (int)UnitSupport.UK;
                     highlightUnitButtonsColor(ukButton);
                     setUnitSpinnerLabels(screenCellArrayList, false);
                     break;
 
                 case Resource.Id.button_si:
-                    currentUnit = (int)Sm27UnitType.SI;
+                    currentUnit = (int)UnitSupport.SI;
                     highlightUnitButtonsColor(siButton);
                     setUnitSpinnerLabels(screenCellArrayList, false);
                     break;

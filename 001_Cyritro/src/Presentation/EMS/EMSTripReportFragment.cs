@@ -123,12 +123,12 @@ namespace Cyritro.Presentation.EMS
 
                 // Cells with an unknown data type are skipped, so the report can have fewer rows
                 // than the screen layout has cells.
-                if (dataType != Sm27DataType.Eng_Unknown)
+                if (dataType != Sm27DataType.NONE)
                 {
                     var entry = new TripReportEntry();
                     // The unit is appended only when one is set, e.g. a data type text plus " "
                     // plus its unit text; unitless readings show the type text alone.
-                    if (unitType != Sm27UnitType.None)
+                    if (unitType != Sm27UnitType.NONE)
                     {
                         entry.key = EmsStringSupport.GetDataTypeText(dataType, this) + " " + EmsStringSupport.GetUnitText(unitType);
                     }

@@ -71,8 +71,8 @@ namespace Cyritro.Presentation.EMS
             List<ScreenCell> cellsToDisplay = new List<ScreenCell>();
             foreach (Sm27DataType sm27DataType in Enum.GetValues(typeof(Sm27DataType)))
             {
-                if (!sm27DataType.Equals(Sm27DataType.None))
-                    cellsToDisplay.Add(new ScreenCell(sm27DataType, Sm27UnitType.None));
+                if (!sm27DataType.Equals(Sm27DataType.NONE))
+                    cellsToDisplay.Add(new ScreenCell(sm27DataType, Sm27UnitType.NONE));
             }
             // Asks the controller to deliver every data type except None, so each row in the list
             // can receive a value.
@@ -102,20 +102,20 @@ namespace Cyritro.Presentation.EMS
             List<ReportEntry> reportEntrylist = new List<ReportEntry>();
             foreach (Sm27DataType sm27DataType in Enum.GetValues(typeof(Sm27DataType)))
             {
-                if (!sm27DataType.Equals(Sm27DataType.None))
+                if (!sm27DataType.Equals(Sm27DataType.NONE))
                 {
                     ReportEntry entry = new ReportEntry();
                     // A reading of -999, as an integer or formatted with two decimals, counts as
                     // no data and shows "--"; isReset forces "--" for every row.
-                    if ((RtComputeData.getSM27Value(sm27DataType, Sm27UnitType.None).Equals((-999).ToString())
-                        || RtComputeData.getSM27Value(sm27DataType, Sm27UnitType.None).Equals(String.Format("{0:0.00}", -999f).ToString())
+                    if ((RtComputeData.getSM27Value(sm27DataType, Sm27UnitType.NONE).Equals((-999).ToString())
+                        || RtComputeData.getSM27Value(sm27DataType, Sm27UnitType.NONE).Equals(String.Format("{0:0.00}", -999f).ToString())
                         ) || isReset)
                     {
                         entry.value = NOT_CONNECTED_RESULT;
                     }
                     else
                     {
-                        entry.value = RtComputeData.getSM27Value(sm27DataType, Sm27UnitType.None);
+                        entry.value = RtComputeData.getSM27Value(sm27DataType, Sm27UnitType.NONE);
                     }
                     entry.key = EmsStringSupport.GetDataTypeText(sm27DataType, this);
 					reportEntrylist.Add(entry);

@@ -35,16 +35,16 @@ namespace Cyritro.Presentation.EMS
 
 			switch (sm27DataType)
 			{
-				case Sm27DataType.None:
+				case Sm27DataType.NONE:
 					// None maps to the empty_string resource, not to the enum name.
 					return application.GetString(Resource.String.empty_string);
-				case Sm27DataType.TripCycleDistanceDataType:
+				case Sm27DataType.VEHICLE_TRIP_DISTANCE:
 					return application.GetString(Resource.String.trip_cycle_distance_raw);
 				case Sm27DataType.TripMileageDataType:
 					return application.GetString(Resource.String.trip_mileage);
-				case Sm27DataType.TripTimerDataType:
+				case Sm27DataType.TRIP_TIME:
 					return application.GetString(Resource.String.trip_timer_raw);
-				case Sm27DataType.TripFuelConsumedDataType:
+				case Sm27DataType.FUEL_USAGE:
 					return application.GetString(Resource.String.trip_fuel_consumed_raw);
 				case Sm27DataType.TripLowGearCountDataType:
 					return application.GetString(Resource.String.trip_low_gear_count_raw);
@@ -54,7 +54,7 @@ namespace Cyritro.Presentation.EMS
 					return application.GetString(Resource.String.trip_low_gear_alt_raw);
 				case Sm27DataType.TripLowGearTimeDataType:
 					return application.GetString(Resource.String.trip_low_gear_time_raw);
-				case Sm27DataType.TripIdleTimeDataType:
+				case Sm27DataType.IDLE_TIME:
 					return application.GetString(Resource.String.trip_idle_time_raw);
 				case Sm27DataType.TripIdleCountDataType:
 					return application.GetString(Resource.String.trip_idle_count_raw);
@@ -62,7 +62,7 @@ namespace Cyritro.Presentation.EMS
 					return application.GetString(Resource.String.trip_idle_fuel_used_raw);
 				case Sm27DataType.TripIdleCostDataType:
 					return application.GetString(Resource.String.trip_idle_cost_raw);
-				case Sm27DataType.TripFuelEconomyDataType:
+				case Sm27DataType.FUEL_ECONOMY_TRIP:
 					return application.GetString(Resource.String.trip_fuel_economy_raw);
 				case Sm27DataType.TripRapidAccelerationTimeDataType:
 					return application.GetString(Resource.String.trip_rapid_acceleration_time_raw);
@@ -72,13 +72,13 @@ namespace Cyritro.Presentation.EMS
 					return application.GetString(Resource.String.trip_rapid_acceleration_fuel_raw);
 				case Sm27DataType.TripRapidAccelerationCostDataType:
 					return application.GetString(Resource.String.trip_rapid_acceleration_cost_raw);
-				case Sm27DataType.TripHarshBrakingTimeDataType:
+				case Sm27DataType.BRAKING_TIME_TRIP:
 					return application.GetString(Resource.String.trip_harsh_braking_time_raw);
-				case Sm27DataType.TripHarshBrakingCountDataType:
+				case Sm27DataType.BRAKING_HARSH_TRIP_COUNT:
 					return application.GetString(Resource.String.trip_harsh_braking_count_raw);
-				case Sm27DataType.TripSpeedingTimeDataType:
+				case Sm27DataType.OVER_SPEED_TIME:
 					return application.GetString(Resource.String.trip_speeding_time_raw);
-				case Sm27DataType.TripSpeedingCountDataType:
+				case Sm27DataType.OVER_SPPED_COUNT:
 					return application.GetString(Resource.String.trip_speeding_count_raw);
 				case Sm27DataType.TripSevereWarningEventDataType:
 					return application.GetString(Resource.String.trip_severe_warning_event_raw);
@@ -88,9 +88,9 @@ namespace Cyritro.Presentation.EMS
 					return application.GetString(Resource.String.trip_pacing_time_raw);
 				case Sm27DataType.TripPacingCountDataType:
 					return application.GetString(Resource.String.trip_pacing_count_raw);
-				case Sm27DataType.RtOdometerDataType:
+				case Sm27DataType.VEHICLE_ODOMETER:
 					return application.GetString(Resource.String.rt_odometer_raw);
-				case Sm27DataType.RtSpeedDataType:
+				case Sm27DataType.WHEEL_BASED_SPEED:
 					return application.GetString(Resource.String.rt_speed_raw);
 				case Sm27DataType.RtDistanceDataType:
 					return application.GetString(Resource.String.rt_vehicle_distance_raw);
@@ -104,48 +104,48 @@ namespace Cyritro.Presentation.EMS
 		{
 			switch (sm27UnitType)
 			{
-				case Sm27UnitType.None:
+				case Sm27UnitType.NONE:
 					return "None";
 				// The trailing numbers note each enum member's value.
-				case Sm27UnitType.Seconds:    // 1
+				case Sm27UnitType.SECOND:    // 1
 					return "sec";
-				case Sm27UnitType.Minutes:    // 2
+				case Sm27UnitType.MINUTE:    // 2
 					return "min";
-				case Sm27UnitType.Hours:    // 3
+				case Sm27UnitType.HOUR:    // 3
 					return "hrs";
-				case Sm27UnitType.Meters:    // 4
+				case Sm27UnitType.METER:    // 4
 					return "m";
-				case Sm27UnitType.Km:    // 5
+				case Sm27UnitType.KILOMETER:    // 5
 					return "km";
-				case Sm27UnitType.Miles:    // 6
+				case Sm27UnitType.MILES:    // 6
 					return "miles";
-				case Sm27UnitType.Kmph:    // 7
+				case Sm27UnitType.KILOMETER_PER_HOUR:    // 7
 					return "km/h";
-				case Sm27UnitType.Mph:    // 8
+				case Sm27UnitType.MILES_PER_HOUR:    // 8
 					return "mph";
-				case Sm27UnitType.Rpm:    // 9
+				case Sm27UnitType.RPM:    // 9
 					return "rpm";
-				case Sm27UnitType.LitersPer100Km:    // 10
+				case Sm27UnitType.ONE_OVER_ONE_HUNDRED_KILOMETER:    // 10
 					return "L/100km";
-				case Sm27UnitType.Kml:    // 11
+				case Sm27UnitType.KILOMETER_PER_LITER:    // 11
 					return "km/L";
-				case Sm27UnitType.MpgUs:    // 12
+				case Sm27UnitType.MILES_PER_GALLON_US:    // 12
 					return "mpgUS";
-				case Sm27UnitType.MpgUk:    // 13
+				case Sm27UnitType.MILES_PER_GALLON_UK:    // 13
 					return "mpgUK";
-				case Sm27UnitType.Liters:    // 14
+				case Sm27UnitType.LITRE:    // 14
 					return "L";
-				case Sm27UnitType.GalUs:    // 15
+				case Sm27UnitType.US_GALLON:    // 15
 					return "gal.US";
-				case Sm27UnitType.GalUk:    // 16
+				case Sm27UnitType.UK_GALLON:    // 16
 					return "gal.UK";
-				case Sm27UnitType.kPa:    // 17
+				case Sm27UnitType.KILOPASCAL:    // 17
 					return "kPa";
-				case Sm27UnitType.Psi:    // 18
+				case Sm27UnitType.POUND_PER_SQUARE_INCH:    // 18
 					return "psi";
-				case Sm27UnitType.DegreeC:    // 19
+				case Sm27UnitType.CELSIUS:    // 19
 					return "°C";
-				case Sm27UnitType.DegreeF:    // 20
+				case Sm27UnitType.FARENHEIT:    // 20
 					return "°F";
 				default:
 					Logger.Warn("UnitSupport", sm27UnitType + "  not handled in switch ");

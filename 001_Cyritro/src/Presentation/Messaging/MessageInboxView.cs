@@ -100,7 +100,7 @@ namespace Cyritro.Presentation.Messaging
             switch (id)
             {
                 case Resource.Id.action_filter_read:
-                    option = MessageFilterOption.Read;
+                    option = MessageFilterOption.Form;
                     break;
                 case Resource.Id.action_filter_all:
                     option = MessageFilterOption.All;
@@ -173,7 +173,7 @@ namespace Cyritro.Presentation.Messaging
             {
                 // Counts outbox items in any state other than Sent, for example 5 items with 2
                 // sent gives 3.
-                var ret = msgService.Outbox.Items.Where(m => m.State != MessageItem.IconOption.Sent).Count();
+                var ret = msgService.Outbox.Items.Where(m => m.State != MessageItem.IconOption.Reply).Count();
                 return ret;
             }
         }

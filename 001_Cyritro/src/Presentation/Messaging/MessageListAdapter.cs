@@ -183,14 +183,14 @@ namespace Cyritro.Presentation.Messaging
 			{
 				switch (item.State)
 				{
-					case MessageItem.IconOption.NewGotoText:
+					case MessageItem.IconOption.New:
 						resId = (isPriority) ?
 							Resource.Drawable.img_newgotomessage_priority : Resource.Drawable.img_newgotomessage;
 						break;
 					case MessageItem.IconOption.Read:
 						resId = Resource.Drawable.img_readgotomessage;
 						break;
-					case MessageItem.IconOption.Unread:
+					case MessageItem.IconOption.Reply:
 						resId = Resource.Drawable.img_unreadgotomessage;
 						break;
 				}
@@ -199,14 +199,14 @@ namespace Cyritro.Presentation.Messaging
 			{
 				switch (item.State)
 				{
-					case MessageItem.IconOption.NewGotoText:
+					case MessageItem.IconOption.New:
 						resId = (isPriority) ?
 							Resource.Drawable.img_newform_priority : Resource.Drawable.img_newform;
 						break;
 					case MessageItem.IconOption.Read:
 						resId = Resource.Drawable.img_readform;
 						break;
-					case MessageItem.IconOption.Unread:
+					case MessageItem.IconOption.Reply:
 						resId = Resource.Drawable.img_unreadform;
 						break;
 				}
@@ -215,11 +215,11 @@ namespace Cyritro.Presentation.Messaging
 			{
 				switch (item.State)
 				{
-					case MessageItem.IconOption.NewGotoText:
+					case MessageItem.IconOption.New:
 						resId = (isPriority) ?
 							Resource.Drawable.img_newmessage_priority : Resource.Drawable.img_newmessage;
 						break;
-					case MessageItem.IconOption.Unread:
+					case MessageItem.IconOption.Reply:
 						resId = Resource.Drawable.img_sendmessage;
 						break;
 					case MessageItem.IconOption.Read:

@@ -53,7 +53,7 @@ namespace Cyritro.Presentation.Messaging
 			// Switches only when the newest inbox item is still in the new state, so a broadcast
 			// for an already-read message leaves the view unchanged.
 			MessageItem nextItem = inbox[0];
-            if (nextItem.State != MessageItem.IconOption.NewGotoText) return;
+            if (nextItem.State != MessageItem.IconOption.New) return;
             item = nextItem;
             isAlertMsg = item.TextMessage.RefNumber.Equals(-1);
 			item.State = MessageItem.IconOption.Read;

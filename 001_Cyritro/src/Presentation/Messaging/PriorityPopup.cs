@@ -59,7 +59,7 @@ namespace Cyritro.Presentation.Messaging
             get
             {
                 var inbox = plugin.MsgService.Inbox;
-                var list = inbox.Items.FindAll(m => m.IsPriorityRead && m.State == MessageItem.IconOption.Unread);
+                var list = inbox.Items.FindAll(m => m.IsPriorityRead && m.State == MessageItem.IconOption.New);
                 return list.Count;
             }
         }
@@ -105,7 +105,7 @@ namespace Cyritro.Presentation.Messaging
         {
             var inbox = plugin.MsgService.Inbox;
             var firstItem = inbox.Items.Where(m => m.IsPriorityRead
-                                                 && m.State == MessageItem.IconOption.Unread).FirstOrDefault();
+                                                 && m.State == MessageItem.IconOption.New).FirstOrDefault();
             if (firstItem != null)
                 plugin.ShowMessage(firstItem);
         }

@@ -24,7 +24,7 @@ namespace Cyritro.Presentation.RPM
         /// <summary>
         /// DelayFinish makes this view close itself when the auto-close broadcast arrives.
         /// </summary>
-        public RouteRequestView() : base(ViewId.RpmRouteRequest, TAG) { DelayFinish = true; }
+        public RouteRequestView() : base(Evteza.RunTime.ViewId.RpmRouteRequest, TAG) { DelayFinish = true; }
 
         const string TAG = "RouteRequestView";
         View rootView;

@@ -101,12 +101,12 @@ namespace Cyritro.Presentation.RPM
                     // With fewer than two routes, logout goes back to the route request screen.
                     // Otherwise it goes to route management.
                     if(RpmService.Count < 2)
-                        jd.ShowView(ViewId.RpmRouteRequest, null);
+                        jd.ShowView(Evteza.RunTime.ViewId.RpmRouteRequest, null);
                     else
-                        jd.ShowView(ViewId.RpmManageRoutes, null);
+                        jd.ShowView(Evteza.RunTime.ViewId.RpmManageRoutes, null);
                     break;
                 case Resource.Id.rpm_routes:
-                    jd.ShowView(ViewId.RpmManageRoutes, null);
+                    jd.ShowView(Evteza.RunTime.ViewId.RpmManageRoutes, null);
                     break;
             }
             return base.OnOptionsItemSelected(menuItem);

@@ -20,7 +20,7 @@ namespace Cyritro.Presentation.RPM
     /// </summary>
     class StopView : RpmBaseView
     {
-        public StopView() : base(ViewId.RpmStop, TAG)
+        public StopView() : base(Evteza.RunTime.ViewId.RpmStop, TAG)
         {
         }
 
@@ -218,15 +218,15 @@ namespace Cyritro.Presentation.RPM
             switch (Stop.Variant)
             {
                 case Stop.Variety.MultiTask:
-                    jd.ShowView(ViewId.RpmMultiTask, null);
+                    jd.ShowView(Evteza.RunTime.ViewId.RpmMultiTask, null);
                     break;
-                case Stop.Variety.Payload:
-                case Stop.Variety.PayloadGenEd:
-                    jd.ShowView(ViewId.RpmPayLoad, null);
+                case Stop.Variety.SingleTask:
+                case Stop.Variety.GeneralEd:
+                    jd.ShowView(Evteza.RunTime.ViewId.RpmPayLoad, null);
                     break;
                 // A stop with no action is departed at once and the route moves on automatically.
                 // On the last stop the route-complete screen is shown instead of advancing.
-                case Stop.Variety.NonAction:
+                case Stop.Variety.ZeroTask:
                     Stop.Departed();
                     if (ActiveRoute.OnLastStop)
                     {
@@ -278,7 +278,7 @@ namespace Cyritro.Presentation.RPM
             statusText.Text = CurrentStopStatus;
             statusLayout.Visibility = isPayloadStop ? ViewStates.Visible : ViewStates.Gone;
 
-            bool isPayload = Stop.Variant.Equals (Stop.Variety.Payload);
+            bool isPayload = Stop.Variant.Equals (Stop.Variety.SingleTask);
             equipmentText.Text = Stop.Equipment;
             equipmentLayout.Visibility = isPayload ? ViewStates.Visible : ViewStates.Gone;
             
@@ -328,8 +328,8 @@ namespace Cyritro.Presentation.RPM
             {
                 switch (Stop.Variant)
                 {
-                    case Stop.Variety.Payload:
-                    case Stop.Variety.PayloadGenEd:
+                    case Stop.Variety.SingleTask:
+                    case Stop.Variety.GeneralEd:
                         return Payload.StateOrReasonText;
                     default:
                         // Non-payload stops have no reason text, so the arrived flag alone gives
@@ -351,7 +351,7 @@ namespace Cyritro.Presentation.RPM
 
                 switch (nextStop.Variant)
                 {
-                    case Stop.Variety.Payload:
+                    case Stop.Variety.SingleTask:
                         Payload nextPayload = nextStop.CurrentTask.Payload;
                         return nextPayload.Confirmed ? string.Format("Next: {0} - {1}", nextStop.Name, nextPayload.StateOrReasonText) : string.Format("Next: {0}", nextStop.Name);
                     default:

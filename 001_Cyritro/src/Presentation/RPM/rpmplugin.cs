@@ -63,7 +63,7 @@ namespace Cyritro.Presentation.RPM {
                     {
                         ShowDialog(context as Android.Content.Context,Resource.String.must_be_logged_in);
                     }
-                    else if (EnvMessage.This.Modem != EnvMessage.ModemState.Running)
+                    else if (EnvMessage.This.Modem != EnvMessage.ModemState.Online)
                     {
                         ShowDialog(context as Android.Content.Context, Resource.String.must_not_be_shipping);
                     }
@@ -202,7 +202,7 @@ namespace Cyritro.Presentation.RPM {
         /// </summary>
         private void OnEnvMessageModemStateChanged(EnvMessage.ModemState modemState)
         {
-            if (modemState != EnvMessage.ModemState.Running)
+            if (modemState != EnvMessage.ModemState.Online)
                 CloseRouteUi();
 
         }

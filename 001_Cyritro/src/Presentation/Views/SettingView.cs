@@ -238,7 +238,7 @@ namespace Cyritro.Presentation.Views
         public Fragment BackPage { get; set; }
         public Fragment Page => this;
 
-        public ViewPriority Priority { get; set; } = ViewPriority.Low;
+        public ViewPriority Priority { get; set; } = ViewPriority.Normal;
         public void UpdateLayout()
         {
         }

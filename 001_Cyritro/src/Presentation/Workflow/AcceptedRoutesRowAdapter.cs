@@ -77,7 +77,7 @@ namespace Cyritro.Presentation.Workflow
                 // When button is Activate reqeust full route 
                 viewManager.ShowView((int)RpmViews.RouteActivate);
                 service.SendWorkflowSettingsRequest(routeHeader);
-                service.SetRouteStatus(routeHeader.RouteInstanceID, EventStatus.ActivePending);
+                service.SetRouteStatus(routeHeader.RouteInstanceID, EventStatus.RouteActivated);
             }
             else if (button.Text == Application.Context.GetString(Resource.String.View))
             {
@@ -98,12 +98,12 @@ namespace Cyritro.Presentation.Workflow
 
             // Only the first row can get Activate, and only when it is a subscribed route and no
             // other route is active, so one route is activated at a time in list order.
-            if (position == 0 && item.EventStatus == EventStatus.RouteSubscribe && showActivateRouteButton)
+            if (position == 0 && item.EventStatus == EventStatus.RouteAccepted && showActivateRouteButton)
             {
                 textResourceId = Resource.String.Activate;
                 drawableResourceId = Resource.Drawable.WB_green_short_ripple;
             }
-            else if (item.EventStatus == EventStatus.ActivePending || item.EventStatus == EventStatus.Active)
+            else if (item.EventStatus == EventStatus.RouteActivated || item.EventStatus == EventStatus.RouteStarted)
             {
                 textResourceId = Resource.String.View;
                 drawableResourceId = Resource.Drawable.WB_orange_short_ripple;

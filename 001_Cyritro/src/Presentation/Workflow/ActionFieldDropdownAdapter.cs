@@ -59,30 +59,30 @@ namespace Cyritro.Presentation.Workflow
 			switch (actionFieldValue.ActionFieldValueDataType) 
 			{
 				case AttributeDataType.DRIVER:
-				case AttributeDataType.LOCATION:
-				case AttributeDataType.FREEFORMTEXT:
+				case AttributeDataType.Geolocation:
+				case AttributeDataType.Alphanumeric:
 				case AttributeDataType.USERDEFINEDOBJECT:
-				case AttributeDataType.ASMLOADID:
+				case AttributeDataType.Guid:
 				case AttributeDataType.TEXTAREA:
 				(v as CheckedTextView).SetText (actionFieldValue.StringValue, TextView.BufferType.Normal);
 				break;
 			
 				// Date-based types require DateTimeValue to be set. A null value throws when it is
 				// read.
-				case AttributeDataType.DATE:
+				case AttributeDataType.Date:
 				(v as CheckedTextView).SetText (actionFieldValue.DateTimeValue.Value.ToShortDateString (), TextView.BufferType.Normal);
 				break;
 				
-				case AttributeDataType.TIME:
+				case AttributeDataType.Time:
 				(v as CheckedTextView).SetText (actionFieldValue.DateTimeValue.Value.ToString ("t"), TextView.BufferType.Normal);
 				break;
 
-				case AttributeDataType.TIMESTAMP:
+				case AttributeDataType.DateTime:
 				DateTime dt = actionFieldValue.DateTimeValue.Value;
 				(v as CheckedTextView).SetText(string.Format("{0} {1}",dt.ToShortDateString (), dt.ToString ("t")), TextView.BufferType.Normal); 
 				break;
 			
-				case AttributeDataType.NUMERIC:
+				case AttributeDataType.Numeric:
 				(v as CheckedTextView).SetText (actionFieldValue.NumericValue.ToString (), TextView.BufferType.Normal); 
 				break;
 			}

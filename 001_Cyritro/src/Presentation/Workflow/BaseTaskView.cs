@@ -326,11 +326,11 @@ namespace Cyritro.Presentation.Workflow
 
         switch (f.ActionFieldDataType)
         {
-          case AttributeDataType.Text:
+          case AttributeDataType.Alphanumeric:
           case AttributeDataType.Currency:
           case AttributeDataType.Numeric:
           case AttributeDataType.Address:
-          case AttributeDataType.LatLon:
+          case AttributeDataType.Geolocation:
           case AttributeDataType.AttributeMeasurement:
           case AttributeDataType.LimitedText:
 
@@ -512,7 +512,7 @@ namespace Cyritro.Presentation.Workflow
       // Not focusable, so a tap opens the picker instead of the keyboard.
       et.Focusable = false;
       bool multi = false;
-      AttributeDataType multiType = AttributeDataType.Text; // This value is irrelevant for single field mode
+      AttributeDataType multiType = AttributeDataType.Alphanumeric; // This value is irrelevant for single field mode
 
       var dataType = f.ActionFieldDataType;
       // Signature and DateTime fields edit a date box and a time box together; the picker is told
@@ -652,7 +652,7 @@ namespace Cyritro.Presentation.Workflow
         case ActionFieldDisplayPosition.Header:
           // The first header item of a manual or waypoint task goes into the label cell; every
           // later item goes into the details cell.
-          int id = (headerItemCount == 0 && (baseTask.Type == WfTaskType.ManualTask || baseTask.Type == WfTaskType.WorkflowStopWaypointTask)) ? Resource.Id.wfTaskHeaderLabelLayout : Resource.Id.wfTaskHeaderDetailsLayout;
+          int id = (headerItemCount == 0 && (baseTask.Type == WfTaskType.Manual || baseTask.Type == WfTaskType.Stop)) ? Resource.Id.wfTaskHeaderLabelLayout : Resource.Id.wfTaskHeaderDetailsLayout;
 
           var headerLayoutCell = headerLayout.FindViewById<LinearLayout>(id);
 
@@ -720,7 +720,7 @@ namespace Cyritro.Presentation.Workflow
 
       SetPlannedDataText(f, tv1);
 
-      if (f.ActionFieldDataType == AttributeDataType.LatLon || f.ActionFieldDataType == AttributeDataType.Address)
+      if (f.ActionFieldDataType == AttributeDataType.Geolocation || f.ActionFieldDataType == AttributeDataType.Address)
       {
         var stopInstanceAttribute = ActiveRoute.GetDisplayedStop().GetStopInstanceAttributeObjectByIdAndType(f);
         // Needs a stop attribute holding both latitude and longitude; null values throw.
@@ -990,7 +990,7 @@ namespace Cyritro.Presentation.Workflow
 
       switch (f.ActionFieldDataType)
       {
-        case AttributeDataType.Text:
+        case AttributeDataType.Alphanumeric:
         case AttributeDataType.LimitedText:
           return (null == wfad.StringValue);
 
@@ -1028,7 +1028,7 @@ namespace Cyritro.Presentation.Workflow
 
       switch (f.ActionFieldDataType)
       {
-        case AttributeDataType.Text:
+        case AttributeDataType.Alphanumeric:
         case AttributeDataType.LimitedText:
           if (null != wfad.StringValue)
           {
@@ -1180,7 +1180,7 @@ namespace Cyritro.Presentation.Workflow
 
     public AttributeUnit GetPlannedUnitLabel(ActionField f)
     {
-      AttributeUnit result = AttributeUnit.NA;
+      AttributeUnit result = AttributeUnit.None;
       switch (f.AttributeObjectType)
       {
         case WorkflowObjectType.Stop:
@@ -1207,7 +1207,7 @@ namespace Cyritro.Presentation.Workflow
     {
       switch (attributeUnit)
       {
-        case AttributeUnit.Kilometers:
+        case AttributeUnit.Kilometer:
           // Distances are converted from meters and rounded to whole units; for example "2500"
           // with Kilometers gives "2 km" after rounding 2.5.
           text = Math.Round(Maths.MetersToKM(Convert.ToDouble(text))) + " " + Application.Context.GetString(Resource.String.km);
@@ -1218,10 +1218,10 @@ namespace Cyritro.Presentation.Workflow
         case AttributeUnit.Yard:
           text = Math.Round(Maths.MetersToYards(Convert.ToDouble(text))) + " " + Application.Context.GetString(Resource.String.yd);
           break;
-        case AttributeUnit.Feet:
+        case AttributeUnit.Foot:
           text = Math.Round(Maths.MetersToFeet(Convert.ToDouble(text))) + " " + Application.Context.GetString(Resource.String.ft);
           break;
-        case AttributeUnit.Meters:
+        case AttributeUnit.Meter:
           text = text + " " + Application.Context.GetString(Resource.String.m);
           break;
         case AttributeUnit.Pound:
@@ -1232,19 +1232,19 @@ namespace Cyritro.Presentation.Workflow
           // Seconds cases append a unit only.
           text = Math.Round(Maths.KGToGram(Convert.ToDouble(text))) + " " + Application.Context.GetString(Resource.String.g);
           break;
-        case AttributeUnit.Kilograms:
+        case AttributeUnit.Kilogram:
           text = text + " " + Application.Context.GetString(Resource.String.kg);
           break;
-        case AttributeUnit.Days:
+        case AttributeUnit.Day:
           text = Math.Round(Maths.SecToDay(Convert.ToDouble(text))) + " " + Application.Context.GetString(Resource.String.day);
           break;
-        case AttributeUnit.Hours:
+        case AttributeUnit.Hour:
           text = Math.Round(Maths.SecToHour(Convert.ToDouble(text))) + " " + Application.Context.GetString(Resource.String.hour);
           break;
-        case AttributeUnit.Minutes:
+        case AttributeUnit.Minute:
           text = Math.Round(Maths.SecToMinute(Convert.ToDouble(text))) + " " + Application.Context.GetString(Resource.String.minute);
           break;
-        case AttributeUnit.Seconds:
+        case AttributeUnit.Second:
           text = text + " " + Application.Context.GetString(Resource.String.second);
           break;
       }
@@ -1288,13 +1288,13 @@ namespace Cyritro.Presentation.Workflow
 
       switch (f.EventStatus)
       {
-        case EventStatus.Incomplete:
-        case EventStatus.Complete:
+        case EventStatus.TaskCompleteAuto:
+        case EventStatus.TaskCompleteManual:
           btn.SetBackgroundResource(Resource.Drawable.button_task_complete);
           break;
 
-        case EventStatus.NotCompleted:
-        case EventStatus.Fail:
+        case EventStatus.TaskIncompleteManual:
+        case EventStatus.TaskIncompleteAuto:
           btn.SetBackgroundResource(Resource.Drawable.button_pink);
           break;
 
@@ -1345,10 +1345,10 @@ namespace Cyritro.Presentation.Workflow
       // Only the four completion statuses continue; any other button status is ignored.
       switch (actionButton.TaskCompletionStatus)
       {
-        case EventStatus.Incomplete:
-        case EventStatus.NotCompleted:
-        case EventStatus.Complete:
-        case EventStatus.Fail:
+        case EventStatus.TaskCompleteAuto:
+        case EventStatus.TaskIncompleteManual:
+        case EventStatus.TaskCompleteManual:
+        case EventStatus.TaskIncompleteAuto:
           break;
 
         default:
@@ -1372,11 +1372,11 @@ namespace Cyritro.Presentation.Workflow
     {
 
       // A button that is already NotCompleted needs no override and is returned unchanged.
-      if (EventStatus.NotCompleted == ab.TaskCompletionStatus) return ab;
+      if (EventStatus.TaskIncompleteManual == ab.TaskCompletionStatus) return ab;
 
       // Looks for a sibling "save as draft" button (NotCompleted status) bound to the same action
       // and task instance; every tracked view must carry a ViewHolder tag or this lambda throws.
-      var match = views.Find(v => { return ((v.Tag as ViewHolder).ActionID == ab.ActionId && (v.Tag as ViewHolder).TaskInstanceId == ab.TaskInstanceId && (v.Tag as ViewHolder).ActionField.ActionFieldType == ActionFieldType.Button && (v.Tag as ViewHolder).ActionField.EventStatus == EventStatus.NotCompleted);});
+      var match = views.Find(v => { return ((v.Tag as ViewHolder).ActionID == ab.ActionId && (v.Tag as ViewHolder).TaskInstanceId == ab.TaskInstanceId && (v.Tag as ViewHolder).ActionField.ActionFieldType == ActionFieldType.Button && (v.Tag as ViewHolder).ActionField.EventStatus == EventStatus.TaskIncompleteManual);});
 
       // When no matching draft button exists, a clone of the pressed button is returned instead,
       // flagged as a clone, not lockable and with status Status5.
@@ -1580,8 +1580,8 @@ namespace Cyritro.Presentation.Workflow
 
         switch (btn.TaskCompletionStatus)
         {
-          case EventStatus.Incomplete:
-          case EventStatus.Complete:
+          case EventStatus.TaskCompleteAuto:
+          case EventStatus.TaskCompleteManual:
 
             bool isMissing = actionField.IsRequired && string.IsNullOrEmpty(rawValue);
             if (isMissing)
@@ -1603,7 +1603,7 @@ namespace Cyritro.Presentation.Workflow
         // Store the value according to its data type
         switch (actionField.ActionFieldDataType)
         {
-          case AttributeDataType.Text:
+          case AttributeDataType.Alphanumeric:
           case AttributeDataType.LimitedText:
           default:
             // Stop-task dropdowns store only ActionFieldValueID; the display string is left out.
@@ -1922,7 +1922,7 @@ namespace Cyritro.Presentation.Workflow
         r.isClone = true;
         r.IsLockable = false;
         r.Title = null;
-        r.TaskCompletionStatus = EventStatus.Status5;
+        r.TaskCompletionStatus = EventStatus.TaskSaveDraft;
 
         return r;
       }

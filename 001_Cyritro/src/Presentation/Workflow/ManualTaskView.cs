@@ -26,7 +26,7 @@ namespace Cyritro.Presentation.Workflow
 		View actionView;
 		ImageView btnClose;
 
-		public ManualTaskView() : base(ViewId.WorkflowManualTask, "ManualTaskView", Resource.Layout.WorkflowManualTask) { }
+		public ManualTaskView() : base(Evteza.RunTime.ViewId.WorkflowManualTask, "ManualTaskView", Resource.Layout.WorkflowManualTask) { }
 		
 		public override View OnCreateView (LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{

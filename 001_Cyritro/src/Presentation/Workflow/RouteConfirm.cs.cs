@@ -45,7 +45,7 @@ namespace Cyritro.Presentation.Workflow
             {
                 // This handler is added alongside whatever the base class attaches, so both run on
                 // a red click.
-                WorkflowService.SetActiveRouteAbandon(EventStatus.Rejected);
+                WorkflowService.SetActiveRouteAbandon(EventStatus.RouteRejected);
 
                 Finish();
             };

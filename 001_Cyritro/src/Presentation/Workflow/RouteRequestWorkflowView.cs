@@ -226,7 +226,7 @@ namespace Cyritro.Presentation.Workflow
 
 	private bool ContainsActiveRoute(List<RouteHeaderSmdp> items)
 	{
-		var result = items.FindAll(x => x.EventStatus == EventStatus.ActivePending || x.EventStatus == EventStatus.Active);
+		var result = items.FindAll(x => x.EventStatus == EventStatus.RouteActivated || x.EventStatus == EventStatus.RouteStarted);
 		return result.Count > 0;
 	}
 
@@ -243,7 +243,7 @@ namespace Cyritro.Presentation.Workflow
 			case TabView.AcceptedRoutes:
 
 				var status = items[e.Position].EventStatus;
-				bool isActiveRoute = (status == EventStatus.ActivePending || status == EventStatus.Active);
+				bool isActiveRoute = (status == EventStatus.RouteActivated || status == EventStatus.RouteStarted);
 				// For a running route the service's activated header is used rather than the list
 				// entry.
 				RouteHeaderSmdp item = isActiveRoute ? service.ActivatedRouteHeader : items[e.Position];
@@ -299,7 +299,7 @@ namespace Cyritro.Presentation.Workflow
 
 		// show or hide the buttons 
 		var settings = WorkflowService.Fleet;
-		bool isSearchEnable = RouteSettingAssignmentType.Enabled == settings.RouteSubscribeEnabled;
+		bool isSearchEnable = RouteSettingAssignmentType.DriverSubscribesToRoutes == settings.RouteSubscribeEnabled;
 		// The new-assignments tab is hidden when routes are auto-accepted, as there is nothing to
 		// respond to.
 		bool isAutoAcceptEnabled = !settings.RouteAutoAccept;

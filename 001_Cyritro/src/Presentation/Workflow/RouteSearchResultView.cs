@@ -89,7 +89,7 @@ namespace Cyritro.Presentation.Workflow
         {
             var responseSmdp = sender as ResponseSmdp;
 
-            if (responseSmdp.ErrorCode == ErrorCodeSmdp.NoRoutesFound)
+            if (responseSmdp.ErrorCode == ErrorCodeSmdp.RouteNotFound)
             {
                 if (searchMessage != null)
                 {

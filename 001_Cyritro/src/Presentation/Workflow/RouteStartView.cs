@@ -91,7 +91,7 @@ namespace Cyritro.Presentation.Workflow
 				// Finish is called before Start, so with DelayFinish set the view is already on
 				// its way out when the route changes state.
 				Finish();
-                ActiveRoute.Start(EventStatus.Active, false);
+                ActiveRoute.Start(EventStatus.RouteStarted, false);
                 break;
         }
     }

@@ -317,10 +317,10 @@ namespace Cyritro.Presentation.Workflow
         {
             switch (baseTask.Type)
             {
-                case WfTaskType.STOP:
+                case WfTaskType.Stop:
                     InitStopTaskLayouts();
                     break;
-                case WfTaskType.TASK:
+                case WfTaskType.Task:
                     InitTaskTaskLayouts();
                     break;
                 default:
@@ -342,8 +342,8 @@ namespace Cyritro.Presentation.Workflow
             var i = 0;
 
             var visibleFields = baseTask.WorkflowAction.ActionFields
-                                        .Where(x => x.ActionFieldDisplayPosition == Right.WORKFLOW_NODE_DISPLAY_STOP_FOOTER
-                                                    && x.ActionFieldType == Field.WORKFLOW_NODE_ACTION_TYPE_BUTTON)
+                                        .Where(x => x.ActionFieldDisplayPosition == Right.Footer
+                                                    && x.ActionFieldType == Field.Button)
                                         .OrderBy(x => x.Sequence);
 
             // Only the first two footer buttons, in Sequence order, are used. The first labels
@@ -641,7 +641,7 @@ namespace Cyritro.Presentation.Workflow
             // shows whether the stop was visited before.
             if (stop.Arrived)
             {
-                var isPalmMode = StopDetectionOption.Palm == WorkflowService.Fleet.StopDetectionOption;
+                var isPalmMode = StopDetectionOption.Manual == WorkflowService.Fleet.StopDetectionOption;
                 backGroundResource = isPalmMode
                                         ? Resource.Drawable.stopButtonRouteRowStatusItemCHANGED
                                         : Resource.Drawable.stopButtonRouteRowStatusItem;
@@ -785,7 +785,7 @@ namespace Cyritro.Presentation.Workflow
 
         void SetStopStatus(bool isArrived)
         {
-            EventStatus status = isArrived ? EventStatus.Arrived : EventStatus.Departed;
+            EventStatus status = isArrived ? EventStatus.StopArrivalManual : EventStatus.StopDepartureManual;
 
             var service = WorkflowService;
             var stop = DisplayedStop;

@@ -81,26 +81,26 @@ namespace Cyritro.Presentation.Workflow
 
 
                     var actRoute = plugin.WorkflowService.ActivatedRouteHeader;
-                    EventStatus routeStatus = (actRoute == null) ? EventStatus.Unknown : actRoute.EventStatus;
+                    EventStatus routeStatus = (actRoute == null) ? EventStatus.None : actRoute.EventStatus;
                     int viewToShow = -1;
 
                     Bundle args = new Bundle();
 
                     switch (routeStatus)
                     {
-                        case EventStatus.WorkflowRouteStarted:
+                        case EventStatus.RouteStarted:
                             // A started route with no active route opens the search view instead
                             // of the workflow menu.
                             viewToShow = (ActiveRoute == null) ? WorkflowViewId.RouteSearchView : WorkflowViewId.WorkflowMenuView;
                             break;
-                        case EventStatus.WorkflowRouteCandidate:
+                        case EventStatus.RouteActivated:
                             if (ActiveRoute != null)
                             {
                                 viewToShow = WorkflowViewId.WorkflowTasksMenuView;
                                 EventStatus es = ActiveRoute.GetDisplayedStop().EventStatus;
                                 // If the displayed stop has no status it is treated as a candidate
                                 // when picking the task to open.
-                                if (es == EventStatus.Unknown) es = EventStatus.WorkflowRouteCandidate;
+                                if (es == EventStatus.None) es = EventStatus.RouteActivated;
                                 var taskId = ActiveRoute.GetStopTaskId(es);
                                 // The "B" format writes the GUID in braces, which is the form
                                 // passed to the tasks view.

@@ -50,18 +50,18 @@ namespace Cyritro.Presentation.Workflow
 			// class name because it has no MessageTypeSmdp value here.
 			PopupService.Add<ResponseSmdp>(ResponseCodeSmdp.Error.ToString(), OnErrorResponseCode);
 			PopupService.Add<string>("ERROR", OnErrorMessage);
-			PopupService.Add<WorkflowSettingResponseSmdp>(MessageTypeSmdp.WorkflowSettingResponse.ToString(), OnWorkflowSettingsResponse);
-            PopupService.Add<WorkflowInstanceResponseSmdp>(MessageTypeSmdp.WorkflowInstanceResponse.ToString(), OnWorkflowInstanceResponse);
-            PopupService.Add<WorkflowOwnerSettingResponseSmdp>(MessageTypeSmdp.WorkflowOwnerSettingResponse.ToString(), WorkflowFleetSettingUpdate);
+			PopupService.Add<WorkflowSettingResponseSmdp>(MessageTypeSmdp.WorkflowSetting.ToString(), OnWorkflowSettingsResponse);
+            PopupService.Add<WorkflowInstanceResponseSmdp>(MessageTypeSmdp.WorkflowInstance.ToString(), OnWorkflowInstanceResponse);
+            PopupService.Add<WorkflowOwnerSettingResponseSmdp>(MessageTypeSmdp.WorkflowOwnerSetting.ToString(), WorkflowFleetSettingUpdate);
             // route status
-            PopupService.Add<RouteStatusUpdateResponseSmdp>(MessageTypeSmdp.RouteStatusUpdateResponse.ToString(), OnRpmRouteStausUpdateResponse);
+            PopupService.Add<RouteStatusUpdateResponseSmdp>(MessageTypeSmdp.RouteStatusUpdate.ToString(), OnRpmRouteStausUpdateResponse);
             PopupService.Add<RouteStatusUpdateRequestSmdp>(typeof(RouteStatusUpdateRequestSmdp).Name, OnRpmRouteStausUpdateRequest);
-            PopupService.Add<RouteSearchResponseSmdp>(MessageTypeSmdp.RouteSearchResponse.ToString(), OnRpmRouteSearch);
+            PopupService.Add<RouteSearchResponseSmdp>(MessageTypeSmdp.RouteSearch.ToString(), OnRpmRouteSearch);
             // assigned, cancelled and reassigned routes
-            PopupService.Add<WorkflowRouteAssignmentSmdp>(MessageTypeSmdp.WorkflowRouteAssignment.ToString(), OnRouteAssignment);
+            PopupService.Add<WorkflowRouteAssignmentSmdp>(MessageTypeSmdp.RouteAssignment.ToString(), OnRouteAssignment);
             // Cancel and reassignment messages share one payload type and one handler.
-            PopupService.Add<WorkflowRouteAssignmentSmdp>(MessageTypeSmdp.WorkflowRouteAssignmentCancel.ToString(), OnRouteCancel);
-            PopupService.Add<WorkflowRouteAssignmentSmdp>(MessageTypeSmdp.WorkflowRouteAssignmentReassigned.ToString(), OnRouteCancel);
+            PopupService.Add<WorkflowRouteAssignmentSmdp>(MessageTypeSmdp.RouteCanceled.ToString(), OnRouteCancel);
+            PopupService.Add<WorkflowRouteAssignmentSmdp>(MessageTypeSmdp.RouteUnAssignment.ToString(), OnRouteCancel);
             // local popups
             PopupService.Add<EventStatus>("workflowEventStatusPopup", OnEventStatusChanged);
 
@@ -248,12 +248,12 @@ namespace Cyritro.Presentation.Workflow
 			int stringId = -1;
 			switch (status)
 			{
-				case EventStatus.Enroute:
+				case EventStatus.RouteStarted:
 					stringId = Resource.String.rpm_status_enroute_title;
 					stringTitleId = Resource.String.rpm_status_enroute_message;
 					barColor = Resource.Color.RPM_COLOR_BLUE;
 					break;
-				case EventStatus.Denied:
+				case EventStatus.RouteRejected:
 					stringId = Resource.String.rpm_status_denied_title;
 					stringTitleId = Resource.String.rpm_status_denied_message;
 					barColor = Resource.Color.RPM_COLOR_BLUE;
@@ -264,11 +264,11 @@ namespace Cyritro.Presentation.Workflow
 					// No bar colour is set here, but that is harmless because this status always
 					// goes to the dialog branch below, which does not use the colour.
 					break;
-				case EventStatus.Reassigned:
+				case EventStatus.RouteUnAssigned:
 					stringId = Resource.String.rpm_status_reassigned_title;
 					stringTitleId = Resource.String.rpm_status_reassigned_message;
 					break;
-				case EventStatus.Canceled:
+				case EventStatus.RouteCanceled:
 					// Returning here also skips the dialog switch, so a cancelled status shows
 					// nothing at all.
 					return;			// no toast if canceled
@@ -283,7 +283,7 @@ namespace Cyritro.Presentation.Workflow
 			switch (status)
 			{
 				case EventStatus.ApRequested:
-				case EventStatus.Reassigned:
+				case EventStatus.RouteUnAssigned:
 					ShowCancelledReassignedRouteDialog(stringId, stringTitleId);
 					break;
 				default:
@@ -337,16 +337,16 @@ namespace Cyritro.Presentation.Workflow
                     barColor = Resource.Color.RPM_COLOR_YELLOW;
                     break;
 
-                case EventStatus.Enroute:
+                case EventStatus.RouteStarted:
                     // ignore enroute
-                case EventStatus.Denied:
+                case EventStatus.RouteRejected:
                 // ignore denied
                 case EventStatus.ApRequested:
                 // ignore approval requested
-                case EventStatus.Canceled:
+                case EventStatus.RouteCanceled:
                 // Both the Reassigned and Reasigned spellings are listed so that either enum value
                 // is ignored.
-                case EventStatus.Reassigned:
+                case EventStatus.RouteUnAssigned:
                 case EventStatus.Reasigned:
                     ignoreMessage = true;
                     break;
@@ -421,7 +421,7 @@ namespace Cyritro.Presentation.Workflow
         {
 			// A Failed code is treated as "no routes" and raises only NoRoutesFound with no toast;
 			// every other code raises ErrorResponseSmdp and also shows a red toast.
-			if (response.ErrorCode == ErrorCodeSmdp.Failed)
+			if (response.ErrorCode == ErrorCodeSmdp.RouteNotFound)
 			{
 				if (NoRoutesFound != null) NoRoutesFound(response, EventArgs.Empty);
 			}
@@ -477,13 +477,13 @@ namespace Cyritro.Presentation.Workflow
 			int viewId = -1;
 			switch (eventStatus)
 			{
-				case EventStatus.Canceled:
+				case EventStatus.RouteCanceled:
 					// Cancel always opens screen 339 and needs no task id, so it returns before
 					// the task lookup.
 					this.viewManager.ShowView(339);
 					return;
 
-				case EventStatus.Arrived:
+				case EventStatus.StopArrivalManual:
 				case EventStatus.AvailableToLoad:
 				case EventStatus.Loading:
 				case EventStatus.LoadCompleted:

@@ -10,7 +10,8 @@ namespace Evteza.Text.Smdp {
 		Sent,
 		Dispatched,
 		BuiltIn,
-		CancelSending
+		CancelSending,
+		Connected
 	}
 
 }

@@ -449,11 +449,11 @@ namespace Cyritro.Presentation.ELD
                     ShowNonCDLExemptPropmpt(() =>
                     {
                         driver.NonCDLSelected = true;
-                        ChangeStatus(driver.DriverID, StatusCode.PC_NonCDL, driver.DriverInfo.ExemptDrivingComment);
+                        ChangeStatus(driver.DriverID, StatusCode.ExemptDriving, driver.DriverInfo.ExemptDrivingComment);
                     });
                     driver.HasShownNonCDLPrompt = true;
                 }
-                else if (driver.Status == StatusCode.PC_NonCDL && !driver.DriverInfo.DriverOption1.HasFlag(DriverOption1enum.CdsOnExemptChange) && !driver.IsDriverNonCDLExemptable)
+                else if (driver.Status == StatusCode.ExemptDriving && !driver.DriverInfo.DriverOption1.HasFlag(DriverOption1enum.CdsOnExemptChange) && !driver.IsDriverNonCDLExemptable)
                 {
                     ChangeStatus(driver.DriverID, StatusCode.OnDuty, true);
                     ShowNonCDLExemptCancelledPropmpt();
@@ -473,10 +473,10 @@ namespace Cyritro.Presentation.ELD
             switch (val)
             {
                 
-                case IgnitionAction.DoLogout:
+                case IgnitionAction.Activated:
                     viewManager.ShowView(401);
                     break;
-				case IgnitionAction.IgnitionIsOn:
+				case IgnitionAction.On:
                     int viewID = PreShowHomeAction(0);
 
                     if (viewID != 0)
@@ -484,11 +484,11 @@ namespace Cyritro.Presentation.ELD
                         viewManager.ShowView(viewID);
                     }
                     break;
-				case IgnitionAction.ShowLogoff:
-					ShowStatusView(StatusViewState.ShowLogoff);
+				case IgnitionAction.SelectStatusOn:
+					ShowStatusView(StatusViewState.Logout);
                     break;
-				case IgnitionAction.IgnitionIsOff:
-				case IgnitionAction.None:
+				case IgnitionAction.Off:
+				case IgnitionAction.SelectStatusOff:
                     if (viewManager.ViewId == 401)
                     {
                         viewManager.ShowHome();
@@ -541,7 +541,7 @@ namespace Cyritro.Presentation.ELD
             // Clears the in-progress flag before ProcessLogin runs.
             eldService.DoingLogin = false;
 
-            if (eldService.ProcessLogin(username, password, StatusCode.OffDuty, false, false, oldPassword) == ProcessLoginResult.OldPasswordRequired)
+            if (eldService.ProcessLogin(username, password, StatusCode.OffDuty, false, false, oldPassword) == ProcessLoginResult.PINMismatch)
             {
                 loginDriverID = username;
                 loginPIN = password;
@@ -574,7 +574,7 @@ namespace Cyritro.Presentation.ELD
 
             eldService.DoingLogin = false;
 
-            if (eldService.ProcessLogin(username, password, initialStatusCode, true, makeActiveDriver, oldPassword) == ProcessLoginResult.OldPasswordRequired)
+            if (eldService.ProcessLogin(username, password, initialStatusCode, true, makeActiveDriver, oldPassword) == ProcessLoginResult.PINMismatch)
             {
                 ShowOldPasswordPopup(
                     retryAction: () => { viewManager.ShowView(433); },
@@ -793,12 +793,12 @@ namespace Cyritro.Presentation.ELD
         /// </summary>
         public void ProcessNonDriverLogout(ELDDriverUser driver, bool timedOut)
         {
-            if(driver.Status == StatusCode.Driving_OBDC_CVT)
+            if(driver.Status == StatusCode.PersonalUseOn)
             {
-                UpdateStatusChange(driver.DriverID, StatusCode.Driving_OBDC, null);
+                UpdateStatusChange(driver.DriverID, StatusCode.PersonalUseOff, null);
                 UpdateStatusChange(driver.DriverID, StatusCode.OffDuty, null);
             }
-            else if(driver.Status == StatusCode.PC_CMVEngineOn)
+            else if(driver.Status == StatusCode.YardMoveOn)
             {
                 UpdateStatusChange(driver.DriverID, StatusCode.OnDuty, null);
             }
@@ -931,7 +931,7 @@ namespace Cyritro.Presentation.ELD
 
             // Driving statuses restart the reminder timer. For manual changes the motion snapshot
             // is refreshed so stop timing is measured from this change.
-            if (statusCode == StatusCode.Driving || statusCode == StatusCode.UnassignedDriving)
+            if (statusCode == StatusCode.Driving || statusCode == StatusCode.UnauthorizedDriving)
             {
                 //Set View Should Update Motion Snapshot.
                 if(!isAutoStatus)
@@ -1420,13 +1420,13 @@ namespace Cyritro.Presentation.ELD
             {
                 // When stopped, the unassigned record keeps its current status; closing Unassigned
                 // Driving after a stop is left to evaluateUnassignedDriving.
-                driverStatus = isMoving ? StatusCode.UnassignedDriving : eldService.UnauthorizedDriver.Status;
+                driverStatus = isMoving ? StatusCode.UnauthorizedDriving : eldService.UnauthorizedDriver.Status;
                 // Status changes are written only while EMS is connected, and only when they
                 // differ, so repeated motion events do not create duplicate records.
                 if(eldService.EMSConnectionState && eldService.UnauthorizedDriver.Status != driverStatus)
                 {
                     ChangeStatus(null, driverStatus, true);                    
-                    if(driverStatus == StatusCode.UnassignedDriving)
+                    if(driverStatus == StatusCode.UnauthorizedDriving)
                         eldService.SendFailedToLoginEvent();
                 }
                 return;
@@ -1435,15 +1435,15 @@ namespace Cyritro.Presentation.ELD
             driverStatus = driver.Status;
             switch (driverStatus)
             {
-                case StatusCode.PersonalConveyance: //1050
-                case StatusCode.YardMove: //1051
-                case StatusCode.Driving_Personal: //1066
-                case StatusCode.PC_CMVEngineOn: //1067
-                case StatusCode.Driving_OBDC: //1082
-                case StatusCode.Driving_OBDC_CVT: //1083
+                case StatusCode.EmergencyOff: //1050
+                case StatusCode.EmergencyOn: //1051
+                case StatusCode.YardMoveOff: //1066
+                case StatusCode.YardMoveOn: //1067
+                case StatusCode.PersonalUseOff: //1082
+                case StatusCode.PersonalUseOn: //1083
                     break;
 
-                case StatusCode.PC_NonCDL: //1085
+                case StatusCode.ExemptDriving: //1085
                     if (isMoving && !driver.IsDriverNonCDLExempt)
                     {
                         ShowExemptDrivingStatusReminder(driver);
@@ -1687,7 +1687,7 @@ namespace Cyritro.Presentation.ELD
             bool isUnAuthorizedEnabled = false;
             BoolState emsConectivityState = StateService.This.Find<BoolState>("ems.connectivity");
 
-            if (eldService.UnauthorizedDriver.Status == StatusCode.UnassignedDriving && !EldMovingState.Value)
+            if (eldService.UnauthorizedDriver.Status == StatusCode.UnauthorizedDriving && !EldMovingState.Value)
             {
                 // Unassigned driving is closed after the first-timer delay, or at once when
                 // ignition is off, EMS connectivity is lost or ELD is disabled. Passing 0 as
@@ -1703,7 +1703,7 @@ namespace Cyritro.Presentation.ELD
                         motionSnapshot = EndMotionSnapshot;
                     }
 
-                    UpdateStatusChange(null, StatusCode.UnassignedOnDuty, null, true, motionSnapshot);
+                    UpdateStatusChange(null, StatusCode.UnauthorizedOnDuty, null, true, motionSnapshot);
                 }
 
                 isUnAuthorizedEnabled = true;

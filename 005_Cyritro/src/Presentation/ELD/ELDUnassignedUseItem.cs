@@ -45,7 +45,7 @@ namespace Cyritro.Presentation.ELD
         {
             get
             {
-                var o = Service.ELD.EventRecordOrigin.AutomaticallyRecorded;
+                var o = Service.ELD.EventRecordOrigin.AutoByELD;
 
                 // StartLogItem must not be null here; the origin comes only from the start event.
                 if (StartLogItem.EventOrigin != o)

@@ -43,7 +43,24 @@ namespace Cyritro.MNav.Setup
             WATER_TEMP = 25,
             IDLE_TIME = 26,
             BRAKING_HARSH_TRIP_COUNT = 27,
-            VEHICLE_VIN = 28
+            VEHICLE_VIN = 28,
+            TripMileageDataType = 29,
+            TripLowGearCountDataType = 30,
+            TripSoftAbuseDataType = 31,
+            TripLowGearAltDataType = 32,
+            TripLowGearTimeDataType = 33,
+            TripIdleCountDataType = 34,
+            TripIdleFuelConsumedDataType = 35,
+            TripIdleCostDataType = 36,
+            TripRapidAccelerationTimeDataType = 37,
+            TripRapidAccelerationCountDataType = 38,
+            TripRapidAccelerationFuelDataType = 39,
+            TripRapidAccelerationCostDataType = 40,
+            TripSevereWarningEventDataType = 41,
+            TripSevereWarningCountDataType = 42,
+            TripPacingTimeDataType = 43,
+            TripPacingCountDataType = 44,
+            RtDistanceDataType = 45
         }
 
         public enum Sm27UnitType

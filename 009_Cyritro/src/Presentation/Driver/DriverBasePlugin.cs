@@ -282,22 +282,22 @@ namespace Cyritro.Presentation.Driver
 
 			switch (action)
 			{
-				case IgnitionAction.TurnedOff:
+				case IgnitionAction.Activated:
 					SetVisible(true);
 					viewManager.ShowView(10);
 					break;
-				case IgnitionAction.TurnedOn:
+				case IgnitionAction.On:
 					int viewId = PreShowHomeAction(0);
 					if (viewId != 0)
 					{
 						viewManager.ShowView(viewId, null);
 					}
 					break;
-				case IgnitionAction.ChangeLogonState:
+				case IgnitionAction.SelectStatusOn:
 					ShowStatusView(StatusViewState.ChangeInIgnitionOn, "", false);
 					break;
-				case IgnitionAction.BringConsoleToFront:
-				case IgnitionAction.RefreshModemLampState:
+				case IgnitionAction.Off:
+				case IgnitionAction.SelectStatusOff:
 					if (viewManager.ViewId == 10)
 						viewManager.ShowHome();
 					break;
@@ -468,18 +468,18 @@ namespace Cyritro.Presentation.Driver
 
 			switch (response.Response)
 			{
-				case Cyritro.Service.Driver.LoginResponseCode.Ok:
+				case Cyritro.Service.Driver.LoginResponseCode.Success:
 					sb.Append(string.Format(this.lang.GetText("drvid_driverName"), response.Description));
 					sb.Append("\r\n");
 					sb.Append(this.lang.GetText("drvid_loggedOn"));
 					break;
 
-				case Cyritro.Service.Driver.LoginResponseCode.PinNotRecognised:
+				case Cyritro.Service.Driver.LoginResponseCode.FailedUnknow:
 					//fail
 					sb.Append(string.Format(this.lang.GetText("drvid_logonFail"), response.Description));
 					break;
 
-				case Cyritro.Service.Driver.LoginResponseCode.PinInUse:
+				case Cyritro.Service.Driver.LoginResponseCode.FailedPinInUse:
 					//fail
 					sb.Append(string.Format(this.lang.GetText("drvid_logonFail"), response.Description));
 					sb.Append("\r\n");
@@ -487,7 +487,7 @@ namespace Cyritro.Presentation.Driver
 
 					break;
 
-				case Cyritro.Service.Driver.LoginResponseCode.LoggedOffExternally:
+				case Cyritro.Service.Driver.LoginResponseCode.ForceLogoff:
 					sb.Append(string.Format(this.lang.GetText("drvid_forcedLogoff"), response.Description));
 					break;
 			}

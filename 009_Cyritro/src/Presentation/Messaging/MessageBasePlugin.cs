@@ -76,10 +76,10 @@ namespace Cyritro.Presentation.Messaging {
 			case BulkClearType.Inbox: 
 				message = lang.GetText ("pref_clear_message_inbox_send");
 				break;
-			case BulkClearType.Sent: 
+			case BulkClearType.Outbox: 
 				message = lang.GetText ("pref_clear_message_sent_send");
 				break;
-			case BulkClearType.CannedResponse: 
+			case BulkClearType.Canned: 
 				message = lang.GetText ("pref_clear_message_can_send");
 				break;
 			}

@@ -175,15 +175,15 @@ namespace Cyritro.Presentation.Registrations {
 				string message = string.Empty;
 				switch (regResp.RegState) {
 				case RegistrationStates.Registered:
-				case RegistrationStates.Verified:
+				case RegistrationStates.Success:
 					// Only registered or verified states persist the key.
 					Save ();
 					success = true;
 					break;
-				case RegistrationStates.NoRegister:
+				case RegistrationStates.Preparing:
 					message = "reg_prepare";
 					break;
-				case RegistrationStates.Failed:
+				case RegistrationStates.Unauthorised:
 					message = "reg_failed";
 					break;
 				default:
@@ -214,7 +214,7 @@ namespace Cyritro.Presentation.Registrations {
 			string address = engine.HttpChannel.BaseUrl;
 			if (string.IsNullOrEmpty (regKey) || false == ValidateKey (regKey)
 				|| string.IsNullOrEmpty (address)) {
-				var r = new RegResponse {RegState = RegistrationStates.Failed };
+				var r = new RegResponse {RegState = RegistrationStates.Unauthorised };
 				// Unlike the other paths, this call does not check completion for null.
 				completion (r, false);
 			} else {

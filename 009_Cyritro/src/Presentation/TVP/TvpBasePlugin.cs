@@ -76,7 +76,7 @@ namespace Cyritro.Presentation.TVP {
 			try {
 				// For example, with the last scan at 10:00:00, a call at 10:00:59 is skipped and
 				// one at 10:01:01 scans again.
-				if (tvpService.EnabledOption != TvpEnableOption.None && tvpService.Enabled
+				if (tvpService.EnabledOption != TvpEnableOption.Disabled && tvpService.Enabled
 					&& lastFileScanUTC.AddMinutes (1) < Clock.UtcNow) {
 					// The timestamp is set before the task starts, so calls made while a scan is
 					// still running are skipped too.

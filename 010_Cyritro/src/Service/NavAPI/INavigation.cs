@@ -101,7 +101,8 @@ namespace Cyritro.Service.NavAPI
         Map = 0,
         MainScreen = 1,
         Goto = 2,
-        Preferences = 3
+        Preferences = 3,
+        DorlerenSharedInfo = 4
     }
 
     public enum RouteChangeState

@@ -239,7 +239,8 @@ namespace Cyritro.Service.RPM
             ZeroTask = 0,
 			SingleTask,
 			MultiTask,
-			GeneralEd
+			GeneralEd,
+			Final
 		}
 	}
 }

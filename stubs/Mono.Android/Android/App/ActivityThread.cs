@@ -99,6 +99,29 @@ namespace Android.App
 
 		internal static void Post (Action action) => Main.Post (action);
 
+		/// <summary>The assemblies a class named in a layout or manifest may come from: those loaded, and the app's references.</summary>
+		internal static IEnumerable<Assembly> CodeAssemblies ()
+		{
+			var seen = new HashSet<string> ();
+			foreach (var asm in AppDomain.CurrentDomain.GetAssemblies ())
+				if (seen.Add (asm.FullName))
+					yield return asm;
+			if (AppAssembly == null)
+				yield break;
+			foreach (var name in AppAssembly.GetReferencedAssemblies ()) {
+				if (seen.Contains (name.FullName))
+					continue;
+				Assembly asm;
+				try {
+					asm = Assembly.Load (name);
+				} catch (Exception) {
+					continue;
+				}
+				if (seen.Add (asm.FullName))
+					yield return asm;
+			}
+		}
+
 		/// <summary>Loads the app: its assembly, manifest (package name, permissions) and resources.</summary>
 		public static void Load (Assembly app)
 		{
@@ -117,6 +140,7 @@ namespace Android.App
 				}
 			}
 			Resources.System.Load (app);
+			PublishDeviceState ();
 			if (File.Exists (PermissionsFile))
 				foreach (var p in File.ReadAllLines (PermissionsFile))
 					if (p.Length > 0)
@@ -512,11 +536,44 @@ namespace Android.App
 
 		#region Broadcasts
 
+		static readonly Dictionary<string, Intent> sticky = new Dictionary<string, Intent> ();
+
+		/// <summary>A broadcast that stays: a receiver registered later gets it at once. The system's battery (full, on external power) is one.</summary>
+		public static void SendStickyBroadcast (Intent intent)
+		{
+			lock (sticky)
+				sticky [intent.Action] = new Intent (intent);
+			SendBroadcast (intent);
+		}
+
+		static void PublishDeviceState ()
+		{
+			var battery = new Intent (Intent.ActionBatteryChanged)
+				.PutExtra ("present", true).PutExtra ("level", 100).PutExtra ("scale", 100)
+				.PutExtra ("plugged", 1).PutExtra ("status", 5).PutExtra ("health", 2);
+			lock (sticky)
+				sticky [battery.Action] = battery;
+		}
+
 		internal static Intent RegisterReceiver (Context context, BroadcastReceiver receiver, IntentFilter filter)
 		{
+			Intent current;
+			lock (sticky)
+				current = sticky.Values.LastOrDefault (i => filter.Matches (i));
+			if (receiver == null)
+				return current == null ? null : new Intent (current);
 			lock (receivers)
 				receivers.Add (new ReceiverRecord { Context = context, Receiver = receiver, Filter = filter });
-			return null;
+			if (current != null)
+				Post (() => {
+					receiver.IsInitialStickyBroadcast = true;
+					try {
+						receiver.OnReceive (context, new Intent (current));
+					} finally {
+						receiver.IsInitialStickyBroadcast = false;
+					}
+				});
+			return current == null ? null : new Intent (current);
 		}
 
 		internal static void UnregisterReceiver (BroadcastReceiver receiver)

@@ -47,7 +47,7 @@ namespace Android.App
 
 		internal static Type FindType (string name)
 		{
-			foreach (var asm in AppDomain.CurrentDomain.GetAssemblies ()) {
+			foreach (var asm in ActivityThread.CodeAssemblies ()) {
 				var t = asm.GetType (name.Replace ('$', '+'), false, true);
 				if (t != null && typeof (Fragment).IsAssignableFrom (t))
 					return t;

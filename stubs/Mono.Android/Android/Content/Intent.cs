@@ -10,6 +10,7 @@ namespace Android.Content
 	{
 		public const string ActionMain = "android.intent.action.MAIN";
 		public const string ActionView = "android.intent.action.VIEW";
+		public const string ActionBatteryChanged = "android.intent.action.BATTERY_CHANGED";
 		public const string ActionBootCompleted = "android.intent.action.BOOT_COMPLETED";
 		public const string ActionMediaMounted = "android.intent.action.MEDIA_MOUNTED";
 		public const string ActionMediaUnmounted = "android.intent.action.MEDIA_UNMOUNTED";

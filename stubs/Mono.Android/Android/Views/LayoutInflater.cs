@@ -167,7 +167,7 @@ namespace Android.Views
 					type = frameworkPrefixes.Select (p => own.GetType (p + name)).FirstOrDefault (t => t != null);
 				} else {
 					var dotted = name.Replace ('$', '+');
-					foreach (var asm in AppDomain.CurrentDomain.GetAssemblies ()) {
+					foreach (var asm in Android.App.ActivityThread.CodeAssemblies ()) {
 						Type [] all;
 						try {
 							all = asm.GetTypes ();

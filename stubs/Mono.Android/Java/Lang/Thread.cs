@@ -7,6 +7,15 @@ namespace Java.Lang
 	[Register ("java/lang/Thread", DoNotGenerateAcw = true)]
 	public class Thread : Object, IRunnable
 	{
+		[ThreadStatic]
+		static Thread current;
+
+		/// <summary>The peer of the calling managed thread, the same object on each call from it.</summary>
+		public static Thread CurrentThread ()
+		{
+			return current ?? (current = new Thread ());
+		}
+
 		public Thread ()
 		{
 		}

@@ -17,18 +17,18 @@ namespace Cyritro.Presentation.Common.KeyboardButtonWidget
         {
             switch (Cyritro.Service.Salmon.SM67Message.This.GetNumLockTypeValue(sm67DataType))
             {
-                case NumLockTypeFields.Numeric:
+                case NumLockTypeFields.NUMERIC:
                     SetUpKeyboardButtonWidget(activity, rootView, includedId, editText, tag, "NUMERIC");
                     break;
-                case NumLockTypeFields.Alphanumeric:
+                case NumLockTypeFields.ALPHA:
                     SetUpKeyboardButtonWidget(activity, rootView, includedId, editText, tag, "ALPHANUMERIC");
                     break;
-                case NumLockTypeFields.Phone:
+                case NumLockTypeFields.NUMLOCK_VISIBLE_ON:
                     // Phone and password fields only change the input type and get no keyboard
                     // button.
                     editText.InputType = InputTypes.ClassNumber;
                     break;
-                case NumLockTypeFields.Password:
+                case NumLockTypeFields.NUMLOCK_VISIBLE_OFF:
                     editText.InputType = InputTypes.TextFlagNoSuggestions;
                     break;
                 case NumLockTypeFields.NONE:

@@ -121,11 +121,11 @@ namespace Cyritro.Presentation.Messaging.Form
             MessageContainer mc = null;
             switch (FormOption)
             {
-                case FormOption.New:
+                case FormOption.Inbox:
                 case FormOption.Reply:
                     mc = msgService.Inbox;
                     break;
-                case FormOption.Forward:
+                case FormOption.Outbox:
                     mc = msgService.Outbox;
                     break;
             }
@@ -137,7 +137,7 @@ namespace Cyritro.Presentation.Messaging.Form
                 {
                     // Opening a reply marks the selected inbox message as referred.
                     if (FormOption == FormOption.Reply)
-                        Item.State = MessageItem.IconOption.Referred;
+                        Item.State = MessageItem.IconOption.Reply;
                     formMessage = Item.TextMessage as FormTextMessage;
                 }
             }
@@ -177,7 +177,7 @@ namespace Cyritro.Presentation.Messaging.Form
 
             switch (formHolder.Option)
             {
-                case FormOption.New:
+                case FormOption.Inbox:
                     if (formHolder.ParamField == null)
                         return;
                     // For a new form, only the parameter field is filled, from the attribute at
@@ -193,7 +193,7 @@ namespace Cyritro.Presentation.Messaging.Form
                     formHolder.ParamField.Bind(attribute);
                     break;
                 case FormOption.Reply:
-                case FormOption.Forward:
+                case FormOption.Outbox:
                     BindDataWithReadOnly();
                     break;
                 case FormOption.Canned:
@@ -454,7 +454,7 @@ namespace Cyritro.Presentation.Messaging.Form
 
             var option = formHolder.Option;
             // Replies and forwards show a received message, so their fields are locked.
-            if (option == FormOption.Reply || option == FormOption.Forward)
+            if (option == FormOption.Reply || option == FormOption.Outbox)
             {
                 formHolder.IsReadonly = true;
             }
@@ -484,10 +484,10 @@ namespace Cyritro.Presentation.Messaging.Form
                     case FieldKind.DateTime:
                         AddDateTimeView((DateTimeField) attr);
                         break;
-                    case FieldKind.Option:
+                    case FieldKind.RadioBox:
                         AddRadioGroup((SelectionField) attr);
                         break;
-                    case FieldKind.Multiple:
+                    case FieldKind.CheckBox:
                         AddCheckBox((CheckboxField) attr);
                         break;
                     case FieldKind.Signature:

@@ -33,7 +33,7 @@ namespace Cyritro.Presentation.Messaging.Form
 		public void OpenForm(MessageItem formItem)
 		{
 			var msg = formItem.TextMessage as FormTextMessage;
-			var formOption = (formItem.IsOutMessage) ? FormOption.ViewOutbox : FormOption.ViewInbox;
+			var formOption = (formItem.IsOutMessage) ? FormOption.Outbox : FormOption.Inbox;
 			int formDefId = msg.FormDefId;
 
 			ShowForm(formOption, formDefId);
@@ -43,7 +43,7 @@ namespace Cyritro.Presentation.Messaging.Form
 		{
 			var defId = item.DefId;
 
-			ShowForm(FormOption.CreateNewFromCannedMenu, defId, item.FormId);
+			ShowForm(FormOption.Canned, defId, item.FormId);
 		}
 
 		/// <param name="formOption"></param>
@@ -76,7 +76,7 @@ namespace Cyritro.Presentation.Messaging.Form
 			string formKey =  formBase.ToString();
 
 			// Only new forms are editable; inbox and outbox views open read only.
-			var isEditable = formOption == FormOption.CreateNew || formOption == FormOption.CreateNewFromCannedMenu;
+			var isEditable = formOption == FormOption.Editor || formOption == FormOption.Canned;
 
 			// The form is shown through the UI runner; if no runner is registered, nothing is
 			// shown.
@@ -126,7 +126,7 @@ namespace Cyritro.Presentation.Messaging.Form
 			var delete = false;
 			// Only a new form linked to an earlier message changes that message: it is marked
 			// read, and removed from the inbox if the chosen link action asks for auto delete.
-			if(formHolder.Option == FormOption.CreateNew)
+			if(formHolder.Option == FormOption.Editor)
 			{
 				if(formHolder.LinkedForm != null)
 				{
@@ -174,7 +174,7 @@ namespace Cyritro.Presentation.Messaging.Form
 				return;
 
 			form.LinkForm(formHolder);
-			ShowForm(FormOption.CreateNew, defId);
+			ShowForm(FormOption.Editor, defId);
 		}
 
 		/// <summary>

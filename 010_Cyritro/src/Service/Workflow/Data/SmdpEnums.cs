@@ -105,7 +105,19 @@ namespace Cyritro.Service.Workflow.Data
         [EnumMember]
         Boolean,
         [EnumMember]
-        Email
+        Email,
+        [EnumMember]
+        LimitedText,
+        [EnumMember]
+        Currency,
+        [EnumMember]
+        AttributeMeasurement,
+        [EnumMember]
+        DRIVER,
+        [EnumMember]
+        USERDEFINEDOBJECT,
+        [EnumMember]
+        TEXTAREA
     }
 
     [DataContract]
@@ -255,7 +267,29 @@ namespace Cyritro.Service.Workflow.Data
         [EnumMember]
         BackToNormalFromEarlyArrival,
         [EnumMember]
-        BackToNormalFromEarlyDeparture
+        BackToNormalFromEarlyDeparture,
+        [EnumMember]
+        ApRequested,
+        [EnumMember]
+        ApApproved,
+        [EnumMember]
+        ApDenied,
+        [EnumMember]
+        Reasigned,
+        [EnumMember]
+        AvailableToLoad,
+        [EnumMember]
+        Loading,
+        [EnumMember]
+        LoadCompleted,
+        [EnumMember]
+        AvailableToUnload,
+        [EnumMember]
+        Unloading,
+        [EnumMember]
+        UnloadCompleted,
+        [EnumMember]
+        WorkCompleted
     }
 
     /// <summary>
@@ -373,7 +407,9 @@ namespace Cyritro.Service.Workflow.Data
         [EnumMember]
         Body,
         [EnumMember]
-        Footer
+        Footer,
+        [EnumMember]
+        BOTH
     }
 
     [DataContract]

@@ -1,6 +1,6 @@
 using Cyritro.Views;
 
-namespace Cyritro.Service
+namespace Cyritro.Presentation
 {
     public static class ViewIds
     {
