@@ -10,6 +10,11 @@ namespace Evteza
     {
         private static readonly DateTime Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
+        /// <summary>
+        /// Offset of local time from UTC; the host may replace it with its own zone lookup.
+        /// </summary>
+        public static Func<TimeSpan> RetrieveTimeZone = delegate { return DateTime.Now - DateTime.UtcNow; };
+
         public static long GetTimeSecs(this DateTime time)
         {
             return GetTimeMillis(time) / 1000;
@@ -23,6 +28,16 @@ namespace Evteza
         public static string GetTimeStamp(DateTime time)
         {
             return time.ToString("MM-dd HH:mm:ss.fff");
+        }
+
+        /// <summary>
+        /// "HH:mm:ss", or "HH:mm" without seconds; whole days count as hours.
+        /// </summary>
+        public static string SpanToString(TimeSpan ts, bool withSeconds)
+        {
+            return withSeconds
+                ? string.Format("{0:D2}:{1:D2}:{2:D2}", (int)ts.TotalHours, ts.Minutes, ts.Seconds)
+                : string.Format("{0:D2}:{1:D2}", (int)ts.TotalHours, ts.Minutes);
         }
 
         public static string GetTimeFormatted(DateTime time)

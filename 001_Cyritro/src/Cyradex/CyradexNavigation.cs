@@ -232,7 +232,7 @@ namespace Cyritro.Cyradex
 
                 try
                 {
-                    GpsPosition status = ApiNavigation.GetActualGpsPosition(false, 500);
+                    Com.Cyradex.Sdk.Remoteapi.Model.GpsPosition status = ApiNavigation.GetActualGpsPosition(false, 500);
                     double speed = status.Speed;
 
                     moving = speed > 0;

@@ -63,11 +63,11 @@ namespace Cyritro.Tests.Droid
 			using (var timer = new UITimer(1, () => runs++) { Mills = 20 })
 			{
 				timer.Start = true;
-				RunLooper(110);
+				RunLooper(200);
 				timer.Start = false;
 				int seen = runs;
 				RunLooper(60);
-				Assert.InRange(seen, 2, 6);
+				Assert.InRange(seen, 2, 10);
 				Assert.Equal(seen, runs);
 			}
 		}

@@ -358,8 +358,8 @@ namespace Cyritro.Presentation.ELD
                     // DateTime.MinValue means the transfer has not finished yet, and the completed
                     // time is then left blank.
                     TimeZoneInfo tzi = TimeZoneInfo.FindSystemTimeZoneById(driver.DriverInfo.TimeZone);
-                    string requestTime = DateTimeHelper.GetLocalTime(transferLogsLocalData.RequestTime, tzi ?? TimeZoneInfo.Local).ToString();
-                    string completedTime = transferLogsLocalData.CompletedTime > DateTime.MinValue ? DateTimeHelper.GetLocalTime(transferLogsLocalData.CompletedTime, tzi ?? TimeZoneInfo.Local).ToString() : "";
+                    string requestTime = Cyritro.Service.ELD.DateTimeHelper.GetLocalTime(transferLogsLocalData.RequestTime, tzi ?? TimeZoneInfo.Local).ToString();
+                    string completedTime = transferLogsLocalData.CompletedTime > DateTime.MinValue ? Cyritro.Service.ELD.DateTimeHelper.GetLocalTime(transferLogsLocalData.CompletedTime, tzi ?? TimeZoneInfo.Local).ToString() : "";
                     string statusText = string.Empty;
                     // Any status other than the three handled below shows empty text in the
                     // default colour.

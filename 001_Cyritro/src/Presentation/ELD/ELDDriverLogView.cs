@@ -284,7 +284,7 @@ namespace Cyritro.Presentation.ELD
         {
             // Day steps go through the driver's local zone so a DST change still lands on the next
             // or previous local day.
-            DateTime TargetDate = DateTimeHelper.AddDaysToUTCTime(LogDateUtc, driverLocalTimezone, addDays);
+            DateTime TargetDate = Cyritro.Service.ELD.DateTimeHelper.AddDaysToUTCTime(LogDateUtc, driverLocalTimezone, addDays);
             if (driver != null && driver.DriverInfo != null)
             {
                 return driver.DriverInfo.LogSummary.Logs.Where(l => l.Date.Equals(TargetDate)).Count() > 0;
@@ -317,7 +317,7 @@ namespace Cyritro.Presentation.ELD
             if (driverLog.LastCalculation < Clock.UtcNow.AddHours(-1)) driverLog.Calculate(IsDOTUnauthorised);
 
             if (dateView != null)
-                dateView.Text = DateTimeHelper.GetLocalTime(LogDateUtc, driverLocalTimezone).ToString("MMM dd yyyy");
+                dateView.Text = Cyritro.Service.ELD.DateTimeHelper.GetLocalTime(LogDateUtc, driverLocalTimezone).ToString("MMM dd yyyy");
             // Reads dateView.Text, so dateView must be bound even though the line above checks it
             // for null.
             LogDateRecord.Text = dateView.Text;
@@ -327,7 +327,7 @@ namespace Cyritro.Presentation.ELD
                 if (driverLog.IsSigned)
                     DriverLogStatusRecord.Text = string.Format("{0} ({1})", 
                         ((Context)app).ApplicationContext.GetText(Resource.String.lbDriverLogStatusCertified),
-                        DateTimeHelper.GetLocalTime(driverLog.SignedTimeUTC, driverLocalTimezone).ToString("MM/dd/yyyy hh:mm tt"));
+                        Cyritro.Service.ELD.DateTimeHelper.GetLocalTime(driverLog.SignedTimeUTC, driverLocalTimezone).ToString("MM/dd/yyyy hh:mm tt"));
                 else
                     DriverLogStatusRecord.Text = ((Context)app).ApplicationContext.GetText(Resource.String.lbDriverLogStatusChanged);
             }
@@ -421,8 +421,8 @@ namespace Cyritro.Presentation.ELD
 
         private bool IsTodaysLog()
         {
-            var driverLogLocalDate = DateTimeHelper.GetLocalTime(LogDateUtc, driverLocalTimezone);
-            var driverLocalCurrentTime = DateTimeHelper.GetLocalTime(DateTime.Now, driverLocalTimezone);
+            var driverLogLocalDate = Cyritro.Service.ELD.DateTimeHelper.GetLocalTime(LogDateUtc, driverLocalTimezone);
+            var driverLocalCurrentTime = Cyritro.Service.ELD.DateTimeHelper.GetLocalTime(DateTime.Now, driverLocalTimezone);
 
             return driverLogLocalDate.Date == driverLocalCurrentTime.Date;
         }
@@ -456,7 +456,7 @@ namespace Cyritro.Presentation.ELD
                 }
                 // Suggested-edit mode is recomputed from the new day's own edits in updateData.
                 IsSuggestedEdits = false;
-                LogDateUtc = DateTimeHelper.AddDaysToUTCTime(LogDateUtc, driverLocalTimezone, 1);
+                LogDateUtc = Cyritro.Service.ELD.DateTimeHelper.AddDaysToUTCTime(LogDateUtc, driverLocalTimezone, 1);
                 dateString = LogDateUtc.ToString();
                 IsNextDayAvailable = logDayExists(1);
                 IsPreviousDayAvailable = logDayExists(-1);
@@ -472,7 +472,7 @@ namespace Cyritro.Presentation.ELD
                     return;
                 }
                 IsSuggestedEdits = false;
-                LogDateUtc = DateTimeHelper.AddDaysToUTCTime(LogDateUtc, driverLocalTimezone, -1);
+                LogDateUtc = Cyritro.Service.ELD.DateTimeHelper.AddDaysToUTCTime(LogDateUtc, driverLocalTimezone, -1);
                 dateString = LogDateUtc.ToString();
                 IsNextDayAvailable = logDayExists(1);
                 IsPreviousDayAvailable = logDayExists(-1);

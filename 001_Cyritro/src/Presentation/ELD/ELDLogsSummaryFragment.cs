@@ -191,11 +191,11 @@ namespace Cyritro.Presentation.ELD
             switch (summaryKey)
             {
                 case LogsSummaryKey.DATE:
-                    resultVal = DateTimeHelper.GetLocalTime(logSummary.LogsSummaryDate, timeZoneInfo).ToString("MM/dd/yyyy");
+                    resultVal = Cyritro.Service.ELD.DateTimeHelper.GetLocalTime(logSummary.LogsSummaryDate, timeZoneInfo).ToString("MM/dd/yyyy");
                     break;
 
                 case LogsSummaryKey.START_DATE_AND_TIME:
-                    resultVal = DateTimeHelper.GetLocalTime(logSummary.ShiftStartDateTimeUTC, timeZoneInfo).ToString("MM/dd/yyyy - HH:mm");
+                    resultVal = Cyritro.Service.ELD.DateTimeHelper.GetLocalTime(logSummary.ShiftStartDateTimeUTC, timeZoneInfo).ToString("MM/dd/yyyy - HH:mm");
                     break;
 
                 case LogsSummaryKey.CURRENT_STATUS_TIME:

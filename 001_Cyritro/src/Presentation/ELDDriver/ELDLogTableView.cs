@@ -193,7 +193,7 @@ namespace Cyritro.Presentation.ELDDriver
             string title = ctxt.GetString(Resource.String.eld_addLogItem_comment_title);
             string body = string.Format(ctxt.GetString(Resource.String.eld_addLogItem_log_status_and_time),
                 ELDHelper.GetStatusString(UpdatingLogItem.Status, driver),
-                DateTimeHelper.GetLocalTime(UpdatingLogItem.StatusTime, timeZoneInfo).ToString("hh:mm:ss tt"));
+                Cyritro.Service.ELD.DateTimeHelper.GetLocalTime(UpdatingLogItem.StatusTime, timeZoneInfo).ToString("hh:mm:ss tt"));
             ELDCommentConfirmation.ShowELDCommentConfirmation(eldService, UpdatingLogItem, commentImageView, title, body);
         }
 
@@ -281,8 +281,8 @@ namespace Cyritro.Presentation.ELDDriver
             string cancel = appCtxt.GetString(Resource.String.eld_unclaim_cancel);
 
             List<string> buttons = new List<string> { cancel, ok };
-            DateTime claimedStatusTimeLocal = DateTimeHelper.GetLocalTime(claimedUdtPair[0].StatusTime, timeZoneInfo);
-            DateTime prevStatusTimeLocal = DateTimeHelper.GetLocalTime(claimedUdtPair[1].StatusTime, timeZoneInfo);
+            DateTime claimedStatusTimeLocal = Cyritro.Service.ELD.DateTimeHelper.GetLocalTime(claimedUdtPair[0].StatusTime, timeZoneInfo);
+            DateTime prevStatusTimeLocal = Cyritro.Service.ELD.DateTimeHelper.GetLocalTime(claimedUdtPair[1].StatusTime, timeZoneInfo);
 
             string header = appCtxt.GetString(Resource.String.eld_unclaim_udt_label);
             string body = string.Format(appCtxt.GetString(Resource.String.eld_unclaim_note),

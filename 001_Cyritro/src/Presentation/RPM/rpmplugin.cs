@@ -239,7 +239,7 @@ namespace Cyritro.Presentation.RPM {
         /// </summary>
         public void ProcessEndOfTripSubmit(Dictionary<long, PayloadStatus> initial, Dictionary<long, PayloadStatus> final)
         {
-            OutboundEvent.This.SendMultiStatusMessage(initial, final);
+            Cyritro.Service.RPM.OutboundEvent.This.SendMultiStatusMessage(initial, final);
             viewManager.ShowView((int)ViewIds.RouteComplete, null);
         }
 

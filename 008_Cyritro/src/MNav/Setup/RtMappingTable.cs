@@ -65,6 +65,10 @@ namespace Cyritro.MNav.Setup
 			mappingTableHashMap[UnitSupport.Sm27DataType.OIL_PRESSURE] = new List<RtdType.DataType> { RtdType.DataType.RawOilPressure};
 			mappingTableHashMap[UnitSupport.Sm27DataType.WATER_TEMP] = new List<RtdType.DataType> { RtdType.DataType.RawCoolantTemp};
 
+			// The trip types the screens name have no DCU reading of their own.
+			for (var tripType = UnitSupport.Sm27DataType.TripMileageDataType; tripType <= UnitSupport.Sm27DataType.RtDistanceDataType; tripType++)
+				mappingTableHashMap[tripType] = new List<RtdType.DataType>();
+
 			// Every enum value must have an entry above; a value added without a mapping throws
 			// KeyNotFoundException in this static constructor, and the type then cannot be used.
 			foreach (UnitSupport.Sm27DataType sm27DataType in Enum.GetValues(typeof(UnitSupport.Sm27DataType)))

@@ -14,5 +14,12 @@ namespace Android.App
 		public bool MainLauncher { get; set; }
 		public bool Exported { get; set; }
 		public LaunchMode LaunchMode { get; set; }
+		public bool ClearTaskOnLaunch { get; set; }
+		public ConfigChanges ConfigurationChanges { get; set; }
+		public bool ExcludeFromRecents { get; set; }
+		public bool ResizeableActivity { get; set; }
+		public ScreenOrientation ScreenOrientation { get; set; } = ScreenOrientation.Unspecified;
+		public string TaskAffinity { get; set; }
+		public Android.Views.SoftInput WindowSoftInputMode { get; set; }
 	}
 }
