@@ -48,7 +48,7 @@ namespace Cyritro
 
             if (this.Name.StartsWith("gar"))
             {
-                this.NavOwner = NavOwner.DorlerenDeviceAPI;
+                this.NavOwner = NavOwner.Dorleren;
                 this.Platform = PlatformKind.DorlerenAndroid;
                 this.HasComport = true;
             }

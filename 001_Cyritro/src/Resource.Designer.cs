@@ -74,6 +74,9 @@ namespace Cyritro {
 		
 		public class Attribute {
 			
+			public const int drawable_img_accept = 2130772048;
+			public const int drawable_img_album_plus = 2130772049;
+			public const int drawable_img_back = 2130772050;
 			public const int alpha = 2130771977;
 			public const int border3 = 2130772017;
 			public const int button_green = 2130772018;
@@ -2303,6 +2306,7 @@ namespace Cyritro {
 			public const int toast_text = 2131494113;
 			public const int toast_title = 2131494114;
 			public const int top_bar = 2131494115;
+			public const int dvir_inspection_reports_add = 2131494181;
 			public const int topbar_driver_name = 2131494116;
 			public const int topHeaderLayout = 2131494117;
 			public const int tpTime = 2131494118;
@@ -4853,6 +4857,10 @@ namespace Cyritro {
 			public const int YellowForBreak = 2131429412;
 			public const int yes = 2131429413;
 			public const int yes_button_text = 2131429414;
+			public const int play_movie = 2131429415;
+			public const int movie_file_not_exist = 2131429416;
+			public const int update_restart = 2131429417;
+			public const int CALIBRATION_SPAN_CHECK_OVERDUE_MESSAGE = 2131429418;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

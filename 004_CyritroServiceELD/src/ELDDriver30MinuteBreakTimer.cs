@@ -48,6 +48,14 @@ namespace Cyritro.Service.ELD
             breakStartUTC = DateTime.MinValue;
         }
 
+        /// <summary>
+        /// True while the driver's logs call for a rest break.
+        /// </summary>
+        public bool IsBreakDue
+        {
+            get { return driverInfo != null && driverInfo.LogSummary != null && driverInfo.LogSummary.IsBreakDue(); }
+        }
+
         public bool IsInRestBreak()
         {
             return breakStartUTC != DateTime.MinValue && getRemainingRestBreakInMinutes() > TimeSpan.Zero;

@@ -5,7 +5,7 @@ namespace Cyritro.Service.ELD
     /// </summary>
     public class ELDVehicleInfo
     {
-        public ELDVehicleInfo(string vehicleID)
+        public ELDVehicleInfo(string vehicleID = null)
         {
             VehicleID = vehicleID;
         }

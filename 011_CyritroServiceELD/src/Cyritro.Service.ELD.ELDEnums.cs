@@ -351,7 +351,7 @@ namespace Cyritro.Service.ELD
         OilWellOffDutyPrivate = 1167, OilWellYardMove = 1168, OnDutyFueling = 1169, OnDutyInspection = 1170, PERSONAL_CONVEYANCE_MINOR = 1171,
         PERSONAL_TIME = 1172, PersonalSelection = 1173, STANDBY = 1174, UNASSIGNED_DRIVER_STATUS = 1175, UNASSIGNED_DRIVING_PERIOD_CHANGE = 1176,
         UNASSIGNED_NON_DRIVING_PERIOD_CHANGE = 1177, UNCERTIFIED_EDITS = 1178, UNCERTIFIED_EVENTS_AVAILABLE = 1179,
-        YARD_MOVES_PALM = 1180, YardMovesPrivate = 1181, YardMovesPublic = 1182
+        YARD_MOVES_PALM = 1180, YardMovesPrivate = 1181, YardMovesPublic = 1182, DriverLoggedIn = 1183, DriverIsPresent = 1184
     }
 
     /// <summary>

@@ -41,6 +41,15 @@ namespace Cyritro.Misc
         }
 
         /// <summary>
+        /// Also writes a report for each exception the Java side raises, into the given folder.
+        /// </summary>
+        public static void Attach(Android.Content.Context context, string folder)
+        {
+            AndroidEnvironment.UnhandledExceptionRaiser += (sender, e) =>
+                File.WriteAllText(Path.Combine(folder, DateTime.Now.ToString(TIMESTAMP_FORMAT) + ".stacktrace.txt"), e.Exception.ToString());
+        }
+
+        /// <summary>
         /// Sizes in bytes of the data partition.
         /// </summary>
         public static void RetrieveMemory(ref long availMemSize, ref long totalMemSize)

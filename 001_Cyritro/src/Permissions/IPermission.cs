@@ -17,6 +17,6 @@ namespace Cyritro.Permissions
         /// May prompt the user when requestIfNotGranted is set. The outcome is delivered through
         /// the granted and denied callbacks.
         /// </summary>
-        bool HasPermission(bool requestIfNotGranted, Action grantedAction, Action deniedAction);
+        bool HasPermission(bool requestIfNotGranted, Action grantedAction = null, Action deniedAction = null);
     }
 }

@@ -23,7 +23,7 @@ namespace Cyritro.Permissions
 
         public event EventHandler GrantAllComplete;
 
-        public PermissionsView() : base(ScreenCode.Permissions, "Permissions")
+        public PermissionsView() : base(ViewConst.Permissions, "Permissions")
         {
             IsTopLevel = false;
         }

@@ -153,7 +153,7 @@ namespace Cyritro.Presentation
                     result = selectedResult;
                     Priority = ViewPriority.Normal;
                     // Show home view.
-                    BackActivityManager.ShowHome();
+                    jd.ShowHome();
                     break;
                 default:
                     break;

@@ -119,7 +119,7 @@ namespace Cyritro.Pwm
 			if ( !deviceService.IsByod || sharedPreferences.GetString(application.GetString(Resource.String.ScreenLockPreference), "0").Equals("1"))
 			{
 				int time = 30;
-                if (ServiceContainer.GetService<DeviceInfo>().Platform == DevicePlatform.AMT2000)
+                if (ServiceContainer.GetService<DeviceInfo>().Platform == PlatformKind.AMT2000)
 					time = 20;
                 if (PermissionManager.This.HasSystemSettingsPermission())
                     Settings.System.PutInt(context.ContentResolver, "screen_off_timeout", time * 60 * 1000);

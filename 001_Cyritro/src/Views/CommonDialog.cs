@@ -51,6 +51,8 @@ namespace Cyritro.Views
         {
             public string Content { get; set; }
             public bool IsHtml { get; set; }
+            public bool IsCenter { get; set; } = true;
+            public bool AllowClick { get; set; } = true;
 
             public ContentDescription(string content, bool isHtml = false)
             {
@@ -208,12 +210,16 @@ namespace Cyritro.Views
             return this;
         }
 
-        public CommonDialog AddContent(string content, bool isHtml = false, int icon = -1)
+        /// <summary>
+        /// isCenter false sets the text top-left; allowClick false keeps a tap on the text from
+        /// counting as user activity.
+        /// </summary>
+        public CommonDialog AddContent(string content, bool isHtml = false, int icon = -1, bool isCenter = true, bool allowClick = true)
         {
             // Null or empty content adds nothing, and then the icon is ignored as well.
             if (!string.IsNullOrEmpty(content))
             {
-                ContentTextList.Add(new ContentDescription(content, isHtml));
+                ContentTextList.Add(new ContentDescription(content, isHtml) { IsCenter = isCenter, AllowClick = allowClick });
                 if (icon > -1)
                 {
                     IconId = icon;
@@ -311,7 +317,7 @@ namespace Cyritro.Views
             return this;
         }
 
-        public void ShowDialog(Action<DialogResult> resultHander)
+        public void ShowDialog(Action<DialogResult> resultHander = null)
         {
             try
             {

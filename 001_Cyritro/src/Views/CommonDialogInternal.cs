@@ -162,6 +162,10 @@ namespace Cyritro.Views
                         AddContent(content.Content, content.IsHtml, commonDialog.IconId);
                     else
                         AddContent(content.Content, commonDialog.DialogPercentage);
+                    if (!content.IsCenter)
+                        notifyTextView.Gravity = GravityFlags.Top | GravityFlags.Left;
+                    if (content.AllowClick)
+                        notifyTextView.Click += (s, e) => OnUserTouch();
                 }
             }
             if (commonDialog.Editors != null && commonDialog.Editors.Any())
@@ -683,7 +687,7 @@ namespace Cyritro.Views
             result.ButtonResult = buttonText;
 
             if (editors != null && editors.Any())
-                result.InputResult = string.Join('\r', editors.Select(e => e.Text).ToArray());
+                result.InputResult = string.Join("\r", editors.Select(e => e.Text).ToArray());
             if (spinner != null && spinnerSelected)
                 result.DropdownResult = spinner.SelectedItem.ToString();
             // SelectedIndex is reported only when the dialog has a list.

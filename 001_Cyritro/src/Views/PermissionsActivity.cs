@@ -96,8 +96,8 @@ namespace Cyritro.Views
         {
             switch(requestCode)
             {
-                case (int)PermissionsRequest.RequestIgnoreBatteryOptimizations:
-                case (int)PermissionsRequest.RequestDisplayOverApps:
+                case PermissionCode.SystemSettings:
+                case PermissionCode.AlertWindow:
                     var hasPermission = PermissionManager.This.HasPermission(requestCode, false);
                     PermissionManager.This.OnRequestPermissionsResult(requestCode, new string[0], new[] { hasPermission ? Permission.Granted : Permission.Denied });
                     break;

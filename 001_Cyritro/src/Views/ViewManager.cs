@@ -76,6 +76,8 @@ namespace Cyritro.Views
 
         public const int HOME = 0;
         public const int MESSAGE_DETAIL_VIEW = ViewConst.Reading;
+        public const int COMPOSER_VIEW = ViewConst.Canned;
+        public const int FORM_VIEW = ViewConst.Form;
 
         private Cyritro.RunTime.CyritroBaseEngine engine;
 

@@ -29,6 +29,7 @@ namespace Evteza.IO
     public void SetValue(string key, string value) { this.mainSector.SetValue(key, value); }
     public void SetBool(string key, bool value) { this.mainSector.SetBool(key, value); }
     public void SetValue(string key, int value) { this.mainSector.SetInt(key, value); }
+    public bool GetBool(string key) { return this.mainSector.GetBool(key); }
     public bool GetBool(string key, bool defaultValue) { return this.mainSector.GetBool(key, defaultValue); }
     public int GetInt(string key, int defaultValue) { return this.mainSector.GetInt(key, defaultValue); }
 

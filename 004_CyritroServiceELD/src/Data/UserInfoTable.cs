@@ -207,7 +207,7 @@ namespace Cyritro.Service.ELD.Data
                     catch (Exception e)
                     {
                         Logger.Error(TAG, e.Message, e.InnerException);
-                        popupService.Popup("Diagnostics.DataRecording", new List<string> { "Ts6999" });
+                        popupService.Popup("Diagnostics.DataRecording", new List<TSCode> { new TSCode { Code = "Ts6999", InErrorState = true } });
                     }
                 }
                 conn.Close();

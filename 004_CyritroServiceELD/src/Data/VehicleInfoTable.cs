@@ -191,7 +191,7 @@ namespace Cyritro.Service.ELD.Data
                     catch (Exception e)
                     {
                         Logger.Error(TAG, e);
-                        popupService.Popup("Diagnostics.DataRecording", new List<string> { "Ts6999" });
+                        popupService.Popup("Diagnostics.DataRecording", new List<TSCode> { new TSCode { Code = "Ts6999", InErrorState = true } });
                     }
                 }
                 conn.Close();

@@ -51,13 +51,13 @@ namespace Cyritro.RunTime
             {return;}
 
             var manager = ServiceContainer.GetService<IDeviceChannelManager>() ;
-            var udp = manager[(int)DevChannelKind.CyritroUdp] as UdpMessageService;
+            var udp = manager[(int)KindOfSmdpDeviceChannel.Udp] as UdpMessageService;
             HttpChannel http = null;
             try
             {
                 // A lookup failure is swallowed, leaving http null, and the HTTP cases then skip
                 // selecting it.
-                http = manager[(int)DevChannelKind.CyritroHttp] as HttpChannel;
+                http = manager[(int)KindOfSmdpDeviceChannel.Http] as HttpChannel;
             }
             catch
             {
@@ -116,7 +116,7 @@ namespace Cyritro.RunTime
                 case DevChannelKind.Qube:
                     // Selects the Udp channel without setting an endpoint, and touches
                     // EnvMessage.This for its side effect of initialization.
-                    manager.SelectedChannel = manager[(int)DevChannelKind.CyritroUdp];
+                    manager.SelectedChannel = manager[(int)KindOfSmdpDeviceChannel.Udp];
                     _ = EnvMessage.This;
                      break;
 

@@ -329,6 +329,7 @@ namespace Cyritro.RunTime
 				// view 0.
 				ServiceContainer.AddService<IDriverService, DriverService>(new DriverService());
 			}
+			ServiceContainer.AddService(Cyritro.Service.DVIR.DvirService.This);
 
 			plugins.Where(p => p.AutoLoad).ToList().ForEach(p => p.Build());
 		}
@@ -546,7 +547,7 @@ namespace Cyritro.RunTime
 					FindPlugin<Presentation.Driver.DriverBasePlugin>("Driver").TryLockLoginScreen();
 			}
 			// On CheckingFlag, just return, wait till the state completed.
-			else if (regResp != null && regResp.RegState == RegistrationState.CheckingFlag)
+			else if (regResp != null && regResp.RegState == RegistrationStates.Preparing)
 			{
 				return;
 			}

@@ -29,7 +29,7 @@ namespace Cyritro.Web
         }
 
         public HttpChannel(Cyritro.RunTime.CyritroBaseEngine engine, Func<System.Net.Http.HttpMessageHandler> httpMessageHandleFactory)
-            :base(DevChannelKind.CyritroHttp)
+            :base((int)KindOfSmdpDeviceChannel.Http)
         {
             this.httpMessageHandleFactory = httpMessageHandleFactory;
             this.engine = engine;

@@ -94,7 +94,7 @@ namespace Cyritro.Web
 
         internal void Start()
         {
-            inputDataAcceptor = NmeaScannerFactory.New(DevChannelKind.CyritroHttp);
+            inputDataAcceptor = NmeaScannerFactory.New((int)KindOfSmdpDeviceChannel.Http);
         }
     }
 }

@@ -4,14 +4,27 @@ namespace Android
 {
 	public sealed class Resource
 	{
+		public sealed class Attribute
+		{
+			public const int ActionBarItemBackground = 16843676;
+			public const int DialogPreferenceStyle = 16842897;
+			public const int TextColorPrimary = 16842806;
+			public const int TextColorSecondary = 16842808;
+		}
+
 		public sealed class Id
 		{
 			public const int Button1 = 16908313;
 			public const int Button2 = 16908314;
 			public const int Button3 = 16908315;
 			public const int Content = 16908290;
+			public const int Home = 16908332;
 			public const int List = 16908298;
 			public const int Message = 16908299;
+			public const int Summary = 16908304;
+			public const int TabContent = 16908305;
+			public const int TabHost = 16908306;
+			public const int Tabs = 16908307;
 			public const int Text1 = 16908308;
 			public const int Text2 = 16908309;
 			public const int Title = 16908310;

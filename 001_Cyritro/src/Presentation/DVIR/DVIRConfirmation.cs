@@ -6,8 +6,8 @@ using Cyritro.Views;
 using Android.Widget;
 using Android.Views;
 using System.Linq;
-using A = Android.Content.Res.Resource.Attribute;
-using V = Android.Content.Res.Resource.Id;
+using A = Cyritro.Resource.Attribute;
+using V = Cyritro.Resource.Id;
 using Cyritro.Service.DVIR.Diatoms;
 using Android.Graphics;
 using Cyritro.Service.DVIR;
@@ -145,7 +145,7 @@ public class DVIRConfirmation : DVIRBaseView
 
                 // A Repair update sends and saves the whole report along with the update; any
                 // other type sends and saves only the update.
-                if (updateType == DvirReportUpdateType.MechanicInspection)
+                if (updateType == DvirReportUpdateType.PreTripInspection)
                 {
                     DVIRService.SendInspection(content, updateContent);
                     DVIRService.SaveDvirReport(reportItem);

@@ -167,7 +167,7 @@ namespace Cyritro.Presentation.DVIR
                 bundle.PutString("trailer1", this.TabTrailer1Label);
                 bundle.PutString("trailer2", this.TabTrailer2Label);
 
-                bundle.PutInt("updateType", (int)UpdateType.Report);
+                bundle.PutInt("updateType", (int)Cyritro.Service.DVIR.Diatoms.DvirReportUpdateType.PreTripInspection);
                 bundle.PutString("reportId", Clock.UtcNow.Ticks.ToString());
 
                 jd.ShowView(ViewNumber.DVIR_Review_Page, bundle);

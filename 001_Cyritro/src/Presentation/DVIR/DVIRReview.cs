@@ -96,9 +96,9 @@ namespace Cyritro.Presentation.DVIR
 
                 // A mechanic resolves the report. Any other driver certifies it.
                 if (DVIRService.DriverIsMechanic)
-                    bundle.PutInt("updateType", (int)UpdateType.Resolution);
+                    bundle.PutInt("updateType", (int)Cyritro.Service.DVIR.Diatoms.DvirReportUpdateType.MechanicInspection);
                 else
-                    bundle.PutInt("updateType", (int)UpdateType.Certification);
+                    bundle.PutInt("updateType", (int)Cyritro.Service.DVIR.Diatoms.DvirReportUpdateType.PostInspection);
                 
                 // The existing report id is reused, unlike the new-report submit, which makes a
                 // new id.

@@ -66,17 +66,17 @@ namespace Cyritro.Presentation.DVIR
 
                 switch (updateItem.UpdateType)
                 {
-                    case DvirReportUpdateType.PreTripInspection:
+                    case DvirReportUpdateType.PostInspection:
                         displayFormat = Resource.String.dvir_driver_sign_display_format;
                         defaultText = Resource.String.dvir_driver_sign_default_text;
                         break;
 
-                    case DvirReportUpdateType.MechanicInspection:
+                    case DvirReportUpdateType.PreTripInspection:
                         displayFormat = Resource.String.dvir_driver_repair_display_format;
                         defaultText = Resource.String.dvir_driver_repair_menchanic_default_text;
                         break;
 
-                    case DvirReportUpdateType.PostInspection:
+                    case DvirReportUpdateType.MechanicInspection:
                         displayFormat = Resource.String.dvir_driver_conclude_display_format;
                         defaultText = Resource.String.dvir_driver_conclude_default_text;
                         break;

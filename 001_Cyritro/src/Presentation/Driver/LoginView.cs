@@ -16,6 +16,7 @@ namespace Cyritro.Presentation.Driver {
   using Evteza.RunTime;
 
   using Cyritro.Misc;
+  using Cyritro.Views;
   
   using Service.Driver;
 
@@ -124,7 +125,7 @@ namespace Cyritro.Presentation.Driver {
       else if (ValidPin(pin)) {
         var bundle = new Bundle();
         bundle.PutString("pin", pin);
-        viewManager.ShowView((int)Evteza.RunTime.ViewId.Info, bundle);
+        jd.ShowView((int)Evteza.RunTime.ViewId.Info, bundle);
       }
     }
     

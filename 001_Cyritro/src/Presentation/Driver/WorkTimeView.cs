@@ -91,7 +91,7 @@ namespace Cyritro.Presentation.Driver
             LinearLayout layout = view.FindViewById<LinearLayout>(Resource.Id.driver_layout);
 
             var backColor = res.GetColor(Resource.Color.driver_status_background);
-            if (ThemeUtils.This.Theme == Cyritro.Theme.Theme.Dark)
+            if (ThemeUtils.This.Theme == ThemeUtils.Dark)
             {
                 backColor = ThemeUtils.This.ColorTable.BackgroundColor;
             }

@@ -223,7 +223,7 @@ namespace Cyritro.Presentation.DriverFeedback
             var dayTextColor = isNightMode ? Resource.Color.metric_report_text_over_night : Resource.Color.metric_report_text_over;
             var tripTextColor = isNightMode ? Resource.Color.metric_report_text_over_night : Resource.Color.metric_report_text_over;
 
-            var isWhiteTheme = Cyritro.Theme.ThemeId.White == ThemeUtils.This.ThemeId;
+            var isWhiteTheme = Resource.Style.QMnavLightTheme == ThemeUtils.This.ThemeId;
 
             var tripCount = item.TripCount;
             var dayCount = item.DayCount;

@@ -198,8 +198,8 @@ namespace Cyritro.Presentation.ELD
             // the screen.
             eldService.DoingLogin = true;
 
-            KeyboardSetup.SetUpKeyboardButtons(Activity, rootView, DataType.NumLockELDdriver, Resource.Id.button_Username, usernameEditor, "username_editor");
-            KeyboardSetup.SetUpKeyboardButtons(Activity, rootView, DataType.NumLockELDpin, Resource.Id.button_Password, passwordEditor, "username_password");
+            KeyboardSetup.SetUpKeyboardButtons(Activity, rootView, Cyritro.Service.Salmon.SM67Message.DataType.NumLockELDdriver, Resource.Id.button_Username, usernameEditor, "username_editor");
+            KeyboardSetup.SetUpKeyboardButtons(Activity, rootView, Cyritro.Service.Salmon.SM67Message.DataType.NumLockELDpin, Resource.Id.button_Password, passwordEditor, "username_password");
 			return rootView;
         }
 

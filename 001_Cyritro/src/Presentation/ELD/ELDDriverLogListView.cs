@@ -496,7 +496,7 @@ namespace Cyritro.Presentation.ELD
             // The unsigned-logs warning is shown only when leaving outside an inspection, not into
             // a drill-down view, and only while the driver is logged in or present.
             if (!DOTInspection && !isDrilldownDispose)
-                if (driver != null && (driver.Status == ELDStatus.DriverLoggedIn || driver.Status == ELDStatus.DriverIsPresent))
+                if (driver != null && (driver.Status == StatusCode.DriverLoggedIn || driver.Status == StatusCode.DriverIsPresent))
                     ELDPlugin.EvaluateAndShowUnsighedLogsWarning(driverID);
         }
 

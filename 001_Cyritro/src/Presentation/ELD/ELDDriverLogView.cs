@@ -208,7 +208,7 @@ namespace Cyritro.Presentation.ELD
                     Activity, inflater, container, eldService, IsDOTUnauthorised, DriverID);
                 contentLayout.AddView(logheader);
                 logTable = new Cyritro.Presentation.ELDDriver.ELDLogTableView(Activity, inflater, 
-                    container, IsDOTUnauthorised, driverLocalTimezone, eldService, Resources.GetColor(getTextColorPrimaryIDFromTheme()), Controller);
+                    container, IsDOTUnauthorised, driverLocalTimezone, eldService, Resources.GetColor(getTextColorPrimaryIDFromTheme()), jd);
                 // Edits made from the table re-run updateData so the graph, header and sign button
                 // reflect them.
                 logTable.UpdateDataCallback = () => updateData();
@@ -739,7 +739,7 @@ namespace Cyritro.Presentation.ELD
             bundle.PutString("parDriverLogDriverID", driverId);
             bundle.PutBoolean("parDriverLogDotInspection", false);
             bundle.PutBoolean("parDriverLogDOTUnAuthorised", false);
-            Controller.ShowView(423, bundle);
+            jd.ShowView(423, bundle);
         }
 
         public void ShowEarliestUnsignedLog(bool isSigned)

@@ -427,11 +427,11 @@ namespace Cyritro.Presentation.ELD
             {
                 System.Action onSuccess = () =>
                 {
-                    eldPlugin.ShowVerifyPasswordView(candidateDriver, onSuccessAction: () =>
+                    eldPlugin.ShowVerifyPasswordView(candidateDriver, success: () =>
                     {
                         eldService.DriverID = candidateDriver.DriverID;
                         eldPlugin.ShowEldDriverHome();
-                    }, title: Android.App.Application.Context.GetString(Resource.String.btn_cancel));
+                    }, cancel: null, cancelText: Android.App.Application.Context.GetString(Resource.String.btn_cancel));
                 };
 
                 ELDChangeDriverDialog changeDriverDialog

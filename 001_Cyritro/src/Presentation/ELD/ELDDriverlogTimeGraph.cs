@@ -322,7 +322,7 @@ namespace Cyritro.Presentation.ELD
 
             // LogDate is the UTC instant of local midnight, so the day length follows the zone. A
             // daylight-saving day rounds to 23 or 25 hours instead of 24.
-            hoursInToday = (int)Math.Round((GetEndOfDayUtc(LogDate, timeZoneInfo).Subtract(LogDate)).TotalHours, 0);
+            hoursInToday = (int)Math.Round((DateTimeHelper.GetEndOfDayUtc(LogDate, timeZoneInfo).Subtract(LogDate)).TotalHours, 0);
             // The grid spans the gap between the subtotal column and the totals column. Example:
             // width 1000, keyWidth 80, subTotalWidth 40, totalsWidth 50 gives 830 px, and 830 / 24
             // is about 34.6 px per hour.
@@ -435,7 +435,7 @@ namespace Cyritro.Presentation.ELD
                 }
                 else
                 {
-                    var hour = GetLocalTime(LogDate.AddHours(h), timeZoneInfo).Hour;
+                    var hour = DateTimeHelper.GetLocalTime(LogDate.AddHours(h), timeZoneInfo).Hour;
                     drawCentredText(canvas, hour.ToString(), x, headerBounds.Bottom - 5, 14);
                 }
             }
@@ -593,7 +593,7 @@ namespace Cyritro.Presentation.ELD
             var now = Clock.UtcNow;
             // The current-time marker appears only when this log is the driver's current local
             // day.
-            if (logDate == GetLocalMidnightUTC(now, timeZoneInfo) && showCurrentTime)
+            if (logDate == DateTimeHelper.GetLocalMidnightUTC(now, timeZoneInfo) && showCurrentTime)
             {
                 var x1 = timeToX(now);
                 drawLine(canvas, new PointF(x1, gridBounds.Top), new PointF(x1, gridBounds.Bottom), getShapePaint(currentTimeLineColorID, 1, Paint.Style.Stroke));
@@ -1276,10 +1276,10 @@ namespace Cyritro.Presentation.ELD
         /// </summary>
         private PointF getStatusEndPoint(StatusCode status, StatusCode currentStatus)
         {
-            var point = getStatusPoint(status, currentStatus, GetEndOfDayUtc(logDate, timeZoneInfo));
+            var point = getStatusPoint(status, currentStatus, DateTimeHelper.GetEndOfDayUtc(logDate, timeZoneInfo));
 
             //Extend pen out to current time
-            if (logDate == GetLocalMidnightUTC(Clock.UtcNow, timeZoneInfo))
+            if (logDate == DateTimeHelper.GetLocalMidnightUTC(Clock.UtcNow, timeZoneInfo))
                 point = getStatusPoint(status, currentStatus, Clock.UtcNow);
 
             return point;

@@ -176,7 +176,7 @@ namespace Cyritro.Presentation.ELD
                         break;
 
                     case LogsSummaryKey.CURRENT_STATUS:
-                        resultVal = GetStatusString(driver.Status, null);
+                        resultVal = Cyritro.Misc.ELDHelper.GetStatusString(driver.Status, null);
                         break;
                 }
             }

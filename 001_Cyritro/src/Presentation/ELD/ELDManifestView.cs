@@ -61,8 +61,8 @@ namespace Cyritro.Presentation.ELD
         public override Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             viewManager = ServiceContainer.GetService<ViewManager>();
-            ELDService = ServiceContainer.GetService<IELDService>();
-            Vehicle = (ELDService as Cyritro.Service.ELD.ELDService).CurrentVehicle;
+            eldService = ServiceContainer.GetService<IELDService>();
+            Vehicle = (eldService as Cyritro.Service.ELD.ELDService).CurrentVehicle;
 
             // With no current vehicle or no vehicle ID, only a text message is shown; none of the
             // editors or buttons are set up.
@@ -182,7 +182,7 @@ namespace Cyritro.Presentation.ELD
 
                         vehicleInfoTable.Save(Vehicle);
 
-                        ELDService.SendVehicleInformationMessage();
+                        eldService.SendVehicleInformationMessage();
 
                         // The flag is cleared before leaving, so pausing does not ask about
                         // unsaved changes.
@@ -216,7 +216,7 @@ namespace Cyritro.Presentation.ELD
 
         public void ShowMessage()
         {
-            Context context = (ServiceContainer.GetService<Android.App.Application>()).ApplicationContext;
+            Android.Content.Context context = (ServiceContainer.GetService<Android.App.Application>()).ApplicationContext;
             string vehicle_txt_msg = context.GetString(Resource.String.eld_vehicle_txt_logout_msg);
             string popup_head_msgg = context.GetString(2131428255);
             BtnYes = context.GetString(Resource.String.app_button_yes_enterTrip);

@@ -671,7 +671,7 @@ namespace Cyritro.Presentation.ELD
             // when stopped.
             if (driver == null || driver.DriverInfo == null)
             {
-                statusText = eldService.IsInMotion ? GetStatusString(StatusCode.UnauthorizedDriving, null) : application.GetString(Resource.String.na);
+                statusText = eldService.IsInMotion ? ELDHelper.GetStatusString(StatusCode.UnauthorizedDriving, null) : application.GetString(Resource.String.na);
             }
             else if (driver.IsExemptDriver && !driver.IsDriverAsphaltExempt)
             {
@@ -679,7 +679,7 @@ namespace Cyritro.Presentation.ELD
             }
             else
             {
-                statusText = GetStatusString(driver.Status, driver);
+                statusText = ELDHelper.GetStatusString(driver.Status, driver);
                 if (driver.Status == StatusCode.Driving)
                 {
                     // Minutes left before the shift driving limit, with fractions dropped. For
@@ -1344,7 +1344,7 @@ namespace Cyritro.Presentation.ELD
                                     driverStatus.SetIcon(DriverStatusIcon);
                                     // The menu shows the plain status name, not the time-left text
                                     // from GetDriverStatusCodeText.
-                                    driverStatus.SetTitle(GetStatusString(driver.Status, driver));
+                                    driverStatus.SetTitle(ELDHelper.GetStatusString(driver.Status, driver));
                                 }                                
                             }
                             else
@@ -1588,7 +1588,7 @@ namespace Cyritro.Presentation.ELD
             {
                 // Details opens the driver's logs in DOT inspection mode.
                 if (r.ButtonResult == button_Details)
-                    ShowDriverLogs(eldTransferLogsInfoMessage.DriverId, isDOTInspection: true);
+                    ShowDriverLogs(eldTransferLogsInfoMessage.DriverId, dotInspection: true);
             });
 
             // Base handling runs after the dialog is shown.
@@ -2037,8 +2037,11 @@ namespace Cyritro.Presentation.ELD
         /// <param name="note"></param>
         /// <param name="isAutoStatus"></param>
         /// <param name="showToast"></param>
-        public override void ChangeStatus(string driverId, StatusCode statusCode, string note, bool isAutoStatus = false, bool showToast = true, IELDVehicleSnapshot snapshot = null)
+        public override void ChangeStatus(string driverId, StatusCode statusCode, string note, bool isAutoStatus = false, bool showToast = true, IELDVehicleSnapshot snapshot = null, bool changeToSelectedDriver = false)
         {
+            if (changeToSelectedDriver && !string.IsNullOrEmpty(driverId))
+                eldService.DriverID = driverId;
+
             // The persisted result of the last positioning check; it defaults to compliant when no
             // check has run yet.
             bool isPositionCompliant = MainSettings.GetBool(IS_POSITION_COMPLIANT, true);

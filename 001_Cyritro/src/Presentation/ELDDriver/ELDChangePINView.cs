@@ -170,7 +170,7 @@ namespace Cyritro.Presentation.ELDDriver
 
                     if (currentPinMatches & confirmPinMatches)
                     {
-                        ELDDriverUser driver = this.PluginLibrary.GetDriver();
+                        ELDDriverUser driver = this.eldService.GetDriver();
                             this.DisplayDialog();
                     }
 
@@ -224,7 +224,7 @@ namespace Cyritro.Presentation.ELDDriver
         private Boolean validateCurrentPin(String currentPin)
         {
             Boolean retVal = false;
-            ELDDriverUser driver = this.PluginLibrary.GetDriver();
+            ELDDriverUser driver = this.eldService.GetDriver();
             if (currentPin.Equals(driver.Password))
             {
                 retVal = true;
@@ -260,7 +260,7 @@ namespace Cyritro.Presentation.ELDDriver
         /// </summary>
         private void dialogResultHandler(DialogResult result)
         {
-            ViewManager.ShowView(403, null);
+            jd.ShowView(403, null);
         }
 
     }

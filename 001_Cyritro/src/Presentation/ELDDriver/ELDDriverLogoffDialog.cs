@@ -123,7 +123,7 @@ namespace Cyritro.Presentation.ELDDriver
             // and it runs after the update.
             if (driver.Status != dutyStatus.Status)
             {
-                (eldService as ELDService).UpdateDutyStatus(driver.DriverID, driver.Password, dutyStatus.Status);
+                (eldService as ELDService).UpdateDutyStatus(driver.DriverID, driver.Password, dutyStatus.Status, "");
                 driver.Status = dutyStatus.Status;
             }
             eldService.ProcessLogout(driver.DriverID, driver.Password);

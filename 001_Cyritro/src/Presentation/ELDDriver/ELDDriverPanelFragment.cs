@@ -554,7 +554,7 @@ namespace Cyritro.Presentation.ELDDriver
 						Resource.String.MinutesLabel,
 						defaultKPIFontIDFrmTheme, defaultValueFontIDFrmTheme,
 						false,
-						logSummary.IsBreakDue(ref currentUtcTime, 0), false)
+						logSummary.IsBreakDue(out currentUtcTime, 0), false)
 					;
 				}
 				else
@@ -568,8 +568,8 @@ namespace Cyritro.Presentation.ELDDriver
 						logSummary.MaxRestBreakIntervalMinutes - logSummary.RestBreakIntervalMinutesRemaining,
 						Resource.String.AtRiskMinutesLabel,
 						defaultKPIFontIDFrmTheme, defaultValueFontIDFrmTheme,
-						logSummary.IsBreakDue(ref currentUtcTime, logSummary.AtRiskThresholdMinutes),
-						isAvailable && logSummary.IsBreakDue(ref currentUtcTime, 0), false)
+						logSummary.IsBreakDue(out currentUtcTime, logSummary.AtRiskThresholdMinutes),
+						isAvailable && logSummary.IsBreakDue(out currentUtcTime, 0), false)
 					;
 				}
 

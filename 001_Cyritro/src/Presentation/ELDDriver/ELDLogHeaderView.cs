@@ -112,7 +112,7 @@ namespace Cyritro.Presentation.ELDDriver
 
             // Unauthorised logs are listed separately. Otherwise only logs without a summary
             // signature feed the co-driver, location and last-log rows.
-            var logs = _isUnauthorised ? _driverLogObj.GetUnauthorisedLogs() : _driverLogObj.GetLogsWithoutSummarySignature();
+            var logs = _isUnauthorised ? _driverLogObj.GetUnauthorisedLogs(false) : _driverLogObj.GetLogsWithoutSummarySignature(false);
             var count = 0;
             // Reads _driver.DriverInfo without a null check, so a driver with no DriverInfo throws
             // here as soon as any log has a co-driver. Distinct lists each co-driver once and

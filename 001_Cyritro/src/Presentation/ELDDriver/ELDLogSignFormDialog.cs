@@ -79,7 +79,7 @@ namespace Cyritro.Presentation.ELDDriver
             {
                 // Signs before invoking the callback, so the caller sees true only after SignLog
                 // has been called.
-                EldPlugin.SignLog(EldDriver.DriverID, SignedDate);
+                EldPlugin.SignLog(EldDriver.DriverID, SignedDate, true);
                 Action?.Invoke(true);
                 var app = Evteza.ServiceContainer.GetService<Android.App.Application>();
                 var appContext = app.ApplicationContext;

@@ -115,7 +115,7 @@ namespace Cyritro.Presentation.ELDDriver
                         else
                         {
                             var currentTime = Clock.UtcNow;
-                            if (driver.DriverInfo.LogSummary.IsDriveTimeInViolation(ref currentTime, 0))
+                            if (driver.DriverInfo.LogSummary.IsDriveTimeInViolation(out currentTime, 0))
                             {
                                 var violation = new Cyritro.Presentation.ELD.ELDDriveViolationDialog();
                                 violation.ShowMessage();

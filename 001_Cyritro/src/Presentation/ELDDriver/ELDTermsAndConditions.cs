@@ -94,7 +94,7 @@ namespace Cyritro.Presentation.ELDDriver
                 // screen.
                 if(ELDPlugin.Login(null, username, password))
                 {
-                    viewManager.ShowHome();
+                    jd.ShowHome();
                 }
             };
             return rootView;

@@ -359,7 +359,7 @@ namespace Cyritro.Presentation.EMS
                     break;
             }
 
-            Logger.Debug("EMSDashboardLayoutFragment", "getSpinnerRowPosition() spinner.Id: " + spinner.Id + ", :" + rowPosition + ", :" + Resource.Id.spinner_row6UnitDescribe);
+            Evteza.Diagnostics.Logger.Debug("EMSDashboardLayoutFragment", "getSpinnerRowPosition() spinner.Id: " + spinner.Id + ", :" + rowPosition + ", :" + Resource.Id.spinner_row6UnitDescribe);
 
             return rowPosition;
         }

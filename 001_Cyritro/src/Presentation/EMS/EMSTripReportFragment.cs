@@ -20,9 +20,9 @@ using Cyritro.Views;
 using Evteza.Diagnostics;
 using Android.Text;
 using Android.Graphics;
-using A = Android.Content.Res.Resource.Attribute;
-using D = Android.Content.Res.Resource.Drawable;
-using E = Android.Content.Res.Resource.Dimension;
+using A = Cyritro.Resource.Attribute;
+using D = Cyritro.Resource.Drawable;
+using E = Cyritro.Resource.Dimension;
 using Color = Android.Graphics.Color;
 
 namespace Cyritro.Presentation.EMS

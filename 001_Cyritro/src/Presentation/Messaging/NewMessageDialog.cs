@@ -17,7 +17,7 @@ namespace Cyritro.Presentation.Messaging
         public NewMessageDialog(Android.App.Activity activity)
         {
             this.activity = activity;
-            Views.PopupManager.This.StateChanged += This_StateChanged;
+            Cyritro.Views.PopupManager.This.StateChanged += This_StateChanged;
         }
 
         void This_StateChanged(bool state)
@@ -32,7 +32,7 @@ namespace Cyritro.Presentation.Messaging
         ScheduleTask delayOpen;
         public void ShowMessage(TextMessage newMessage)
         {
-            if (!Views.PopupManager.This.CanPopup)
+            if (!Cyritro.Views.PopupManager.This.CanPopup)
                 return;
             this.newMessage = newMessage;
             var body = this.newMessage.Content;
@@ -56,13 +56,13 @@ namespace Cyritro.Presentation.Messaging
                 positiveButton.Click += (sender, args) =>
                         {
                             dialog.Dismiss();
-                            var vService = Evteza.ServiceContainer.GetService<Views.ViewManager>();
+                            var vService = Evteza.ServiceContainer.GetService<Cyritro.Views.ViewManager>();
                             var msgService = Evteza.ServiceContainer.GetService<IMessageService>();
                             var item = msgService.Inbox[0];
                             msgService.Inbox.SelectedItem = item;
                             if (item.IsForm)
                             {
-                                if (vService.ViewId != Views.ViewManager.FORM_VIEW)
+                                if (vService.ViewId != Cyritro.Views.ViewManager.FORM_VIEW)
                                 {
                                     ServiceContainer.GetService<FormService>().OpenForm(item);
                                 }
@@ -80,11 +80,11 @@ namespace Cyritro.Presentation.Messaging
                             }
                             else
                             {
-                                if (vService.ViewId != Views.ViewManager.MESSAGE_DETAIL_VIEW)
+                                if (vService.ViewId != Cyritro.Views.ViewManager.MESSAGE_DETAIL_VIEW)
                                 {
                                     var xb = new Bundle();
                                     xb.PutBoolean("container", false);
-                                    vService.ShowView(Views.ViewManager.MESSAGE_DETAIL_VIEW, xb);
+                                    vService.ShowView(Cyritro.Views.ViewManager.MESSAGE_DETAIL_VIEW, xb);
                                 }
                                 else
                                 {

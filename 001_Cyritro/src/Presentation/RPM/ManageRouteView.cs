@@ -66,7 +66,7 @@ namespace Cyritro.Presentation.RPM
 			// the route view shows.
 			Finish();
 
-			var hook = (MenuPlugin)plugin;
+			var hook = (RpmPlugin)plugin;
 			int viewToShow = hook.RpmMenu.ShowCurrentRoute (false);
 			hook.RpmMenu.ShowViewAsynchronously (viewToShow);
 		}
@@ -124,7 +124,7 @@ namespace Cyritro.Presentation.RPM
 		{
 			Finish();
 
-			var hook = (MenuPlugin)plugin;
+			var hook = (RpmPlugin)plugin;
 			hook.RpmMenu.ShowViewAsynchronously (300);
 		}
 
@@ -257,7 +257,7 @@ namespace Cyritro.Presentation.RPM
 		private int HackAlert(int refId)
 		{
 			bool isRedSelector = refId.Equals (Resource.Attribute.rpmRedSelector);
-			bool isDarkTheme = ThemeUtils.This.Theme.Equals ((int)ThemeLayout.Dark);
+			bool isDarkTheme = ThemeUtils.This.Theme.Equals ((int)ThemeUtils.Dark);
 			int backgroundId = isRedSelector ? 
 				(isDarkTheme ? Resource.Drawable.red_selector_negative : Resource.Drawable.red_selector ) :
 				(isDarkTheme ? Resource.Drawable.blue_selector_negative : Resource.Drawable.blue_selector ) ;

@@ -65,7 +65,7 @@ namespace Cyritro.Presentation.RPM
                 // The route is finished before the menu is asked which view to show, so that
                 // choice sees the completed route.
                 ActiveRoute.Finish();
-                var hook = (MenuPlugin)plugin;
+                var hook = (RpmPlugin)plugin;
                 int viewToShow = hook.RpmMenu.ShowCurrentRoute (false);
                 hook.RpmMenu.ShowViewAsynchronously (viewToShow);
             };

@@ -52,7 +52,7 @@ namespace Cyritro.Presentation.RPM
             route1Status = rootView.FindViewById<TextView>(Resource.Id.textview_route_1_desc);
             route2Status = rootView.FindViewById<TextView>(Resource.Id.textview_route_2_desc);
 
-			routeHeader = Cyritro.Service.RPM.RpmService.RouteHeader;
+			routeHeader = RpmService.RouteHeader;
 			SetRouteHeader(routeHeader);
 			return rootView;
 		}

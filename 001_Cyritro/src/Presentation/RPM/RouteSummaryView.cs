@@ -74,7 +74,7 @@ namespace Cyritro.Presentation.RPM
                 if (ConfirmAllStatusSet(entrylist))
                 {
                     Finish();
-                    var hook = (MenuPlugin)plugin;
+                    var hook = (RpmPlugin)plugin;
                     hook.RpmMenu.ProcessEndOfTripSubmit(initialState, finalState); 
                 }
             };

@@ -5,6 +5,7 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using Cyritro.Presentation;
+using Cyritro.Service;
 using Cyritro.Service.RPM;
 using Cyritro.Views;
 using ListView = Android.Widget.ListView;

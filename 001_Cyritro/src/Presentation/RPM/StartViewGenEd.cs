@@ -3,6 +3,7 @@ using Android.App;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
+using Cyritro.Service;
 using Cyritro.Service.RPM;
 using Cyritro.Theme;
 using Cyritro.Views;

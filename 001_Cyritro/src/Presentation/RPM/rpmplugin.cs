@@ -3,6 +3,7 @@ using Android.App;
 using Android.Content.Res;
 using Java.Lang;
 using Cyritro.Presentation.Workflow;
+using Cyritro.Service;
 using Cyritro.Service.RPM;
 using Cyritro.UI.Extensions;
 using Cyritro.Views;

@@ -86,11 +86,11 @@ namespace Cyritro.Presentation.TVP
                         else
                         {
                             var dialog = new CommonDialog(
-                                Resources.GetString(Cyritro.Presentation.Resource.String.play_movie),
+                                Resources.GetString(Cyritro.Resource.String.play_movie),
                                     new List<string>()
                                     {
                                         Resources.GetString(Resource.String.OK)
-                                    }).AddContent(Resources.GetString(Cyritro.Presentation.Resource.String.movie_file_not_exist), false, -1);
+                                    }).AddContent(Resources.GetString(Cyritro.Resource.String.movie_file_not_exist), false, -1);
 
                             dialog.ShowDialog(null);
                         }

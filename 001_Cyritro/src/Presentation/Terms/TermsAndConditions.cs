@@ -83,7 +83,7 @@ namespace Cyritro.Presentation.Terms
                 Save(pin);
                 if (DriverPlugin.Login(null, pin))
                 {
-                    BackActivityManager.ShowHome();
+                    jd.ShowHome();
                 }
             };
             var androidview = v;

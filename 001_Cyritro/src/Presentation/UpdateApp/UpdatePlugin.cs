@@ -192,7 +192,7 @@ namespace Cyritro.Presentation.UpdateApp
         {
             UIThreadRunnable.RunOnUiThread(() =>
             {
-                var toast = Cyritro.Views.PopupToast.MakeText(application.ApplicationContext, application.GetString(Resource.String.app_banner), application.GetString(Cyritro.Presentation.UpdateApp.Resource.String.update_restart), Android.Widget.ToastLength.Long);
+                var toast = Cyritro.Views.PopupToast.MakeText(application.ApplicationContext, application.GetString(Resource.String.app_banner), application.GetString(Cyritro.Resource.String.update_restart), Android.Widget.ToastLength.Long);
                 toast.Show();
             });
         }
@@ -276,7 +276,7 @@ namespace Cyritro.Presentation.UpdateApp
             const string ApkDataType = "application/vnd.android.package-archive";
 
             Intent intentInstall;
-            if (Build.VERSION.SdkInt >= BuildVersionCodes.N)
+            if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.N)
             {
                 intentInstall = new Intent(Intent.ActionInstallPackage);
 
@@ -536,7 +536,7 @@ namespace Cyritro.Presentation.UpdateApp
             if (taskService == null)
             {
                 taskService = ServiceContainer.GetService<IScheduleTaskService>();
-                taskService.AddTask(this.ToString(), 60, OnTimeElapsed, repeat: true);
+                taskService.AddTask(this.ToString(), 60, OnTimeElapsed);
             }
         }
 

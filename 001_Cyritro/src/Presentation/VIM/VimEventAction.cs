@@ -42,10 +42,10 @@ namespace Cyritro.Presentation.VIM
             string message = context.GetString(Resource.String.OK);
             var messages = new List<string> { message };
 
-            var title = context.GetString(Cyritro.Misc.Resource.String.WARNING_MESSAGE);
+            var title = context.GetString(Cyritro.Resource.String.WARNING_MESSAGE);
             Color color = ThemeUtils.This.ColorTable.NegativeRed;
 
-            var mesg = context.GetString(Cyritro.Misc.Resource.String.CALIBRATION_SPAN_CHECK_OVERDUE_MESSAGE);
+            var mesg = context.GetString(Cyritro.Resource.String.CALIBRATION_SPAN_CHECK_OVERDUE_MESSAGE);
             notifyWindow = new CommonDialog(title, messages)
                 .AddContent(mesg, false, -1)
                 .SetTitleBarBackground(color);

@@ -60,7 +60,7 @@ namespace Cyritro.Presentation.Views
                     var args = new Android.OS.Bundle();
                     // View 13 is opened with an empty pin.
                     args.PutString("pin","");
-                    this.ViewManager.ShowView(13, args);
+                    this.jd.ShowView(13, args);
                 };
             }
             else

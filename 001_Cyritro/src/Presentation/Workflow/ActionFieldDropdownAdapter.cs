@@ -21,7 +21,7 @@ namespace Cyritro.Presentation.Workflow
 		Activity activity;
 		int mThemeId = -1;
 
-		public ActionFieldDropdownAdapter (Activity activity, int itemViewResourceId, List<ActionFieldValue> list, int themeId)
+		public ActionFieldDropdownAdapter (Activity activity, int itemViewResourceId, List<ActionFieldValue> list, int themeId = -1)
 			: base(activity, itemViewResourceId, list)
 		{
 			this.activity = activity;

@@ -1607,7 +1607,7 @@ namespace Cyritro.Presentation.Workflow
           case AttributeDataType.LimitedText:
           default:
             // Stop-task dropdowns store only ActionFieldValueID; the display string is left out.
-            if (!((ActionFieldType.Dropdown == actionField.ActionFieldType) && (this is StopTaskView)))
+            if (!((ActionFieldType.Dropdown == actionField.ActionFieldType) && (this is StopViewWorkflow)))
               wfad.StringValue = rawValue;
             break;
 
@@ -1732,7 +1732,7 @@ namespace Cyritro.Presentation.Workflow
       var content = string.Format(agreementMessage);
       var buttons = new List<string>() { neutral };
 
-      new Views.CommonDialog(message, buttons)
+      new Cyritro.Views.CommonDialog(message, buttons)
          .AddContent(content, false, -1)
          .SetContentColor(Color.Black)
          .SetTitleBarBackground(Resources.GetColor(Resource.Color.primary))

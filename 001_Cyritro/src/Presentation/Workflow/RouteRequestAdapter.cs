@@ -92,10 +92,10 @@ namespace Cyritro.Presentation.Workflow
       if (view == null)
       {
         var layoutInflater = (LayoutInflater)activity.GetSystemService(Context.LayoutInflaterService);
-        view = layoutInflater.Inflate(Cyritro.Presentation.Resource.Layout.RouteRequestRowLayout, null);
+        view = layoutInflater.Inflate(Cyritro.Resource.Layout.RouteRequestRowLayout, null);
         holder = new ViewHolder();
-        holder.label = view.FindViewById<TextView>(Cyritro.Presentation.Resource.Id.customDate);
-        holder.button = view.FindViewById<Button>(Cyritro.Presentation.Resource.Id.routeActivateButton);
+        holder.label = view.FindViewById<TextView>(Cyritro.Resource.Id.customDate);
+        holder.button = view.FindViewById<Button>(Cyritro.Resource.Id.routeActivateButton);
         view.Tag = holder;
       }
       else

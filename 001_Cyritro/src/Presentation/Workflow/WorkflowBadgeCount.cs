@@ -42,7 +42,7 @@ namespace Cyritro.Presentation.Workflow
         }
         public int ButtonKey
         {
-            get { return (int)ButtonType.Workflow; }
+            get { return MenuKey.RPM; }
         }
     }
 

@@ -7,7 +7,8 @@ namespace Evteza.Text.Smdp {
 		Mnav,
 		Conex,
 		Qube,
-		Dcu
+		Dcu,
+		Other
 	}
 
 }

@@ -603,7 +603,7 @@ namespace Cyritro.Presentation.ELD
 			eldButton.Enabled = isEnabled;
 		}
 
-		public bool LogOut(Action logoffAfter)
+		public bool LogOut(Action logoffAfter = null)
 		{
             if (logoffAfter != null)
             {
@@ -987,7 +987,10 @@ namespace Cyritro.Presentation.ELD
 
         public abstract void ShowCycleRestIncompleteMessage(string driverId, int minutesShort);
 
-        public abstract void ChangeStatus(string driverId, StatusCode statusCode, string note, bool isAutoStatus = false, bool showToast = true, IELDVehicleSnapshot snapshot = null);
+        /// <summary>
+        /// changeToSelectedDriver makes the given driver the active one first.
+        /// </summary>
+        public abstract void ChangeStatus(string driverId, StatusCode statusCode, string note, bool isAutoStatus = false, bool showToast = true, IELDVehicleSnapshot snapshot = null, bool changeToSelectedDriver = false);
 
         public abstract void EndPersonalConveyance();
 

@@ -70,9 +70,9 @@ namespace Cyritro.Presentation.ELD
             // Each Yard event is paired with the earliest Personal event strictly after it, so
             // several Yard events can share one end event. A Yard event with no later Personal
             // event is dropped, and an empty input list gives an empty result.
-            foreach (var startItem in logItems.Where(l => l.Status == Service.ELD.ELDDriverStatus.Yard).OrderBy(l => l.StatusTime))
+            foreach (var startItem in logItems.Where(l => l.Status == Service.ELD.StatusCode.EmergencyOn).OrderBy(l => l.StatusTime))
             {
-                var endItem = logItems.Where(l => l.Status == Service.ELD.ELDDriverStatus.Personal && l.StatusTime > startItem.StatusTime).OrderBy(l => l.StatusTime).FirstOrDefault();
+                var endItem = logItems.Where(l => l.Status == Service.ELD.StatusCode.EmergencyOff && l.StatusTime > startItem.StatusTime).OrderBy(l => l.StatusTime).FirstOrDefault();
                 if (endItem != null)
                     returnList.Add(new ELDUnassignedUseItem(startItem, endItem));
             }

@@ -2,7 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using Cyritro.Data;
+using Cyritro.Service.DVIR.Diatoms;
 using Evteza;
+using Evteza.Text;
+using Evteza.Text.Smdp;
+using Newtonsoft.Json;
 
 namespace Cyritro.Service.DVIR
 {
@@ -25,6 +29,27 @@ namespace Cyritro.Service.DVIR
         /// Run once when the inspection the logoff waits for is concluded.
         /// </summary>
         public Action PostDvirLogoutAction { get; set; }
+
+        /// <summary>
+        /// On while the unit's configuration has the DVIR feature on.
+        /// </summary>
+        public bool Enabled
+        {
+            get { return StateService.This.Find<IntState>(RT.Trigger.DiagConfigStateDvir).Value > 0; }
+        }
+
+        /// <summary>
+        /// PIN of the logged-in driver; empty while no one is logged in.
+        /// </summary>
+        public string DriverId
+        {
+            get { return StateService.This.Find<StringState>("driver.pin").Value; }
+        }
+
+        /// <summary>
+        /// A mechanic resolves reports rather than creating them.
+        /// </summary>
+        public bool DriverIsMechanic { get; set; }
 
         private DvirService()
         {
@@ -76,6 +101,25 @@ namespace Cyritro.Service.DVIR
         public List<DVIRInspectionReportUpdateItem> GetDvirReportUpdatesByReportId(string reportId)
         {
             return Updates.GetDvirReportUpdatesByReportId(reportId);
+        }
+
+        /// <summary>
+        /// Sends a new report to the server, followed by its first update.
+        /// </summary>
+        public void SendInspection(SubmitInspectionBody report, ReportUpdateBody update)
+        {
+            Send("Bq", report);
+            SendInspectionUpdate(update);
+        }
+
+        public void SendInspectionUpdate(ReportUpdateBody update)
+        {
+            Send("BqU", update);
+        }
+
+        static void Send(string messageType, object body)
+        {
+            SmdpBroker.ToServer(messageType, 1).Format(MessageHelper.Escape(JsonConvert.SerializeObject(body))).Send();
         }
 
         public void OnConcludeDvir()

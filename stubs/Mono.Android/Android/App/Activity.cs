@@ -50,6 +50,11 @@ namespace Android.App
 
 		public Application Application => application;
 
+		public ActionBar ActionBar { get; } = new ActionBar.Impl ();
+
+		/// <summary>The task the activity runs in: the stand-in keeps all of the app's activities in one.</summary>
+		public int TaskId => 1;
+
 		public virtual Intent Intent { get; set; }
 
 		public Window Window => window;
@@ -143,6 +148,17 @@ namespace Android.App
 		{
 		}
 
+		protected virtual void OnRestoreInstanceState (Bundle savedInstanceState)
+		{
+		}
+
+		/// <summary>A configuration change the activity declared it handles; its fragments hear of it too.</summary>
+		public virtual void OnConfigurationChanged (Configuration newConfig)
+		{
+			foreach (var f in fragments.Fragments)
+				f.OnConfigurationChanged (newConfig);
+		}
+
 		protected virtual void OnActivityResult (int requestCode, [GeneratedEnum] Result resultCode, Intent data)
 		{
 		}
@@ -204,6 +220,8 @@ namespace Android.App
 		}
 
 		internal void PerformSaveInstanceState (Bundle state) => OnSaveInstanceState (state);
+
+		internal void PerformRestoreInstanceState (Bundle state) => OnRestoreInstanceState (state);
 
 		internal void DispatchNewIntent (Intent intent)
 		{
@@ -287,6 +305,8 @@ namespace Android.App
 
 		public virtual bool OnOptionsItemSelected (IMenuItem item) => false;
 
+		public virtual bool OnMenuOpened (int featureId, IMenu menu) => true;
+
 		public virtual void InvalidateOptionsMenu ()
 		{
 		}
@@ -302,6 +322,7 @@ namespace Android.App
 				return null;
 			if (!OnPrepareOptionsMenu (menu) || !menu.HasVisibleItems)
 				return null;
+			OnMenuOpened ((int) WindowFeatures.ActionBar, menu);
 			return menu;
 		}
 

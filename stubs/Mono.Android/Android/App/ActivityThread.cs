@@ -264,7 +264,10 @@ namespace Android.App
 		{
 			var type = FindAppType (intent.Component, typeof (Activity));
 			if (type == null) {
-				Notice ("no activity here for " + intent);
+				if (Android.Provider.Settings.ShowScreen (intent))
+					Notice ("settings: " + intent.Action + ", allowed");
+				else
+					Notice ("no activity here for " + intent);
 				if (caller != null && requestCode >= 0)
 					Post (() => caller.DispatchActivityResult (requestCode, Result.Canceled, null));
 				return;
@@ -364,6 +367,7 @@ namespace Android.App
 				if (fresh.IsFinishing)
 					return;
 				fresh.PerformStart ();
+				fresh.PerformRestoreInstanceState (state);
 				if (resumed)
 					fresh.PerformResume ();
 			});
@@ -419,6 +423,17 @@ namespace Android.App
 
 		/// <summary>What the user allowed, kept by the system across starts.</summary>
 		static string PermissionsFile => Path.Combine (DataDirectory, "system", "permissions", PackageName + ".txt");
+
+		/// <summary>A user allowing, on a settings screen, a permission the manifest declares.</summary>
+		internal static void AllowDeclared (string permission)
+		{
+			lock (grantedPermissions) {
+				if (!declaredPermissions.Contains (permission) || !grantedPermissions.Add (permission))
+					return;
+				EnsureDirectory (Path.GetDirectoryName (PermissionsFile));
+				File.WriteAllLines (PermissionsFile, grantedPermissions.OrderBy (p => p));
+			}
+		}
 
 		/// <summary>Answers a request as a user tapping Allow for each permission the manifest declares, through the activity's result callback.</summary>
 		internal static void RequestPermissions (Activity activity, string [] permissions, int requestCode)

@@ -56,6 +56,10 @@ namespace Android.App
 
 		public void SetView (View view) => this.view = view;
 
+		public void SetIcon (int resId)
+		{
+		}
+
 		public void SetButton (int whichButton, string text, EventHandler<DialogClickEventArgs> handler)
 		{
 			buttons [(DialogButtonType) whichButton] = new ButtonSpec { Text = text, Handler = handler };

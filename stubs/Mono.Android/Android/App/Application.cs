@@ -31,5 +31,9 @@ namespace Android.App
 		public virtual void OnLowMemory ()
 		{
 		}
+
+		public virtual void OnTrimMemory ([GeneratedEnum] TrimMemory level)
+		{
+		}
 	}
 }

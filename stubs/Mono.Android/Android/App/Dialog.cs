@@ -39,6 +39,8 @@ namespace Android.App
 
 		public Context Context { get; }
 
+		public Activity OwnerActivity { get; set; }
+
 		public Window Window => window;
 
 		public bool IsShowing { get; private set; }
@@ -68,6 +70,10 @@ namespace Android.App
 		}
 
 		public virtual void SetContentView (int layoutResID) => window.SetContentView (layoutResID);
+
+		public virtual void AddContentView (View view, ViewGroup.LayoutParams @params) => window.AddContentView (view, @params);
+
+		public bool RequestWindowFeature ([GeneratedEnum] WindowFeatures featureId) => window.RequestFeature (featureId);
 
 		public virtual void SetContentView (View view) => window.SetContentView (view);
 

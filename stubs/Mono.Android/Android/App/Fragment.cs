@@ -88,6 +88,8 @@ namespace Android.App
 
 		public string GetString (int resId) => Resources.GetString (resId);
 
+		public string GetText (int resId) => Resources.GetText (resId);
+
 		public string GetString (int resId, params Java.Lang.Object [] formatArgs) => Resources.GetString (resId, formatArgs);
 
 		public void SetHasOptionsMenu (bool hasMenu)
@@ -150,6 +152,10 @@ namespace Android.App
 		}
 
 		public virtual void OnHiddenChanged (bool hidden)
+		{
+		}
+
+		public virtual void OnConfigurationChanged (Configuration newConfig)
 		{
 		}
 

@@ -46,6 +46,10 @@ namespace Android.App
 		{
 		}
 
+		public virtual void OnTaskRemoved (Intent rootIntent)
+		{
+		}
+
 		public void StopSelf ()
 		{
 			ActivityThread.Post (() => ActivityThread.StopService (GetType ()));

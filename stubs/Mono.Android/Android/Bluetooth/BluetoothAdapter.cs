@@ -1,5 +1,7 @@
 // Stand-in for the Android framework (Xamarin.Android's Mono.Android): plain, in-process, no real Java VM.
 using System.Collections.Generic;
+using Android.App;
+using Android.Content;
 using Android.Runtime;
 
 namespace Android.Bluetooth
@@ -12,6 +14,7 @@ namespace Android.Bluetooth
 		public const string ActionStateChanged = "android.bluetooth.adapter.action.STATE_CHANGED";
 		public const string ActionDiscoveryFinished = "android.bluetooth.adapter.action.DISCOVERY_FINISHED";
 		public const string ExtraState = "android.bluetooth.adapter.extra.STATE";
+		public const string ExtraPreviousState = "android.bluetooth.adapter.extra.PREVIOUS_STATE";
 
 		static readonly BluetoothAdapter defaultAdapter = new BluetoothAdapter ();
 
@@ -25,14 +28,25 @@ namespace Android.Bluetooth
 
 		public bool Enable ()
 		{
-			IsEnabled = true;
+			if (!IsEnabled)
+				ChangeState (true);
 			return true;
 		}
 
 		public bool Disable ()
 		{
-			IsEnabled = false;
+			if (IsEnabled)
+				ChangeState (false);
 			return true;
+		}
+
+		/// <summary>Switches the radio and announces it, as the system does once the switch is done.</summary>
+		void ChangeState (bool on)
+		{
+			IsEnabled = on;
+			ActivityThread.SendBroadcast (new Intent (ActionStateChanged)
+				.PutExtra (ExtraState, (int) (on ? State.On : State.Off))
+				.PutExtra (ExtraPreviousState, (int) (on ? State.Off : State.On)));
 		}
 
 		public BluetoothDevice GetRemoteDevice (string address)

@@ -16,6 +16,16 @@ namespace Android.Content
 		public const string InputMethodService = "input_method";
 		public const string LayoutInflaterService = "layout_inflater";
 		public const string WindowService = "window";
+		public const string AudioService = "audio";
+		public const string ConnectivityService = "connectivity";
+		public const string LocationService = "location";
+		public const string TelephonyService = "phone";
+		public const string UsbService = "usb";
+		public const string AlarmService = "alarm";
+		public const string KeyguardService = "keyguard";
+		public const string NotificationService = "notification";
+		public const string PowerService = "power";
+		public const string UiModeService = "uimode";
 
 		protected Context ()
 		{
@@ -31,13 +41,19 @@ namespace Android.Content
 
 		public virtual Resources Resources => Resources.System;
 
+		public virtual Resources.Theme Theme => new Resources.Theme (0);
+
 		public virtual PackageManager PackageManager => PackageManager.Instance;
+
+		public virtual ContentResolver ContentResolver => ContentResolver.Instance;
 
 		public virtual Looper MainLooper => Looper.MainLooper;
 
 		public string GetString (int resId) => Resources.GetString (resId);
 
 		public string GetString (int resId, params Java.Lang.Object [] formatArgs) => Resources.GetString (resId, formatArgs);
+
+		public string GetText (int resId) => Resources.GetText (resId);
 
 		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode)
 		{
@@ -53,6 +69,26 @@ namespace Android.Content
 				return InputMethodManager.Instance;
 			case LayoutInflaterService:
 				return new LayoutInflater (this);
+			case AudioService:
+				return Android.Media.AudioManager.Instance;
+			case ConnectivityService:
+				return Android.Net.ConnectivityManager.Instance;
+			case LocationService:
+				return Android.Locations.LocationManager.Instance;
+			case TelephonyService:
+				return Android.Telephony.TelephonyManager.Instance;
+			case UsbService:
+				return Android.Hardware.Usb.UsbManager.Instance;
+			case AlarmService:
+				return AlarmManager.Instance;
+			case KeyguardService:
+				return KeyguardManager.Instance;
+			case NotificationService:
+				return NotificationManager.Instance;
+			case PowerService:
+				return PowerManager.Instance;
+			case UiModeService:
+				return UiModeManager.Instance;
 			}
 			return null;
 		}

@@ -10,6 +10,17 @@ namespace Android.Content
 	{
 		public const string ActionMain = "android.intent.action.MAIN";
 		public const string ActionView = "android.intent.action.VIEW";
+		public const string ActionChooser = "android.intent.action.CHOOSER";
+		public const string ActionDateChanged = "android.intent.action.DATE_CHANGED";
+		public const string ActionDelete = "android.intent.action.DELETE";
+		public const string ActionInstallPackage = "android.intent.action.INSTALL_PACKAGE";
+		public const string ActionScreenOff = "android.intent.action.SCREEN_OFF";
+		public const string ActionScreenOn = "android.intent.action.SCREEN_ON";
+		public const string ActionTimeSet = "android.intent.action.TIME_SET";
+		public const string ActionTimeTick = "android.intent.action.TIME_TICK";
+		public const string ActionTimezoneChanged = "android.intent.action.TIMEZONE_CHANGED";
+		public const string ExtraIntent = "android.intent.extra.INTENT";
+		public const string ExtraTitle = "android.intent.extra.TITLE";
 		public const string ActionBatteryChanged = "android.intent.action.BATTERY_CHANGED";
 		public const string ActionBootCompleted = "android.intent.action.BOOT_COMPLETED";
 		public const string ActionMediaMounted = "android.intent.action.MEDIA_MOUNTED";
@@ -80,6 +91,43 @@ namespace Android.Content
 			return this;
 		}
 
+		public Intent SetDataAndNormalize (Android.Net.Uri data) => SetData (data);
+
+		/// <summary>Sets the MIME type and clears the data, as Android does.</summary>
+		public Intent SetType (string type)
+		{
+			Data = null;
+			Type = type;
+			return this;
+		}
+
+		public Intent SetDataAndType (Android.Net.Uri data, string type)
+		{
+			Data = data;
+			Type = type;
+			return this;
+		}
+
+		public Intent SetClassName (string packageName, string className)
+		{
+			Component = new ComponentName (packageName, className);
+			return this;
+		}
+
+		/// <summary>The component that would handle the intent: its own, or an activity of the app that takes its action.</summary>
+		public ComponentName ResolveActivity (Android.Content.PM.PackageManager pm) => pm.ResolveActivity (this, 0)?.ActivityInfo is Android.Content.PM.ActivityInfo a ? new ComponentName (a.PackageName, a.Name) : null;
+
+		public static Intent MakeMainActivity (ComponentName mainActivity) => new Intent (ActionMain).SetComponent (mainActivity).AddCategory (CategoryLauncher);
+
+		public static Intent CreateChooser (Intent target, string title)
+		{
+			var chooser = new Intent (ActionChooser);
+			chooser.Values.Put (ExtraIntent, target);
+			if (title != null)
+				chooser.Values.Put (ExtraTitle, title);
+			return chooser;
+		}
+
 		public Intent SetPackage (string packageName)
 		{
 			Package = packageName;
@@ -125,7 +173,7 @@ namespace Android.Content
 		public Intent PutExtras (Bundle b)
 		{
 			foreach (var key in b.KeySet ())
-				Values.Put (key, b.Get (key));
+				Values.Put (key, b.GetRaw (key));
 			return this;
 		}
 
@@ -135,13 +183,16 @@ namespace Android.Content
 		public Intent PutExtra (string name, bool value) { Values.Put (name, value); return this; }
 		public Intent PutExtra (string name, Bundle value) { Values.Put (name, value); return this; }
 
-		T Get<T> (string name, T defaultValue) => extras != null && extras.Get (name) is T t ? t : defaultValue;
+		T Get<T> (string name, T defaultValue) => extras != null && extras.GetRaw (name) is T t ? t : defaultValue;
 
 		public string GetStringExtra (string name) => Get<string> (name, null);
 		public int GetIntExtra (string name, int defaultValue) => Get (name, defaultValue);
 		public long GetLongExtra (string name, long defaultValue) => Get (name, defaultValue);
 		public bool GetBooleanExtra (string name, bool defaultValue) => Get (name, defaultValue);
 		public Bundle GetBundleExtra (string name) => Get<Bundle> (name, null);
+		public float GetFloatExtra (string name, float defaultValue) => Get (name, defaultValue);
+		public short GetShortExtra (string name, short defaultValue) => Get (name, defaultValue);
+		public Java.Lang.Object GetParcelableExtra (string name) => Get<Java.Lang.Object> (name, null);
 
 		public override string ToString ()
 		{

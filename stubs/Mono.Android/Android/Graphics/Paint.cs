@@ -26,9 +26,81 @@ namespace Android.Graphics
 			public static Align Right { get; } = new Align ();
 		}
 
+		public sealed class Cap : Java.Lang.Object
+		{
+			Cap ()
+			{
+			}
+
+			public static Cap Butt { get; } = new Cap ();
+			public static Cap Round { get; } = new Cap ();
+			public static Cap Square { get; } = new Cap ();
+		}
+
+		public sealed class Join : Java.Lang.Object
+		{
+			Join ()
+			{
+			}
+
+			public static Join Miter { get; } = new Join ();
+			public static Join Round { get; } = new Join ();
+			public static Join Bevel { get; } = new Join ();
+		}
+
 		Style style = Style.Fill;
+		ColorFilter colorFilter;
+		PathEffect pathEffect;
+
+		public Paint ()
+		{
+		}
+
+		public Paint (PaintFlags flags)
+		{
+			Flags = flags;
+			AntiAlias = (flags & PaintFlags.AntiAlias) != 0;
+		}
+
+		public Paint (Paint paint)
+		{
+			Set (paint);
+		}
+
+		public PaintFlags Flags { get; set; }
 
 		public Color Color { get; set; } = Color.Black;
+
+		public int Alpha {
+			get => Color.A;
+			set => Color = new Color (Color.R, Color.G, Color.B, value & 0xff);
+		}
+
+		public Cap StrokeCap { get; set; } = Cap.Butt;
+
+		public Join StrokeJoin { get; set; } = Join.Miter;
+
+		public ColorFilter SetColorFilter (ColorFilter filter) => colorFilter = filter;
+
+		public PathEffect SetPathEffect (PathEffect effect) => pathEffect = effect;
+
+		public void Set (Paint src)
+		{
+			if (src == null || src == this)
+				return;
+			Flags = src.Flags;
+			Color = src.Color;
+			AntiAlias = src.AntiAlias;
+			TextSize = src.TextSize;
+			TextAlign = src.TextAlign;
+			Typeface = src.Typeface;
+			StrokeWidth = src.StrokeWidth;
+			StrokeCap = src.StrokeCap;
+			StrokeJoin = src.StrokeJoin;
+			style = src.style;
+			colorFilter = src.colorFilter;
+			pathEffect = src.pathEffect;
+		}
 		public bool AntiAlias { get; set; }
 		public float TextSize { get; set; } = 12f;
 		public Align TextAlign { get; set; } = Align.Left;

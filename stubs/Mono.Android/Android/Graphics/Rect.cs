@@ -20,6 +20,19 @@ namespace Android.Graphics
 		public int Width () => Right - Left;
 		public int Height () => Bottom - Top;
 
+		/// <summary>When the two meet, this becomes where they meet and true is returned; else it stays.</summary>
+		public bool Intersect (Rect r)
+		{
+			if (Left >= r.Right || r.Left >= Right || Top >= r.Bottom || r.Top >= Bottom)
+				return false;
+			Set (System.Math.Max (Left, r.Left), System.Math.Max (Top, r.Top), System.Math.Min (Right, r.Right), System.Math.Min (Bottom, r.Bottom));
+			return true;
+		}
+
+		public int CenterX () => (Left + Right) >> 1;
+
+		public int CenterY () => (Top + Bottom) >> 1;
+
 		public void Set (int left, int top, int right, int bottom)
 		{
 			Left = left;

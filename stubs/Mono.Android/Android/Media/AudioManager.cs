@@ -12,6 +12,8 @@ namespace Android.Media
 	{
 		const int MaxVolume = 15;
 
+		internal static readonly AudioManager Instance = new AudioManager ();
+
 		readonly Dictionary<Stream, int> volumes = new Dictionary<Stream, int> ();
 
 		public int GetStreamVolume (Stream streamType)

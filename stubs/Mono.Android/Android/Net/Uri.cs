@@ -12,6 +12,8 @@ namespace Android.Net
 
 		public static Uri Parse (string uriString) => uriString == null ? null : new Uri (uriString);
 
+		public static Uri FromFile (Java.IO.File file) => new Uri ("file://" + file.AbsolutePath);
+
 		public string Scheme {
 			get {
 				int i = text.IndexOf (':');
@@ -20,6 +22,16 @@ namespace Android.Net
 		}
 
 		public string SchemeSpecificPart => Scheme == null ? text : text.Substring (Scheme.Length + 1);
+
+		public string Authority {
+			get {
+				var s = SchemeSpecificPart;
+				if (!s.StartsWith ("//"))
+					return null;
+				int i = s.IndexOfAny (new [] { '/', '?', '#' }, 2);
+				return i < 0 ? s.Substring (2) : s.Substring (2, i - 2);
+			}
+		}
 
 		public string Path {
 			get {

@@ -31,7 +31,23 @@ namespace Android.OS
 
 		public void Clear () => values.Clear ();
 
-		public object Get (string key) => values.TryGetValue (key, out var v) ? v : null;
+		/// <summary>The value as a Java object: strings, ints and booleans are boxed as Java's; other plain values are not Java objects (null).</summary>
+		public Java.Lang.Object Get (string key)
+		{
+			switch (GetRaw (key)) {
+			case Java.Lang.Object o:
+				return o;
+			case string s:
+				return s;
+			case int i:
+				return i;
+			case bool b:
+				return b;
+			}
+			return null;
+		}
+
+		internal object GetRaw (string key) => values.TryGetValue (key, out var v) ? v : null;
 
 		internal void Put (string key, object value) => values [key] = value;
 
@@ -46,6 +62,10 @@ namespace Android.OS
 		public long GetLong (string key, long defaultValue = 0) => GetValue (key, defaultValue);
 		public void PutBoolean (string key, bool value) => values [key] = value;
 		public bool GetBoolean (string key, bool defaultValue = false) => GetValue (key, defaultValue);
+		public void PutDouble (string key, double value) => values [key] = value;
+		public double GetDouble (string key, double defaultValue = 0) => GetValue (key, defaultValue);
+		public void PutParcelable (string key, IParcelable value) => values [key] = value;
+		public Java.Lang.Object GetParcelable (string key) => GetValue<Java.Lang.Object> (key, null);
 		public void PutBundle (string key, Bundle value) => values [key] = value;
 		public Bundle GetBundle (string key) => GetValue<Bundle> (key, null);
 

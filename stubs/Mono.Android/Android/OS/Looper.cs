@@ -87,6 +87,7 @@ namespace Android.OS
 				msg.Target.DispatchMessage (msg);
 			} catch (Exception e) {
 				Console.Error.WriteLine ("Uncaught exception on the UI thread: " + e);
+				Android.Runtime.AndroidEnvironment.Raise (e);
 			}
 		}
 

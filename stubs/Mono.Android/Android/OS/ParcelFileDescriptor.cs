@@ -4,5 +4,10 @@ namespace Android.OS
 {
 	public class ParcelFileDescriptor : Java.Lang.Object
 	{
+		public virtual Java.IO.FileDescriptor FileDescriptor { get; }
+
+		public virtual void Close ()
+		{
+		}
 	}
 }

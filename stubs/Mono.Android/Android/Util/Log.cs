@@ -51,5 +51,6 @@ namespace Android.Util
 		public static int Warn (string tag, string format, params object [] args) => Write ('W', tag, format, args);
 		public static int Error (string tag, string msg) => Write ('E', tag, msg, null);
 		public static int Error (string tag, string format, params object [] args) => Write ('E', tag, format, args);
+		public static int Wtf (string tag, string msg) => Write ('A', tag, msg, null);
 	}
 }

@@ -3,6 +3,12 @@ namespace Android.Util
 {
 	public class TypedValue : Java.Lang.Object
 	{
+		public DataType Type { get; set; }
+
+		public int Data { get; set; }
+
+		public int ResourceId { get; set; }
+
 		public static float ApplyDimension (ComplexUnitType unit, float value, DisplayMetrics metrics)
 		{
 			switch (unit) {

@@ -22,6 +22,8 @@ namespace Android.Views
 
 		public int ThemeResId { get; private set; }
 
+		public override Android.Content.Res.Resources.Theme Theme => new Android.Content.Res.Resources.Theme (ThemeResId);
+
 		public virtual void SetTheme (int resid)
 		{
 			ThemeResId = resid;

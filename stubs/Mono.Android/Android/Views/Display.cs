@@ -10,6 +10,13 @@ namespace Android.Views
 
 		public int DisplayId => 0;
 
+		public int Width => Resources.System.DisplayMetrics.WidthPixels;
+
+		public void GetSize (Android.Graphics.Point outSize)
+		{
+			outSize.Set (Width, Resources.System.DisplayMetrics.HeightPixels);
+		}
+
 		public void GetMetrics (DisplayMetrics outMetrics)
 		{
 			outMetrics.SetTo (Resources.System.DisplayMetrics);

@@ -21,6 +21,11 @@ namespace Android.Views
 		bool IsChecked { get; }
 		IMenuItem SetChecked (bool @checked);
 		IMenuItem SetIcon (int iconRes);
+		IMenuItem SetIcon (Android.Graphics.Drawables.Drawable icon);
+		Android.Graphics.Drawables.Drawable Icon { get; }
+		ICharSequence TitleCondensedFormatted { get; }
+		IMenuItem SetActionView (int resId);
+		IMenuItem SetActionView (View view);
 		bool HasSubMenu { get; }
 		ISubMenu SubMenu { get; }
 	}

@@ -44,11 +44,13 @@ namespace Android.Views
 		Z = 54,
 		Comma = 55,
 		Period = 56,
+		ShiftLeft = 59,
 		Tab = 61,
 		Space = 62,
 		Enter = 66,
 		Del = 67,
 		Minus = 69,
 		Menu = 82,
+		F12 = 142,
 	}
 }

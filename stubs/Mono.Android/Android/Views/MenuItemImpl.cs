@@ -71,6 +71,36 @@ namespace Android.Views
 		public IMenuItem SetIcon (int iconRes)
 		{
 			IconResId = iconRes;
+			Icon = null;
+			return this;
+		}
+
+		public Android.Graphics.Drawables.Drawable Icon { get; private set; }
+
+		public IMenuItem SetIcon (Android.Graphics.Drawables.Drawable icon)
+		{
+			Icon = icon;
+			IconResId = 0;
+			return this;
+		}
+
+		public ICharSequence TitleCondensedFormatted => TitleFormatted;
+
+		/// <summary>The layout or view shown in place of the item (the stand-in's own record).</summary>
+		public int ActionLayoutResId { get; private set; }
+		public View ActionView { get; private set; }
+
+		public IMenuItem SetActionView (int resId)
+		{
+			ActionLayoutResId = resId;
+			ActionView = null;
+			return this;
+		}
+
+		public IMenuItem SetActionView (View view)
+		{
+			ActionView = view;
+			ActionLayoutResId = 0;
 			return this;
 		}
 

@@ -39,6 +39,9 @@ namespace Android.Views
 		bool enabled = true;
 		Dictionary<int, Java.Lang.Object> keyedTags;
 		IOnClickListener clickListener;
+		IOnTouchListener touchListener;
+		IOnGenericMotionListener genericMotionListener;
+		internal ViewTreeObserver treeObserver;
 		internal IViewParent parent;
 		internal IBinder windowToken;
 
@@ -102,7 +105,16 @@ namespace Android.Views
 
 		public virtual ViewStates Visibility {
 			get => visibility;
-			set => visibility = value;
+			set {
+				if (visibility == value)
+					return;
+				visibility = value;
+				OnVisibilityChanged (this, value);
+			}
+		}
+
+		protected virtual void OnVisibilityChanged (View changedView, [GeneratedEnum] ViewStates visibility)
+		{
 		}
 
 		public virtual bool Enabled {
@@ -209,6 +221,28 @@ namespace Android.Views
 		{
 		}
 
+		int scrollX, scrollY;
+
+		public int ScrollX {
+			get => scrollX;
+			set => ScrollTo (value, scrollY);
+		}
+
+		public int ScrollY {
+			get => scrollY;
+			set => ScrollTo (scrollX, value);
+		}
+
+		/// <summary>Moves the content; a change is told to the tree's scroll listeners.</summary>
+		public virtual void ScrollTo (int x, int y)
+		{
+			if (x == scrollX && y == scrollY)
+				return;
+			scrollX = x;
+			scrollY = y;
+			ViewTreeObserver.ScrollChangedAt (this);
+		}
+
 		public virtual void RequestLayout ()
 		{
 		}
@@ -220,6 +254,40 @@ namespace Android.Views
 		public void PostInvalidate ()
 		{
 		}
+
+		public void PostInvalidate (int left, int top, int right, int bottom)
+		{
+		}
+
+		public void RefreshDrawableState ()
+		{
+		}
+
+		public virtual void ComputeScroll ()
+		{
+		}
+
+		public void DestroyDrawingCache ()
+		{
+		}
+
+		public int MinimumHeight { get; private set; }
+
+		public void SetMinimumHeight (int minHeight) => MinimumHeight = minHeight;
+
+		/// <summary>Where the view is: its place in each parent less the parent's scroll (the window is at 0, 0).</summary>
+		public void GetLocationInWindow (int [] outLocation)
+		{
+			int x = Left, y = Top;
+			for (var p = parent as View; p != null; p = p.parent as View) {
+				x += p.Left - p.ScrollX;
+				y += p.Top - p.ScrollY;
+			}
+			outLocation [0] = x;
+			outLocation [1] = y;
+		}
+
+		public void GetLocationOnScreen (int [] outLocation) => GetLocationInWindow (outLocation);
 
 		public virtual void Draw (Canvas canvas)
 		{
@@ -236,6 +304,10 @@ namespace Android.Views
 		{
 		}
 
+		public void SetBackgroundResource (int resid) => Background = resid == 0 ? null : Resources.GetDrawable (resid);
+
+		public void SetBackgroundDrawable (Drawable d) => Background = d;
+
 		#endregion
 
 		#region Click
@@ -247,6 +319,21 @@ namespace Android.Views
 			clickListener = l;
 			if (l != null)
 				Clickable = true;
+		}
+
+		/// <summary>The click listener and the Click event run, without the rest of a tap.</summary>
+		public bool CallOnClick ()
+		{
+			bool handled = false;
+			if (clickListener != null) {
+				clickListener.OnClick (this);
+				handled = true;
+			}
+			if (Click != null) {
+				Click (this, EventArgs.Empty);
+				handled = true;
+			}
+			return handled;
 		}
 
 		public bool HasOnClickListeners => clickListener != null || Click != null;
@@ -267,6 +354,111 @@ namespace Android.Views
 		}
 
 		#endregion
+
+		#region Long click
+
+		public class LongClickEventArgs : EventArgs
+		{
+			public LongClickEventArgs (bool handled)
+			{
+				Handled = handled;
+			}
+
+			public bool Handled { get; set; }
+		}
+
+		public event EventHandler<LongClickEventArgs> LongClick;
+
+		public bool LongClickable { get; set; }
+
+		/// <summary>A long press: the LongClick event runs (a handler leaves Handled true unless it clears it).</summary>
+		public virtual bool PerformLongClick ()
+		{
+			if (LongClick != null) {
+				var args = new LongClickEventArgs (true);
+				LongClick (this, args);
+				return args.Handled;
+			}
+			return false;
+		}
+
+		public void CancelLongPress ()
+		{
+		}
+
+		#endregion
+
+		#region Touch
+
+		public interface IOnTouchListener : IJavaObject
+		{
+			bool OnTouch (View v, MotionEvent e);
+		}
+
+		public interface IOnGenericMotionListener : IJavaObject
+		{
+			bool OnGenericMotion (View v, MotionEvent e);
+		}
+
+		public class TouchEventArgs : EventArgs
+		{
+			public TouchEventArgs (bool handled, MotionEvent e)
+			{
+				Handled = handled;
+				Event = e;
+			}
+
+			public bool Handled { get; set; }
+			public MotionEvent Event { get; }
+		}
+
+		public event EventHandler<TouchEventArgs> Touch;
+
+		public void SetOnTouchListener (IOnTouchListener l) => touchListener = l;
+
+		public void SetOnGenericMotionListener (IOnGenericMotionListener l) => genericMotionListener = l;
+
+		/// <summary>A touch given to the view: the touch listener and Touch event first (a handler leaves Handled true unless it clears it), then OnTouchEvent.</summary>
+		public virtual bool DispatchTouchEvent (MotionEvent e)
+		{
+			if (enabled && touchListener != null && touchListener.OnTouch (this, e))
+				return true;
+			if (enabled && Touch != null) {
+				var args = new TouchEventArgs (true, e);
+				Touch (this, args);
+				if (args.Handled)
+					return true;
+			}
+			return OnTouchEvent (e);
+		}
+
+		/// <summary>A clickable view clicks when the finger lifts.</summary>
+		public virtual bool OnTouchEvent (MotionEvent e)
+		{
+			if (!Clickable)
+				return false;
+			if (enabled && e.Action == MotionEventActions.Up)
+				PerformClick ();
+			return true;
+		}
+
+		/// <summary>A hover or other pointer event given to the view: its generic motion listener hears it.</summary>
+		public bool DispatchGenericMotionEvent (MotionEvent e) => enabled && genericMotionListener != null && genericMotionListener.OnGenericMotion (this, e);
+
+		#endregion
+
+		#region Animation
+
+		public Android.Views.Animations.Animation Animation { get; private set; }
+
+		/// <summary>Nothing moves: the view keeps the animation until it is cleared.</summary>
+		public void StartAnimation (Android.Views.Animations.Animation animation) => Animation = animation;
+
+		public void ClearAnimation () => Animation = null;
+
+		#endregion
+
+		public ViewTreeObserver ViewTreeObserver => treeObserver ?? (treeObserver = new ViewTreeObserver ());
 
 		#region Focus and window
 

@@ -90,6 +90,24 @@ namespace Android.Views
 			content.AddView (view, @params);
 		}
 
+		public WindowManagerLayoutParams Attributes { get; set; } = new WindowManagerLayoutParams ();
+
+		public void AddFlags (WindowManagerFlags flags) => Attributes.Flags |= flags;
+
+		public void ClearFlags (WindowManagerFlags flags) => Attributes.Flags &= ~flags;
+
+		public void SetSoftInputMode (SoftInput mode) => Attributes.SoftInputMode = mode;
+
+		public void SetGravity (GravityFlags gravity) => Attributes.Gravity = gravity;
+
+		public void SetType (WindowManagerTypes type) => Attributes.Type = type;
+
+		public void SetDimAmount (float amount) => Attributes.DimAmount = amount;
+
+		public void SetBackgroundDrawable (Android.Graphics.Drawables.Drawable drawable) => decor.Background = drawable;
+
+		public bool RequestFeature (WindowFeatures featureId) => true;
+
 		public View FindViewById (int id) => decor.FindViewById (id);
 
 		public T FindViewById<T> (int id) where T : View => decor.FindViewById (id) as T;

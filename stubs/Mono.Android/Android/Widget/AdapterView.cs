@@ -56,6 +56,31 @@ namespace Android.Widget
 			void OnItemClick (AdapterView parent, View view, int position, long id);
 		}
 
+		public interface IOnItemSelectedListener : IJavaObject
+		{
+			void OnItemSelected (AdapterView parent, View view, int position, long id);
+
+			void OnNothingSelected (AdapterView parent);
+		}
+
+		public class ItemLongClickEventArgs : EventArgs
+		{
+			public ItemLongClickEventArgs (bool handled, AdapterView parent, View view, int position, long id)
+			{
+				Handled = handled;
+				Parent = parent;
+				View = view;
+				Position = position;
+				Id = id;
+			}
+
+			public bool Handled { get; set; }
+			public AdapterView Parent { get; }
+			public View View { get; }
+			public int Position { get; }
+			public long Id { get; }
+		}
+
 		class Observer : DataSetObserver
 		{
 			readonly AdapterView owner;
@@ -97,6 +122,10 @@ namespace Android.Widget
 		public event EventHandler<NothingSelectedEventArgs> NothingSelected;
 
 		public IOnItemClickListener OnItemClickListener { get; set; }
+
+		public event EventHandler<ItemLongClickEventArgs> ItemLongClick;
+
+		public IOnItemSelectedListener OnItemSelectedListener { get; set; }
 
 		/// <summary>The adapter, for the host: the typed Adapter property sets it.</summary>
 		public IAdapter RawAdapter {
@@ -160,10 +189,13 @@ namespace Android.Widget
 
 		internal void FireSelected (View view)
 		{
-			if (selected == InvalidPosition)
+			if (selected == InvalidPosition) {
+				OnItemSelectedListener?.OnNothingSelected (this);
 				NothingSelected?.Invoke (this, new NothingSelectedEventArgs (this));
-			else
+			} else {
+				OnItemSelectedListener?.OnItemSelected (this, view, selected, GetItemIdAtPosition (selected));
 				ItemSelected?.Invoke (this, new ItemSelectedEventArgs (this, view, selected, GetItemIdAtPosition (selected)));
+			}
 		}
 
 		#endregion
@@ -181,6 +213,17 @@ namespace Android.Widget
 				handled = true;
 			}
 			return handled;
+		}
+
+		/// <summary>A long press on a row: the ItemLongClick event runs (a handler leaves Handled true unless it clears it).</summary>
+		public virtual bool PerformItemLongClick (View view, int position, long id)
+		{
+			if (ItemLongClick != null) {
+				var args = new ItemLongClickEventArgs (true, this, view, position, id);
+				ItemLongClick (this, args);
+				return args.Handled;
+			}
+			return false;
 		}
 
 		#region Rows

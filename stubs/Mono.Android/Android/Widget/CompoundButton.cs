@@ -60,6 +60,11 @@ namespace Android.Widget
 			}
 		}
 
+		/// <summary>The drawable resource of the check mark (the stand-in's own record).</summary>
+		public int ButtonDrawableResId { get; private set; }
+
+		public void SetButtonDrawable (int resId) => ButtonDrawableResId = resId;
+
 		public virtual void Toggle () => Checked = !Checked;
 
 		public override bool PerformClick ()

@@ -2,16 +2,36 @@
 // The user's typing comes from the host: Type replaces the selection key by key.
 using System;
 using Android.Content;
+using Android.Text;
+using Android.Text.Method;
 using Android.Runtime;
 using Android.Util;
+using Android.Views;
 
 namespace Android.Widget
 {
 	public class EditText : TextView
 	{
+		/// <summary>The key listener an edit text starts with: typed keys go into the text.</summary>
+		sealed class TextKeys : Java.Lang.Object, IKeyListener
+		{
+			public InputTypes InputType => InputTypes.ClassText;
+
+			public void ClearMetaKeyState (View view, IEditable content, MetaKeyStates states)
+			{
+			}
+
+			public bool OnKeyDown (View view, IEditable text, Keycode keyCode, KeyEvent e) => false;
+
+			public bool OnKeyOther (View view, IEditable text, KeyEvent e) => false;
+
+			public bool OnKeyUp (View view, IEditable text, Keycode keyCode, KeyEvent e) => false;
+		}
+
 		public EditText (Context context) : base (context)
 		{
 			Focusable = true;
+			KeyListener = new TextKeys ();
 			OnSetText ();
 		}
 
@@ -22,6 +42,7 @@ namespace Android.Widget
 		public EditText (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr)
 		{
 			Focusable = true;
+			KeyListener = new TextKeys ();
 			OnSetText ();
 		}
 
@@ -50,9 +71,11 @@ namespace Android.Widget
 
 		public void SelectAll () => SetSelection (0, Length ());
 
-		/// <summary>A user typing: each character replaces the selection (or goes in at the cursor) as one key press.</summary>
+		/// <summary>A user typing: each character replaces the selection (or goes in at the cursor) as one key press; nothing goes in without a key listener.</summary>
 		public void Type (string keys)
 		{
+			if (KeyListener == null)
+				return;
 			RequestFocus ();
 			if (SelectionStart < 0 || SelectionEnd < 0)
 				SetSelection (Length ());

@@ -66,6 +66,20 @@ namespace Android.Widget
 
 		public virtual void SetImageBitmap (Bitmap bm) => SetImageDrawable (new BitmapDrawable (bm));
 
+		public ColorFilter ColorFilter { get; private set; }
+
+		public void SetColorFilter (ColorFilter cf) => ColorFilter = cf;
+
+		public void SetColorFilter (Color color) => SetColorFilter (color, PorterDuff.Mode.SrcAtop);
+
+		public void SetColorFilter (Color color, PorterDuff.Mode mode) => SetColorFilter (new PorterDuffColorFilter (color, mode));
+
+		public void ClearColorFilter () => SetColorFilter ((ColorFilter) null);
+
+		public int ImageAlpha { get; set; } = 255;
+
+		public void SetAlpha (int alpha) => ImageAlpha = alpha & 0xff;
+
 		public void SetScaleType (ScaleType scaleType) => this.scaleType = scaleType;
 
 		public ScaleType GetScaleType () => scaleType;

@@ -30,6 +30,8 @@ namespace Android.Widget
 			}
 
 			public float Weight { get; set; }
+
+			public GravityFlags Gravity { get; set; } = (GravityFlags) (-1);
 		}
 
 		public LinearLayout (Context context) : base (context)
@@ -52,6 +54,10 @@ namespace Android.Widget
 		}
 
 		public virtual Orientation Orientation { get; set; } = Orientation.Horizontal;
+
+		public GravityFlags Gravity { get; private set; } = GravityFlags.Start | GravityFlags.Top;
+
+		public void SetGravity (GravityFlags gravity) => Gravity = gravity;
 
 		public override ViewGroup.LayoutParams GenerateLayoutParams (IAttributeSet attrs) => new LayoutParams (Context, attrs);
 

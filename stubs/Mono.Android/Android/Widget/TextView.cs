@@ -5,10 +5,13 @@ using System;
 using System.Collections.Generic;
 using Android.Content;
 using Android.Graphics;
+using Android.Graphics.Drawables;
 using Android.Runtime;
 using Android.Text;
+using Android.Text.Method;
 using Android.Util;
 using Android.Views;
+using Android.Views.InputMethods;
 using Java.Lang;
 
 namespace Android.Widget
@@ -95,6 +98,144 @@ namespace Android.Widget
 		public Typeface Typeface { get; set; } = Typeface.Default;
 
 		public void SetTypeface (Typeface tf) => Typeface = tf;
+
+		public sealed class BufferType : Java.Lang.Object
+		{
+			BufferType ()
+			{
+			}
+
+			public static BufferType Normal { get; } = new BufferType ();
+			public static BufferType Spannable { get; } = new BufferType ();
+			public static BufferType Editable { get; } = new BufferType ();
+		}
+
+		public void SetText (string text, BufferType type) => SetText (text);
+
+		public void SetText (ICharSequence text, BufferType type) => SetText (text?.ToString ());
+
+		public void SetText (int resid, BufferType type) => SetText (resid);
+
+		public void Append (string text) => this.text.Append (new Java.Lang.String (text ?? ""));
+
+		public void SetWidth (int pixels)
+		{
+		}
+
+		public void SetHeight (int pixels)
+		{
+		}
+
+		public void SetTextIsSelectable (bool selectable)
+		{
+		}
+
+		public GravityFlags Gravity { get; set; } = GravityFlags.Top | GravityFlags.Start;
+
+		/// <summary>The error shown beside the text, null for none (the stand-in's own record).</summary>
+		public string Error { get; private set; }
+
+		public void SetError (string error, Drawable icon) => Error = error;
+
+		public void SetTypeface (Typeface tf, TypefaceStyle style) => Typeface = style == TypefaceStyle.Bold || style == TypefaceStyle.BoldItalic ? Typeface.DefaultBold : tf ?? Typeface.Default;
+
+		public void SetHintTextColor (Color color)
+		{
+		}
+
+		public PaintFlags PaintFlags { get; set; } = PaintFlags.AntiAlias;
+
+		public Paint Paint => new Paint (PaintFlags) { TextSize = TextSize, Color = CurrentTextColor };
+
+		public void SetCompoundDrawablesWithIntrinsicBounds (Drawable left, Drawable top, Drawable right, Drawable bottom)
+		{
+		}
+
+		public void SetCompoundDrawables (Drawable left, Drawable top, Drawable right, Drawable bottom)
+		{
+		}
+
+		#region Lines
+
+		public int MaxLines { get; private set; } = int.MaxValue;
+
+		public void SetMaxLines (int maxLines) => MaxLines = maxLines;
+
+		public void SetLines (int lines) => MaxLines = lines;
+
+		public void SetSingleLine () => SetSingleLine (true);
+
+		public void SetSingleLine (bool singleLine)
+		{
+			if (singleLine)
+				MaxLines = 1;
+		}
+
+		public void SetHorizontallyScrolling (bool whether)
+		{
+		}
+
+		public void SetLineSpacing (float add, float mult)
+		{
+		}
+
+		public void SetMinWidth (int minPixels)
+		{
+		}
+
+		public TextUtils.TruncateAt Ellipsize { get; set; }
+
+		#endregion
+
+		#region Input
+
+		public class EditorActionEventArgs : EventArgs
+		{
+			public EditorActionEventArgs (bool handled, ImeAction actionId, KeyEvent e)
+			{
+				Handled = handled;
+				ActionId = actionId;
+				Event = e;
+			}
+
+			public bool Handled { get; set; }
+			public ImeAction ActionId { get; }
+			public KeyEvent Event { get; }
+		}
+
+		public event EventHandler<EditorActionEventArgs> EditorAction;
+
+		/// <summary>The action key of the soft keyboard: the EditorAction event runs; unhandled, Done closes the keyboard.</summary>
+		public virtual void OnEditorAction (ImeAction actionCode)
+		{
+			if (EditorAction != null) {
+				var args = new EditorActionEventArgs (true, actionCode, null);
+				EditorAction (this, args);
+				if (args.Handled)
+					return;
+			}
+			if (actionCode == ImeAction.Done)
+				InputMethodManager.Instance.HideSoftInputFromWindow (WindowToken, 0);
+		}
+
+		public ImeAction ImeOptions { get; set; }
+
+		public void SetImeActionLabel (string label, ImeAction actionId)
+		{
+		}
+
+		public virtual InputTypes InputType { get; set; }
+
+		public void SetRawInputType (InputTypes type) => InputType = type;
+
+		/// <summary>Null makes the text not typeable.</summary>
+		public IKeyListener KeyListener { get; set; }
+
+		public ITransformationMethod TransformationMethod { get; set; }
+
+		public IMovementMethod MovementMethod { get; set; }
+
+		#endregion
 
 		#region Watchers
 

@@ -72,6 +72,20 @@ namespace Java.Lang
 			return GetObject<T> (handle, transfer);
 		}
 
+		public Class Class => Class.FromType (GetType ());
+
+		public static implicit operator Object (bool value) => new Boolean (value);
+
+		public static implicit operator Object (int value) => new Integer (value);
+
+		public static implicit operator Object (string value) => value == null ? null : new String (value);
+
+		public static explicit operator bool (Object value) => ((Boolean) value).BooleanValue ();
+
+		public static explicit operator int (Object value) => ((Integer) value).IntValue ();
+
+		public static explicit operator string (Object value) => value?.ToString ();
+
 		public void Dispose ()
 		{
 			Dispose (true);

@@ -25,6 +25,21 @@ namespace Java.Lang
 		{
 		}
 
+		System.Threading.Thread thread;
+
+		/// <summary>True from Start until Run returns.</summary>
+		public bool IsAlive => thread != null && thread.IsAlive;
+
+		/// <summary>Runs Run on a new background thread of the process.</summary>
+		public virtual void Start ()
+		{
+			thread = new System.Threading.Thread (() => {
+				current = this;
+				Run ();
+			}) { IsBackground = true };
+			thread.Start ();
+		}
+
 		public virtual void Run ()
 		{
 		}

@@ -46,6 +46,11 @@ namespace Java.Lang
 			Object.Register (value, this);
 		}
 
+		public virtual StackTraceElement[] GetStackTrace ()
+		{
+			return new StackTraceElement [0];
+		}
+
 		public void Dispose ()
 		{
 			Dispose (true);

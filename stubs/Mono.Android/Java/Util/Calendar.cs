@@ -7,6 +7,8 @@ namespace Java.Util
 	{
 		public long TimeInMillis { get; set; }
 
+		public static Calendar Instance => new Calendar { TimeInMillis = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds () };
+
 		public static Calendar GetInstance (TimeZone zone)
 		{
 			return new Calendar { TimeInMillis = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds () };

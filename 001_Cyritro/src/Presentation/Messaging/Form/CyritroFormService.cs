@@ -57,7 +57,7 @@ namespace Cyritro.Presentation.Messaging.Form
                 // ViewManager.
                 var vw = ServiceContainer.GetService<IDroidViewManager>() as ViewManager;
                 vw.ShowView(
-                            isEditable ? ViewTypeEnum.FormEditor : ViewTypeEnum.FormCreator,
+                            isEditable ? MessageBasePlugin.FormEditorView : MessageBasePlugin.FormView,
                             arg);
             });
         }

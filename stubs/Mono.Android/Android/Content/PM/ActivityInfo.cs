@@ -3,5 +3,6 @@ namespace Android.Content.PM
 {
 	public class ActivityInfo : PackageItemInfo
 	{
+		public ApplicationInfo ApplicationInfo { get; set; }
 	}
 }

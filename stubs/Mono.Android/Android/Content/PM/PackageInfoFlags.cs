@@ -14,5 +14,6 @@ namespace Android.Content.PM
 		Signatures = 64,
 		MetaData = 128,
 		Permissions = 4096,
+		MatchDefaultOnly = 65536,
 	}
 }

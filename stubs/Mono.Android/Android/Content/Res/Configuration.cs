@@ -12,9 +12,11 @@ namespace Android.Content.Res
 		{
 			Orientation = o.Orientation;
 			FontScale = o.FontScale;
+			UiMode = o.UiMode;
 		}
 
 		public Orientation Orientation { get; set; } = Orientation.Landscape;
 		public float FontScale { get; set; } = 1f;
+		public UiMode UiMode { get; set; } = UiMode.TypeNormal | UiMode.NightNo;
 	}
 }

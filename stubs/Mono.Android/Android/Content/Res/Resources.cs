@@ -42,6 +42,25 @@ namespace Android.Content.Res
 			}
 		}
 
+		/// <summary>A context's theme. The app's styles name no attribute values, so none resolves.</summary>
+		public sealed class Theme : Java.Lang.Object
+		{
+			internal Theme (int resId)
+			{
+				ResId = resId;
+			}
+
+			internal int ResId { get; }
+
+			public bool ResolveAttribute (int resid, TypedValue outValue, bool resolveRefs)
+			{
+				outValue.Type = DataType.Null;
+				outValue.Data = 0;
+				outValue.ResourceId = 0;
+				return false;
+			}
+		}
+
 		string Value (int id, string type)
 		{
 			var v = Table.GetValue (id);

@@ -19,5 +19,15 @@ namespace Android.Graphics.Drawables
 		public override void Draw (Canvas canvas)
 		{
 		}
+
+		public override int Opacity => (int) Format.Translucent;
+
+		public override void SetAlpha (int alpha)
+		{
+		}
+
+		public override void SetColorFilter (ColorFilter colorFilter)
+		{
+		}
 	}
 }

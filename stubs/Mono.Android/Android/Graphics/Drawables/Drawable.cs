@@ -21,6 +21,16 @@ namespace Android.Graphics.Drawables
 
 		public abstract void Draw (Canvas canvas);
 
+		public abstract int Opacity { get; }
+
+		public abstract void SetAlpha (int alpha);
+
+		public abstract void SetColorFilter (ColorFilter colorFilter);
+
+		public void SetColorFilter (Color color, PorterDuff.Mode mode) => SetColorFilter (new PorterDuffColorFilter (color, mode));
+
+		public void ClearColorFilter () => SetColorFilter (null);
+
 		public virtual void InvalidateSelf ()
 		{
 		}

@@ -1,6 +1,6 @@
 using Cyritro.Views;
 
-namespace Cyritro.Presentation
+namespace Cyritro.Service
 {
     public static class ViewIds
     {

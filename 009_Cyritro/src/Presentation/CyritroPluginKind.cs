@@ -1,0 +1,10 @@
+namespace Cyritro.Presentation
+{
+    /// <summary>
+    /// Plugin names, taken from the member name.
+    /// </summary>
+    public enum CyritroPluginKind
+    {
+        DriverFeedback
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the Android framework (Xamarin.Android's Mono.Android): plain, in-process, no real Java VM.
+using System;
+
+namespace Android.App
+{
+	[Flags]
+	public enum DisableCarModeFlags
+	{
+		None = 0,
+		GoHome = 1,
+	}
+}

@@ -1,0 +1,10 @@
+// Stand-in for the Android framework (Xamarin.Android's Mono.Android): plain, in-process, no real Java VM.
+namespace Android.Graphics
+{
+	public class PorterDuffColorFilter : ColorFilter
+	{
+		public PorterDuffColorFilter (Color color, PorterDuff.Mode mode)
+		{
+		}
+	}
+}
