@@ -129,17 +129,14 @@ namespace DroidHost
 
 		void Screen ()
 		{
-			var top = WindowManagerImpl.Instance.Top;
-			if (top == null) {
+			var window = ActivityThread.TopWindow;
+			var overlays = Overlays ();
+			if (window == null && overlays.Count == 0) {
 				Console.WriteLine ("(nothing on screen)");
 				return;
 			}
-			var window = WindowManagerImpl.WindowOf (top);
 			var sb = new StringBuilder ();
-			if (window == null) {
-				sb.AppendLine ("== view " + top.GetType ().Name + " ==");
-				Print (sb, top, 0);
-			} else {
+			if (window != null) {
 				var host = ActivityThread.GetWindowHost (window);
 				sb.Append ("== " + (host?.GetType ().Name ?? "window"));
 				if (!string.IsNullOrEmpty (window.Title))
@@ -153,6 +150,10 @@ namespace DroidHost
 				var content = (ViewGroup) window.DecorView.FindViewById (Android.Resource.Id.Content);
 				for (int i = 0; i < content.ChildCount; i++)
 					Print (sb, content.GetChildAt (i), 0);
+			}
+			foreach (var view in overlays) {
+				sb.AppendLine ("== overlay " + view.GetType ().Name + " ==");
+				Print (sb, view, 0);
 			}
 			Console.Write (sb.ToString ());
 		}
@@ -269,19 +270,20 @@ namespace DroidHost
 
 		#region Finding views
 
-		static View TopRoot ()
-		{
-			var top = WindowManagerImpl.Instance.Top;
-			if (top == null)
-				throw new InvalidOperationException ("nothing on screen");
-			return top;
-		}
+		/// <summary>The shown views the app added itself (floating over the windows), top first.</summary>
+		static List<View> Overlays () => WindowManagerImpl.Instance.Roots.Where (r => WindowManagerImpl.WindowOf (r) == null && r.Visibility == ViewStates.Visible).Reverse ().ToList ();
 
-		/// <summary>The first shown view of the top window with that id name (or, failing that, that text).</summary>
+		/// <summary>The first shown view of the overlays or the top window with that id name (or, failing that, that text).</summary>
 		static View Find (string id)
 		{
 			var views = new List<View> ();
-			Walk (TopRoot (), views);
+			var roots = Overlays ();
+			if (ActivityThread.TopWindow != null)
+				roots.Add (ActivityThread.TopWindow.DecorView);
+			if (roots.Count == 0)
+				throw new InvalidOperationException ("nothing on screen");
+			foreach (var root in roots)
+				Walk (root, views);
 			var found = views.FirstOrDefault (v => Matches (IdName (v.Id), id))
 				?? views.FirstOrDefault (v => v is TextView && ((TextView) v).Text == id);
 			if (found == null)

@@ -25,10 +25,10 @@ namespace Cyritro.Presentation
 
             // The placeholder is used only when the row value is empty and a default is set.
             // Otherwise the base styling is left as it is.
-            if (string.IsNullOrEmpty(v.FindViewById<TextView>(Resource.Id.ValueTextView).Text) && !string.IsNullOrEmpty(DefaultValueText))
+            if (string.IsNullOrEmpty(v.FindViewById<TextView>(Resource.Id.report_item_value).Text) && !string.IsNullOrEmpty(DefaultValueText))
             {
-                v.FindViewById<TextView>(Resource.Id.ValueTextView).Text = DefaultValueText;
-                v.FindViewById<TextView>(Resource.Id.ValueTextView).SetTextColor(DefaultValueColor);
+                v.FindViewById<TextView>(Resource.Id.report_item_value).Text = DefaultValueText;
+                v.FindViewById<TextView>(Resource.Id.report_item_value).SetTextColor(DefaultValueColor);
             }
 
             return v;

@@ -460,6 +460,7 @@ namespace Cyritro.RunTime
 				deviceChannelManager[40] = udpMessageService;
 				deviceChannelManager.SelectedChannel = udpMessageService;
 				udpMessageService.IsIntranet = true;
+				ServiceContainer.AddService(udpMessageService);
 			}
 			catch (Exception ex)
 			{

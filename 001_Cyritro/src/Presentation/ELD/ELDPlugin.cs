@@ -1613,7 +1613,7 @@ namespace Cyritro.Presentation.ELD
             }
             else if (eldPinResetInfoMessage.responseCode == ELDPinResetInfoMessage.ResetPinResponseCode.fail)
             {
-                string reserVehicleClaimStatusResponseMessage = context.GetString(Resource.String.transfer_log_info_error_driver_message);
+                string reserVehicleClaimStatusResponseMessage = context.GetString(Resource.String.eld_pin_reset_failed);
                 resetPinResponseDialog = new CommonDialog("", new List<string>()
                 {
                     context.GetString(Resource.String.buttonClose)

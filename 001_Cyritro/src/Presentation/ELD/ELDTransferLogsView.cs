@@ -96,7 +96,7 @@ namespace Cyritro.Presentation.ELD
             // Reads the comment from the first visible list row, which assumes the comment row is
             // row 0 and on screen.
             var view = transferLogsListView.GetChildAt(0);
-            var text = (EditText)view.FindViewById(Resource.Id.editText);
+            var text = (EditText)view.FindViewById(Resource.Id.transferLogValue);
             
             ELDPlugin.Comment = text.Text;
 

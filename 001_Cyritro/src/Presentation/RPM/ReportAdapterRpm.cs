@@ -37,7 +37,7 @@ namespace Cyritro.Presentation.RPM
 		public override View GetView(int position, View convertView, ViewGroup parent)
 		{
 			View view = base.GetView(position, convertView, parent);
-			TextView itemValue = view.FindViewById<TextView>(Resource.Id.item_value);
+			TextView itemValue = view.FindViewById<TextView>(Resource.Id.report_item_value);
 			var value =  itemValue.Text;
 			// Rows with no value, or no payload array, keep the base colouring.
 			if (string.IsNullOrEmpty(value) || Payloads == null || Payloads.Length < position) return view;

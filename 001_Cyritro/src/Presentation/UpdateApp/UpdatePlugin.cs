@@ -261,7 +261,7 @@ namespace Cyritro.Presentation.UpdateApp
         void LaunchAutoStartIntent(int timeoutSeconds = 15)
         {
             const int AutoLaunchPendingIntentCode = 200001;
-            var triggerIntent = new Intent("com.navmanwireless.hobbes.fleetapp.update.complete");
+            var triggerIntent = new Intent(Constants.ActionUpdateComplete);
             var pendingIntent = PendingIntent.GetBroadcast(application.ApplicationContext, AutoLaunchPendingIntentCode, triggerIntent, PendingIntentFlags.CancelCurrent);
             var alarmManager = (AlarmManager)application.ApplicationContext.GetSystemService(Context.AlarmService);
             alarmManager.Set(AlarmType.Rtc, Calendar.Instance.TimeInMillis + timeoutSeconds * 1000, pendingIntent);

@@ -377,8 +377,8 @@ namespace Android.App
 
 		#region Input
 
-		/// <summary>The window on top of the screen, or null when a view the app added itself is on top (or nothing is shown).</summary>
-		public static Android.Views.Window TopWindow => Android.Views.WindowManagerImpl.WindowOf (Android.Views.WindowManagerImpl.Instance.Top);
+		/// <summary>The activity or dialog window on top of the screen (under the views the app added itself), or null when none is shown.</summary>
+		public static Android.Views.Window TopWindow => Android.Views.WindowManagerImpl.Instance.Roots.Select (Android.Views.WindowManagerImpl.WindowOf).LastOrDefault (w => w != null);
 
 		/// <summary>The activity or dialog a window is for.</summary>
 		public static Java.Lang.Object GetWindowHost (Android.Views.Window window) => window?.Callback;
