@@ -2,7 +2,7 @@
 # Starts Cyritro on this machine: builds it, points the app at the gateway stand-in (when its
 # settings are missing), starts the gateway beside the app and the app in the start host.
 # Type host commands (screen, tap ID, ...) here; type gateway sentences with
-#   echo '1,0,501,T,Hello driver' > droid-data/gateway.in
+#   echo '1,0,501,T,101500 131226,7,0,0,0,0,,,Hello driver' > droid-data/gateway.in
 # and read what the gateway received and sent in droid-data/gateway.log.
 set -euo pipefail
 cd "$(dirname "$0")"

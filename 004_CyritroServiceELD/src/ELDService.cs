@@ -77,8 +77,6 @@ namespace Cyritro.Service.ELD
             var lastUnassigned = db.driverLogsTable.GetLastKnownUnauthorizedLogItem(CurrentVehicleID).FirstOrDefault();
             UnauthorizedDriver.Status = lastUnassigned != null ? lastUnassigned.OriginalStatus : StatusCode.UnauthorizedOnDuty;
 
-            restoreDrivers();
-            restoreDiagnostics();
 
             foreach (var key in HosMessageKeys())
                 SmdpDispatcher.This.Add(key, OnHosMessage);
@@ -103,6 +101,9 @@ namespace Cyritro.Service.ELD
 
         public void Start()
         {
+            // Restored once the plugins hold the service, as restoring raises their popups.
+            restoreDrivers();
+            restoreDiagnostics();
             IScheduleTaskService scheduler;
             if (ServiceContainer.TryGetService(out scheduler))
             {

@@ -285,7 +285,8 @@ namespace DroidHost
 			foreach (var root in roots)
 				Walk (root, views);
 			var found = views.FirstOrDefault (v => Matches (IdName (v.Id), id))
-				?? views.FirstOrDefault (v => v is TextView && ((TextView) v).Text == id);
+				?? views.FirstOrDefault (v => v is TextView && ((TextView) v).Text == id)
+				?? views.FirstOrDefault (v => v is TimePicker && v.GetType ().Name == id);
 			if (found == null)
 				throw new ArgumentException ("no view '" + id + "' on screen");
 			return found;
@@ -322,8 +323,11 @@ namespace DroidHost
 			ActivityThread.Touch ();
 			if (view.PerformClick ())
 				return;
-			// A tap on a list row that nothing else takes is the row's click.
+			// A tap the view does not take goes to the nearest parent that takes clicks, or is the
+			// click of the list row it lies in.
 			for (View v = view; v != null; v = v.Parent as View) {
+				if (v != view && v.PerformClick ())
+					return;
 				var list = v.Parent as AdapterView;
 				if (list != null) {
 					int position = list.IndexOfChild (v);
@@ -345,7 +349,7 @@ namespace DroidHost
 			if (!list.Enabled)
 				throw new InvalidOperationException ("'" + id + "' is disabled");
 			ActivityThread.Touch ();
-			if (list is ListView)
+			if (list is AbsListView)
 				list.PerformItemClick (list.GetChildAt (n), n, list.GetItemIdAtPosition (n));
 			else
 				list.SetSelection (n);
@@ -353,6 +357,14 @@ namespace DroidHost
 
 		void Type (string id, string text)
 		{
+			// A time picker (shown by its type name when it has no id) takes "HH:MM".
+			var picker = Find (id) as TimePicker;
+			if (picker != null) {
+				var time = TimeSpan.Parse (text);
+				picker.Hour = time.Hours;
+				picker.Minute = time.Minutes;
+				return;
+			}
 			var edit = Find (id) as EditText;
 			if (edit == null)
 				throw new ArgumentException ("'" + id + "' is not a text field");

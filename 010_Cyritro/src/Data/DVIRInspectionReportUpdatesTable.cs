@@ -21,7 +21,7 @@ namespace Cyritro.Data
 			AddColumn("avlid");
 			AddColumn("driverid");
 			AddColumn("updatetype", System.Data.SQLite.ColType.Int);
-			AddColumn("date", System.Data.SQLite.ColType.Long);
+			AddColumn("date", System.Data.SQLite.ColType.DATETIME);
 			AddColumn("reportid");
 			AddColumn("comments");
 			AddColumn("status");

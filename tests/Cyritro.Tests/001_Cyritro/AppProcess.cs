@@ -20,7 +20,12 @@ namespace Cyritro.Tests.App
 
 		readonly string data;
 
-		public AppProcess()
+		public AppProcess() : this(true)
+		{
+		}
+
+		/// <summary>A new device, where the user has not yet allowed what the manifest asks for.</summary>
+		internal AppProcess(bool permissionsAllowed)
 		{
 			data = Path.Combine(Path.GetTempPath(), "cyritro-app-" + Guid.NewGuid().ToString("N"));
 			var config = Path.Combine(data, "sdcard", "nw", "config");
@@ -28,12 +33,13 @@ namespace Cyritro.Tests.App
 			File.WriteAllText(Path.Combine(config, "mnav.txt"), "[Main]\ndevid=60\n[Qube]\nIpAddr=127.0.0.1\n");
 			var allowed = Path.Combine(data, "system", "permissions");
 			Directory.CreateDirectory(allowed);
-			File.WriteAllLines(Path.Combine(allowed, "com.weldalix.hobbes.fleetapp.txt"), new[]
-			{
-				"android.permission.WRITE_EXTERNAL_STORAGE", "android.permission.READ_PHONE_STATE",
-				"android.permission.ACCESS_COARSE_LOCATION", "android.permission.WRITE_SETTINGS",
-				"android.permission.SYSTEM_ALERT_WINDOW",
-			});
+			if (permissionsAllowed)
+				File.WriteAllLines(Path.Combine(allowed, "com.weldalix.hobbes.fleetapp.txt"), new[]
+				{
+					"android.permission.WRITE_EXTERNAL_STORAGE", "android.permission.READ_PHONE_STATE",
+					"android.permission.ACCESS_COARSE_LOCATION", "android.permission.WRITE_SETTINGS",
+					"android.permission.SYSTEM_ALERT_WINDOW",
+				});
 
 			var setup = new AppDomainSetup
 			{
@@ -43,7 +49,8 @@ namespace Cyritro.Tests.App
 			domain = AppDomain.CreateDomain("cyritro-app", null, setup);
 			remote = (Remote)domain.CreateInstanceAndUnwrap(typeof(Remote).Assembly.FullName, typeof(Remote).FullName);
 			remote.Start(data);
-			FirstView = Call(() => Evteza.ServiceContainer.GetService<Cyritro.Views.ViewManager>().ViewId);
+			if (permissionsAllowed)
+				FirstView = Call(() => Evteza.ServiceContainer.GetService<Cyritro.Views.ViewManager>().ViewId);
 		}
 
 		/// <summary>The view the app showed when it came up.</summary>
@@ -55,10 +62,20 @@ namespace Cyritro.Tests.App
 			return (T)remote.Invoke(f);
 		}
 
+		/// <summary>
+		/// Runs one start-host command (screen, tap ID, item ID N, type ID TEXT, menu [ID], back)
+		/// as the host runs it, lets the looper settle, and returns what the command printed.
+		/// </summary>
+		public string Host(string command)
+		{
+			return remote.Host(command);
+		}
+
 		public void Dispose()
 		{
 			remote.Invoke(new Func<bool>(Remote.Stop));
-			AppDomain.Unload(domain);
+			// The domain is not unloaded: Mono crashes unloading it while the app's socket threads
+			// wait in native calls. The engine is shut down and the domain left idle.
 			try
 			{
 				Directory.Delete(data, true);
@@ -87,6 +104,23 @@ namespace Cyritro.Tests.App
 			}
 
 			public object Invoke(Delegate f) => OnUiThread(() => f.DynamicInvoke());
+
+			public string Host(string command) => (string)OnUiThread(() =>
+			{
+				var printed = new StringWriter();
+				var console = Console.Out;
+				Console.SetOut(printed);
+				try
+				{
+					new DroidHost.Commands(new Handler(Looper.MainLooper)).Execute(command);
+					Pump(300);
+				}
+				finally
+				{
+					Console.SetOut(console);
+				}
+				return printed.ToString();
+			});
 
 			static object OnUiThread(Func<object> f)
 			{

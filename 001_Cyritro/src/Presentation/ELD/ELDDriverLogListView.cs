@@ -26,7 +26,7 @@ namespace Cyritro.Presentation.ELD
 	{
         public const string TAG = "ELDDriverLogListView.cs";
         private const int COMMENT_CHAR_LIMIT = 60;
-		public ELDDriverLogListView() : this(Resource.Layout.ELDDriverLogList, TAG) { }
+		public ELDDriverLogListView() : this(423, TAG) { }
         private List<LogsListRow> LogsListRowList = new List<LogsListRow>();
         private ELDDriverLogsListAdapter eldDriverLogsListAdapter;
 

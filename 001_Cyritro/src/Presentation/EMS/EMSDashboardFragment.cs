@@ -108,6 +108,21 @@ namespace Cyritro.Presentation.EMS
                                                 
         }
 
+        public override bool OnOptionsItemSelected(IMenuItem item)
+        {
+            switch (item.ItemId)
+            {
+                case Resource.Id.menu__emsMessages:
+                    jd.ShowView((int)EmsViewIds.SettingsId, null);
+                    return true;
+                case Resource.Id.menu__tripReport:
+                    jd.ShowView((int)EmsViewIds.TripReportId, null);
+                    return true;
+            }
+
+            return base.OnOptionsItemSelected(item);
+        }
+
 		public override void OnResume ()
 		{
 			if(DEBUG)Logger.Debug ("EMSDashboardFragment", "OnResume(): ");

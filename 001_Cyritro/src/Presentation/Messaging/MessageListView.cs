@@ -43,7 +43,12 @@ namespace Cyritro.Presentation.Messaging
             var view = inflater.Inflate(Resource.Layout.list_view, container, false);
             list = view.FindViewById<ListView>(Resource.Id.listview);
             list.ItemClick += (sender, e) =>
-                MessageDeletion.OnItemClick(adapter[e.Position], () => jd.ShowView(MessageBasePlugin.MessageView));
+                MessageDeletion.OnItemClick(adapter[e.Position], () =>
+                {
+                    var bundle = new Bundle();
+                    bundle.PutBoolean("container", MessageContainer is Outbox);
+                    jd.ShowView(MessageBasePlugin.MessageView, bundle);
+                });
             list.ItemLongClick += (sender, e) =>
             {
                 MessageDeletion.OnItemLongClick(adapter[e.Position]);

@@ -40,7 +40,7 @@ namespace Cyritro.Presentation.RPM
 			TextView itemValue = view.FindViewById<TextView>(Resource.Id.report_item_value);
 			var value =  itemValue.Text;
 			// Rows with no value, or no payload array, keep the base colouring.
-			if (string.IsNullOrEmpty(value) || Payloads == null || Payloads.Length < position) return view;
+			if (string.IsNullOrEmpty(value) || Payloads == null || Payloads.Length <= position) return view;
 
 			var expectedStatus = Payloads[position].PlannedValueText;
 			// Payloads without a planned value get no colour.

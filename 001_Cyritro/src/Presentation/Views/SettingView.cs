@@ -518,7 +518,6 @@ namespace Cyritro.Presentation.Views
             base.OnResume();
             if (webUrl != null)
                 webUrl.Summary = webUrl.Entry;
-            NightModePreferenceExtension.InitNightMode(this);
             // Applies a Bluetooth channel picked while the device popup was open.
             channelSettings.OnResume(deviceList);
         }

@@ -46,6 +46,13 @@ namespace Android.Preferences
 			}
 		}
 
+		/// <summary>As on Android, each creation starts with a new preference manager and no screen.</summary>
+		public override void OnCreate (Bundle savedInstanceState)
+		{
+			base.OnCreate (savedInstanceState);
+			manager = null;
+		}
+
 		public void AddPreferencesFromResource (int preferencesResId)
 		{
 			var screen = PreferenceInflater.Inflate (Activity, preferencesResId);

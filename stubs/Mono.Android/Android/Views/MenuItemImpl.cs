@@ -75,7 +75,12 @@ namespace Android.Views
 			return this;
 		}
 
-		public Android.Graphics.Drawables.Drawable Icon { get; private set; }
+		Android.Graphics.Drawables.Drawable icon;
+
+		public Android.Graphics.Drawables.Drawable Icon {
+			get => icon ?? (IconResId == 0 ? null : icon = Resources.System.GetDrawable (IconResId));
+			private set => icon = value;
+		}
 
 		public IMenuItem SetIcon (Android.Graphics.Drawables.Drawable icon)
 		{

@@ -60,7 +60,8 @@ namespace Android.Views
 		/// <summary>Puts the activity's window and its dialogs above the other windows, below views the app added itself.</summary>
 		internal void BringToFront (Activity activity)
 		{
-			var mine = roots.Where (r => r is Window.Decor d && d.Window.Owner == activity).ToList ();
+			// The activity's own window goes under the dialogs made in it, even when they were shown first.
+			var mine = roots.Where (r => r is Window.Decor d && d.Window.Owner == activity).OrderBy (r => ((Window.Decor) r).Window.Callback == activity ? 0 : 1).ToList ();
 			var overlays = roots.Where (r => !(r is Window.Decor)).ToList ();
 			roots.RemoveAll (r => mine.Contains (r) || overlays.Contains (r));
 			roots.AddRange (mine);

@@ -33,7 +33,7 @@ namespace Cyritro.Presentation.Messaging.Form
 		public void OpenForm(MessageItem formItem)
 		{
 			var msg = formItem.TextMessage as FormTextMessage;
-			var formOption = (formItem.IsOutMessage) ? FormOption.Outbox : FormOption.Inbox;
+			var formOption = (formItem.IsOutMessage) ? FormOption.Outbox : FormOption.Reply;
 			int formDefId = msg.FormDefId;
 
 			ShowForm(formOption, formDefId);

@@ -106,12 +106,13 @@ namespace Android.Content.Res
 
 		public int GetDimensionPixelOffset (int id) => (int) GetDimension (id);
 
-		/// <summary>A drawable is a blank placeholder (a colour for a colour resource).</summary>
+		/// <summary>A drawable is a blank placeholder: a colour for a colour resource, else a blank bitmap (as a PNG gives).</summary>
 		public Android.Graphics.Drawables.Drawable GetDrawable (int id)
 		{
 			var name = Table.GetName (id) ?? throw new NotFoundException ("Drawable resource ID #0x" + id.ToString ("x"));
-			var color = name.Contains ("color/") ? ResolveColor ("@" + name) : null;
-			return new Android.Graphics.Drawables.ColorDrawable (new Color (color ?? 0));
+			if (!name.Contains ("color/"))
+				return new Android.Graphics.Drawables.BitmapDrawable (Android.Graphics.Bitmap.CreateBitmap (48, 48, Android.Graphics.Bitmap.Config.Argb8888));
+			return new Android.Graphics.Drawables.ColorDrawable (new Color (ResolveColor ("@" + name) ?? 0));
 		}
 
 		/// <summary>A raw (or any) resource file by id; a blank stream for a file that is not there.</summary>

@@ -1,0 +1,278 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Cyritro;
+using Cyritro.Service.Driver;
+using Cyritro.Service.ELD;
+using Cyritro.Service.HoS;
+using Cyritro.Views;
+using Evteza;
+using Evteza.Text;
+using Evteza.Text.Smdp;
+using Xunit;
+
+namespace Cyritro.Tests.App.Screens
+{
+	/// <summary>
+	/// The driver's ELD screens as the host drives them: login, the driver panel, the duty status
+	/// dialog, co-driver login and change driver. The gateway's answers are put in as it sends them.
+	/// </summary>
+	[Collection("Evteza")]
+	public class DriverEldScreenTests : IClassFixture<AppProcess>
+	{
+		readonly AppProcess app;
+
+		public DriverEldScreenTests(AppProcess app)
+		{
+			this.app = app;
+			app.Call(() => Reset());
+		}
+
+		static ELDService Eld => (ELDService)ServiceContainer.GetService<IELDService>();
+
+		/// <summary>The server's answer to a login: the driver's settings (HS,5), US rules.</summary>
+		static bool Confirm(string driverId, string pin)
+		{
+			var fields = new List<string> { "5", driverId, pin, "L123", "01012030", "QC", "Ann", "Driver", "", "", "AVL1", "1001", "", "",
+				"01012020", "", "", "", "0", "US60", "8",
+				"14", "ND", "10", "FS", "0", "", "0", "", "8", "FS",
+				"8", "0", "NDFS", "30", "NFS",
+				"11", "0", "8",
+				"7", "60", "ND", "34", "F", "0", "0100", "0500", "0100", "0500",
+				"13", "0", "2", "0",
+				"0", "0", "0", "0", "0", "0", "0", "0", "150", "0", "0", "0", "0", "", "", "0",
+				"15", "15", "10", "10", "10", "15", "15", "15", "0", "", "", "0", "14" };
+			SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,7,HS,{0}", string.Join(",", fields))));
+			AppProcess.Pump(200);
+			return true;
+		}
+
+		/// <summary>Closes the popups the engine raises by itself (Bluetooth off, messages), as a driver would.</summary>
+		static bool ClosePopups()
+		{
+			foreach (var a in Android.App.ActivityThread.Activities.OfType<CommonDialogActivity>())
+				a.Finish();
+			AppProcess.Pump(100);
+			return true;
+		}
+
+		/// <summary>Every driver logged off and the ELD login showing.</summary>
+		static bool Reset()
+		{
+			foreach (var d in Eld.GetAllLoggedInDriverUsers().ToList())
+				Eld.ProcessLogout(d.DriverID, "", false, false);
+			AppProcess.Pump(200);
+			ClosePopups();
+			ServiceContainer.GetService<ViewManager>().ShowView(ViewConst.ELDLogin);
+			AppProcess.Pump(200);
+			return true;
+		}
+
+		string Screen() => app.Host("screen");
+
+		void Login(string driverId, string pin)
+		{
+			app.Host("type usernameEditor " + driverId);
+			app.Host("type passwordEditor " + pin);
+			app.Host("tap loginButton");
+			app.Call(() => ClosePopups());
+		}
+
+		string Item(string list, string text) => Tap(app, list, text);
+
+		/// <summary>Taps the row showing the text in the list or grid.</summary>
+		internal static string Tap(AppProcess app, string list, string text)
+		{
+			var rows = app.Host("screen").Split('\n').SkipWhile(l => !l.Contains("#" + list + " ")).Skip(1).ToList();
+			var row = rows.First(l => l.Contains("] " + text)).Trim();
+			return app.Host("item " + list + " " + row.Substring(1, row.IndexOf(']') - 1));
+		}
+
+		void OpenPanel()
+		{
+			Login("JOHN", "1234");
+			app.Call(() => Confirm("JOHN", "1234"));
+			// A driver the server knows already comes back to his panel at login.
+			if (Screen().Contains("#grid_menu "))
+				Item("grid_menu", "ELD");
+		}
+
+		[Fact]
+		public void EldLogin_LogsTheDriverInAndTheServerConfirmsHim()
+		{
+			Login("ALEX", "1234");
+
+			Assert.Contains("#grid_menu", Screen());
+			Assert.Equal("ALEX False", app.Call(() => Eld.DriverID + " " + Eld.GetDriver().IsAuthenticated));
+
+			app.Call(() => Confirm("ALEX", "1234"));
+
+			Assert.Equal("True Ann Driver", app.Call(() => Eld.GetDriver("ALEX").IsAuthenticated + " " + Eld.GetDriver("ALEX").Realname));
+		}
+
+		[Fact]
+		public void EldLogin_RefusesAWrongPinOfAKnownDriver()
+		{
+			Login("RITA", "1234");
+			app.Call(() => Confirm("RITA", "1234"));
+			app.Call(() => Reset());
+
+			app.Host("type usernameEditor RITA");
+			app.Host("type passwordEditor 9999");
+			app.Host("tap loginButton");
+
+			Assert.Contains("Your password has changed. Enter your current password.", Screen());
+			Assert.Equal(0, app.Call(() => Eld.LoggedInDriverCount));
+		}
+
+		[Fact]
+		public void EldPanel_OpensFromTheMenuOnlyOnceTheServerConfirmedTheDriver()
+		{
+			Login("PAT", "1234");
+
+			Item("grid_menu", "ELD");
+			Assert.Contains("Driver Not Authenticated", Screen());
+			app.Call(() => ClosePopups());
+
+			app.Call(() => Confirm("PAT", "1234"));
+			Item("grid_menu", "ELD");
+
+			Assert.Contains("#driverName \"Ann Driver\"", Screen());
+		}
+
+		[Fact]
+		public void StatusChange_RecordsTheDutyStatusTheDriverPicks()
+		{
+			OpenPanel();
+
+			app.Host("tap eld_btn_change_status");
+			Assert.Contains("#dialog_bt_ok \"OK\" [disabled]", Screen());
+			Item("dialog_listview", "Non-Driving");
+			app.Host("tap dialog_bt_ok");
+
+			Assert.Equal(StatusCode.MiscClockNonDriving, app.Call(() => Eld.GetDriver("JOHN").Status));
+			Assert.Contains("#driverName", Screen());
+		}
+
+		[Fact]
+		public void CoDriverLogin_AddsASecondDriverBesideTheActiveOne()
+		{
+			OpenPanel();
+
+			app.Host("tap eld_btn_coDriver");
+			app.Host("tap manifestButton");
+			app.Host("type username_editor LUKE");
+			app.Host("type Password_editor 5678");
+			app.Host("tap login_button");
+
+			Assert.Equal("JOHN 2", app.Call(() => Eld.DriverID + " " + Eld.LoggedInDriverCount));
+			Assert.Contains("#driverName \"LUKE\"", Screen());
+		}
+
+		[Fact]
+		public void ChangeDriver_MakesTheOnDutyCoDriverActiveOnceHeGivesHisPin()
+		{
+			OpenPanel();
+			app.Host("tap eld_btn_change_status");
+			Item("dialog_listview", "Waiting");
+			app.Host("tap dialog_bt_ok");
+			app.Host("tap eld_btn_coDriver");
+			app.Host("tap manifestButton");
+			app.Host("type username_editor MARY");
+			app.Host("type Password_editor 5678");
+			app.Host("item spin_duty_status 2");
+			app.Host("tap login_button");
+			app.Call(() => Confirm("MARY", "5678"));
+			app.Host("back");
+
+			Item("BaseButtonList", "Ann Driver");
+			Assert.Contains("Please confirm the password of Ann Driver.", Screen());
+			app.Host("type Textbox 5678");
+			app.Host("tap CONTINUE");
+			app.Host("tap eld_btn_coDriver");
+
+			Assert.Equal("MARY", app.Call(() => Eld.DriverID));
+		}
+	}
+
+	/// <summary>
+	/// The driver's login, status and work time screens, which the gateway turns on in place of the
+	/// ELD login (setting 8, login type 1) with a status list (setting 9); ignition on asks for the PIN.
+	/// </summary>
+	[Collection("Evteza")]
+	public class DriverScreenTests : IClassFixture<AppProcess>
+	{
+		readonly AppProcess app;
+
+		public DriverScreenTests(AppProcess app)
+		{
+			this.app = app;
+			app.Call(() => Setup());
+		}
+
+		static DriverService Driver => ServiceContainer.GetService<DriverService>();
+
+		static bool Setup()
+		{
+			if (Driver.loginService.Activated)
+				return true;
+			AppProcess.PumpUntil(() => RuntimeEnvironment.This.Initialized, 10000);
+			foreach (var setting in new[] { "SM,9,2,Driving,1,0,Rest,2,0,1,1,2", "SM,8,1" })
+				SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,7," + setting)));
+			StateService.This.Find<BoolState>("ignition").Value = true;
+			AppProcess.Pump(300);
+			foreach (var a in Android.App.ActivityThread.Activities.OfType<CommonDialogActivity>())
+				a.Finish();
+			AppProcess.Pump(100);
+			return true;
+		}
+
+		void LogIn()
+		{
+			if (app.Call(() => Driver.LoginState))
+				return;
+			app.Host("type Edittext_loginscreen_Ignition 1234");
+			app.Host("tap Button_loginscreen_logon");
+			Assert.Contains("[1] Rest", app.Host("screen"));
+			DriverEldScreenTests.Tap(app, "status_list", "Driving");
+		}
+
+		[Fact]
+		public void Login_TakesThePinAndTheStatusTheDriverStartsIn()
+		{
+			app.Call(() => { if (Driver.LoginState) Driver.ChangeIdState(false, "", false); AppProcess.Pump(200); return true; });
+			Assert.Contains("\"Log In\"", app.Host("screen"));
+
+			LogIn();
+
+			Assert.Equal("True 1", app.Call(() => Driver.LoginState + " " + Driver.statusService.StatusId));
+			Assert.Contains("] Log Out", app.Host("screen"));
+		}
+
+		[Fact]
+		public void WorkTime_ShowsSinceWhenTheDriverIsLoggedIn()
+		{
+			LogIn();
+
+			DriverEldScreenTests.Tap(app, "grid_menu", "Logs");
+
+			var screen = app.Host("screen");
+			Assert.Contains("\"Work Time\"", screen);
+			Assert.Contains("] Login Time | " + DateTime.Now.ToString("ddd dd MMM"), screen);
+		}
+
+		[Fact]
+		public void Logoff_TakesTheStatusTheDriverLeavesIn()
+		{
+			LogIn();
+			app.Call(() => { ServiceContainer.GetService<ViewManager>().ShowView(ViewConst.Home); AppProcess.Pump(200); return true; });
+
+			DriverEldScreenTests.Tap(app, "grid_menu", "Log Out");
+			Assert.Contains("\"Log Off\"", app.Host("screen"));
+			DriverEldScreenTests.Tap(app, "status_list", "Rest");
+
+			Assert.Equal("False 2", app.Call(() => Driver.LoginState + " " + Driver.statusService.StatusId));
+			Assert.Contains("#Button_loginscreen_logon", app.Host("screen"));
+		}
+	}
+}

@@ -1,0 +1,230 @@
+using System.Collections.Generic;
+using System.Linq;
+using Cyritro.Service.ELD;
+using Cyritro.Views;
+using Evteza;
+using Evteza.Text;
+using Evteza.Text.Smdp;
+using Xunit;
+
+namespace Cyritro.Tests.App.Screens
+{
+	/// <summary>
+	/// The driver's logs as the driver reaches them from the ELD panel: the log list, a day's log,
+	/// the summary, certifying, adding a record, the unidentified records, the DOT transfer, the
+	/// PIN change and the diagnostics screen.
+	/// </summary>
+	[Collection("Evteza")]
+	public class EldLogsScreenTests : IClassFixture<AppProcess>
+	{
+		readonly AppProcess app;
+
+		public EldLogsScreenTests(AppProcess app)
+		{
+			this.app = app;
+			OpenPanel();
+		}
+
+		/// <summary>The server's answer to the login: the driver's settings (US rules, UTC), then the vehicle.</summary>
+		static bool ServerAnswers()
+		{
+			var fields = new List<string> { "5", "DRV1", "1234", "L123", "01012030", "QC", "Ann", "Driver", "", "", "AVL1", "1001", "", "",
+				"01012020", "", "", "UTC", "0", "US60", "8",
+				"14", "ND", "10", "FS", "0", "", "0", "", "8", "FS",
+				"8", "0", "NDFS", "30", "NFS",
+				"11", "0", "8",
+				"7", "60", "ND", "34", "F", "0", "0100", "0500", "0100", "0500",
+				"13", "0", "2", "0",
+				"0", "0", "0", "0", "0", "0", "0", "0", "150", "0", "0", "0", "0", "", "", "0",
+				"15", "15", "10", "10", "10", "15", "15", "15", "0", "", "", "0", "14" };
+			SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,7,HS,{0}", string.Join(",", fields))));
+			SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,8,HS,9,TRUCK1,Carrier,Addr,,,,,,AVL1,ELD1,DOT1,")));
+			AppProcess.Pump(200);
+			return true;
+		}
+
+		/// <summary>Closes the popups the engine raises by itself (Bluetooth off, messages), as a driver would.</summary>
+		static bool ClosePopups()
+		{
+			foreach (var a in Android.App.ActivityThread.Activities.OfType<CommonDialogActivity>())
+				a.Finish();
+			AppProcess.Pump(100);
+			return true;
+		}
+
+		static bool LoggedIn()
+		{
+			var driver = ServiceContainer.GetService<IELDService>().GetDriver("DRV1");
+			return driver != null && driver.IsAuthenticated;
+		}
+
+		static bool Home()
+		{
+			ServiceContainer.GetService<ViewManager>().ShowHome();
+			AppProcess.Pump(200);
+			return true;
+		}
+
+		/// <summary>The ELD driver logs in once (the server confirms), then each test starts at the driver's panel.</summary>
+		void OpenPanel()
+		{
+			app.Call(() => ClosePopups());
+			if (!app.Call(() => LoggedIn()))
+			{
+				app.Host("type usernameEditor DRV1");
+				app.Host("type passwordEditor 1234");
+				app.Host("tap loginButton");
+				app.Call(() => ServerAnswers());
+				app.Call(() => ClosePopups());
+			}
+			app.Call(() => Home());
+			app.Host("item grid_menu 3");
+			Assert.Contains("#eld_btn_logs", app.Host("screen"));
+		}
+
+		string Screen()
+		{
+			return app.Host("screen");
+		}
+
+		[Fact]
+		public void LogList_ListsTheLogDaysAndOpensADaysLog()
+		{
+			app.Host("tap eld_btn_logs");
+			var list = Screen();
+			Assert.Contains("\"Logs\"", list);
+			Assert.Contains("#driverlogslistview [9 rows]", list);
+
+			app.Host("item driverlogslistview 0");
+			var log = Screen();
+			Assert.Contains("\"Driver Log\"", log);
+			Assert.Contains("Driver Time Zone | UTC", log);
+			Assert.Contains("#status \"LogIn\"", log);
+
+			app.Host("back");
+			Assert.Contains("#driverlogslistview", Screen());
+		}
+
+		[Fact]
+		public void Summary_OpensFromTheLogList()
+		{
+			app.Host("tap eld_btn_logs");
+			app.Host("tap btnTopBarSummary");
+			var summary = Screen();
+			Assert.Contains("\"Log Summary\"", summary);
+			Assert.Contains("#eldLogsSummaryList", summary);
+		}
+
+		[Fact]
+		public void Certify_SignsAPastLogWithThePinOnly()
+		{
+			app.Host("tap eld_btn_logs");
+			app.Host("item driverlogslistview 2");
+			app.Host("tap signLogButton");
+			Assert.Contains("\"Certify Log\"", Screen());
+			app.Host("type Textbox 9999");
+			app.Host("tap OK");
+			Assert.Contains("The password is wrong.", Screen());
+			app.Host("tap TRY AGAIN");
+			Assert.Contains("\"Certify Log\"", Screen());
+			app.Host("type Textbox 1234");
+			app.Host("tap OK");
+			Assert.Contains("has been certified", Screen());
+			app.Host("tap CLOSE");
+			app.Call(() => ClosePopups());
+			Assert.Contains("#statusLabel \"Certified\"", Screen());
+		}
+
+		[Fact]
+		public void AddRecord_SavesIntoAPastDayButNotIntoTodayWhileOnDuty()
+		{
+			app.Host("tap eld_btn_logs");
+			app.Host("item driverlogslistview 0");
+			app.Host("menu splus");
+			Assert.Contains("You cannot edit the log of today while on duty.", Screen());
+			app.Host("tap OK");
+			app.Call(() => ClosePopups());
+			app.Host("back");
+
+			app.Host("item driverlogslistview 1");
+			app.Host("menu splus");
+			Assert.Contains("\"Add Log Entry\"", Screen());
+			app.Host("item eld_log_edit_status 1");
+			app.Host("tap eld_log_edit_time");
+			app.Host("type TimePicker 08:00");
+			app.Host("tap OK");
+			app.Host("type eld_log_edit_city Montreal");
+			app.Host("type eld_log_edit_state QC");
+			app.Host("type eld_log_edit_note Forgot to log");
+			app.Host("type eld_log_edit_vehicle_id TRUCK1");
+			app.Host("tap secondbar_checkmark");
+			Assert.Contains("Please enter a valid state.", Screen());
+
+			app.Host("type eld_log_edit_state NY");
+			app.Host("tap secondbar_checkmark");
+			var log = Screen();
+			Assert.Contains("\"Driver Log\"", log);
+			Assert.Contains("#location \"Montreal,NY\"", log);
+			Assert.Contains("#status \"SleeperBerth\"", log);
+		}
+
+		[Fact]
+		public void UnidentifiedRecords_OpenFromTheLogList()
+		{
+			app.Host("tap eld_btn_logs");
+			app.Host("tap btnTopBarUnauthorized");
+			var screen = Screen();
+			Assert.Contains("\"Unidentified Driver Log\"", screen);
+			Assert.Contains("#content_ListView [0 rows]", screen);
+		}
+
+		[Fact]
+		public void DotTransfer_SendsTheRequestAndWaits()
+		{
+			app.Host("tap eld_btn_nav");
+			app.Host("item menuListView 3");
+			Assert.Contains("\"DOT Inspection\"", Screen());
+			app.Host("tap btnTopBarTransferLog");
+			Assert.Contains("\"Transfer Logs\"", Screen());
+			app.Host("tap OK");
+			Assert.Contains("The logs of Ann Driver have been sent.", Screen());
+			app.Host("tap CLOSE");
+			app.Call(() => ClosePopups());
+			Assert.Contains("waiting for transfer", Screen());
+		}
+
+		[Fact]
+		public void ChangePin_ConfirmsOnlyWhenTheCurrentPinAndTheNewPinsMatch()
+		{
+			app.Host("tap eld_btn_nav");
+			app.Host("item menuListView 4");
+			app.Host("type Textbox 1234");
+			app.Host("tap CONTINUE");
+			app.Host("tap btn_passwordchange");
+			Assert.Contains("#ELDChangePIN_SaveBtn [disabled]", Screen());
+			app.Host("type ELDChangePIN_currentPinField 9999");
+			app.Host("type ELDChangePIN_newPinField 5678");
+			app.Host("type ELDChangePIN_confirmNewPinField 5678");
+			app.Host("tap ELDChangePIN_SaveBtn");
+			var refused = Screen();
+			Assert.Contains("#ELDChangePIN_currentPinCheckbox [unchecked]", refused);
+			Assert.Contains("#ELDChangePIN_newPinCheckbox [checked]", refused);
+
+			app.Host("type ELDChangePIN_currentPinField 1234");
+			app.Host("tap ELDChangePIN_SaveBtn");
+			Assert.Contains("Your PIN has been updated.", Screen());
+			app.Host("tap OK");
+			Assert.Contains("\"Personal Information\"", Screen());
+		}
+
+		[Fact]
+		public void Diagnostics_ShowsEveryEventAsOk()
+		{
+			app.Host("menu driver_group_eld_indicator_icon");
+			var screen = Screen();
+			Assert.Contains("\"ELD Diagnostics\"", screen);
+			Assert.Contains("\"Unidentified driving records\"", screen);
+			Assert.DoesNotContain("Active", screen);
+		}
+	}
+}

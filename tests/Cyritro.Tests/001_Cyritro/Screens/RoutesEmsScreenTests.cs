@@ -1,0 +1,272 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Cyritro.Service.RPM;
+using Cyritro.Service.Workflow.Data;
+using Cyritro.Views;
+using Evteza;
+using Evteza.Client.Hub;
+using Evteza.Text;
+using Evteza.Text.Smdp;
+using Xunit;
+
+namespace Cyritro.Tests.App
+{
+	/// <summary>
+	/// The screens the gateway's messages open: routes (RPM and workflow), EMS, driver feedback, CEM,
+	/// VIM alerts and training videos, driven as the start host drives them, with the gateway's side
+	/// handed to the app's message gateway as its device channel hands it on.
+	/// </summary>
+	[Collection("Evteza")]
+	public class RoutesEmsScreenTests : IClassFixture<AppProcess>
+	{
+		readonly AppProcess app;
+		static int sequence = 600;
+
+		public RoutesEmsScreenTests(AppProcess app)
+		{
+			this.app = app;
+			// The Bluetooth channel asks once, a few seconds after the start, to turn Bluetooth on.
+			if (settled != app)
+				app.Call(() => { AppProcess.Pump(4500); return true; });
+			settled = app;
+			Home();
+		}
+
+		static AppProcess settled;
+
+		/// <summary>Closes what is open above the home menu.</summary>
+		void Home()
+		{
+			for (int i = 0; i < 8; i++)
+			{
+				var screen = app.Host("screen");
+				if (screen.StartsWith("== MainActivity \"Main\" =="))
+					return;
+				if (screen.Contains("#close_button"))
+					app.Host("tap close_button");
+				else if (screen.Contains("#buttonControl"))
+					app.Host("tap buttonControl");
+				else
+					app.Host("back");
+			}
+		}
+
+		/// <summary>A sentence from the gateway; the server's sequence number is added in front of the type.</summary>
+		void Gateway(string source, string body)
+		{
+			Send(Encoding.ASCII.GetBytes(MessageHelper.ToNmeaMessage("{0}", source + "," + ++sequence + "," + body)));
+		}
+
+		void Nmea(string sentence)
+		{
+			Send(Encoding.ASCII.GetBytes(MessageHelper.ToNmeaMessage("{0}", sentence)));
+		}
+
+		/// <summary>A binary sentence from the gateway: an application id and its payload.</summary>
+		void Binary(int appId, string flags, byte[] payload)
+		{
+			Send(SmdpBinary.BuildPacket("3,0," + ++sequence + ",B," + appId + "," + flags, MessageHelper.Escape(payload)));
+		}
+
+		void Rpm(byte type, byte[] body)
+		{
+			var data = new byte[body.Length + 2];
+			data[0] = type;
+			Array.Copy(body, 0, data, 2, body.Length);
+			Binary(101, ",0", data);
+		}
+
+		void Send(byte[] packet)
+		{
+			Environment.SetEnvironmentVariable("CYRITRO_TEST_PACKET", Convert.ToBase64String(packet));
+			app.Call(() =>
+			{
+				var packet = Convert.FromBase64String(Environment.GetEnvironmentVariable("CYRITRO_TEST_PACKET"));
+				var read = new List<NmeaDataMessage>();
+				new NmeaDataScanner(read.Add).Receive("gateway", packet, packet.Length);
+				((MessageGateway)ServiceContainer.GetService<IMessageGateway>()).AcceptMessage(read.Single());
+				AppProcess.Pump(300);
+				return true;
+			});
+		}
+
+		void Ignition(bool ignition, int modem = 3)
+		{
+			Gateway("3,0", string.Format("EN,CPGS,1227,25,{0},20,1,{1},{2:HHmmss},{2:ddMMyy},A42", modem, ignition ? 1 : 0, DateTime.UtcNow));
+		}
+
+		void LogIn()
+		{
+			app.Call(() => { ServiceContainer.GetService<Cyritro.Service.Driver.IDriverService>().ChangeIdState(true, "1234"); return true; });
+			Gateway("3,0", "U,1,1234,John Smith");
+		}
+
+		[Fact]
+		public void DriverFeedback_ActivationAddsTheMetricReport_AndAnEventRaisesItsAlert()
+		{
+			Gateway("1,0", "SM,47,1");
+			app.Host("tap Metric Report");
+			Ignition(false);
+			Ignition(true);
+			Gateway("1,0", "SE,7,1,1");
+			var alert = app.Host("screen");
+			Home();
+			app.Host("tap Metric Report");
+
+			Assert.Contains("AlertPopupActivity", alert);
+			Assert.Contains("#title_view \"Brake Use\"", alert);
+			Assert.Contains("TextView #dwTripNumView_EventCoast \"1\"", app.Host("screen"));
+			Gateway("1,0", "SM,47,0");
+			Home();
+			Assert.DoesNotContain("Metric Report", app.Host("screen"));
+		}
+
+		[Fact]
+		public void Ems_DashboardShowsDcuData_AndItsMenuOpensTripReportSettingsAndDiagnostics()
+		{
+			Gateway("1,0", "SM,25,1,1");
+			Gateway("1,0", "SM,28,1");
+			Gateway("1,0", "SM,42,1");
+			app.Host("tap EMS");
+			Gateway("1,4", "b,17,1500");
+			var dashboard = app.Host("screen");
+			app.Host("menu menu__tripReport");
+			var report = app.Host("screen");
+			app.Host("back");
+			app.Host("menu menu__emsMessages");
+			var settings = app.Host("screen");
+			app.Host("item list 2");
+			var layout = app.Host("screen");
+			app.Host("menu menu__dtDismiss");
+			app.Host("item list 3");
+
+			Assert.Contains("TextView #ems_db_tv_detail_2 \"1500\"", dashboard);
+			Assert.Contains("== MainActivity \"Trip Report\" ==", report);
+			Assert.Contains("[1] RPM rpm", report);
+			Assert.Contains("== MainActivity \"EMS Settings\" ==", settings);
+			Assert.Contains("[2] Dashboard Layout", settings);
+			Assert.Contains("Spinner #spinner_row2Describe", layout);
+			Assert.Contains("[9] RPM | 1500", app.Host("screen"));
+		}
+
+		[Fact]
+		public void Ems_ThresholdExceededShowsThePopup()
+		{
+			Gateway("1,0", "SM,25,1,1");
+			Gateway("1,4", "b,1,8");
+
+			Assert.Contains("over EmsPopupActivity", app.Host("screen"));
+		}
+
+		[Fact]
+		public void Cem_OpenEventShowsItsMessage_AndOkClosesIt()
+		{
+			Gateway("1,0", "SM,49,1,3,Door open,x,y,z");
+			Gateway("1,0", "SE,6,3,1");
+			var popup = app.Host("screen");
+			app.Host("tap android:button1");
+
+			Assert.Contains("== AlertDialog \"CEM\" over CemPopupActivity ==", popup);
+			Assert.Contains("#android:message \"Door open\"", popup);
+			Assert.DoesNotContain("CemPopupActivity", app.Host("screen"));
+		}
+
+		[Fact]
+		public void Vim_IgnitionOnShowsTheAlert_AndOverSpeedDisablesTheMenu()
+		{
+			Gateway("1,0", "SM,48,1,50,20");
+			Ignition(false);
+			Ignition(true);
+			var alert = app.Host("screen");
+			app.Host("tap buttonControl");
+			Nmea(string.Format("GPRMC,{0:HHmmss},A,4530.000,N,07336.000,W,40.0,90.0,{0:ddMMyy},,", DateTime.UtcNow));
+			Ignition(true);
+			var enabled = app.Call(() => ServiceContainer.GetService<BaseMenu>("main.menu")[MenuKey.Messaging].Enabled);
+			Gateway("1,0", "SM,48,0,50,20");
+
+			Assert.Contains("#Message \"A vehicle sensor needs attention.\"", alert);
+			Assert.False(enabled);
+			Assert.True(app.Call(() => ServiceContainer.GetService<BaseMenu>("main.menu")[MenuKey.Messaging].Enabled));
+		}
+
+		[Fact]
+		public void Rpm_RequestConfirmAndRunARoute()
+		{
+			Gateway("1,0", "SM,50,1");
+			Ignition(false);
+			LogIn();
+			var request = app.Host("screen");
+			app.Host("type route_request_route_1_text North 1");
+			app.Host("tap route_request_request_button");
+			Rpm(RpmDataOptions.RouteHeaderResponse, BinarySerializer.ToBytes(new RouteHeaderResponseSmdp
+			{
+				RouteHeaderResponses = new[] { new RouteHeaderInfoSmdp { RouteDisplayName = "North 1", ErrorInfo = new ErrorInfoSmdp { ErrorMessage = "ok", ReasonCode = RpmReasonCodeSmdp.RouteValid } } }
+			}));
+			var confirm = app.Host("screen");
+			app.Host("tap btn_confirm_route");
+			var statuses = new[] { new TaskStatusSmdp { StatusID = 1, Value = "Absent" }, new TaskStatusSmdp { StatusID = 2, Value = "Riding", IsDefault = true } };
+			Rpm(RpmDataOptions.ConfigurationPush, BinarySerializer.ToBytes(new ProfileConfigurationSmdp
+			{
+				FleetConfigurationSmdp = new[] { new FleetConfigurationSmdp() },
+				StopsConfiguration = new[] { new StopConfigurationSmdp { StopType = new StopTypeSmdp { StopTypeId = 1, DisplayLabel = "Stop" } } },
+				TasksConfiguration = new[] { new TaskConfigurationSmdp { TaskType = new TaskTypeSmdp { TaskTypeId = 1, SubjectLabel = "Student", TaskStatuses = statuses } } },
+			}));
+			Func<long, string, StopSmdp> stop = (id, name) => new StopSmdp
+			{
+				StopId = id, StopTypeId = 1, DisplayName = name, Location = name + " St",
+				Tasks = new[] { new TaskSmdp { TaskId = id * 10, TaskTypeId = 1, SubjectId = 101, SubjectDescription = "Anna", TaskStatuses = statuses } },
+			};
+			var route = new RouteSmdp { RouteId = 77, DisplayName = "North 1", Stops = new[] { stop(1, "Depot"), stop(2, "School") } };
+			Rpm(RpmDataOptions.RouteConfirmationResponse, BinarySerializer.ToBytes(new RouteResponseSmdp
+			{
+				RoutesResponses = new[] { new RouteResponseInfoSmdp { Route = route, RouteId = 77, ErrorInfo = new ErrorInfoSmdp { ReasonCode = RpmReasonCodeSmdp.RouteAssigned } } }
+			}));
+			Home();
+			app.Host("tap Routes");
+			var safety = app.Host("screen");
+			app.Host("tap btnConfirm");
+			var stopView = app.Host("screen");
+			app.Host("tap stop_list_view_set_arrived");
+			var task = app.Host("screen");
+			app.Host("back");
+			app.Host("menu rpm_routes");
+
+			Assert.Contains("TextView #route_request_driver_number \"John Smith\"", request);
+			Assert.Contains("TextView #textview_route_1_name \"North 1\"", confirm);
+			Assert.Contains("== MainActivity \"Safety Device Setup: North 1\" ==", safety);
+			Assert.Contains("TextView #stop_view_label_name \"Depot\"", stopView);
+			Assert.Contains("\"Next: School\"", stopView);
+			Assert.Contains("TextView #nameText \"Anna\"", task);
+			Assert.Contains("Button #btn_route_1 \"Route North 1\"", app.Host("screen"));
+		}
+
+		[Fact]
+		public void Workflow_AssignmentsAreCounted_AndASearchResultOpensTheSearchView()
+		{
+			Gateway("1,0", "SM,50,2");
+			Ignition(false);
+			LogIn();
+			Home();
+			app.Host("tap Workflow");
+			var routes = new[] { new RouteHeaderSmdp { RouteInstanceID = Guid.NewGuid(), RouteDisplayName = "Route 9", EventStatus = EventStatus.RouteAssigned } };
+			Binary(102, ",1", BinarySerializer.ToBytes<ResponseSmdp>(new WorkflowRouteAssignmentSmdp { MessageType = MessageTypeSmdp.RouteAssignment, ResponseCode = ResponseCodeSmdp.Success, Routes = routes }));
+			var request = app.Host("screen");
+			Binary(102, ",1", BinarySerializer.ToBytes<ResponseSmdp>(new RouteSearchResponseSmdp { MessageType = MessageTypeSmdp.RouteSearch, ResponseCode = ResponseCodeSmdp.Success, RouteName = "Route 9", Routes = routes }));
+
+			Assert.Contains("TextView #driverName \"Driver John Smith\"", request);
+			Assert.Contains("TextView #newAssignmentsCount \"1\"", request);
+			Assert.Contains("ListView #routeList [1 rows]", app.Host("screen"));
+		}
+
+		[Fact]
+		public void TrainingVideos_ActivationAddsTheButton_WhichAsksForThePlayer()
+		{
+			Gateway("1,0", "SM,54,1");
+
+			Assert.Contains("] Training Videos", app.Host("screen"));
+			Assert.Contains("android.intent.action.CHOOSER", app.Host("tap Training Videos"));
+		}
+	}
+}
