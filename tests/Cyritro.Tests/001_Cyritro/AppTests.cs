@@ -270,11 +270,11 @@ namespace Cyritro.Tests.App
 					new ELDDriverLogItem { Status = code, StatusTime = t.AddMinutes(minutes), Location = place };
 				var log = new List<ELDDriverLogItem>
 				{
-					at(StatusCode.EmergencyOff, 50, "Depot"),
-					at(StatusCode.EmergencyOn, 10, "Yard"),
+					at(StatusCode.UnauthorizedOnDuty, 50, "Depot"),
+					at(StatusCode.UnauthorizedDriving, 10, "Yard"),
 					at(StatusCode.Driving, 20, "Road"),
-					at(StatusCode.EmergencyOff, 30, "Depot"),
-					at(StatusCode.EmergencyOn, 60, "Depot"),
+					at(StatusCode.UnauthorizedOnDuty, 30, "Depot"),
+					at(StatusCode.UnauthorizedDriving, 60, "Depot"),
 				};
 				return Presentation.ELD.ELDUnassignedUseItem.FromLogItemList(log)
 					.Select(u => u.StartTime.Minute + "-" + u.EndTime.Minute + " " + u.Duration.TotalMinutes + " " + u.Location).ToArray();

@@ -67,12 +67,13 @@ namespace Cyritro.Presentation.ELD
         public static List<ELDUnassignedUseItem> FromLogItemList(List<Service.ELD.ELDDriverLogItem> logItems)
         {
             var returnList = new List<ELDUnassignedUseItem>();
-            // Each Yard event is paired with the earliest Personal event strictly after it, so
-            // several Yard events can share one end event. A Yard event with no later Personal
-            // event is dropped, and an empty input list gives an empty result.
-            foreach (var startItem in logItems.Where(l => l.Status == Service.ELD.StatusCode.EmergencyOn).OrderBy(l => l.StatusTime))
+            // Each unidentified driving event is paired with the earliest unidentified on-duty
+            // event strictly after it, so several driving events can share one end event. A
+            // driving event with no later on-duty event is dropped, and an empty input list gives
+            // an empty result.
+            foreach (var startItem in logItems.Where(l => l.Status == Service.ELD.StatusCode.UnauthorizedDriving).OrderBy(l => l.StatusTime))
             {
-                var endItem = logItems.Where(l => l.Status == Service.ELD.StatusCode.EmergencyOff && l.StatusTime > startItem.StatusTime).OrderBy(l => l.StatusTime).FirstOrDefault();
+                var endItem = logItems.Where(l => l.Status == Service.ELD.StatusCode.UnauthorizedOnDuty && l.StatusTime > startItem.StatusTime).OrderBy(l => l.StatusTime).FirstOrDefault();
                 if (endItem != null)
                     returnList.Add(new ELDUnassignedUseItem(startItem, endItem));
             }

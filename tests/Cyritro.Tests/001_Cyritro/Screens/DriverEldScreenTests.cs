@@ -217,7 +217,7 @@ namespace Cyritro.Tests.App.Screens
 			if (Driver.loginService.Activated)
 				return true;
 			AppProcess.PumpUntil(() => RuntimeEnvironment.This.Initialized, 10000);
-			foreach (var setting in new[] { "SM,9,2,Driving,1,0,Rest,2,0,1,1,2", "SM,8,1" })
+			foreach (var setting in new[] { "SM,9,2,Driving,1,1,Rest,2,0,1,1,2", "SM,8,1" })
 				SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,7," + setting)));
 			StateService.This.Find<BoolState>("ignition").Value = true;
 			AppProcess.Pump(300);
@@ -273,6 +273,46 @@ namespace Cyritro.Tests.App.Screens
 
 			Assert.Equal("False 2", app.Call(() => Driver.LoginState + " " + Driver.statusService.StatusId));
 			Assert.Contains("#Button_loginscreen_logon", app.Host("screen"));
+		}
+
+		static bool Setting(string setting)
+		{
+			SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,7," + setting)));
+			AppProcess.Pump(300);
+			return true;
+		}
+
+		[Fact]
+		public void BreakAlert_ShowsWhenTheServersWorkLimitIsNearlyReached()
+		{
+			LogIn();
+
+			// A limit of 1 minute with the alert 2 minutes ahead: the work time timer's next run alerts.
+			app.Call(() => Setting("SM,32,1,45,15,2"));
+			app.Call(() => AppProcess.PumpUntil(() => Android.App.ActivityThread.Activities.OfType<CommonDialogActivity>().Any(), 8000));
+			var screen = app.Host("screen");
+			app.Host("tap OK");
+			app.Call(() => Setting("SM,32,270,45,15,10"));
+
+			Assert.Contains("A break is required. Remaining working time:", screen);
+			Assert.DoesNotContain("A break is required", app.Host("screen"));
+		}
+
+		[Fact]
+		public void AutoLogoff_AsksTheDriverAfterIgnitionOffAndLogsHimOff()
+		{
+			LogIn();
+			app.Call(() => Setting("SM,8,1,1,120,60"));
+
+			app.Call(() => { StateService.This.Find<BoolState>("ignition").Value = false; AppProcess.Pump(300); return true; });
+			Assert.Contains("\"Log Off\"", app.Host("screen"));
+			DriverEldScreenTests.Tap(app, "status_list", "Rest");
+			Assert.Contains("Do you want to log off?", app.Host("screen"));
+			app.Host("tap YES");
+			var state = app.Call(() => Driver.LoginState + " " + Driver.statusService.StatusId);
+			app.Call(() => { Setting("SM,8,1,0"); StateService.This.Find<BoolState>("ignition").Value = true; AppProcess.Pump(300); return true; });
+
+			Assert.Equal("False 2", state);
 		}
 	}
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Cyritro.Service.ELD;
+using Cyritro.Service.ELD.Data;
 using Cyritro.Views;
 using Evteza;
 using Evteza.Text;
@@ -178,6 +179,40 @@ namespace Cyritro.Tests.App.Screens
 			Assert.Contains("#content_ListView [0 rows]", screen);
 		}
 
+		/// <summary>The server reports an hour's driving three hours ago while no driver was logged in (HS,12).</summary>
+		static bool UnassignedTripReported()
+		{
+			var now = Clock.UtcNow;
+			SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,10,HS,12,{0},45.5,-73.5,1000,100,Montreal QC,{1},45.9,-73.9,1600,101,Laval QC",
+				now.AddHours(-3).ToString("HHmmss ddMMyy"), now.AddHours(-2).ToString("HHmmss ddMMyy"))));
+			AppProcess.Pump(200);
+			return true;
+		}
+
+		[Fact]
+		public void UnidentifiedRecords_TheDriverAcceptsAnUnassignedTrip()
+		{
+			app.Call(() => UnassignedTripReported());
+			app.Call(() => ClosePopups());
+			app.Call(() => Home());
+			app.Host("item grid_menu 3");
+			app.Host("tap eld_btn_logs");
+			app.Host("tap btnTopBarUnauthorized");
+			Assert.Contains("#content_ListView [1 rows]", Screen());
+			app.Host("item content_ListView 0");
+			app.Host("tap second_bar_first_button");
+			Assert.Contains("Please confirm the password of Ann Driver.", Screen());
+			app.Host("type Textbox 1234");
+			app.Host("tap CONTINUE");
+			app.Call(() => ClosePopups());
+			Assert.Contains("#content_ListView [0 rows]", Screen());
+			app.Host("back");
+			app.Host("item driverlogslistview 0");
+			var log = Screen();
+			Assert.Contains("#location \"Montreal QC\"", log);
+			Assert.Contains("#origin \"Unidentified Driver\"", log);
+		}
+
 		[Fact]
 		public void DotTransfer_SendsTheRequestAndWaits()
 		{
@@ -191,6 +226,32 @@ namespace Cyritro.Tests.App.Screens
 			app.Host("tap CLOSE");
 			app.Call(() => ClosePopups());
 			Assert.Contains("waiting for transfer", Screen());
+		}
+
+		/// <summary>The gateway's answer to the driver's last transfer request, quoting its time.</summary>
+		static bool TransferAnswered()
+		{
+			var request = ServiceContainer.GetService<TransferLogsTable>().GetLastDOTTransferLogsData("DRV1");
+			SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,9,HS,6,DRV1,{0},0,Accepted",
+				request.RequestTime.ToString("HHmmss ddMMyy", System.Globalization.CultureInfo.InvariantCulture))));
+			AppProcess.Pump(200);
+			return true;
+		}
+
+		[Fact]
+		public void DotTransfer_TheServersAnswerShowsTheResult()
+		{
+			app.Host("tap eld_btn_nav");
+			app.Host("item menuListView 3");
+			app.Host("tap btnTopBarTransferLog");
+			app.Host("tap OK");
+			app.Call(() => TransferAnswered());
+			Assert.Contains("The logs of Ann Driver have been transferred.", Screen());
+			app.Host("tap CLOSE");
+			app.Call(() => ClosePopups());
+			var screen = Screen();
+			Assert.Contains(": Accepted", screen);
+			Assert.DoesNotContain("waiting for transfer", screen);
 		}
 
 		[Fact]
