@@ -654,7 +654,10 @@ namespace Cyritro.Service.ELD
                 var record = newRecord(statusCode, "", "", note, true, snapshot);
                 var item = new ELDDriverLogsMessage(new ELDDriverLogItem(record));
                 if (db.driverLogsTable.Add(item))
+                {
                     record.Send();
+                    popup(ELDPopupEvents.UnidentifiedRecords, (BoolState)null);
+                }
                 UnauthorizedDriver.Status = statusCode;
                 UnauthorizedDriver.StatusTime = item.StatusTime;
                 return;
@@ -796,6 +799,8 @@ namespace Cyritro.Service.ELD
                 record.OdometerInMeters = (snapshot.Odometer_Hectometers * 100).ToString(CultureInfo.InvariantCulture);
                 record.EngineSeconds = Math.Round(snapshot.EngineHours * 3600).ToString(CultureInfo.InvariantCulture);
             }
+            popup(ELDPopupEvents.PositionCompliance, new PositioningComplianceObject { IsValidPosition = ServiceContainer.TryGetService(out IGpsProvider gps) && gps.GpsFix != 0,
+                OdometerMeters = emsTranslator.OdometerInKilometer * 1000, SmdpMessage = record });
             return record;
         }
 
@@ -851,6 +856,11 @@ namespace Cyritro.Service.ELD
                 edit.EventState = EventRecordStatus.Active;
                 edit.OriginalStatusTime = DateTime.MinValue;
                 changed = db.driverLogsTable.Add(edit);
+                // The edit screen saves the item again: with the stored row's ID and values that save updates it.
+                LogItem.ID = edit.ID;
+                LogItem.EditDate = edit.EditDate;
+                LogItem.OriginalStatus = edit.OriginalStatus;
+                LogItem.OriginalStatusTime = edit.OriginalStatusTime;
             }
             else if (LogItem.EditType == DriverLogEditType.DELETE)
             {
@@ -1060,7 +1070,10 @@ namespace Cyritro.Service.ELD
 
             var item = new ELDDriverLogsMessage(new ELDDriverLogItem(record));
             if (db.driverLogsTable.Add(item))
+            {
                 record.Send();
+                popup(ELDPopupEvents.UnidentifiedRecords, (BoolState)null);
+            }
             UnauthorizedDriver.Status = statusCode;
             UnauthorizedDriver.StatusTime = item.StatusTime;
             return item;

@@ -190,5 +190,19 @@ namespace Cyritro.Tests.HoursOfService
 				Assert.Equal(2, host.SentHs(ELDSmdpMessage.MalfunctionDiagnostic).Count);
 			}
 		}
+
+		[Fact]
+		public void EachRecordIsAPositioningSampleForTheComplianceCheck()
+		{
+			using (var host = new EldServiceHost())
+			{
+				host.LoginConfirmed("D1", "1234");
+				host.Service.UpdateDutyStatus("D1", "1234", StatusCode.OnDuty, "");
+
+				var sample = host.Popups.Raised.Last(p => p.Item1 == ELDPopupEvents.PositionCompliance).Item2 as PositioningComplianceObject;
+				Assert.True(sample.IsValidPosition);
+				Assert.Equal(((int)StatusCode.OnDuty).ToString(), ((ELDDriverDutyMessage)sample.SmdpMessage).StatusCode);
+			}
+		}
 	}
 }

@@ -17,6 +17,7 @@ namespace Android.App
 		Window window;
 		Handler handler;
 		FragmentManager fragments;
+		MenuBuilder optionsMenu;
 
 		public Activity ()
 		{
@@ -307,20 +308,28 @@ namespace Android.App
 
 		public virtual bool OnMenuOpened (int featureId, IMenu menu) => true;
 
+		/// <summary>The built menu is dropped; the next opening builds it again.</summary>
 		public virtual void InvalidateOptionsMenu ()
 		{
+			optionsMenu = null;
 		}
 
-		/// <summary>The options menu as the menu key opens it; null when the activity shows none.</summary>
+		/// <summary>The options menu as the menu key opens it; null when the activity shows none.
+		/// It is built once and kept until invalidated; it is prepared at each opening.</summary>
 		internal MenuBuilder CreateOptionsMenu ()
 		{
-			var menu = new MenuBuilder ();
-			var inflater = MenuInflater;
-			bool show = OnCreateOptionsMenu (menu);
-			fragments.CreateOptionsMenu (menu, inflater);
-			if (!show && !menu.HasVisibleItems)
-				return null;
-			if (!OnPrepareOptionsMenu (menu) || !menu.HasVisibleItems)
+			var menu = optionsMenu;
+			if (menu == null) {
+				menu = new MenuBuilder ();
+				bool show = OnCreateOptionsMenu (menu);
+				fragments.CreateOptionsMenu (menu, MenuInflater);
+				if (!show && !menu.HasVisibleItems)
+					return null;
+				optionsMenu = menu;
+			}
+			bool prepared = OnPrepareOptionsMenu (menu);
+			fragments.PrepareOptionsMenu (menu);
+			if (!prepared || !menu.HasVisibleItems)
 				return null;
 			OnMenuOpened ((int) WindowFeatures.ActionBar, menu);
 			return menu;

@@ -94,7 +94,11 @@ namespace Android.App
 
 		public void SetHasOptionsMenu (bool hasMenu)
 		{
+			if (this.hasMenu == hasMenu)
+				return;
 			this.hasMenu = hasMenu;
+			if (!hidden && manager != null && manager.Fragments.Contains (this))
+				manager.Activity.InvalidateOptionsMenu ();
 		}
 
 		#region Lifecycle

@@ -121,6 +121,7 @@ namespace Android.App
 			f.manager = this;
 			f.removing = false;
 			added.Add (f);
+			InvalidateMenu (f);
 			if (!f.detached)
 				MoveToState (f, hostState);
 		}
@@ -128,6 +129,7 @@ namespace Android.App
 		/// <summary>Takes the fragment out; one the back stack still holds keeps its instance (state Created).</summary>
 		internal void Remove (Fragment f, bool keep)
 		{
+			InvalidateMenu (f);
 			if (!added.Remove (f))
 				return;
 			f.removing = !keep;
@@ -141,6 +143,7 @@ namespace Android.App
 			if (f.hidden == hidden)
 				return;
 			f.hidden = hidden;
+			InvalidateMenu (f);
 			if (f.View != null)
 				f.View.Visibility = hidden ? ViewStates.Gone : ViewStates.Visible;
 			f.OnHiddenChanged (hidden);
@@ -151,6 +154,7 @@ namespace Android.App
 			if (f.detached == detached)
 				return;
 			f.detached = detached;
+			InvalidateMenu (f);
 			MoveToState (f, detached ? Math.Min (hostState, Fragment.Created) : hostState);
 		}
 
@@ -269,10 +273,21 @@ namespace Android.App
 
 		internal void CreateOptionsMenu (IMenu menu, MenuInflater inflater)
 		{
-			foreach (var f in added.Where (f => f.hasMenu && !f.hidden && f.state >= Fragment.Created).ToList ()) {
+			foreach (var f in added.Where (f => f.hasMenu && !f.hidden && f.state >= Fragment.Created).ToList ())
 				f.OnCreateOptionsMenu (menu, inflater);
+		}
+
+		internal void PrepareOptionsMenu (IMenu menu)
+		{
+			foreach (var f in added.Where (f => f.hasMenu && !f.hidden && f.state >= Fragment.Created).ToList ())
 				f.OnPrepareOptionsMenu (menu);
-			}
+		}
+
+		/// <summary>A fragment with a menu came, went or changed: the activity's menu is built again.</summary>
+		internal void InvalidateMenu (Fragment f)
+		{
+			if (f.hasMenu && added.Contains (f))
+				Activity.InvalidateOptionsMenu ();
 		}
 
 		internal bool OptionsItemSelected (IMenuItem item)

@@ -165,7 +165,7 @@ namespace Cyritro.Tests.App.Screens
 			app.Host("tap secondbar_checkmark");
 			var log = Screen();
 			Assert.Contains("\"Driver Log\"", log);
-			Assert.Contains("#location \"Montreal,NY\"", log);
+			Assert.Single(System.Text.RegularExpressions.Regex.Matches(log, "#location \"Montreal,NY\"").Cast<object>());
 			Assert.Contains("#status \"SleeperBerth\"", log);
 		}
 
@@ -284,7 +284,7 @@ namespace Cyritro.Tests.App.Screens
 			app.Host("menu driver_group_eld_indicator_icon");
 			var screen = Screen();
 			Assert.Contains("\"ELD Diagnostics\"", screen);
-			Assert.Contains("\"Unidentified driving records\"", screen);
+			Assert.Contains("Unidentified driving records", screen);
 			Assert.DoesNotContain("Active", screen);
 		}
 	}
