@@ -67,6 +67,7 @@ namespace Cyritro.Service.ELD
             violationState = StateService.This.Find<IntState>("eld.risk_violation.state");
             isBigDayState = StateService.This.Find<BoolState>("eld.risk_violation.isbigday");
             emsConnectivityState.StateChanged += EmsConnectivityChanged;
+            StateService.This.Find<BoolState>("eld.auto.driving.status.enabled").SetValue(true, false);
 
             emsTranslator = new ELDEMSTranslatorService();
             ServiceContainer.AddService<IHosEmsTranlatorService>(emsTranslator);
@@ -107,7 +108,7 @@ namespace Cyritro.Service.ELD
             IScheduleTaskService scheduler;
             if (ServiceContainer.TryGetService(out scheduler))
             {
-                scheduler.AddTask("eld.driver.evaluate", EvaluatePeriodSeconds, t => EvaluateDriverTime());
+                scheduler.AddTask("eld.driver.evaluate", EvaluatePeriodSeconds, t => { EvaluateDriverTime(); checkCompliance(); });
             }
             EvaluateDriverTime();
         }
@@ -1337,6 +1338,24 @@ namespace Cyritro.Service.ELD
         /// <summary>
         /// The stored events of the log period tell which codes are still in effect.
         /// </summary>
+        /// <summary>
+        /// The checks no message starts, run each minute while ELD is on: the engine power data,
+        /// engine data sync while the ignition is on, engine hours against the last day's trips,
+        /// and the clock against GPS time.
+        /// </summary>
+        void checkCompliance()
+        {
+            if (!IsEldEnabled)
+                return;
+            emsTranslator.CheckPowerDiagnostic();
+            if (ignitionState.Value)
+                popup(ELDPopupEvents.EngineSyncCompliance, (BoolState)null);
+            popup(ELDPopupEvents.PowerComplianceMalfunction, (BoolState)null);
+            NmeaGpsProvider gps;
+            if (ServiceContainer.TryGetService(out gps) && gps.ClockDifference.HasValue)
+                popup(ELDPopupEvents.TimingCompliance, new IntState((int)Math.Round(Math.Abs(gps.ClockDifference.Value.TotalMinutes))));
+        }
+
         void restoreDiagnostics()
         {
             var events = db.malfunctionDiagnosticTable.GetAllMalfunctionDiagnoticEvents(Clock.UtcNow.AddDays(-8), Clock.UtcNow.AddDays(1));

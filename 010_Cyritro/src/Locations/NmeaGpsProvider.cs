@@ -25,6 +25,11 @@ namespace Cyritro.Locations
         public double LastValidLatitude { get; private set; }
         public double LastValidLongitude { get; private set; }
 
+        /// <summary>
+        /// GPS time less the unit's clock at the last valid RMC sentence; null until one arrives.
+        /// </summary>
+        public TimeSpan? ClockDifference { get; private set; }
+
         public event Action<IGpsProvider> LocationUpdated;
 
         public NmeaGpsProvider()
@@ -64,6 +69,7 @@ namespace Cyritro.Locations
                     Bearing = rmc.Bearing;
                     LastValidLatitude = rmc.Latitude;
                     LastValidLongitude = rmc.Longitude;
+                    ClockDifference = rmc.GPSTimeUTC - Clock.UtcNow;
                 }
                 if (LocationUpdated != null)
                     LocationUpdated(this);

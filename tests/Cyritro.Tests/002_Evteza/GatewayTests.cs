@@ -54,7 +54,8 @@ namespace Cyritro.Tests.EvtezaTests
 
 			smdp.Send();
 
-			Assert.True(Sentences.WaitFor(() => sent() >= 2));
+			var retries = StateService.This.Find<IntState>(RT.Trigger.MsgRetryTotal);
+			Assert.True(Sentences.WaitFor(() => sent() >= 2 && retries.Value >= 1));
 			Assert.Null(delivered);
 
 			Receive(SmdpMessage.Parse(smdp.Text).Acknowledge().Packet);
@@ -64,6 +65,7 @@ namespace Cyritro.Tests.EvtezaTests
 			var count = sent();
 			Thread.Sleep(1500);
 			Assert.Equal(count, sent());
+			Assert.Equal(0, retries.Value);
 		}
 
 		[Fact]

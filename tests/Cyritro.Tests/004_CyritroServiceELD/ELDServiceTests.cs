@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Cyritro.Locations;
 using Cyritro.Service.ELD;
 using Cyritro.Service.ELD.Data;
+using Evteza;
 using Evteza.Text.Smdp;
+using Cyritro.Tests.Services;
 using Xunit;
 
 namespace Cyritro.Tests.HoursOfService
@@ -202,6 +205,41 @@ namespace Cyritro.Tests.HoursOfService
 				var sample = host.Popups.Raised.Last(p => p.Item1 == ELDPopupEvents.PositionCompliance).Item2 as PositioningComplianceObject;
 				Assert.True(sample.IsValidPosition);
 				Assert.Equal(((int)StatusCode.OnDuty).ToString(), ((ELDDriverDutyMessage)sample.SmdpMessage).StatusCode);
+			}
+		}
+
+		[Fact]
+		public void EachMinuteTheClockIsCheckedAgainstGpsTimeAndTheEngineChecksRun()
+		{
+			var schedule = ServiceContainer.GetService<IScheduleTaskService>();
+			var ticking = new ScheduleTaskService(20);
+			var ignition = StateService.This.Find<BoolState>("ignition");
+			var gpsBefore = ServiceContainer.GetService<NmeaGpsProvider>();
+			var gps = new NmeaGpsProvider();
+			ServiceContainer.AddService<IScheduleTaskService>(ticking);
+			ServiceContainer.AddService(gps);
+			ignition.Value = true;
+			try
+			{
+				using (var host = new EldServiceHost())
+				{
+					Env.Nmea(string.Format("GPRMC,{0:HHmmss},A,4530.000,N,07336.000,W,0.0,90.0,{0:ddMMyy},,", Clock.UtcNow.AddMinutes(15)));
+					host.Service.Start();
+
+					Func<string, bool> raised = name => { lock (host.Popups.Raised) return host.Popups.Raised.Any(p => p.Item1 == name); };
+					Assert.True(System.Threading.SpinWait.SpinUntil(() => raised(ELDPopupEvents.TimingCompliance), 5000));
+					lock (host.Popups.Raised)
+						Assert.Equal(15, ((IntState)host.Popups.Raised.Last(p => p.Item1 == ELDPopupEvents.TimingCompliance).Item2).Value);
+					Assert.True(raised(ELDPopupEvents.EngineSyncCompliance));
+					Assert.True(raised(ELDPopupEvents.PowerComplianceMalfunction));
+				}
+			}
+			finally
+			{
+				ticking.Stop();
+				ignition.Value = false;
+				ServiceContainer.AddService(schedule);
+				ServiceContainer.AddService(gpsBefore);
 			}
 		}
 	}

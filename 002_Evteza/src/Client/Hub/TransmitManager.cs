@@ -20,6 +20,7 @@ namespace Evteza.Client.Hub
 		private readonly Dictionary<string, TransmitQueue> queues = new Dictionary<string, TransmitQueue>();
 		private readonly IMessageChannel<SmdpOutMessage> deviceChannel;
 		private Timer retryTimer;
+		private readonly IntState retryTotal = StateService.This.Find<IntState>(RT.Trigger.MsgRetryTotal);
 
 		public TransmitManager(IMessageChannel<SmdpOutMessage> deviceChannel)
 		{
@@ -140,6 +141,7 @@ namespace Evteza.Client.Hub
 					Logger.Error(this, ex);
 				}
 			}
+			retryTotal.Value = all.Sum(queue => queue.Retries);
 		}
 
 		/// <summary>

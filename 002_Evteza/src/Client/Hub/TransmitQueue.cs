@@ -32,6 +32,16 @@ namespace Evteza.Client.Hub {
 		}
 			
 		protected QueueElement sendingItem;
+
+		/// <summary>
+		/// How often the message in flight was sent again.
+		/// </summary>
+		internal int Retries {
+			get {
+				var item = sendingItem;
+				return item != null ? Math.Max(0, item.Count - 1) : 0;
+			}
+		}
 		protected readonly TransmitManager transmitManager;
 
         private readonly IMessageChannel<SmdpOutMessage> deviceChannel;

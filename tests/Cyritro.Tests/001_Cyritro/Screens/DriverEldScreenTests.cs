@@ -155,6 +155,18 @@ namespace Cyritro.Tests.App.Screens
 		}
 
 		[Fact]
+		public void Motion_PutsTheDriverOnDutyIntoDriving()
+		{
+			OpenPanel();
+			app.Call(() => { Eld.UpdateDutyStatus("JOHN", "1234", StatusCode.OnDuty, ""); return true; });
+
+			var moving = app.Call(() => { StateService.This.Find<BoolState>("eld.moving_state").Value = true; AppProcess.Pump(300); return Eld.GetDriver("JOHN").Status; });
+			app.Call(() => { StateService.This.Find<BoolState>("eld.moving_state").Value = false; ClosePopups(); return true; });
+
+			Assert.Equal(StatusCode.Driving, moving);
+		}
+
+		[Fact]
 		public void CoDriverLogin_AddsASecondDriverBesideTheActiveOne()
 		{
 			OpenPanel();
@@ -296,6 +308,19 @@ namespace Cyritro.Tests.App.Screens
 
 			Assert.Contains("A break is required. Remaining working time:", screen);
 			Assert.DoesNotContain("A break is required", app.Host("screen"));
+		}
+
+		[Fact]
+		public void WorkTimeOver_TheSecondBreakAlertShowsUntilTheDriverConfirms()
+		{
+			LogIn();
+
+			app.Call(() => { NmeaDispatcher.This.Parse("DT", new NmeaDataMessage("PX,DT,2,1")); AppProcess.Pump(300); return true; });
+			var screen = app.Host("screen");
+			app.Host("tap OK");
+
+			Assert.Contains("Your working time is over.", screen);
+			Assert.DoesNotContain("Your working time is over.", app.Host("screen"));
 		}
 
 		[Fact]

@@ -287,5 +287,20 @@ namespace Cyritro.Tests.App.Screens
 			Assert.Contains("Unidentified driving records", screen);
 			Assert.DoesNotContain("Active", screen);
 		}
+
+		/// <summary>The resends the gateway counts; true while the transfer diagnostic is active.</summary>
+		static bool Resends(int count)
+		{
+			StateService.This.Find<BoolState>("ignition").Value = true;
+			StateService.This.Find<IntState>("total.retry.count").Value = count;
+			return ServiceContainer.GetService<IELDService>().CurrentELDDiagnosticEvents.Any(e => e.MalfunctionDiagnosticCode == "4");
+		}
+
+		[Fact]
+		public void DataTransfer_TenResendsRaiseTheTransferDiagnosticUntilTheQueueEmpties()
+		{
+			Assert.True(app.Call(() => Resends(10)));
+			Assert.False(app.Call(() => Resends(0)));
+		}
 	}
 }
