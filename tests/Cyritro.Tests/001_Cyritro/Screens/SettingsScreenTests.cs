@@ -5,12 +5,14 @@ using Android.Locations;
 using Cyritro.Service.Messaging;
 using Cyritro.Views;
 using Evteza;
+using Evteza.Client.Hub;
+using Evteza.Text;
 using Xunit;
 
 namespace Cyritro.Tests.App
 {
 	/// <summary>
-	/// Settings, about, logs, GPS and Bluetooth setup, opened through the app's view manager and
+	/// Settings, about, logs, GPS and Bluetooth setup, opened by the gateway's UI sentence and
 	/// driven as the start host drives them.
 	/// </summary>
 	[Collection("Evteza")]
@@ -23,14 +25,15 @@ namespace Cyritro.Tests.App
 			this.app = app;
 		}
 
-		/// <summary>Opens a view as the app's own callers do (nothing on screen opens settings or about).</summary>
+		/// <summary>Opens a view by the gateway's UI sentence (command 3 shows the view it names), as typed into the gateway.</summary>
 		string Show(int view)
 		{
 			Environment.SetEnvironmentVariable("CYRITRO_TEST_VIEW", view.ToString());
 			app.Call(() =>
 			{
-				ServiceContainer.GetService<ViewManager>().ShowView(int.Parse(Environment.GetEnvironmentVariable("CYRITRO_TEST_VIEW")));
-				AppProcess.Pump(200);
+				var packet = System.Text.Encoding.UTF8.GetBytes(MessageHelper.ToNmeaMessage("UI,0,3,{0}", Environment.GetEnvironmentVariable("CYRITRO_TEST_VIEW")));
+				new NmeaDataScanner(ServiceContainer.GetService<MessageGateway>().AcceptMessage).Receive("gateway", packet, packet.Length);
+				AppProcess.Pump(300);
 				return true;
 			});
 			return app.Host("screen");
