@@ -17,6 +17,8 @@ if [ ! -f "$config" ]; then
 	mkdir -p "${config%/*}"
 	printf '[Main]\ndevid=40\n[Qube]\nIpAddr=127.0.0.1\n' > "$config"
 fi
+# The unit's diagnostics settings turn the DVIR feature on.
+[ -f "${config%/*}/diag.txt" ] || printf '[FeatureEnabledListener]\nFeatureStateDvir=1\n' > "${config%/*}/diag.txt"
 rm -f "$data/gateway.in"
 mkfifo "$data/gateway.in"
 exec 3<>"$data/gateway.in"

@@ -79,7 +79,7 @@ public class LangAdapter : ILangStorage
         lookup.Add("rpm_sv_location", Resource.String.rpm_sv_location);
         lookup.Add("workflow_task_null", Resource.String.workflow_task_null);
         lookup.Add("workflow_stoplocation_setting_null", Resource.String.workflow_stoplocation_setting_null);
-        lookup.Add("workflow_stopboundarysetting_null", Resource.String.workflow_stopboundary_setting_null);
+        lookup.Add("workflow_stopboundary_setting_null", Resource.String.workflow_stopboundary_setting_null);
         lookup.Add("workflow_stop_arrival_time_delay_setting_null", Resource.String.workflow_stop_arrival_time_delay_setting_null);
         lookup.Add("workflow_stop_location_null", Resource.String.workflow_stop_location_null);
         lookup.Add("workflow_stop_boundary_radius_null", Resource.String.workflow_stop_boundary_radius_null);

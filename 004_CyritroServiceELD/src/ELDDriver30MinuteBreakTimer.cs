@@ -1,15 +1,19 @@
 using System;
 using System.Timers;
+using Evteza;
 
 namespace Cyritro.Service.ELD
 {
     /// <summary>
     /// Times a driver's rest break of the driver's minimum rest break length (30 minutes by
-    /// default); the break ends by itself when the time is up.
+    /// default); the break ends by itself when the time is up. While it runs, the time left
+    /// ("mm:ss") is put in its state each second.
     /// </summary>
     public class ELDDriver30MinuteBreakTimer
     {
         readonly ELDDriverInfo driverInfo;
+        readonly BoolState runningState = StateService.This.Find<BoolState>("eld.break.timer.state");
+        readonly StringState timeLeftState = StateService.This.Find<StringState>("eld.break.timer.seconds");
         Timer breakTimer;
         DateTime breakStartUTC = DateTime.MinValue;
 
@@ -32,9 +36,18 @@ namespace Cyritro.Service.ELD
         {
             Stop30minuteTimer();
             breakStartUTC = Clock.UtcNow;
-            breakTimer = new Timer(BreakLength.TotalMilliseconds) { AutoReset = false };
-            breakTimer.Elapsed += (s, e) => Stop30minuteTimer();
+            breakTimer = new Timer(1000);
+            breakTimer.Elapsed += (s, e) => tick();
             breakTimer.Start();
+            runningState.Value = true;
+        }
+
+        void tick()
+        {
+            var left = getRemainingRestBreakInMinutes();
+            timeLeftState.Value = left.ToString("mm':'ss");
+            if (left == TimeSpan.Zero)
+                Stop30minuteTimer();
         }
 
         public void Stop30minuteTimer()
@@ -46,6 +59,7 @@ namespace Cyritro.Service.ELD
                 breakTimer = null;
             }
             breakStartUTC = DateTime.MinValue;
+            runningState.Value = false;
         }
 
         /// <summary>

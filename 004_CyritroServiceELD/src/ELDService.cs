@@ -61,6 +61,8 @@ namespace Cyritro.Service.ELD
             CurrentELDDiagnosticEvents = new List<ELDDiagnosticEvent>();
 
             DriverState = StateService.This.Find<DriverState>("eld.driver.state");
+            var username = StateService.This.Find<StringState>("driver.username");
+            DriverState.StateChanged += driver => { if (driver != null) username.Value = driver.DriverID; };
             movingState = StateService.This.Find<BoolState>("eld.moving_state");
             ignitionState = StateService.This.Find<BoolState>("ignition");
             emsConnectivityState = StateService.This.Find<BoolState>("ems.connectivity");
@@ -526,6 +528,7 @@ namespace Cyritro.Service.ELD
 
             db.userInfoTable.Save(driver);
             popup(ELDPopupEvents.ActiveDriverUpdate, (BoolState)null);
+            popup(ELDPopupEvents.LoginState, new BoolState(AppLoginState));
             return result;
         }
 
@@ -565,6 +568,7 @@ namespace Cyritro.Service.ELD
                 DriverID = next != null ? next.DriverID : null;
             }
             popup(ELDPopupEvents.ActiveDriverUpdate, (BoolState)null);
+            popup(ELDPopupEvents.LoginState, new BoolState(AppLoginState));
         }
 
         /// <summary>
@@ -602,6 +606,8 @@ namespace Cyritro.Service.ELD
                         driver.DriverInfo = info;
                     if (info.Password == driver.UnauthenticatedPassword || info.Password == driver.Password)
                     {
+                        if (info.Password != driver.UnauthenticatedPassword)
+                            driver.UnauthenticatedPassword = "";
                         driver.ConfirmPasswordAuthenticated();
                         MainSettings.SetBool(PinResetKey + driver.DriverID, false);
                         if (findLoggedInDriver(driver.DriverID) != null)
@@ -614,13 +620,17 @@ namespace Cyritro.Service.ELD
                     evaluateDriverTime(driver, false);
                 }
                 popup(ELDPopupEvents.DriverInfoUpdate, driver != null ? driver.DriverInfo : info);
+                // The first confirmation after a login fetches the driver's log.
+                if (driver != null && driver.IsLoggedInAndAuthenticated && driver.LastLogDownloadStartUTC < driver.LastLoginUTC)
+                    RequestEldDriverLog(driver.DriverID, false);
             }
             else if (driver != null && findLoggedInDriver(driver.DriverID) != null)
             {
                 if (message.responseCode == HOSResponseCode.ForceLogoff)
                 {
                     ProcessLogout(driver.DriverID, "", true);
-                    popup(ELDPopupEvents.ForceLogoff, driver);
+                    popup(ELDPopupEvents.ForceLogoff, driver.DriverID);
+                    return;
                 }
                 else if (!driver.IsAuthenticated)
                 {
@@ -1336,9 +1346,6 @@ namespace Cyritro.Service.ELD
         }
 
         /// <summary>
-        /// The stored events of the log period tell which codes are still in effect.
-        /// </summary>
-        /// <summary>
         /// The checks no message starts, run each minute while ELD is on: the engine power data,
         /// engine data sync while the ignition is on, engine hours against the last day's trips,
         /// and the clock against GPS time.
@@ -1356,11 +1363,23 @@ namespace Cyritro.Service.ELD
                 popup(ELDPopupEvents.TimingCompliance, new IntState((int)Math.Round(Math.Abs(gps.ClockDifference.Value.TotalMinutes))));
         }
 
+        /// <summary>
+        /// The stored events of the log period tell which codes are still in effect; those are
+        /// listed again, under their code, so that their checks can clear them.
+        /// </summary>
         void restoreDiagnostics()
         {
             var events = db.malfunctionDiagnosticTable.GetAllMalfunctionDiagnoticEvents(Clock.UtcNow.AddDays(-8), Clock.UtcNow.AddDays(1));
             foreach (var item in events.OrderBy(e => e.StatusTime))
                 setDiagnosticIndicator(item.MalfunctionDiagnosticCode, item.EventCode);
+            foreach (var item in events.Where(e => e.EventCode == ELDDiagnosticEventCode.MALFUNCTION_LOGGED || e.EventCode == ELDDiagnosticEventCode.DIAGNOSTIC_LOGGED).OrderByDescending(e => e.StatusTime))
+            {
+                var malfunction = item.EventCode == ELDDiagnosticEventCode.MALFUNCTION_LOGGED;
+                if ((malfunction ? activeMalfunctions : activeDataDiagnostics).Contains(item.MalfunctionDiagnosticCode)
+                    && !CurrentELDDiagnosticEvents.Any(e => e.MalfunctionDiagnosticCode == item.MalfunctionDiagnosticCode))
+                    CurrentELDDiagnosticEvents.Add(new ELDDiagnosticEvent(item.MalfunctionDiagnosticCode, item.MalfunctionDiagnosticCode,
+                        malfunction ? ELDDiagnosticEventType.MALFUNCTION : ELDDiagnosticEventType.DIAGNOSTIC, item.StatusTime));
+            }
         }
 
         #endregion

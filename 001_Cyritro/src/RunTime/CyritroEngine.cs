@@ -78,6 +78,7 @@ namespace Cyritro.RunTime
             : base("M-Nav")
         {
             this.application = application;
+            ServiceContainer.AddService<CyritroEngine>(this);
 
             ServiceContainer.AddService<IUIRunner>(new UIRunner());
 

@@ -4,7 +4,7 @@ namespace Evteza.RunTime
     {
         public const int Login = 10;
         public const int WorkTime = 11;
-        public const int Info = 11;
+        public const int Info = 13;
         public const int MessageStatus = 12;
 
         public const int RpmRouteRequest = 300;

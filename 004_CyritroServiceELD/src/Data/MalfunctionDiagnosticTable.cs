@@ -215,7 +215,7 @@ WHERE [ID] = ?;";
                     catch (Exception ex)
                     {
                         Logger.Error(nameof(MalfunctionDiagnosticTable),ex.Message, ex.InnerException);
-                        popupService.Popup<List<string>>("Diagnostics.DataRecording", new List<string> { "Ts6999" });
+                        popupService.Popup<List<TSCode>>("Diagnostics.DataRecording", new List<TSCode> { new TSCode { Code = "Ts6999", InErrorState = true } });
                     }
                 }
                 conn.Close();

@@ -419,7 +419,7 @@ namespace Cyritro.Service.ELD.ELDDriver
 							}
 							else
 							{
-								if (oldTrip.StartTimeUTC.AddMinutes(1) < oldTrip.StartTimeUTC)
+								if (oldTrip.StartTimeUTC.AddMinutes(1) < newTrip.StartTimeUTC)
 									start = oldTrip.Start;
 
 								if (oldTrip.IsOpenEnded)

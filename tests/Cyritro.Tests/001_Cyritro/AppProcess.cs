@@ -31,6 +31,7 @@ namespace Cyritro.Tests.App
 			var config = Path.Combine(data, "sdcard", "nw", "config");
 			Directory.CreateDirectory(config);
 			File.WriteAllText(Path.Combine(config, "mnav.txt"), "[Main]\ndevid=60\n[Qube]\nIpAddr=127.0.0.1\n");
+			File.WriteAllText(Path.Combine(config, "diag.txt"), "[FeatureEnabledListener]\nFeatureStateDvir=1\n");
 			var allowed = Path.Combine(data, "system", "permissions");
 			Directory.CreateDirectory(allowed);
 			if (permissionsAllowed)

@@ -49,6 +49,7 @@ namespace Cyritro.Tests.HoursOfService
 				Assert.Equal(840, host.Table<DriverInfoTable>().GetDriverInfo("D1").MaxDutyShiftTimeMinutes);
 				var answer = host.Popups.Raised.Last(p => p.Item1 == ELDPopupEvents.LoginUpdate).Item2 as ELDDriverInfoMessage;
 				Assert.Equal(HOSResponseCode.Success, answer.responseCode);
+				Assert.Equal("D1", host.SentHs(ELDSmdpMessage.LogRequest).Single()[5]);
 			}
 		}
 

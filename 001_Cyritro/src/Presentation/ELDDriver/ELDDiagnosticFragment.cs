@@ -190,20 +190,20 @@ namespace Cyritro.Presentation.ELDDriver
         {
             diagnosticEventList = new List<ELDDiagnosticEvent>(eldService.CurrentELDDiagnosticEvents);
 
-            // Malfunction placeholders use codes "1" to "5", and the data placeholders below use
-            // letter codes. A code is matched against MalfunctionDiagnosticCode.
-            addDiagnosticEvent(Resource.String.data_transfer_data_event, "4", ELDDiagnosticEventType.MALFUNCTION, DateTime.MinValue);
-            addDiagnosticEvent(Resource.String.engine_synch_data_event, "2", ELDDiagnosticEventType.MALFUNCTION, DateTime.MinValue);
-            addDiagnosticEvent(Resource.String.missing_data_elements_event, "3", ELDDiagnosticEventType.MALFUNCTION, DateTime.MinValue);
-            addDiagnosticEvent(Resource.String.unidentified_driving_event, "5", ELDDiagnosticEventType.MALFUNCTION, DateTime.MinValue);
-            addDiagnosticEvent(Resource.String.power_data_event, "1", ELDDiagnosticEventType.MALFUNCTION, DateTime.MinValue);
+            // Data diagnostic placeholders use codes "1" to "5", and the malfunction placeholders
+            // below use letter codes. A code is matched against MalfunctionDiagnosticCode.
+            addDiagnosticEvent(Resource.String.data_transfer_data_event, "4", ELDDiagnosticEventType.DIAGNOSTIC, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.engine_synch_data_event, "2", ELDDiagnosticEventType.DIAGNOSTIC, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.missing_data_elements_event, "3", ELDDiagnosticEventType.DIAGNOSTIC, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.unidentified_driving_event, "5", ELDDiagnosticEventType.DIAGNOSTIC, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.power_data_event, "1", ELDDiagnosticEventType.DIAGNOSTIC, DateTime.MinValue);
 
-            addDiagnosticEvent(Resource.String.data_recording_event, "R", ELDDiagnosticEventType.DIAGNOSTIC, DateTime.MinValue);
-            addDiagnosticEvent(Resource.String.data_transfer_event, "S", ELDDiagnosticEventType.DIAGNOSTIC, DateTime.MinValue);
-            addDiagnosticEvent(Resource.String.engine_synch_event, "E", ELDDiagnosticEventType.DIAGNOSTIC, DateTime.MinValue);
-            addDiagnosticEvent(Resource.String.positioning_compliance_event, "L", ELDDiagnosticEventType.DIAGNOSTIC, DateTime.MinValue);
-            addDiagnosticEvent(Resource.String.power_compliance_event, "P", ELDDiagnosticEventType.DIAGNOSTIC, DateTime.MinValue);
-            addDiagnosticEvent(Resource.String.timing_compliance_event, "T", ELDDiagnosticEventType.DIAGNOSTIC, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.data_recording_event, "R", ELDDiagnosticEventType.MALFUNCTION, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.data_transfer_event, "S", ELDDiagnosticEventType.MALFUNCTION, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.engine_synch_event, "E", ELDDiagnosticEventType.MALFUNCTION, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.positioning_compliance_event, "L", ELDDiagnosticEventType.MALFUNCTION, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.power_compliance_event, "P", ELDDiagnosticEventType.MALFUNCTION, DateTime.MinValue);
+            addDiagnosticEvent(Resource.String.timing_compliance_event, "T", ELDDiagnosticEventType.MALFUNCTION, DateTime.MinValue);
         }
 
         /// <summary>

@@ -202,6 +202,10 @@ namespace Cyritro.Service.Otap
 			{
 				ServiceContainer.GetService<IPopupService>().Popup("otap.complete");
 			}
+			else
+			{
+				ServiceContainer.GetService<IPopupService>().Popup(PopupConst.OTAP_ERROR);
+			}
 
 			string stateFile = this.OtapStateFile;
 			if (File.Exists(stateFile))

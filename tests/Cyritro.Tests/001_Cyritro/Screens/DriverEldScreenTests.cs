@@ -30,7 +30,7 @@ namespace Cyritro.Tests.App.Screens
 
 		static ELDService Eld => (ELDService)ServiceContainer.GetService<IELDService>();
 
-		/// <summary>The server's answer to a login: the driver's settings (HS,5), US rules.</summary>
+		/// <summary>The server's answer to a login: the driver's settings (HS,5), US rules, then the end of his log (HS,11).</summary>
 		static bool Confirm(string driverId, string pin)
 		{
 			var fields = new List<string> { "5", driverId, pin, "L123", "01012030", "QC", "Ann", "Driver", "", "", "AVL1", "1001", "", "",
@@ -43,6 +43,8 @@ namespace Cyritro.Tests.App.Screens
 				"0", "0", "0", "0", "0", "0", "0", "0", "150", "0", "0", "0", "0", "", "", "0",
 				"15", "15", "10", "10", "10", "15", "15", "15", "0", "", "", "0", "14" };
 			SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,7,HS,{0}", string.Join(",", fields))));
+			// Then the driver's log the app asks for at login.
+			SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,8,HS,11,{0},0", driverId)));
 			AppProcess.Pump(200);
 			return true;
 		}
@@ -50,6 +52,8 @@ namespace Cyritro.Tests.App.Screens
 		/// <summary>Closes the popups the engine raises by itself (Bluetooth off, messages), as a driver would.</summary>
 		static bool ClosePopups()
 		{
+			foreach (var d in CommonDialog.Registry.Values.ToList())
+				d.Dismiss();
 			foreach (var a in Android.App.ActivityThread.Activities.OfType<CommonDialogActivity>())
 				a.Finish();
 			AppProcess.Pump(100);

@@ -162,12 +162,10 @@ namespace Cyritro.Tests.App.Screens
 		[Fact]
 		public void Dvir_AsksForALoginThenFilesReviewsAndCertifiesAReport()
 		{
-			// The unit's configuration turns DVIR on, and the plugin shows its button.
+			// The unit's configuration (diag.txt) turns DVIR on, and the plugin shows its button.
 			app.Call(() =>
 			{
-				StateService.This.Find<IntState>(RT.Trigger.DiagConfigStateDvir).Value = 1;
 				StateService.This.Find<StringState>(RT.Trigger.DriverPin).Value = "";
-				ServiceContainer.GetService<BaseMenu>("main.menu")[MenuKey.DVIR].Visible = true;
 				return true;
 			});
 			Open("DVIR");

@@ -26,7 +26,7 @@ namespace Cyritro.Tests.App.Screens
 			OpenPanel();
 		}
 
-		/// <summary>The server's answer to the login: the driver's settings (US rules, UTC), then the vehicle.</summary>
+		/// <summary>The server's answer to the login: the driver's settings (US rules, UTC), the vehicle, then the end of the driver's log.</summary>
 		static bool ServerAnswers()
 		{
 			var fields = new List<string> { "5", "DRV1", "1234", "L123", "01012030", "QC", "Ann", "Driver", "", "", "AVL1", "1001", "", "",
@@ -40,6 +40,7 @@ namespace Cyritro.Tests.App.Screens
 				"15", "15", "10", "10", "10", "15", "15", "15", "0", "", "", "0", "14" };
 			SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,7,HS,{0}", string.Join(",", fields))));
 			SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,8,HS,9,TRUCK1,Carrier,Addr,,,,,,AVL1,ELD1,DOT1,")));
+			SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,9,HS,11,DRV1,0")));
 			AppProcess.Pump(200);
 			return true;
 		}
@@ -47,6 +48,8 @@ namespace Cyritro.Tests.App.Screens
 		/// <summary>Closes the popups the engine raises by itself (Bluetooth off, messages), as a driver would.</summary>
 		static bool ClosePopups()
 		{
+			foreach (var d in CommonDialog.Registry.Values.ToList())
+				d.Dismiss();
 			foreach (var a in Android.App.ActivityThread.Activities.OfType<CommonDialogActivity>())
 				a.Finish();
 			AppProcess.Pump(100);
@@ -79,7 +82,7 @@ namespace Cyritro.Tests.App.Screens
 				app.Call(() => ClosePopups());
 			}
 			app.Call(() => Home());
-			app.Host("item grid_menu 3");
+			DriverEldScreenTests.Tap(app, "grid_menu", "ELD");
 			Assert.Contains("#eld_btn_logs", app.Host("screen"));
 		}
 
@@ -195,7 +198,7 @@ namespace Cyritro.Tests.App.Screens
 			app.Call(() => UnassignedTripReported());
 			app.Call(() => ClosePopups());
 			app.Call(() => Home());
-			app.Host("item grid_menu 3");
+			DriverEldScreenTests.Tap(app, "grid_menu", "ELD");
 			app.Host("tap eld_btn_logs");
 			app.Host("tap btnTopBarUnauthorized");
 			Assert.Contains("#content_ListView [1 rows]", Screen());
