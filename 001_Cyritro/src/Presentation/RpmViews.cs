@@ -6,7 +6,7 @@ namespace Cyritro.Presentation
     {
         RouteRequest = ViewConst.WorkflowRouteAcceptedAssignedView,
         RouteSearch = ViewConst.WorkflowRouteSearchResult,
-        RouteNew = ViewConst.RouteSubscribeConfirmation,
+        RouteNew = ViewConst.RouteRespondConfirmation,
         RouteResponse = ViewConst.RouteRespondConfirmation,
         RouteAccepted = ViewConst.RouteDeclineConfirmation,
         RouteStart = ViewConst.WorkflowStartRoute,

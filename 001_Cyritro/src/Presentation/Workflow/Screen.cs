@@ -5,7 +5,7 @@ namespace Cyritro.Presentation.Workflow
     public enum Screen
     {
         WORKFLOW_STOP_VIEW = ViewConst.StopViewWorkflow,
-        WORKFLOW_TRIP_SUMMARY = ViewConst.RPMRouteCompleteView,
-        WORKFLOW_ROUTE_SUMMARY = ViewConst.RPMRouteSummaryView
+        WORKFLOW_TRIP_SUMMARY = ViewConst.RouteFinish,
+        WORKFLOW_ROUTE_SUMMARY = ViewConst.RouteAbandonConfirmation
     }
 }

@@ -12,6 +12,6 @@ namespace Cyritro.Presentation.Workflow
         public const int RouteRespondConfirmation = ViewConst.RouteRespondConfirmation;
         public const int RouteFinish = ViewConst.RouteFinish;
         public const int WorkflowMenuView = ViewConst.StopViewWorkflow;
-        public const int WorkflowTasksMenuView = ViewConst.WFManualTasksMenuView;
+        public const int WorkflowTasksMenuView = ViewConst.StopViewWorkflow;
     }
 }

@@ -250,7 +250,7 @@ namespace Cyritro.Tests.App
 			LogIn();
 			Home();
 			app.Host("tap Workflow");
-			var routes = new[] { new RouteHeaderSmdp { RouteInstanceID = Guid.NewGuid(), RouteDisplayName = "Route 9", EventStatus = EventStatus.RouteAssigned } };
+			var routes = new[] { new RouteHeaderSmdp { RouteInstanceID = Guid.NewGuid(), RouteDisplayName = "Route 9", CompositeId = "Route 9", EventStatus = EventStatus.RouteAssigned } };
 			Binary(102, ",1", BinarySerializer.ToBytes<ResponseSmdp>(new WorkflowRouteAssignmentSmdp { MessageType = MessageTypeSmdp.RouteAssignment, ResponseCode = ResponseCodeSmdp.Success, Routes = routes }));
 			var request = app.Host("screen");
 			Binary(102, ",1", BinarySerializer.ToBytes<ResponseSmdp>(new RouteSearchResponseSmdp { MessageType = MessageTypeSmdp.RouteSearch, ResponseCode = ResponseCodeSmdp.Success, RouteName = "Route 9", Routes = routes }));
@@ -258,6 +258,27 @@ namespace Cyritro.Tests.App
 			Assert.Contains("TextView #driverName \"Driver John Smith\"", request);
 			Assert.Contains("TextView #newAssignmentsCount \"1\"", request);
 			Assert.Contains("ListView #routeList [1 rows]", app.Host("screen"));
+		}
+
+		[Fact]
+		public void Workflow_ANewAssignmentOpensTheRespondConfirmation()
+		{
+			// No login: the RPM test's request screen opens on the login change.
+			Gateway("1,0", "SM,50,2");
+			Ignition(false);
+			Home();
+			app.Host("tap Workflow");
+			var routes = new[] { new RouteHeaderSmdp { RouteInstanceID = Guid.NewGuid(), CompositeId = "Route 12", EventStatus = EventStatus.RouteAssigned } };
+			Binary(102, ",1", BinarySerializer.ToBytes<ResponseSmdp>(new WorkflowRouteAssignmentSmdp { MessageType = MessageTypeSmdp.RouteAssignment, ResponseCode = ResponseCodeSmdp.Success, Routes = routes }));
+			app.Host("tap newAssignments");
+			var rows = app.Host("screen");
+			var row = rows.Split('\n').First(l => l.Contains("] Route 12")).Trim();
+			app.Host("item routesListView " + row.Substring(1, row.IndexOf(']') - 1));
+			var respond = app.Host("screen");
+			app.Host("tap acceptNotificationButton");
+
+			Assert.Contains("TextView #routeName \"Route 12\"", respond);
+			Assert.Contains("TextView #RouteRespondAccept \"Please confirm the route.\"", respond);
 		}
 
 		[Fact]
