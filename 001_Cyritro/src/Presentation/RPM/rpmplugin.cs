@@ -340,7 +340,7 @@ namespace Cyritro.Presentation.RPM {
 
         public override void Build()
         {
-            ServiceContainer.AddService(RpmService);
+            ServiceContainer.AddService(RpmService.This);
         }
         public override void Start()
         {   
