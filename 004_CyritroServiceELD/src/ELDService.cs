@@ -63,6 +63,12 @@ namespace Cyritro.Service.ELD
             DriverState = StateService.This.Find<DriverState>("eld.driver.state");
             var username = StateService.This.Find<StringState>("driver.username");
             DriverState.StateChanged += driver => { if (driver != null) username.Value = driver.DriverID; };
+            // Another vehicle's unit: its information is on its way from the server.
+            StateService.This.Find<StringState>("avlid.state").StateChanged += avlId =>
+            {
+                if (!string.IsNullOrEmpty(avlId) && (CurrentVehicle == null || CurrentVehicle.AVL_ID != avlId))
+                    popup(ELDPopupEvents.ConnectedAvlIdChanged, avlId);
+            };
             movingState = StateService.This.Find<BoolState>("eld.moving_state");
             ignitionState = StateService.This.Find<BoolState>("ignition");
             emsConnectivityState = StateService.This.Find<BoolState>("ems.connectivity");
