@@ -6,6 +6,6 @@ namespace Cyritro
 	public enum PlatformKind
 	{
 		Apple, Mobile = 1, Dorleren, Emulator, Windows, Nexus7, AndroidTab = 0x1000, Lenovo = 0x1001,
-		DorlerenAndroid, Byod, Eld, UnknownAndroid, Linux, DotWatchPro, AMT2000
+		DorlerenAndroid = Dorleren, Byod = 0x1003, Eld, UnknownAndroid, Linux, DotWatchPro, AMT2000
 	}
 }

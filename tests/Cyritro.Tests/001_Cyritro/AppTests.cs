@@ -149,6 +149,28 @@ namespace Cyritro.Tests.App
 		}
 
 		[Fact]
+		public void Navigation_OfADorlerenUnitIsTheDorlerenOne()
+		{
+			var seen = app.Call(() =>
+			{
+				var info = ServiceContainer.GetService<DeviceInfo>();
+				info.NavOwner = Cyritro.Service.NavAPI.NavOwner.Dorleren;
+				try
+				{
+					Cyritro.Presentation.ShellScript.ApkInstallReceiver.InstallComplete(null, EventArgs.Empty);
+					return ServiceContainer.GetService<Cyritro.Service.NavAPI.INavigation>().GetType().Name + " " + info.IsByod;
+				}
+				finally
+				{
+					info.NavOwner = Cyritro.Service.NavAPI.NavOwner.None;
+					Cyritro.Presentation.ShellScript.ApkInstallReceiver.InstallComplete(null, EventArgs.Empty);
+				}
+			});
+
+			Assert.Equal("DorlerenNavigation False", seen);
+		}
+
+		[Fact]
 		public void DvirReview_ListsTheUpdatesAndTheDefectsOfEachPart()
 		{
 			var text = app.Call(() =>

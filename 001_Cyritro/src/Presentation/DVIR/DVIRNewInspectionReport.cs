@@ -283,7 +283,7 @@ namespace Cyritro.Presentation.DVIR
                 };
 
             // Trailer2 tab spec (only if SM67 config allows it)
-            if (SM67Message.This.GetShowTypeValue(SM67Message.DataType.ShowTrailer1) != SM67Message.ShowTypeFields.HIDE)
+            if (SM67Message.This.GetShowTypeValue(SM67Message.DataType.ShowTrailer2) != SM67Message.ShowTypeFields.HIDE)
             {
                 spec = tabHost.NewTabSpec(TAB_Trailer2);
                 spec.SetContent(Android.Resource.Id.TabContent);

@@ -91,9 +91,9 @@ namespace Cyritro.Service.NavAPI
         Dorleren = 1,
         Google = 2,
         Cyradex = 3,
-        ThirdParty = 4,
-        Carrier = 5,
-        OnlineMaps = 6
+        ThirdParty = Cyradex,
+        Carrier = Dorleren,
+        OnlineMaps = Google
     }
 
     public enum ScreenCode

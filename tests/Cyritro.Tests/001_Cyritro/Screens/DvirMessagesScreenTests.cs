@@ -160,6 +160,25 @@ namespace Cyritro.Tests.App.Screens
 		}
 
 		[Fact]
+		public void Forms_AReplyActionOpensItsLinkedFormWithTheParameterFilled()
+		{
+			Assert.True(app.Call(() => Receive("1,0,807,FD,8,60,<form name=\"Receipt\" form=\"8\" def=\"60\">" +
+				"<string name=\"ref\" label=\"Ref\" header=\"true\" size=\"10\"/></form>")));
+			Assert.True(app.Call(() => Receive("1,0,808,FD,7,59,<form name=\"Pickup\" form=\"7\" def=\"59\">" +
+				"<string name=\"po\" label=\"PO\" header=\"true\" size=\"10\"/>" +
+				"<linkForm formRef=\"8\" defRef=\"60\"><param index=\"0\"/>Confirm</linkForm></form>")));
+			Assert.True(app.Call(() => Receive("1,0,809,FI,101700 131226,59,9,1,0,0,0,,,1,PO-77")));
+
+			Open("Messages");
+			Do("menu action_filter_all");
+			Do("item listview " + Row(Do("screen"), "Pickup: PO-77"));
+			Do("menu Confirm");
+			var reply = Do("screen");
+			Assert.Contains("MainActivity \"Receipt", reply);
+			Assert.Contains("#et_label \"PO-77\"", reply);
+		}
+
+		[Fact]
 		public void Dvir_AsksForALoginThenFilesReviewsAndCertifiesAReport()
 		{
 			// The unit's configuration (diag.txt) turns DVIR on, and the plugin shows its button.
@@ -200,6 +219,24 @@ namespace Cyritro.Tests.App.Screens
 			Do("tap rbGood");
 			Do("tap _btnRight");
 			Assert.Contains("| No defects", Do("screen"));
+		}
+
+		[Fact]
+		public void Dvir_ANewReportLeavesOutTheTrailer2TabTheGatewayHides()
+		{
+			app.Call(() =>
+			{
+				StateService.This.Find<IntState>(RT.Trigger.DiagConfigStateDvir).Value = 1;
+				StateService.This.Find<StringState>(RT.Trigger.DriverPin).Value = "1234";
+				ServiceContainer.GetService<BaseMenu>("main.menu")[MenuKey.DVIR].Visible = true;
+				return Receive("1,0,810,SM,67,3,2,6,1");
+			});
+			Open("DVIR");
+			Do("tap dvir_inspection_reports_add");
+			var report = Do("screen");
+			app.Call(() => Receive("1,0,811,SM,67,3,0,6,0"));
+			Assert.Contains("#label \"Trailer 1\"", report);
+			Assert.DoesNotContain("#label \"Trailer 2\"", report);
 		}
 	}
 }

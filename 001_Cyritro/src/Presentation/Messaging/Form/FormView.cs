@@ -121,7 +121,7 @@ namespace Cyritro.Presentation.Messaging.Form
             MessageContainer mc = null;
             switch (FormOption)
             {
-                case FormOption.Inbox:
+                case FormOption.Editor:
                 case FormOption.Reply:
                     mc = msgService.Inbox;
                     break;
@@ -177,7 +177,7 @@ namespace Cyritro.Presentation.Messaging.Form
 
             switch (formHolder.Option)
             {
-                case FormOption.Inbox:
+                case FormOption.Editor:
                     if (formHolder.ParamField == null)
                         return;
                     // For a new form, only the parameter field is filled, from the attribute at
