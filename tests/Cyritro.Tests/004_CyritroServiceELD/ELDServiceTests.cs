@@ -243,5 +243,38 @@ namespace Cyritro.Tests.HoursOfService
 				ServiceContainer.AddService(gpsBefore);
 			}
 		}
+	
+		[Fact]
+		public void ARestBreakCountsDownInItsStatesUntilItIsStopped()
+		{
+			using (var host = new EldServiceHost())
+			{
+				var timer = host.LoginConfirmed("D1", "1234").BreakTimer;
+				var running = StateService.This.Find<BoolState>("eld.break.timer.state");
+				var left = StateService.This.Find<StringState>("eld.break.timer.seconds");
+				left.Value = "";
+
+				timer.Start30minuteTimer();
+
+				Assert.True(running.Value);
+				Assert.True(System.Threading.SpinWait.SpinUntil(() => left.Value.StartsWith("29:5"), 3000));
+				timer.Stop30minuteTimer();
+				Assert.False(running.Value);
+			}
+		}
+
+		[Fact]
+		public void AnotherVehiclesUnitTellsTheDriverItsInformationIsComing()
+		{
+			var avlId = StateService.This.Find<StringState>("avlid.state");
+			var before = avlId.Value;
+			using (var host = new EldServiceHost())
+			{
+				avlId.Value = "AVL9";
+				avlId.Value = before;
+
+				Assert.Equal("AVL9", host.Popups.Raised.First(p => p.Item1 == ELDPopupEvents.ConnectedAvlIdChanged).Item2);
+			}
+		}
 	}
 }
