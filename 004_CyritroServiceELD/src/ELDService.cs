@@ -908,21 +908,23 @@ namespace Cyritro.Service.ELD
         /// </summary>
         public bool ProcessSuggestedEditItem(ELDDriverLogItem logItem)
         {
-            if (!logItem.IsSuggestedEditItem && !logItem.IsSuggestedAddItem)
+            // The driver's answer is in the item's state: Active accepts, InactiveChanged rejects.
+            if (logItem.EventOrigin != EventRecordOrigin.ManualByOtherUser || (logItem.EditType != DriverLogEditType.EDIT && logItem.EditType != DriverLogEditType.ADD))
                 return false;
 
-            if (logItem.IsSuggestedEditItem)
+            var accept = logItem.EventState == EventRecordStatus.Active;
+            if (accept && logItem.EditType == DriverLogEditType.EDIT)
                 db.driverLogsTable.SetLogItemChangedInactive(logItem.DriverID, logItem.OriginalStatusTime, logItem.OriginalStatus);
 
-            var accepted = new ELDDriverLogsMessage(logItem)
+            var answer = new ELDDriverLogsMessage(logItem)
             {
-                EventState = EventRecordStatus.Active,
-                EditType = DriverLogEditType.NONE,
+                EventState = accept ? EventRecordStatus.Active : EventRecordStatus.InactiveChanged,
+                EditType = accept ? DriverLogEditType.NONE : logItem.EditType,
                 EditDate = Clock.UtcNow,
                 EditorName = logItem.DriverID
             };
-            db.driverLogsTable.Save(accepted, false);
-            accepted.Send();
+            db.driverLogsTable.Save(answer, false);
+            answer.Send();
             evaluateDriverTime(findLoggedInDriver(logItem.DriverID), true);
             return true;
         }

@@ -276,5 +276,35 @@ namespace Cyritro.Tests.HoursOfService
 				Assert.Equal("AVL9", host.Popups.Raised.First(p => p.Item1 == ELDPopupEvents.ConnectedAvlIdChanged).Item2);
 			}
 		}
+	
+		[Fact]
+		public void AnOfficeSuggestionIsAppliedOnlyWhenTheDriverAcceptsIt()
+		{
+			using (var host = new EldServiceHost())
+			{
+				host.LoginConfirmed("D1", "1234");
+				host.Service.UpdateDutyStatus("D1", "1234", StatusCode.OnDuty, "");
+				var table = host.Table<DriverLogsTable>();
+				Func<List<ELDDriverLogItem>> logs = () => table.GetDriverLogsByStatusTimeRange("D1", Now().AddHours(-1), Now().AddHours(1));
+				var onDuty = logs().Single(l => l.Status == StatusCode.OnDuty);
+				Func<StatusCode, EventRecordStatus, bool> answer = (status, decision) =>
+				{
+					table.Save(new ELDDriverLogsMessage(onDuty) { ID = 0, Status = status, EventOrigin = EventRecordOrigin.ManualByOtherUser,
+						EventState = EventRecordStatus.InactiveChangeRequest, EditType = DriverLogEditType.EDIT,
+						OriginalStatus = onDuty.Status, OriginalStatusTime = onDuty.StatusTime }, false);
+					var suggestion = table.GetSuggestedEditLogs("D1", Now().AddHours(-1), Now().AddHours(1)).Single();
+					suggestion.EventState = decision;
+					return host.Service.ProcessSuggestedEditItem(suggestion);
+				};
+
+				Assert.True(answer(StatusCode.SleeperBerth, EventRecordStatus.InactiveChanged));
+				Assert.Contains(logs(), l => l.ID == onDuty.ID);
+				Assert.True(answer(StatusCode.OffDuty, EventRecordStatus.Active));
+
+				Assert.Equal(0, host.Service.GetSuggestedEditCount("D1", Now().AddHours(-1), Now().AddHours(1)));
+				Assert.DoesNotContain(logs(), l => l.ID == onDuty.ID || l.Status == StatusCode.SleeperBerth);
+				Assert.Contains(logs(), l => l.Status == StatusCode.OffDuty);
+			}
+		}
 	}
 }
