@@ -44,8 +44,8 @@ namespace Cyritro.Tests.Services
 			Assert.Equal(new[] { "Yes", "No" }, ((SelectionField)holder.Fields[2]).Items.Select(o => o.Label));
 			Assert.Equal(61, holder.Actions.Single().DefId);
 
-			// The server's formId names the definition to erase.
-			Assert.True(Env.Receive("3,0,22,FE,57,57,101600 020324,5").Success);
+			// The erase names the form and its definition, as the definition came.
+			Assert.True(Env.Receive("3,0,22,FE,5,57,101600 020324,5").Success);
 			Assert.False(FormStorage.This.FormBases.ContainsKey(57));
 			Assert.False(File.Exists(path));
 		}

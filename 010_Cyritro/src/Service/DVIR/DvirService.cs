@@ -43,7 +43,7 @@ namespace Cyritro.Service.DVIR
         /// </summary>
         public string DriverId
         {
-            get { return StateService.This.Find<StringState>("driver.pin").Value; }
+            get { return StateService.This.Find<BoolState>("login").Value ? StateService.This.Find<StringState>("driver.pin").Value : ""; }
         }
 
         /// <summary>

@@ -240,7 +240,7 @@ namespace Cyritro.Service.RPM
 			SingleTask,
 			MultiTask,
 			GeneralEd,
-			Final
+			Final = MultiTask
 		}
 	}
 }

@@ -184,7 +184,8 @@ namespace Cyritro.Tests.App.Screens
 			// The unit's configuration (diag.txt) turns DVIR on, and the plugin shows its button.
 			app.Call(() =>
 			{
-				StateService.This.Find<StringState>(RT.Trigger.DriverPin).Value = "";
+				StateService.This.Find<StringState>(RT.Trigger.DriverPin).Value = "1234";
+				StateService.This.Find<BoolState>("login").Value = false;
 				return true;
 			});
 			Open("DVIR");
@@ -194,6 +195,7 @@ namespace Cyritro.Tests.App.Screens
 			app.Call(() =>
 			{
 				StateService.This.Find<StringState>(RT.Trigger.DriverPin).Value = "1234";
+				StateService.This.Find<BoolState>("login").Value = true;
 				return true;
 			});
 			Open("DVIR");
@@ -226,9 +228,8 @@ namespace Cyritro.Tests.App.Screens
 		{
 			app.Call(() =>
 			{
-				StateService.This.Find<IntState>(RT.Trigger.DiagConfigStateDvir).Value = 1;
 				StateService.This.Find<StringState>(RT.Trigger.DriverPin).Value = "1234";
-				ServiceContainer.GetService<BaseMenu>("main.menu")[MenuKey.DVIR].Visible = true;
+				StateService.This.Find<BoolState>("login").Value = true;
 				return Receive("1,0,810,SM,67,3,2,6,1");
 			});
 			Open("DVIR");

@@ -4,8 +4,7 @@ using Evteza.Text.Smdp;
 namespace Cyritro.Service.Messaging.Form
 {
     /// <summary>
-    /// Form erase "FE": formId, defId, utc, NameID. The server's formId names the definition to
-    /// erase and its NameID the form.
+    /// Form erase "FE": formId, defId, utc, NameID.
     /// </summary>
     public class FormEraseMessage
     {

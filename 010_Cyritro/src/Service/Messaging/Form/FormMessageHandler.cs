@@ -114,7 +114,7 @@ namespace Cyritro.Service.Messaging.Form
             {
                 // The argument order follows Remove(formId, defId): NameId is passed as the form
                 // id.
-                FormStorage.This.Remove(formEraseMessage.NameId, formEraseMessage.FormId);
+                FormStorage.This.Remove(formEraseMessage.NameId, formEraseMessage.DefId);
             }
         }
 
