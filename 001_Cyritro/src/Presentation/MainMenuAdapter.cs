@@ -50,12 +50,12 @@ namespace Cyritro.Presentation
             int itemBadgedViewResId = -1)
             : base(activity, itemViewResourceId, list)
         {
-            // Without an explicit counter, the Inbox item gets a message badge. Otherwise the item
+            // Without an explicit counter, the Messages item gets a message badge. Otherwise the item
             // whose key matches the counter's ButtonKey gets it. A counter already set on an item
             // is never replaced.
             if (badgesCount == null)
             {
-                var menuItem = list.Find(m => m.Key == (int)MenuAction.Inbox);
+                var menuItem = list.Find(m => m.Key == MenuKey.Messaging);
                 if (menuItem != null && menuItem.BadgesCount == null)
                     menuItem.BadgesCount = new MessageBadgeCount();
             }

@@ -95,10 +95,10 @@ namespace Cyritro.Presentation.Driver {
         case RestBreakEvent.TooShortAlert:
           break;
         case RestBreakEvent.FirstBreakAlert:
-          drvService.worktimeService.SendDriverBreakAlert(BreakAlertReason.First);
+          drvService.worktimeService.SendDriverBreakAlert(BreakAlertReason.FirstAck);
           break;
         case RestBreakEvent.SecondBreakAlert:
-          drvService.worktimeService.SendDriverBreakAlert(BreakAlertReason.Second);
+          drvService.worktimeService.SendDriverBreakAlert(BreakAlertReason.SecondAck);
           break;
         }
       }
