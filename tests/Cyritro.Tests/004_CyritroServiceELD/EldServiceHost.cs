@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using Cyritro.Locations;
 using Cyritro.Service.ELD;
+using Cyritro.Tests.Services;
 using Evteza;
 using Evteza.IO;
 using Evteza.Text;
@@ -11,23 +12,6 @@ using Evteza.Text.Smdp;
 
 namespace Cyritro.Tests.HoursOfService
 {
-	class EldPopups : IPopupService
-	{
-		public readonly List<Tuple<string, object>> Raised = new List<Tuple<string, object>>();
-
-		public void Add<T>(string name, Action<T> action) { }
-
-		public void Add(string name, Action action) { }
-
-		public void Popup<T>(string name, T args) { lock (Raised) Raised.Add(Tuple.Create(name, (object)args)); }
-
-		public void Popup(string name) { Popup<object>(name, null); }
-
-		public bool Remove(string name) { return false; }
-
-		public void Dispose() { }
-	}
-
 	class FixedGps : IGpsProvider
 	{
 		public double Latitude { get { return 45.5; } }
@@ -49,7 +33,7 @@ namespace Cyritro.Tests.HoursOfService
 	/// </summary>
 	class EldServiceHost : IDisposable
 	{
-		public readonly EldPopups Popups = new EldPopups();
+		public readonly RecordingPopups Popups = new RecordingPopups();
 		public readonly List<string> Sent = new List<string>();
 		public readonly ELDService Service;
 		readonly Action<object> entry = SmdpBase.GatewayEntry;
@@ -98,10 +82,10 @@ namespace Cyritro.Tests.HoursOfService
 			return Service.GetDriver(driverId);
 		}
 
-		public static string DriverSettings(string driverId, string pin)
+		public static string DriverSettings(string driverId, string pin, string timeZone = "")
 		{
 			var fields = new List<string> { "5", driverId, pin, "L123", "01012030", "QC", "Ann", "Driver", "", "", "AVL1", "1001", "", "",
-				"01012020", "", "", "", "0", "US60", "8",
+				"01012020", "", "", timeZone, "0", "US60", "8",
 				"14", "ND", "10", "FS", "0", "", "0", "", "8", "FS",
 				"8", "0", "NDFS", "30", "NFS",
 				"11", "0", "8",

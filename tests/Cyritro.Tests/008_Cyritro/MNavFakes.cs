@@ -5,32 +5,13 @@ using System.Linq;
 using Android.Content;
 using Cyritro.MNav.EMS;
 using Cyritro.MNav.Setup;
+using Cyritro.Tests.Services;
 using Evteza;
 using Evteza.Text;
 using Evteza.Text.Smdp;
 
 namespace Cyritro.Tests.Ems
 {
-	/// <summary>
-	/// Popups raised, by name.
-	/// </summary>
-	class PopupLog : IPopupService
-	{
-		public readonly List<Tuple<string, object>> Raised = new List<Tuple<string, object>>();
-
-		public void Add<T>(string name, Action<T> action) { }
-
-		public void Add(string name, Action action) { }
-
-		public void Popup<T>(string name, T args) { Raised.Add(Tuple.Create(name, (object)args)); }
-
-		public void Popup(string name) { Popup<object>(name, null); }
-
-		public bool Remove(string name) { return false; }
-
-		public void Dispose() { }
-	}
-
 	class NotifyCount : INotify
 	{
 		public int Count;
@@ -45,7 +26,7 @@ namespace Cyritro.Tests.Ems
 	/// </summary>
 	static class MNavEnv
 	{
-		public static readonly PopupLog Popups = new PopupLog();
+		public static readonly RecordingPopups Popups = new RecordingPopups();
 		public static readonly List<SmdpOutMessage> Sent = new List<SmdpOutMessage>();
 		// Ticks of an hour: no timer fires while a test runs.
 		static readonly ScheduleTaskService tasks = new ScheduleTaskService(3600 * 1000);

@@ -33,16 +33,7 @@ namespace Cyritro.Tests.App.Screens
 		/// <summary>The server's answer to a login: the driver's settings (HS,5), US rules, then the end of his log (HS,11).</summary>
 		static bool Confirm(string driverId, string pin)
 		{
-			var fields = new List<string> { "5", driverId, pin, "L123", "01012030", "QC", "Ann", "Driver", "", "", "AVL1", "1001", "", "",
-				"01012020", "", "", "", "0", "US60", "8",
-				"14", "ND", "10", "FS", "0", "", "0", "", "8", "FS",
-				"8", "0", "NDFS", "30", "NFS",
-				"11", "0", "8",
-				"7", "60", "ND", "34", "F", "0", "0100", "0500", "0100", "0500",
-				"13", "0", "2", "0",
-				"0", "0", "0", "0", "0", "0", "0", "0", "150", "0", "0", "0", "0", "", "", "0",
-				"15", "15", "10", "10", "10", "15", "15", "15", "0", "", "", "0", "14" };
-			SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,7,HS,{0}", string.Join(",", fields))));
+			SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,7,HS,{0}", HoursOfService.EldServiceHost.DriverSettings(driverId, pin))));
 			// Then the driver's log the app asks for at login.
 			SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,8,HS,11,{0},0", driverId)));
 			AppProcess.Pump(200);
@@ -50,7 +41,7 @@ namespace Cyritro.Tests.App.Screens
 		}
 
 		/// <summary>Closes the popups the engine raises by itself (Bluetooth off, messages), as a driver would.</summary>
-		static bool ClosePopups()
+		internal static bool ClosePopups()
 		{
 			foreach (var d in CommonDialog.Registry.Values.ToList())
 				d.Dismiss();

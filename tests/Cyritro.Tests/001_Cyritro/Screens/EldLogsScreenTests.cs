@@ -29,30 +29,10 @@ namespace Cyritro.Tests.App.Screens
 		/// <summary>The server's answer to the login: the driver's settings (US rules, UTC), the vehicle, then the end of the driver's log.</summary>
 		static bool ServerAnswers()
 		{
-			var fields = new List<string> { "5", "DRV1", "1234", "L123", "01012030", "QC", "Ann", "Driver", "", "", "AVL1", "1001", "", "",
-				"01012020", "", "", "UTC", "0", "US60", "8",
-				"14", "ND", "10", "FS", "0", "", "0", "", "8", "FS",
-				"8", "0", "NDFS", "30", "NFS",
-				"11", "0", "8",
-				"7", "60", "ND", "34", "F", "0", "0100", "0500", "0100", "0500",
-				"13", "0", "2", "0",
-				"0", "0", "0", "0", "0", "0", "0", "0", "150", "0", "0", "0", "0", "", "", "0",
-				"15", "15", "10", "10", "10", "15", "15", "15", "0", "", "", "0", "14" };
-			SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,7,HS,{0}", string.Join(",", fields))));
+			SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,7,HS,{0}", HoursOfService.EldServiceHost.DriverSettings("DRV1", "1234", "UTC"))));
 			SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,8,HS,9,TRUCK1,Carrier,Addr,,,,,,AVL1,ELD1,DOT1,")));
 			SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,9,HS,11,DRV1,0")));
 			AppProcess.Pump(200);
-			return true;
-		}
-
-		/// <summary>Closes the popups the engine raises by itself (Bluetooth off, messages), as a driver would.</summary>
-		static bool ClosePopups()
-		{
-			foreach (var d in CommonDialog.Registry.Values.ToList())
-				d.Dismiss();
-			foreach (var a in Android.App.ActivityThread.Activities.OfType<CommonDialogActivity>())
-				a.Finish();
-			AppProcess.Pump(100);
 			return true;
 		}
 
@@ -72,14 +52,14 @@ namespace Cyritro.Tests.App.Screens
 		/// <summary>The ELD driver logs in once (the server confirms), then each test starts at the driver's panel.</summary>
 		void OpenPanel()
 		{
-			app.Call(() => ClosePopups());
+			app.Call(() => DriverEldScreenTests.ClosePopups());
 			if (!app.Call(() => LoggedIn()))
 			{
 				app.Host("type usernameEditor DRV1");
 				app.Host("type passwordEditor 1234");
 				app.Host("tap loginButton");
 				app.Call(() => ServerAnswers());
-				app.Call(() => ClosePopups());
+				app.Call(() => DriverEldScreenTests.ClosePopups());
 			}
 			app.Call(() => Home());
 			DriverEldScreenTests.Tap(app, "grid_menu", "ELD");
@@ -135,7 +115,7 @@ namespace Cyritro.Tests.App.Screens
 			app.Host("tap OK");
 			Assert.Contains("has been certified", Screen());
 			app.Host("tap CLOSE");
-			app.Call(() => ClosePopups());
+			app.Call(() => DriverEldScreenTests.ClosePopups());
 			Assert.Contains("#statusLabel \"Certified\"", Screen());
 		}
 
@@ -147,7 +127,7 @@ namespace Cyritro.Tests.App.Screens
 			app.Host("menu splus");
 			Assert.Contains("You cannot edit the log of today while on duty.", Screen());
 			app.Host("tap OK");
-			app.Call(() => ClosePopups());
+			app.Call(() => DriverEldScreenTests.ClosePopups());
 			app.Host("back");
 
 			app.Host("item driverlogslistview 1");
@@ -196,7 +176,7 @@ namespace Cyritro.Tests.App.Screens
 		public void UnidentifiedRecords_TheDriverAcceptsAnUnassignedTrip()
 		{
 			app.Call(() => UnassignedTripReported());
-			app.Call(() => ClosePopups());
+			app.Call(() => DriverEldScreenTests.ClosePopups());
 			app.Call(() => Home());
 			DriverEldScreenTests.Tap(app, "grid_menu", "ELD");
 			app.Host("tap eld_btn_logs");
@@ -207,7 +187,7 @@ namespace Cyritro.Tests.App.Screens
 			Assert.Contains("Please confirm the password of Ann Driver.", Screen());
 			app.Host("type Textbox 1234");
 			app.Host("tap CONTINUE");
-			app.Call(() => ClosePopups());
+			app.Call(() => DriverEldScreenTests.ClosePopups());
 			Assert.Contains("#content_ListView [0 rows]", Screen());
 			app.Host("back");
 			app.Host("item driverlogslistview 0");
@@ -227,7 +207,7 @@ namespace Cyritro.Tests.App.Screens
 			app.Host("tap OK");
 			Assert.Contains("The logs of Ann Driver have been sent.", Screen());
 			app.Host("tap CLOSE");
-			app.Call(() => ClosePopups());
+			app.Call(() => DriverEldScreenTests.ClosePopups());
 			Assert.Contains("waiting for transfer", Screen());
 		}
 
@@ -251,7 +231,7 @@ namespace Cyritro.Tests.App.Screens
 			app.Call(() => TransferAnswered());
 			Assert.Contains("The logs of Ann Driver have been transferred.", Screen());
 			app.Host("tap CLOSE");
-			app.Call(() => ClosePopups());
+			app.Call(() => DriverEldScreenTests.ClosePopups());
 			var screen = Screen();
 			Assert.Contains(": Accepted", screen);
 			Assert.DoesNotContain("waiting for transfer", screen);
