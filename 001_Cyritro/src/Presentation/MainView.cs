@@ -267,11 +267,10 @@ namespace Cyritro.Presentation
             
             Context ctx = Application.Context;
             string notifyBody = ctx.GetString(Resource.String.PleaseGotoHome);
-            List<string> Details = new List<string>() { notifyBody };
             string notifyHeader = ctx.GetString(Resource.String.WhereTo2);
             string okLabel = ctx.GetString(Resource.String.ok);
 
-            this.notifyWindow = new CommonDialog(notifyHeader, Details) { AllowCloseDialog = true, AutoHideSeconds = 10 }.AddContent(okLabel);            
+            this.notifyWindow = new CommonDialog(notifyHeader, new List<string>() { okLabel }) { AllowCloseDialog = true, AutoHideSeconds = 10 }.AddContent(notifyBody);            
             this.notifyWindow.ShowDialog(r =>
             {
                 this.notifyWindow = null;

@@ -29,6 +29,7 @@ namespace Cyritro.MNav.CEM
             this.cemService = cemService;
             eventMessages = new Dictionary<int, string>();
             SmdpDispatcher.This.Add(("SM.49"), ParseMessage);
+            SmdpDispatcher.This.Add("Q.SM.49", (t, s) => QueryMessage(s));
         }
 
         public override void ParseMessage(string msgType, SmdpMessage smdp)
