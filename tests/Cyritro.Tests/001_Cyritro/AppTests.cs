@@ -262,6 +262,29 @@ namespace Cyritro.Tests.App
 		}
 
 		[Fact]
+		public void CemSettingsQuery_AnswersTheLastSettings()
+		{
+			var replies = app.Call(() =>
+			{
+				var sent = new List<string>();
+				var entry = SmdpBase.GatewayEntry;
+				SmdpBase.GatewayEntry = o => sent.Add(((SmdpOutMessage)o).MessageType + " " + ((SmdpOutMessage)o).MessageBody);
+				try
+				{
+					SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,0,71,SM,49,1,10,Harsh brake,")));
+					SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,0,72,Q,SM,49")));
+				}
+				finally
+				{
+					SmdpBase.GatewayEntry = entry;
+				}
+				return sent.Where(m => m.StartsWith("SM ")).ToArray();
+			});
+
+			Assert.Equal(new[] { "SM 49,1,10,Harsh brake," }, replies);
+		}
+
+		[Fact]
 		public void DashboardStatus_ShowsConnectivityAndRetries()
 		{
 			var texts = app.Call(() =>
