@@ -553,7 +553,7 @@ namespace Android.App
 
 		static readonly Dictionary<string, Intent> sticky = new Dictionary<string, Intent> ();
 
-		/// <summary>A broadcast that stays: a receiver registered later gets it at once. The system's battery (full, on external power) is one.</summary>
+		/// <summary>A broadcast that stays: a receiver registered later gets it at once. The system's battery (full, on external power) and its connectivity are such broadcasts.</summary>
 		public static void SendStickyBroadcast (Intent intent)
 		{
 			lock (sticky)
@@ -566,8 +566,10 @@ namespace Android.App
 			var battery = new Intent (Intent.ActionBatteryChanged)
 				.PutExtra ("present", true).PutExtra ("level", 100).PutExtra ("scale", 100)
 				.PutExtra ("plugged", 1).PutExtra ("status", 5).PutExtra ("health", 2);
-			lock (sticky)
+			lock (sticky) {
 				sticky [battery.Action] = battery;
+				sticky [Android.Net.ConnectivityManager.ConnectivityAction] = new Intent (Android.Net.ConnectivityManager.ConnectivityAction);
+			}
 		}
 
 		internal static Intent RegisterReceiver (Context context, BroadcastReceiver receiver, IntentFilter filter)

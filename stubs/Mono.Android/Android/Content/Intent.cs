@@ -196,7 +196,8 @@ namespace Android.Content
 
 		public override string ToString ()
 		{
-			return "Intent { " + (Action != null ? "act=" + Action + " " : "") + (Component != null ? "cmp=" + Component.FlattenToString () + " " : "") + "}";
+			return "Intent { " + (Action != null ? "act=" + Action + " " : "") + (Data != null ? "dat=" + Data + " " : "") + (Type != null ? "typ=" + Type + " " : "")
+				+ (Package != null ? "pkg=" + Package + " " : "") + (Component != null ? "cmp=" + Component.FlattenToString () + " " : "") + "}";
 		}
 	}
 }

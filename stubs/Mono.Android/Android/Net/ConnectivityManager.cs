@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace Android.Net
 {
 	/// <summary>
-	/// No network adapter is attached: there is no active network.
+	/// The machine's network is the device's: a connected Wi-Fi network.
 	/// </summary>
 	[Register ("android/net/ConnectivityManager", DoNotGenerateAcw = true)]
 	public class ConnectivityManager : Java.Lang.Object
@@ -21,6 +21,6 @@ namespace Android.Net
 		{
 		}
 
-		public virtual NetworkInfo ActiveNetworkInfo => null;
+		public virtual NetworkInfo ActiveNetworkInfo { get; } = new NetworkInfo ();
 	}
 }

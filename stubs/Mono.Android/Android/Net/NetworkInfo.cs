@@ -6,13 +6,13 @@ namespace Android.Net
 	[Register ("android/net/NetworkInfo", DoNotGenerateAcw = true)]
 	public class NetworkInfo : Java.Lang.Object
 	{
-		NetworkInfo ()
+		internal NetworkInfo ()
 		{
 		}
 
-		public virtual ConnectivityType Type => ConnectivityType.Mobile;
+		public virtual ConnectivityType Type => ConnectivityType.Wifi;
 
-		public virtual bool IsConnectedOrConnecting => false;
+		public virtual bool IsConnectedOrConnecting => true;
 
 		[Register ("android/net/NetworkInfo$State", DoNotGenerateAcw = true)]
 		public sealed class State : Java.Lang.Object

@@ -1,6 +1,8 @@
 // Stand-in for the Android framework (Xamarin.Android's Mono.Android): plain, in-process, no real Java VM.
 // The main looper belongs to the thread the host prepares it on (the one UI thread); an uncaught
-// exception in a message is written to standard error and the loop goes on.
+// exception in a message is written to standard error and told to the UnhandledExceptionRaiser
+// handlers. Unhandled there, it leaves Loop and ends the app through AppDomain.UnhandledException,
+// as on Android; RunPending (a test's pump) goes on.
 using System;
 
 namespace Android.OS
@@ -68,7 +70,7 @@ namespace Android.OS
 				var msg = me.queue.Next ();
 				if (msg == null)
 					return;
-				Dispatch (msg);
+				Dispatch (msg, true);
 			}
 		}
 
@@ -78,16 +80,17 @@ namespace Android.OS
 			var me = current;
 			Message msg;
 			while (me != null && (msg = me.queue.NextDue ()) != null)
-				Dispatch (msg);
+				Dispatch (msg, false);
 		}
 
-		static void Dispatch (Message msg)
+		static void Dispatch (Message msg, bool crash)
 		{
 			try {
 				msg.Target.DispatchMessage (msg);
 			} catch (Exception e) {
 				Console.Error.WriteLine ("Uncaught exception on the UI thread: " + e);
-				Android.Runtime.AndroidEnvironment.Raise (e);
+				if (!Android.Runtime.AndroidEnvironment.Raise (e) && crash)
+					throw;
 			}
 		}
 

@@ -8,9 +8,12 @@ namespace Android.Runtime
 	{
 		public static event EventHandler<RaiseThrowableEventArgs> UnhandledExceptionRaiser;
 
-		internal static void Raise (Exception e)
+		/// <summary>Tells the handlers; true when one of them handled the exception.</summary>
+		internal static bool Raise (Exception e)
 		{
-			UnhandledExceptionRaiser?.Invoke (null, new RaiseThrowableEventArgs (e));
+			var args = new RaiseThrowableEventArgs (e);
+			UnhandledExceptionRaiser?.Invoke (null, args);
+			return args.Handled;
 		}
 	}
 }

@@ -1,8 +1,11 @@
 // Stand-in for the Android framework (Xamarin.Android's Mono.Android): plain, in-process, no real Java VM.
-// The device has only the app installed.
+// The device has the app installed and the other packages named in <data>/system/packages.txt.
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
+using System.Xml.Linq;
 using Android.App;
 
 namespace Android.Content.PM
@@ -24,6 +27,8 @@ namespace Android.Content.PM
 
 		public virtual PackageInfo GetPackageInfo (string packageName, PackageInfoFlags flags)
 		{
+			if (packageName != ActivityThread.PackageName && IsInstalled (packageName))
+				return new PackageInfo { PackageName = packageName, ApplicationInfo = new ApplicationInfo { Name = packageName, PackageName = packageName } };
 			if (packageName != ActivityThread.PackageName)
 				throw new NameNotFoundException (packageName);
 			var info = new PackageInfo {
@@ -65,27 +70,53 @@ namespace Android.Content.PM
 			return new Intent (launcher).SetClassName (info.ActivityInfo.PackageName, info.ActivityInfo.Name).AddFlags (ActivityFlags.NewTask);
 		}
 
-		/// <summary>Reads the package an .apk file holds; the stand-in reads no archives, so none is found.</summary>
-		public virtual PackageInfo GetPackageArchiveInfo (string archiveFilePath, PackageInfoFlags flags) => null;
+		/// <summary>Reads the package an .apk file holds: the zip's AndroidManifest.xml, plain XML as the app's own here; null for a file that is no such archive.</summary>
+		public virtual PackageInfo GetPackageArchiveInfo (string archiveFilePath, PackageInfoFlags flags)
+		{
+			try {
+				using (var zip = new ZipArchive (File.OpenRead (archiveFilePath)))
+				using (var manifest = zip.GetEntry ("AndroidManifest.xml").Open ()) {
+					var root = XDocument.Load (manifest).Root;
+					return new PackageInfo {
+						PackageName = (string) root.Attribute ("package"),
+						VersionName = (string) root.Attribute (ActivityThread.AndroidNs + "versionName"),
+						VersionCode = (int?) root.Attribute (ActivityThread.AndroidNs + "versionCode") ?? 0,
+					};
+				}
+			} catch (System.Exception) {
+				return null;
+			}
+		}
 
-		/// <summary>The app's activities whose manifest entries take the intent (only the app is installed).</summary>
+		/// <summary>The activities whose manifest entries take the intent: the app's, and another package's activity, which takes the launcher's and VIEW intents.</summary>
 		public virtual IList<ResolveInfo> QueryIntentActivities (Intent intent, PackageInfoFlags flags)
 		{
 			var list = new List<ResolveInfo> ();
-			if (intent.Package != null && intent.Package != ActivityThread.PackageName)
-				return list;
-			foreach (var t in ActivityThread.AppTypes.Where (t => typeof (Activity).IsAssignableFrom (t) && t.IsDefined (typeof (ActivityAttribute), false))) {
+			foreach (var t in ActivityThread.AppTypes.Where (t => (intent.Package ?? ActivityThread.PackageName) == ActivityThread.PackageName && typeof (Activity).IsAssignableFrom (t) && t.IsDefined (typeof (ActivityAttribute), false))) {
 				var name = ActivityThread.GetJavaName (t);
 				bool match = intent.Component != null
 					? intent.Component.ClassName == name && intent.Component.PackageName == ActivityThread.PackageName
 					: Filters (t).Any (f => f.Actions != null && f.Actions.Contains (intent.Action)
 						&& (intent.Categories == null || intent.Categories.All (c => f.Categories != null && f.Categories.Contains (c))));
 				if (match)
-					list.Add (new ResolveInfo {
-						ActivityInfo = new ActivityInfo { Name = name, PackageName = ActivityThread.PackageName, ApplicationInfo = new ApplicationInfo { Name = ActivityThread.PackageName, PackageName = ActivityThread.PackageName } },
-					});
+					list.Add (Resolve (ActivityThread.PackageName, name));
 			}
+			foreach (var other in OtherPackages ().Where (o => o.ClassName != null && (intent.Package ?? o.PackageName) == o.PackageName))
+				if (intent.Component != null ? intent.Component.FlattenToString () == other.FlattenToString () : intent.Action == Intent.ActionMain || intent.Action == Intent.ActionView)
+					list.Add (Resolve (other.PackageName, other.ClassName));
 			return list;
+		}
+
+		static ResolveInfo Resolve (string packageName, string name) => new ResolveInfo {
+			ActivityInfo = new ActivityInfo { Name = name, PackageName = packageName, ApplicationInfo = new ApplicationInfo { Name = packageName, PackageName = packageName } },
+		};
+
+		/// <summary>The other packages, one a line in system/packages.txt of the data folder: PACKAGE, or PACKAGE/ACTIVITY for one with an activity.</summary>
+		static IEnumerable<ComponentName> OtherPackages ()
+		{
+			var file = Path.Combine (ActivityThread.DataDirectory, "system", "packages.txt");
+			return (File.Exists (file) ? File.ReadAllLines (file) : new string [0]).Where (l => l.Trim ().Length > 0)
+				.Select (l => l.Trim ().Split (new [] { '/' }, 2)).Select (p => new ComponentName (p [0], p.Length > 1 ? p [1] : null));
 		}
 
 		/// <summary>An activity's intent filters; MainLauncher stands for MAIN in the LAUNCHER category.</summary>
@@ -101,7 +132,8 @@ namespace Android.Content.PM
 
 		public virtual IList<ApplicationInfo> GetInstalledApplications (PackageInfoFlags flags)
 		{
-			return new List<ApplicationInfo> { new ApplicationInfo { Name = ActivityThread.PackageName, PackageName = ActivityThread.PackageName } };
+			return new [] { ActivityThread.PackageName }.Concat (OtherPackages ().Select (o => o.PackageName))
+				.Select (p => new ApplicationInfo { Name = p, PackageName = p }).ToList ();
 		}
 	}
 }
