@@ -24,8 +24,11 @@ namespace Cyritro.Tests.App
 		{
 		}
 
-		/// <summary>A new device, where the user has not yet allowed what the manifest asks for.</summary>
-		internal AppProcess(bool permissionsAllowed)
+		/// <summary>
+		/// A new device, where the user has not yet allowed what the manifest asks for; device
+		/// writes what else it holds into its data folder.
+		/// </summary>
+		internal AppProcess(bool permissionsAllowed, Action<string> device = null)
 		{
 			data = Path.Combine(Path.GetTempPath(), "cyritro-app-" + Guid.NewGuid().ToString("N"));
 			var config = Path.Combine(data, "sdcard", "nw", "config");
@@ -41,6 +44,7 @@ namespace Cyritro.Tests.App
 					"android.permission.ACCESS_COARSE_LOCATION", "android.permission.WRITE_SETTINGS",
 					"android.permission.SYSTEM_ALERT_WINDOW",
 				});
+			device?.Invoke(data);
 
 			var setup = new AppDomainSetup
 			{

@@ -149,6 +149,35 @@ namespace Cyritro.Tests.App
 		}
 
 		[Fact]
+		public void NavigationLicence_OfAnInstalledVendorNavigationIsRequestedAtStartAndStaysRefused()
+		{
+			using (var device = new AppProcess(true, data =>
+			{
+				Directory.CreateDirectory(Path.Combine(data, "sdcard", "CyradexNavigation", "Maps"));
+				File.WriteAllText(Path.Combine(data, "system", "packages.txt"), "com.cyradex.fleet\n");
+			}))
+			{
+				var seen = device.Call(() =>
+				{
+					var sent = new List<string>();
+					var entry = SmdpBase.GatewayEntry;
+					SmdpBase.GatewayEntry = o => { sent.Add(((SmdpBase)o).MessageType); entry(o); };
+					AppProcess.PumpUntil(() => sent.Contains("lq"), 10000);
+					SmdpBase.GatewayEntry = entry;
+					var navigation = (CyradexNavigation)ServiceContainer.GetService<Cyritro.Service.NavAPI.INavigation>();
+					var state = new[] { sent.Contains("lq"), navigation.License.HasLicense, navigation.Connected };
+					// Uninstalled before the engine shuts down: its SDK here (a device) gives it no API to disconnect.
+					File.Delete(Path.Combine(ActivityThread.DataDirectory, "system", "packages.txt"));
+					ServiceContainer.GetService<DeviceInfo>().NavOwner = Cyritro.Service.NavAPI.NavOwner.None;
+					Cyritro.Presentation.ShellScript.ApkInstallReceiver.InstallComplete(null, EventArgs.Empty);
+					return state;
+				});
+
+				Assert.Equal(new[] { true, false, false }, seen);
+			}
+		}
+
+		[Fact]
 		public void Navigation_OfADorlerenUnitIsTheDorlerenOne()
 		{
 			var seen = app.Call(() =>
