@@ -622,6 +622,11 @@ namespace Cyritro.Service.ELD
                     var name = string.Format("{0} {1}", info.Firstname, info.Lastname).Trim();
                     if (name.Length > 0)
                         driver.Realname = name;
+                    if (Enum.IsDefined(typeof(StatusCode), info.LastStatus))
+                    {
+                        driver.Status = info.LastStatus;
+                        driver.StatusTime = info.LastStatusTime;
+                    }
                     db.userInfoTable.Save(driver);
                     evaluateDriverTime(driver, false);
                 }
@@ -869,6 +874,7 @@ namespace Cyritro.Service.ELD
             if (stored == null || LogItem.EditType == DriverLogEditType.ADD)
             {
                 edit.ID = 0;
+                edit.ELDSequence = nextSequence();
                 edit.EditType = DriverLogEditType.ADD;
                 edit.EventState = EventRecordStatus.Active;
                 edit.OriginalStatusTime = DateTime.MinValue;
@@ -878,6 +884,7 @@ namespace Cyritro.Service.ELD
                 LogItem.EditDate = edit.EditDate;
                 LogItem.OriginalStatus = edit.OriginalStatus;
                 LogItem.OriginalStatusTime = edit.OriginalStatusTime;
+                LogItem.ELDSequence = edit.ELDSequence;
             }
             else if (LogItem.EditType == DriverLogEditType.DELETE)
             {
@@ -1030,6 +1037,11 @@ namespace Cyritro.Service.ELD
                 return;
             }
             evaluateDriverTime(driver, true);
+            if (driver.DriverInfo != null && driver.DriverInfo.LogSummary.LastCalculatedDutyStatus != default(StatusCode))
+            {
+                driver.Status = driver.DriverInfo.LogSummary.LastCalculatedDutyStatus;
+                db.userInfoTable.Save(driver);
+            }
             popup(ELDPopupEvents.DriverLogsDownloaded, driverId);
         }
 

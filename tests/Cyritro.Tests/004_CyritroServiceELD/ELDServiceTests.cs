@@ -54,6 +54,26 @@ namespace Cyritro.Tests.HoursOfService
 		}
 
 		[Fact]
+		public void TheConfirmedDriverTakesTheOfficesLastStatusThenTheLastStatusOfHisLog()
+		{
+			using (var host = new EldServiceHost())
+			{
+				var offAt = Now().AddHours(-5);
+				host.Service.ProcessLogin("D1", "1234");
+				host.Receive(EldServiceHost.DriverSettings("D1", "1234").Replace("AVL1,1001,,,", string.Format("AVL1,1001,{0:ddMMyy},{0:HHmmss},", offAt)));
+
+				var driver = host.Service.GetDriver("D1");
+				Assert.Equal(StatusCode.OffDuty, driver.Status);
+				Assert.Equal(offAt, driver.StatusTime);
+
+				host.Receive(string.Format("3,D1,,,TRUCK1,1002,{0:ddMMyy},{0:HHmmss},D1,2,1,0,,45.50000,-73.60000,1/8/1.2,0,0,,,,,,1002,,0,0,0,,,,,7,{0:ddMMyy},{0:HHmmss},0,0,,,,", Now().AddHours(-1)));
+				host.Receive("11,D1,0");
+
+				Assert.Equal(StatusCode.OnDuty, driver.Status);
+			}
+		}
+
+		[Fact]
 		public void AWrongPinIsRefusedUntilTheOfficeResetsIt()
 		{
 			using (var host = new EldServiceHost())
@@ -124,6 +144,26 @@ namespace Cyritro.Tests.HoursOfService
 
 				Assert.True(today.IsSigned);
 				Assert.Equal(((int)StatusCode.Signature).ToString(), host.SentHs(ELDSmdpMessage.EventRecord).Last()[9]);
+			}
+		}
+
+		[Fact]
+		public void AnAddedRecordTakesTheNextSequenceNumber()
+		{
+			using (var host = new EldServiceHost())
+			{
+				host.LoginConfirmed("D1", "1234");
+				host.Service.UpdateDutyStatus("D1", "1234", StatusCode.OnDuty, "");
+				var item = host.Table<DriverLogsTable>().GetDriverLogsByStatusTimeRange("D1", Now().AddHours(-1), Now().AddMinutes(1)).Single(l => l.Status == StatusCode.OnDuty);
+				var latest = item.ELDSequence;
+
+				item.Status = StatusCode.SleeperBerth;
+				item.StatusTime = Now().AddMinutes(-30);
+				item.EditType = DriverLogEditType.ADD;
+				Assert.True(host.Service.SendDriverLogEdit(item));
+
+				Assert.Equal(latest + 1, host.Service.GetDriverLogItemByID(item.ID).ELDSequence);
+				Assert.Equal(latest + 1, item.ELDSequence);
 			}
 		}
 

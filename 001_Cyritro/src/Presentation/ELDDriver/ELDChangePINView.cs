@@ -171,6 +171,7 @@ namespace Cyritro.Presentation.ELDDriver
                     if (currentPinMatches & confirmPinMatches)
                     {
                         ELDDriverUser driver = this.eldService.GetDriver();
+                        this.eldService.ProcessLogin(driver.DriverID, newPin.Text, oldPassword: currentPin.Text);
                             this.DisplayDialog();
                     }
 

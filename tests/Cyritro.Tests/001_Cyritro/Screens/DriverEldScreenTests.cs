@@ -162,6 +162,28 @@ namespace Cyritro.Tests.App.Screens
 		}
 
 		[Fact]
+		public void ChangePin_HandsTheNewPinToTheOfficeWhichConfirmsIt()
+		{
+			Login("KATE", "1234");
+			app.Call(() => Confirm("KATE", "1234"));
+			Item("grid_menu", "ELD");
+			app.Host("tap eld_btn_nav");
+			app.Host("item menuListView 4");
+			app.Host("type Textbox 1234");
+			app.Host("tap CONTINUE");
+			app.Host("tap btn_passwordchange");
+			app.Host("type ELDChangePIN_currentPinField 1234");
+			app.Host("type ELDChangePIN_newPinField 4321");
+			app.Host("type ELDChangePIN_confirmNewPinField 4321");
+			app.Host("tap ELDChangePIN_SaveBtn");
+			app.Host("tap OK");
+
+			app.Call(() => Confirm("KATE", "4321"));
+
+			Assert.Equal("4321", app.Call(() => Eld.GetDriver("KATE").Password));
+		}
+
+		[Fact]
 		public void CoDriverLogin_AddsASecondDriverBesideTheActiveOne()
 		{
 			OpenPanel();

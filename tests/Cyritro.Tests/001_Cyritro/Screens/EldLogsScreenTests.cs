@@ -122,6 +122,7 @@ namespace Cyritro.Tests.App.Screens
 		[Fact]
 		public void AddRecord_SavesIntoAPastDayButNotIntoTodayWhileOnDuty()
 		{
+			app.Call(() => { ServiceContainer.GetService<IELDService>().UpdateDutyStatus("DRV1", "1234", StatusCode.OnDuty, ""); return true; });
 			app.Host("tap eld_btn_logs");
 			app.Host("item driverlogslistview 0");
 			app.Host("menu splus");
@@ -259,6 +260,8 @@ namespace Cyritro.Tests.App.Screens
 			Assert.Contains("Your PIN has been updated.", Screen());
 			app.Host("tap OK");
 			Assert.Contains("\"Personal Information\"", Screen());
+			// The office keeps the PIN the other tests use.
+			app.Call(() => ServerAnswers());
 		}
 
 		[Fact]
