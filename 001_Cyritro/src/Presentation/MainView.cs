@@ -54,7 +54,9 @@ namespace Cyritro.Presentation
             // instance and do not call back into a destroyed fragment.
             mainMenu[(int)MenuAction.RouteSearch].Click = (int arg1, object arg2) =>
             {
-                this.jd.ShowView((int)MenuAction.OptRouteList, null);
+                // The route list is the workflow's; without workflow (V2) there is none to show.
+                if (ServiceContainer.GetService<Cyritro.Workflow.WorkflowService>() != null)
+                    this.jd.ShowView((int)MenuAction.OptRouteList, null);
             };
             mainMenu[(int)MenuAction.MapView].Click = (int arg1, object arg2) =>
                 {

@@ -7,7 +7,7 @@ namespace Cyritro.Presentation
         RouteRequest = ViewConst.WorkflowRouteAcceptedAssignedView,
         RouteSearch = ViewConst.WorkflowRouteSearchResult,
         RouteNew = ViewConst.RouteRespondConfirmation,
-        RouteResponse = ViewConst.RouteRespondConfirmation,
+        RouteResponse = ViewConst.WorkflowStartRoute,
         RouteAccepted = ViewConst.RouteDeclineConfirmation,
         RouteStart = ViewConst.WorkflowStartRoute,
         RouteActivate = ViewConst.WorkflowActivateRoute
