@@ -108,6 +108,14 @@ namespace Cyritro.Tests.App.Screens
 		}
 
 		[Fact]
+		public void RouteSearch_WithWorkflowOffKeepsTheHomeMenu()
+		{
+			Open("Route Search");
+
+			Assert.Contains("MainActivity \"Main\"", Do("screen"));
+		}
+
+		[Fact]
 		public void Canned_PicksAServerMessageAndSendsItToTheOutbox()
 		{
 			Assert.True(app.Call(() => Receive("1,0,802,M,1,3,1,Arrived at pickup,Arrived,0,0,")));

@@ -281,6 +281,64 @@ namespace Cyritro.Tests.App
 			Assert.Contains("TextView #RouteRespondAccept \"Please confirm the route.\"", respond);
 		}
 
+		static Action<object> gatewayEntry;
+		static readonly List<EventStatus> routeStatusesSent = new List<EventStatus>();
+
+		/// <summary>Records, until called again, the route statuses the app sends the server.</summary>
+		static EventStatus[] RecordRouteStatuses()
+		{
+			if (gatewayEntry != null)
+			{
+				SmdpBase.GatewayEntry = gatewayEntry;
+				gatewayEntry = null;
+				return routeStatusesSent.ToArray();
+			}
+			gatewayEntry = SmdpBase.GatewayEntry;
+			SmdpBase.GatewayEntry = o =>
+			{
+				var packet = ((SmdpOutMessage)o).Packet;
+				if (packet != null)
+					new NmeaDataScanner(n => { if (n.GetField(4) == "102" && n.GetField(6) == "2") routeStatusesSent.Add(BinarySerializer.ToObject<RouteStatusUpdateRequestSmdp>(n.GetBinField(7)).EventStatus); }).Receive("app", packet, packet.Length);
+				gatewayEntry(o);
+			};
+			return null;
+		}
+
+		[Fact]
+		public void Workflow_AnActivatedRouteStarts_AndItsFirstStopShowsItsTask()
+		{
+			Gateway("1,0", "SM,50,2");
+			Ignition(false);
+			Home();
+			app.Host("tap Workflow");
+			Guid id = Guid.NewGuid(), stopTask = Guid.NewGuid(), pickUp = Guid.NewGuid();
+			var attributes = new[] { "StopLocation", "StopBoundaryRadius", "StopArrivalTimeDelay" }.Select(n => new StopAttribute { AttributeID = Guid.NewGuid(), InternalName = n }).ToList();
+			var label = new ActionField { ActionFieldType = ActionFieldType.Label, ActionFieldDisplayPosition = ActionFieldDisplayPosition.Header, Label = "Pick up" };
+			var workflow = new Service.Workflow.Data.Workflow { StopAttributes = attributes, WorkflowTasks = new List<WorkflowTask> { new WorkflowTask { TaskID = stopTask, ObjectType = WorkflowObjectType.Stop },
+				new WorkflowTask { TaskID = pickUp, ObjectType = WorkflowObjectType.Task, WorkflowActions = new List<WorkflowAction> { new WorkflowAction { ActionFields = new List<ActionField> { label } } } } } };
+			var stop = new StopInstanceSmdp { TaskID = stopTask,
+				StopInstanceAttributeSmdps = attributes.Select(a => new StopInstanceAttributeSmdp { AttributeID = a.AttributeID, LatValue = 45, LongValue = -73, NumericValue = 1 }).ToList(),
+				TaskInstanceSmdps = new List<TaskInstanceSmdp> { new TaskInstanceSmdp { TaskID = pickUp, TaskInstanceAttributeSmdps = new List<TaskInstanceAttributeSmdp> { new TaskInstanceAttributeSmdp() } } } };
+			var route = new RouteInstanceSmdp { RouteInstanceID = id, CompositeId = "R-201", StopInstanceSmdps = new List<StopInstanceSmdp> { stop },
+				RouteInstanceAttributeSmdps = new List<RouteInstanceAttributeSmdp> { new RouteInstanceAttributeSmdp() } };
+			var routes = new[] { new RouteHeaderSmdp { RouteInstanceID = id, CompositeId = "R-201", EventStatus = EventStatus.RouteAccepted } };
+			Binary(102, ",1", BinarySerializer.ToBytes<ResponseSmdp>(new WorkflowRouteAssignmentSmdp { MessageType = MessageTypeSmdp.RouteAssignment, ResponseCode = ResponseCodeSmdp.Success, Routes = routes }));
+			app.Host("tap Activate");
+			Binary(102, ",1", BinarySerializer.ToBytes<ResponseSmdp>(new WorkflowSettingResponseSmdp { MessageType = MessageTypeSmdp.WorkflowSetting, ResponseCode = ResponseCodeSmdp.Success, UpdateWorkflowDefinition = true, Workflow = workflow }));
+			Binary(102, ",1", BinarySerializer.ToBytes<ResponseSmdp>(new WorkflowInstanceResponseSmdp { MessageType = MessageTypeSmdp.WorkflowInstance, ResponseCode = ResponseCodeSmdp.Success, RouteInstance = route }));
+			app.Host("tap View");
+			var start = app.Host("screen");
+			app.Call(() => RecordRouteStatuses());
+			app.Host("tap startRoute");
+			var sent = app.Call(() => RecordRouteStatuses());
+			app.Host("menu menu_workflow");
+
+			Assert.Contains("TextView #routeName \"R-201\"", start);
+			Assert.Contains("TextView #stopCount \"1\"", start);
+			Assert.Equal(new[] { EventStatus.RouteStarted }, sent);
+			Assert.Contains("TextView #tvTextView \"Pick up\"", app.Host("screen"));
+		}
+
 		[Fact]
 		public void TrainingVideos_ActivationAddsTheButton_WhichAsksForThePlayer()
 		{
