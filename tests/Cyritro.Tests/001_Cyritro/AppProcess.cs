@@ -117,8 +117,7 @@ namespace Cyritro.Tests.App
 				Console.SetOut(printed);
 				try
 				{
-					new DroidHost.Commands(new Handler(Looper.MainLooper)).Execute(command);
-					Pump(300);
+					Execute(command);
 				}
 				finally
 				{
@@ -153,6 +152,13 @@ namespace Cyritro.Tests.App
 					app.Engine.Shutdown();
 				return true;
 			}
+		}
+
+		/// <summary>Runs one start-host command on the app's UI thread and lets the looper settle.</summary>
+		public static void Execute(string command)
+		{
+			new DroidHost.Commands(new Handler(Looper.MainLooper)).Execute(command);
+			Pump(300);
 		}
 
 		/// <summary>Runs what is due on the app's looper for a while.</summary>

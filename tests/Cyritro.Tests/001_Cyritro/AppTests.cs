@@ -38,6 +38,24 @@ namespace Cyritro.Tests.App
 
 		static CyritroApplication Application => (CyritroApplication)ActivityThread.Application;
 
+		/// <summary>What the app sends the gateway ("TYPE BODY") while it parses the sentences.</summary>
+		static string[] Replies(params string[] sentences)
+		{
+			var sent = new List<string>();
+			var entry = SmdpBase.GatewayEntry;
+			SmdpBase.GatewayEntry = o => sent.Add(((SmdpOutMessage)o).MessageType + " " + ((SmdpOutMessage)o).MessageBody);
+			try
+			{
+				foreach (var sentence in sentences)
+					SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage(sentence)));
+			}
+			finally
+			{
+				SmdpBase.GatewayEntry = entry;
+			}
+			return sent.ToArray();
+		}
+
 		[Fact]
 		public void Start_BuildsAndStartsEveryPluginThenShowsTheLogin()
 		{
@@ -266,22 +284,7 @@ namespace Cyritro.Tests.App
 		[Fact]
 		public void VersionQuery_IsAnsweredForTheTerminalOnly()
 		{
-			var replies = app.Call(() =>
-			{
-				var sent = new List<string>();
-				var entry = SmdpBase.GatewayEntry;
-				SmdpBase.GatewayEntry = o => sent.Add(((SmdpOutMessage)o).MessageType + " " + ((SmdpOutMessage)o).MessageBody);
-				try
-				{
-					SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,0,61,Q,V,MDT")));
-					SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,0,62,Q,V,XYZ")));
-				}
-				finally
-				{
-					SmdpBase.GatewayEntry = entry;
-				}
-				return sent.ToArray();
-			});
+			var replies = app.Call(() => Replies("1,0,61,Q,V,MDT", "1,0,62,Q,V,XYZ"));
 
 			var reply = Assert.Single(replies).Split(',');
 			Assert.Equal(6, reply.Length);
@@ -293,22 +296,7 @@ namespace Cyritro.Tests.App
 		[Fact]
 		public void CemSettingsQuery_AnswersTheLastSettings()
 		{
-			var replies = app.Call(() =>
-			{
-				var sent = new List<string>();
-				var entry = SmdpBase.GatewayEntry;
-				SmdpBase.GatewayEntry = o => sent.Add(((SmdpOutMessage)o).MessageType + " " + ((SmdpOutMessage)o).MessageBody);
-				try
-				{
-					SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,0,71,SM,49,1,10,Harsh brake,")));
-					SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,0,72,Q,SM,49")));
-				}
-				finally
-				{
-					SmdpBase.GatewayEntry = entry;
-				}
-				return sent.Where(m => m.StartsWith("SM ")).ToArray();
-			});
+			var replies = app.Call(() => Replies("1,0,71,SM,49,1,10,Harsh brake,", "1,0,72,Q,SM,49").Where(m => m.StartsWith("SM ")).ToArray());
 
 			Assert.Equal(new[] { "SM 49,1,10,Harsh brake," }, replies);
 		}

@@ -281,27 +281,27 @@ namespace Cyritro.Tests.App
 			Assert.Contains("TextView #RouteRespondAccept \"Please confirm the route.\"", respond);
 		}
 
-		static Action<object> gatewayEntry;
-		static readonly List<EventStatus> routeStatusesSent = new List<EventStatus>();
-
-		/// <summary>Records, until called again, the route statuses the app sends the server.</summary>
-		static EventStatus[] RecordRouteStatuses()
+		/// <summary>The route statuses the app sends the server while the host runs the command.</summary>
+		static EventStatus[] RouteStatusesSentBy(string command)
 		{
-			if (gatewayEntry != null)
-			{
-				SmdpBase.GatewayEntry = gatewayEntry;
-				gatewayEntry = null;
-				return routeStatusesSent.ToArray();
-			}
-			gatewayEntry = SmdpBase.GatewayEntry;
+			var sent = new List<EventStatus>();
+			var entry = SmdpBase.GatewayEntry;
 			SmdpBase.GatewayEntry = o =>
 			{
 				var packet = ((SmdpOutMessage)o).Packet;
 				if (packet != null)
-					new NmeaDataScanner(n => { if (n.GetField(4) == "102" && n.GetField(6) == "2") routeStatusesSent.Add(BinarySerializer.ToObject<RouteStatusUpdateRequestSmdp>(n.GetBinField(7)).EventStatus); }).Receive("app", packet, packet.Length);
-				gatewayEntry(o);
+					new NmeaDataScanner(n => { if (n.GetField(4) == "102" && n.GetField(6) == "2") sent.Add(BinarySerializer.ToObject<RouteStatusUpdateRequestSmdp>(n.GetBinField(7)).EventStatus); }).Receive("app", packet, packet.Length);
+				entry(o);
 			};
-			return null;
+			try
+			{
+				AppProcess.Execute(command);
+			}
+			finally
+			{
+				SmdpBase.GatewayEntry = entry;
+			}
+			return sent.ToArray();
 		}
 
 		[Fact]
@@ -328,9 +328,7 @@ namespace Cyritro.Tests.App
 			Binary(102, ",1", BinarySerializer.ToBytes<ResponseSmdp>(new WorkflowInstanceResponseSmdp { MessageType = MessageTypeSmdp.WorkflowInstance, ResponseCode = ResponseCodeSmdp.Success, RouteInstance = route }));
 			app.Host("tap View");
 			var start = app.Host("screen");
-			app.Call(() => RecordRouteStatuses());
-			app.Host("tap startRoute");
-			var sent = app.Call(() => RecordRouteStatuses());
+			var sent = app.Call(() => RouteStatusesSentBy("tap startRoute"));
 			app.Host("menu menu_workflow");
 
 			Assert.Contains("TextView #routeName \"R-201\"", start);
