@@ -48,11 +48,10 @@ namespace Cyritro.NavApi
 
             var context = Application.Context;
             var title = context.GetString(Resource.String.power_warning);
-            var key1 = new List<string> { title };
             var ok = context.GetString(Resource.String.ok);
             var redColor = ThemeUtils.This.ColorTable.NegativeRed;
             var text = context.GetString(Resource.String.external_navigation_power_dialog_text);
-            notifyWindow = new CommonDialog(ok, key1).AddContent(text, .7f).SetTitleBarBackground(redColor);
+            notifyWindow = new CommonDialog(title, new List<string> { ok }).AddContent(text, .7f).SetTitleBarBackground(redColor);
             notifyWindow.ShowDialog(r =>
             {
                 notifyWindow = null;

@@ -183,16 +183,24 @@ namespace Cyritro.Tests.App
 					AppProcess.PumpUntil(() => sent.Contains("lq"), 10000);
 					SmdpBase.GatewayEntry = entry;
 					var navigation = (CyradexNavigation)ServiceContainer.GetService<Cyritro.Service.NavAPI.INavigation>();
-					var state = new[] { sent.Contains("lq"), navigation.License.HasLicense, navigation.Connected };
-					// Uninstalled before the engine shuts down: its SDK here (a device) gives it no API to disconnect.
-					File.Delete(Path.Combine(ActivityThread.DataDirectory, "system", "packages.txt"));
-					ServiceContainer.GetService<DeviceInfo>().NavOwner = Cyritro.Service.NavAPI.NavOwner.None;
-					Cyritro.Presentation.ShellScript.ApkInstallReceiver.InstallComplete(null, EventArgs.Empty);
-					return state;
+					return new[] { sent.Contains("lq"), navigation.License.HasLicense, navigation.Connected };
 				});
 
 				Assert.Equal(new[] { true, false, false }, seen);
 			}
+		}
+
+		[Fact]
+		public void Exit_WithAnInstalledVendorNavigationShutsTheEngineDown()
+		{
+			var device = new AppProcess(true, data =>
+			{
+				Directory.CreateDirectory(Path.Combine(data, "sdcard", "CyradexNavigation", "Maps"));
+				File.WriteAllText(Path.Combine(data, "system", "packages.txt"), "com.cyradex.fleet\n");
+			});
+
+			// Disposing shuts the engine down, as Exit does.
+			Assert.Null(Record.Exception(() => device.Dispose()));
 		}
 
 		[Fact]

@@ -1,8 +1,10 @@
 // Stand-in for the Android framework (Xamarin.Android's Mono.Android): plain, in-process, no real Java VM.
 // A JNI call answers its return type's default. Strings, arrays, lists and streams handed across
-// keep their value under a handle until the local reference is deleted.
+// keep their value under a handle until the local reference is deleted; so does a Java object
+// made here, under its own handle, where its managed peer finds it.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace Android.Runtime
 {
@@ -23,6 +25,15 @@ namespace Android.Runtime
 			var handle = NewHandle ();
 			lock (values)
 				values [handle] = value;
+			return handle;
+		}
+
+		internal static IntPtr NewObject (Type type)
+		{
+			var handle = NewHandle ();
+			var peer = Activator.CreateInstance (type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object [] { handle, JniHandleOwnership.TransferLocalRef }, null);
+			lock (values)
+				values [handle] = peer;
 			return handle;
 		}
 

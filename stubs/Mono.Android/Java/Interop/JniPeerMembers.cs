@@ -1,7 +1,8 @@
 // Stand-in for the Android framework (Xamarin.Android's Mono.Android): plain, in-process, no real Java VM.
 // The members of a Java class as the bindings reach them. With no Java VM behind them, a call or
 // field read answers its type's default; creating an instance gives a fresh handle so the managed
-// peer can be found by it.
+// peer can be found by it. A vendor SDK's entry point that hands out its API object gives a fresh
+// one, with nothing behind it (no licence, no connection); its calls answer their defaults.
 using System;
 using Android.Runtime;
 
@@ -15,7 +16,7 @@ namespace Java.Interop
 			ManagedPeerType = managedPeerType;
 			JniPeerType = new JniType (jniPeerTypeName);
 			InstanceMethods = new JniInstanceMethods ();
-			StaticMethods = new JniStaticMethods ();
+			StaticMethods = new JniStaticMethods (this);
 			InstanceFields = new JniInstanceFields ();
 			StaticFields = new JniStaticFields ();
 		}
@@ -62,11 +63,27 @@ namespace Java.Interop
 
 		public sealed class JniStaticMethods
 		{
+			static readonly string[] entryPoints = {
+				"com/cyradex/sdk/remoteapi/Api.init.(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Lcom/cyradex/sdk/remoteapi/ApiCallback;)Lcom/cyradex/sdk/remoteapi/Api;",
+			};
+
+			readonly JniPeerMembers members;
+
+			internal JniStaticMethods (JniPeerMembers members)
+			{
+				this.members = members;
+			}
+
 			public void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) { }
 			public bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) { return false; }
 			public int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) { return 0; }
 			public double InvokeDoubleMethod (string encodedMember, JniArgumentValue* parameters) { return 0; }
-			public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) { return default (JniObjectReference); }
+			public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters)
+			{
+				if (Array.IndexOf (entryPoints, members.JniPeerTypeName + "." + encodedMember) < 0)
+					return default (JniObjectReference);
+				return new JniObjectReference (JNIEnv.NewObject (members.ManagedPeerType));
+			}
 		}
 
 		public sealed class JniInstanceFields
