@@ -71,11 +71,11 @@ namespace Cyritro.Tests.App
 					engine.Started.ToString(),
 					string.Join(",", pluginTypes) == string.Join(",", engine.Plugins.Select(p => p.GetType()).OrderBy(t => t.FullName)) ? "every plugin" : "",
 					SmdpMessage.AllowSending.ToString(),
-					string.Join(",", new[] { MenuKey.Messaging, MenuKey.Eld, MenuKey.EldLogin }.Where(k => menu.Menu.Any(m => m.Key == k))),
+					string.Join(",", new[] { MenuKey.Login, MenuKey.Messaging, MenuKey.Eld }.Where(k => menu.Menu.Any(m => m.Key == k))),
 				};
 			});
 
-			Assert.Equal(new[] { "True", "every plugin", "True", "4,20,221" }, seen);
+			Assert.Equal(new[] { "True", "every plugin", "True", "1,4,20" }, seen);
 			Assert.Equal(ViewConst.ELDLogin, app.FirstView);
 		}
 

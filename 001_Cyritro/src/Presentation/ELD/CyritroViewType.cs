@@ -5,7 +5,7 @@ namespace Cyritro.Presentation.ELD
     public enum CyritroViewType
     {
         Home = ViewConst.Home,
-        Login = MenuKey.EldLogin,
+        Login = MenuKey.Login,
         Status = ViewConst.Status,
         Settings = MenuKey.Settings,
         ELD = MenuKey.Eld,

@@ -120,6 +120,38 @@ namespace Cyritro.Tests.App.Screens
 			Assert.Equal(0, app.Call(() => Eld.LoggedInDriverCount));
 		}
 
+		/// <summary>What the app sends the gateway ("TYPE BODY") while the host runs the command.</summary>
+		static string[] SentBy(string command)
+		{
+			var sent = new List<string>();
+			var entry = SmdpBase.GatewayEntry;
+			SmdpBase.GatewayEntry = o => { sent.Add(((SmdpOutMessage)o).MessageType + " " + ((SmdpOutMessage)o).MessageBody); entry(o); };
+			try
+			{
+				AppProcess.Execute(command);
+			}
+			finally
+			{
+				SmdpBase.GatewayEntry = entry;
+			}
+			return sent.ToArray();
+		}
+
+		[Fact]
+		public void Logoff_FromTheHomeMenuSendsTheLogOutRecord()
+		{
+			Login("NICK", "1234");
+			app.Call(() => Confirm("NICK", "1234"));
+			Item("grid_menu", "Logoff");
+			app.Host("tap NO");
+			app.Host("tap SIGN LOGS");
+
+			var sent = app.Call(() => SentBy("tap YES"));
+
+			Assert.Contains(sent, s => s.StartsWith("HS 3,NICK,") && s.Contains(",1006,"));
+			Assert.Contains("MainActivity \"ELD Login\"", Screen());
+		}
+
 		[Fact]
 		public void EldPanel_OpensFromTheMenuOnlyOnceTheServerConfirmedTheDriver()
 		{
