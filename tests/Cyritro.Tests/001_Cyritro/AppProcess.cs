@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using Android.App;
 using Android.OS;
+using Evteza.Text.Smdp;
 
 namespace Cyritro.Tests.App
 {
@@ -159,6 +161,23 @@ namespace Cyritro.Tests.App
 		{
 			new DroidHost.Commands(new Handler(Looper.MainLooper)).Execute(command);
 			Pump(300);
+		}
+
+		/// <summary>What the app sends the gateway while the host runs the command (on the app's thread), as the message is read when sent.</summary>
+		public static List<T> SentBy<T>(string command, Func<SmdpOutMessage, T> read)
+		{
+			var sent = new List<T>();
+			var entry = SmdpBase.GatewayEntry;
+			SmdpBase.GatewayEntry = o => { sent.Add(read((SmdpOutMessage)o)); entry(o); };
+			try
+			{
+				Execute(command);
+			}
+			finally
+			{
+				SmdpBase.GatewayEntry = entry;
+			}
+			return sent;
 		}
 
 		/// <summary>Runs what is due on the app's looper for a while.</summary>

@@ -120,23 +120,6 @@ namespace Cyritro.Tests.App.Screens
 			Assert.Equal(0, app.Call(() => Eld.LoggedInDriverCount));
 		}
 
-		/// <summary>What the app sends the gateway ("TYPE BODY") while the host runs the command.</summary>
-		static string[] SentBy(string command)
-		{
-			var sent = new List<string>();
-			var entry = SmdpBase.GatewayEntry;
-			SmdpBase.GatewayEntry = o => { sent.Add(((SmdpOutMessage)o).MessageType + " " + ((SmdpOutMessage)o).MessageBody); entry(o); };
-			try
-			{
-				AppProcess.Execute(command);
-			}
-			finally
-			{
-				SmdpBase.GatewayEntry = entry;
-			}
-			return sent.ToArray();
-		}
-
 		[Fact]
 		public void Logoff_FromTheHomeMenuSendsTheLogOutRecord()
 		{
@@ -146,7 +129,7 @@ namespace Cyritro.Tests.App.Screens
 			app.Host("tap NO");
 			app.Host("tap SIGN LOGS");
 
-			var sent = app.Call(() => SentBy("tap YES"));
+			var sent = app.Call(() => AppProcess.SentBy("tap YES", o => o.MessageType + " " + o.MessageBody).ToArray());
 
 			Assert.Contains(sent, s => s.StartsWith("HS 3,NICK,") && s.Contains(",1006,"));
 			Assert.Contains("MainActivity \"ELD Login\"", Screen());

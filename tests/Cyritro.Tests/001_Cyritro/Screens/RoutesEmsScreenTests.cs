@@ -285,22 +285,8 @@ namespace Cyritro.Tests.App
 		static EventStatus[] RouteStatusesSentBy(string command)
 		{
 			var sent = new List<EventStatus>();
-			var entry = SmdpBase.GatewayEntry;
-			SmdpBase.GatewayEntry = o =>
-			{
-				var packet = ((SmdpOutMessage)o).Packet;
-				if (packet != null)
-					new NmeaDataScanner(n => { if (n.GetField(4) == "102" && n.GetField(6) == "2") sent.Add(BinarySerializer.ToObject<RouteStatusUpdateRequestSmdp>(n.GetBinField(7)).EventStatus); }).Receive("app", packet, packet.Length);
-				entry(o);
-			};
-			try
-			{
-				AppProcess.Execute(command);
-			}
-			finally
-			{
-				SmdpBase.GatewayEntry = entry;
-			}
+			foreach (var packet in AppProcess.SentBy(command, o => o.Packet).Where(p => p != null))
+				new NmeaDataScanner(n => { if (n.GetField(4) == "102" && n.GetField(6) == "2") sent.Add(BinarySerializer.ToObject<RouteStatusUpdateRequestSmdp>(n.GetBinField(7)).EventStatus); }).Receive("app", packet, packet.Length);
 			return sent.ToArray();
 		}
 
