@@ -121,6 +121,21 @@ namespace Cyritro.Tests.App.Screens
 		}
 
 		[Fact]
+		public void Logoff_FromTheHomeMenuSendsTheLogOutRecord()
+		{
+			Login("NICK", "1234");
+			app.Call(() => Confirm("NICK", "1234"));
+			Item("grid_menu", "Logoff");
+			app.Host("tap NO");
+			app.Host("tap SIGN LOGS");
+
+			var sent = app.Call(() => AppProcess.SentBy("tap YES", o => o.MessageType + " " + o.MessageBody).ToArray());
+
+			Assert.Contains(sent, s => s.StartsWith("HS 3,NICK,") && s.Contains(",1006,"));
+			Assert.Contains("MainActivity \"ELD Login\"", Screen());
+		}
+
+		[Fact]
 		public void EldPanel_OpensFromTheMenuOnlyOnceTheServerConfirmedTheDriver()
 		{
 			Login("PAT", "1234");
