@@ -92,6 +92,7 @@ namespace Cyritro.Presentation.Workflow
                             // A started route with no active route opens the search view instead
                             // of the workflow menu.
                             viewToShow = (ActiveRoute == null) ? WorkflowViewId.RouteSearchView : WorkflowViewId.WorkflowMenuView;
+                            if (ActiveRoute != null) args.PutString("taskIndexByGuid", ActiveRoute.GetStopTaskId(routeStatus).ToString("B"));
                             break;
                         case EventStatus.RouteActivated:
                             if (ActiveRoute != null)

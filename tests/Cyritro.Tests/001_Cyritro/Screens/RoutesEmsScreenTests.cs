@@ -307,11 +307,40 @@ namespace Cyritro.Tests.App
 		[Fact]
 		public void Workflow_AnActivatedRouteStarts_AndItsFirstStopShowsItsTask()
 		{
+			ActivateRoute();
+			var start = app.Host("screen");
+			var sent = app.Call(() => RouteStatusesSentBy("tap startRoute"));
+			app.Host("menu menu_workflow");
+
+			Assert.Contains("TextView #routeName \"R-201\"", start);
+			Assert.Contains("TextView #stopCount \"1\"", start);
+			Assert.Equal(new[] { EventStatus.RouteStarted }, sent);
+			Assert.Contains("TextView #tvTextView \"Pick up\"", app.Host("screen"));
+		}
+
+		[Fact]
+		public void Workflow_ARouteTheOfficeEchoedAsStarted_OpensItsCurrentStopsTask()
+		{
+			Guid id = ActivateRoute();
+			app.Host("tap startRoute");
+			Binary(102, ",1", BinarySerializer.ToBytes<ResponseSmdp>(new RouteStatusUpdateResponseSmdp { MessageType = MessageTypeSmdp.RouteStatusUpdate, ResponseCode = ResponseCodeSmdp.Success, RouteInstanceID = id, EventStatus = EventStatus.RouteStarted }));
+			app.Host("menu menu_workflow");
+
+			Assert.Contains("TextView #tvTextView \"Pick up\"", app.Host("screen"));
+		}
+
+		static Guid activated;
+
+		/// <summary>Workflow on, the office assigns R-201 (one stop, one "Pick up" task) accepted, the driver activates it and opens its start view.</summary>
+		Guid ActivateRoute()
+		{
 			Gateway("1,0", "SM,50,2");
 			Ignition(false);
+			// The office cancels the route an earlier test left running.
+			Binary(102, ",1", BinarySerializer.ToBytes<ResponseSmdp>(new WorkflowRouteAssignmentSmdp { MessageType = MessageTypeSmdp.RouteCanceled, ResponseCode = ResponseCodeSmdp.Success, Routes = new[] { new RouteHeaderSmdp { RouteInstanceID = activated } } }));
 			Home();
 			app.Host("tap Workflow");
-			Guid id = Guid.NewGuid(), stopTask = Guid.NewGuid(), pickUp = Guid.NewGuid();
+			Guid id = activated = Guid.NewGuid(), stopTask = Guid.NewGuid(), pickUp = Guid.NewGuid();
 			var attributes = new[] { "StopLocation", "StopBoundaryRadius", "StopArrivalTimeDelay" }.Select(n => new StopAttribute { AttributeID = Guid.NewGuid(), InternalName = n }).ToList();
 			var label = new ActionField { ActionFieldType = ActionFieldType.Label, ActionFieldDisplayPosition = ActionFieldDisplayPosition.Header, Label = "Pick up" };
 			var workflow = new Service.Workflow.Data.Workflow { StopAttributes = attributes, WorkflowTasks = new List<WorkflowTask> { new WorkflowTask { TaskID = stopTask, ObjectType = WorkflowObjectType.Stop },
@@ -327,14 +356,7 @@ namespace Cyritro.Tests.App
 			Binary(102, ",1", BinarySerializer.ToBytes<ResponseSmdp>(new WorkflowSettingResponseSmdp { MessageType = MessageTypeSmdp.WorkflowSetting, ResponseCode = ResponseCodeSmdp.Success, UpdateWorkflowDefinition = true, Workflow = workflow }));
 			Binary(102, ",1", BinarySerializer.ToBytes<ResponseSmdp>(new WorkflowInstanceResponseSmdp { MessageType = MessageTypeSmdp.WorkflowInstance, ResponseCode = ResponseCodeSmdp.Success, RouteInstance = route }));
 			app.Host("tap View");
-			var start = app.Host("screen");
-			var sent = app.Call(() => RouteStatusesSentBy("tap startRoute"));
-			app.Host("menu menu_workflow");
-
-			Assert.Contains("TextView #routeName \"R-201\"", start);
-			Assert.Contains("TextView #stopCount \"1\"", start);
-			Assert.Equal(new[] { EventStatus.RouteStarted }, sent);
-			Assert.Contains("TextView #tvTextView \"Pick up\"", app.Host("screen"));
+			return id;
 		}
 
 		[Fact]
