@@ -163,15 +163,15 @@ namespace Cyritro.Tests.App
 			Pump(300);
 		}
 
-		/// <summary>What the app sends the gateway while the host runs the command (on the app's thread), as the message is read when sent.</summary>
-		public static List<T> SentBy<T>(string command, Func<SmdpOutMessage, T> read)
+		/// <summary>What the app sends the gateway while the action runs (on the app's thread), as the message is read when sent.</summary>
+		public static List<T> SentBy<T>(Action action, Func<SmdpOutMessage, T> read)
 		{
 			var sent = new List<T>();
 			var entry = SmdpBase.GatewayEntry;
 			SmdpBase.GatewayEntry = o => { sent.Add(read((SmdpOutMessage)o)); entry(o); };
 			try
 			{
-				Execute(command);
+				action();
 			}
 			finally
 			{

@@ -41,19 +41,11 @@ namespace Cyritro.Tests.App
 		/// <summary>What the app sends the gateway ("TYPE BODY") while it parses the sentences.</summary>
 		static string[] Replies(params string[] sentences)
 		{
-			var sent = new List<string>();
-			var entry = SmdpBase.GatewayEntry;
-			SmdpBase.GatewayEntry = o => sent.Add(((SmdpOutMessage)o).MessageType + " " + ((SmdpOutMessage)o).MessageBody);
-			try
+			return AppProcess.SentBy(() =>
 			{
 				foreach (var sentence in sentences)
 					SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage(sentence)));
-			}
-			finally
-			{
-				SmdpBase.GatewayEntry = entry;
-			}
-			return sent.ToArray();
+			}, o => o.MessageType + " " + o.MessageBody).ToArray();
 		}
 
 		[Fact]
@@ -166,14 +158,17 @@ namespace Cyritro.Tests.App
 			Assert.Equal(new[] { false, false, false, false }, seen);
 		}
 
+		/// <summary>The vendor navigation installed beside the app, with its (empty) maps folder.</summary>
+		static void WithVendorNavigation(string data)
+		{
+			Directory.CreateDirectory(Path.Combine(data, "sdcard", "CyradexNavigation", "Maps"));
+			File.WriteAllText(Path.Combine(data, "system", "packages.txt"), "com.cyradex.fleet\n");
+		}
+
 		[Fact]
 		public void NavigationLicence_OfAnInstalledVendorNavigationIsRequestedAtStartAndStaysRefused()
 		{
-			using (var device = new AppProcess(true, data =>
-			{
-				Directory.CreateDirectory(Path.Combine(data, "sdcard", "CyradexNavigation", "Maps"));
-				File.WriteAllText(Path.Combine(data, "system", "packages.txt"), "com.cyradex.fleet\n");
-			}))
+			using (var device = new AppProcess(true, WithVendorNavigation))
 			{
 				var seen = device.Call(() =>
 				{
@@ -193,11 +188,7 @@ namespace Cyritro.Tests.App
 		[Fact]
 		public void Exit_WithAnInstalledVendorNavigationShutsTheEngineDown()
 		{
-			var device = new AppProcess(true, data =>
-			{
-				Directory.CreateDirectory(Path.Combine(data, "sdcard", "CyradexNavigation", "Maps"));
-				File.WriteAllText(Path.Combine(data, "system", "packages.txt"), "com.cyradex.fleet\n");
-			});
+			var device = new AppProcess(true, WithVendorNavigation);
 
 			// Disposing shuts the engine down, as Exit does.
 			Assert.Null(Record.Exception(() => device.Dispose()));

@@ -129,7 +129,7 @@ namespace Cyritro.Tests.App.Screens
 			app.Host("tap NO");
 			app.Host("tap SIGN LOGS");
 
-			var sent = app.Call(() => AppProcess.SentBy("tap YES", o => o.MessageType + " " + o.MessageBody).ToArray());
+			var sent = app.Call(() => AppProcess.SentBy(() => AppProcess.Execute("tap YES"), o => o.MessageType + " " + o.MessageBody).ToArray());
 
 			Assert.Contains(sent, s => s.StartsWith("HS 3,NICK,") && s.Contains(",1006,"));
 			Assert.Contains("MainActivity \"ELD Login\"", Screen());

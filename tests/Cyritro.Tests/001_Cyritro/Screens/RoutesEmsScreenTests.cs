@@ -285,7 +285,7 @@ namespace Cyritro.Tests.App
 		static EventStatus[] RouteStatusesSentBy(string command)
 		{
 			var sent = new List<EventStatus>();
-			foreach (var packet in AppProcess.SentBy(command, o => o.Packet).Where(p => p != null))
+			foreach (var packet in AppProcess.SentBy(() => AppProcess.Execute(command), o => o.Packet).Where(p => p != null))
 				new NmeaDataScanner(n => { if (n.GetField(4) == "102" && n.GetField(6) == "2") sent.Add(BinarySerializer.ToObject<RouteStatusUpdateRequestSmdp>(n.GetBinField(7)).EventStatus); }).Receive("app", packet, packet.Length);
 			return sent.ToArray();
 		}
