@@ -63,6 +63,16 @@ namespace Cyritro.Tests.App
 		/// <summary>The view the app showed when it came up.</summary>
 		public int FirstView { get; }
 
+		bool settled;
+
+		/// <summary>Waits, once, for the Bluetooth channel's ask to turn Bluetooth on, which comes a few seconds after the start.</summary>
+		public void Settle()
+		{
+			if (!settled)
+				Call(() => { Pump(4500); return true; });
+			settled = true;
+		}
+
 		/// <summary>Runs the lambda on the app's UI thread (the test thread drives its looper).</summary>
 		public T Call<T>(Func<T> f)
 		{

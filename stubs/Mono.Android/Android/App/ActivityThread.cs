@@ -312,9 +312,14 @@ namespace Android.App
 				return;
 			activity.PerformStart ();
 			activity.PerformResume ();
+			if (IsDialogThemed (type))
+				return;
 			foreach (var a in activities.Where (a => a != activity && a.State == ActivityState.Paused))
 				a.PerformStop ();
 		}
+
+		/// <summary>A dialog-themed activity floats over the one below it, which stays visible and paused.</summary>
+		static bool IsDialogThemed (Type type) => type.GetCustomAttribute<ActivityAttribute> ()?.Theme?.StartsWith ("@style/Theme.Dialog", StringComparison.Ordinal) == true;
 
 		/// <summary>Brings the activity (back) to the resumed state, after the one above it left.</summary>
 		static void BringUp (Activity activity)

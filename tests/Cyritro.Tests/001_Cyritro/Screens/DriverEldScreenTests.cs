@@ -136,6 +136,24 @@ namespace Cyritro.Tests.App.Screens
 		}
 
 		[Fact]
+		public void Logoff_WhileDrivingRecordsOnDutyWithTheReasonBeforeTheLogOut()
+		{
+			Login("DAN", "1234");
+			app.Call(() => Confirm("DAN", "1234"));
+			app.Call(() => { Eld.UpdateDutyStatus("DAN", "1234", StatusCode.Driving, ""); return true; });
+			Item("grid_menu", "Logoff");
+			app.Host("type Textbox Stopped at yard");
+
+			var onDuty = app.Call(() => AppProcess.SentBy(() => AppProcess.Execute("tap YES"), o => o.MessageType + " " + o.MessageBody).ToArray());
+			app.Host("tap NO");
+			app.Host("tap SIGN LOGS");
+			var loggedOut = app.Call(() => AppProcess.SentBy(() => AppProcess.Execute("tap YES"), o => o.MessageType + " " + o.MessageBody).ToArray());
+
+			Assert.Contains(onDuty, s => s.StartsWith("HS 3,DAN,") && s.Contains(",1002,") && s.Contains(",Stopped at yard,"));
+			Assert.Contains(loggedOut, s => s.StartsWith("HS 3,DAN,") && s.Contains(",1006,"));
+		}
+
+		[Fact]
 		public void EldPanel_OpensFromTheMenuOnlyOnceTheServerConfirmedTheDriver()
 		{
 			Login("PAT", "1234");
@@ -251,7 +269,8 @@ namespace Cyritro.Tests.App.Screens
 		public DriverScreenTests(AppProcess app)
 		{
 			this.app = app;
-			app.Call(() => Setup());
+			app.Settle();
+			app.Call(() => Setup() && DriverEldScreenTests.ClosePopups());
 		}
 
 		static DriverService Driver => ServiceContainer.GetService<DriverService>();
@@ -265,9 +284,6 @@ namespace Cyritro.Tests.App.Screens
 				SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,7," + setting)));
 			StateService.This.Find<BoolState>("ignition").Value = true;
 			AppProcess.Pump(300);
-			foreach (var a in Android.App.ActivityThread.Activities.OfType<CommonDialogActivity>())
-				a.Finish();
-			AppProcess.Pump(100);
 			return true;
 		}
 

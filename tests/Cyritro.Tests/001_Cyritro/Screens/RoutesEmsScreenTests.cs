@@ -27,14 +27,9 @@ namespace Cyritro.Tests.App
 		public RoutesEmsScreenTests(AppProcess app)
 		{
 			this.app = app;
-			// The Bluetooth channel asks once, a few seconds after the start, to turn Bluetooth on.
-			if (settled != app)
-				app.Call(() => { AppProcess.Pump(4500); return true; });
-			settled = app;
+			app.Settle();
 			Home();
 		}
-
-		static AppProcess settled;
 
 		/// <summary>Closes what is open above the home menu.</summary>
 		void Home()
@@ -48,6 +43,9 @@ namespace Cyritro.Tests.App
 					app.Host("tap close_button");
 				else if (screen.Contains("#buttonControl"))
 					app.Host("tap buttonControl");
+				else if (!screen.Split('\n')[0].Contains("MainActivity"))
+					// The EMS alert has no button and stays until its alert clears; it is finished here.
+					app.Call(() => { Android.App.ActivityThread.TopActivity.Finish(); AppProcess.Pump(100); return true; });
 				else
 					app.Host("back");
 			}

@@ -23,6 +23,8 @@ namespace Cyritro.Tests.App
 		public SettingsScreenTests(AppProcess app)
 		{
 			this.app = app;
+			app.Settle();
+			app.Call(() => Screens.DriverEldScreenTests.ClosePopups());
 		}
 
 		/// <summary>Opens a view by the gateway's UI sentence (command 3 shows the view it names), as typed into the gateway.</summary>
