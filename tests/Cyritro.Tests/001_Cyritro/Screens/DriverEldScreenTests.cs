@@ -75,6 +75,9 @@ namespace Cyritro.Tests.App.Screens
 
 		string Item(string list, string text) => Tap(app, list, text);
 
+		/// <summary>What the app sends the gateway ("TYPE BODY") while the host runs the command.</summary>
+		static string[] SentBy(string command) => AppProcess.SentBy(() => AppProcess.Execute(command), o => o.MessageType + " " + o.MessageBody).ToArray();
+
 		/// <summary>Taps the row showing the text in the list or grid.</summary>
 		internal static string Tap(AppProcess app, string list, string text)
 		{
@@ -129,7 +132,7 @@ namespace Cyritro.Tests.App.Screens
 			app.Host("tap NO");
 			app.Host("tap SIGN LOGS");
 
-			var sent = app.Call(() => AppProcess.SentBy(() => AppProcess.Execute("tap YES"), o => o.MessageType + " " + o.MessageBody).ToArray());
+			var sent = app.Call(() => SentBy("tap YES"));
 
 			Assert.Contains(sent, s => s.StartsWith("HS 3,NICK,") && s.Contains(",1006,"));
 			Assert.Contains("MainActivity \"ELD Login\"", Screen());
@@ -144,10 +147,10 @@ namespace Cyritro.Tests.App.Screens
 			Item("grid_menu", "Logoff");
 			app.Host("type Textbox Stopped at yard");
 
-			var onDuty = app.Call(() => AppProcess.SentBy(() => AppProcess.Execute("tap YES"), o => o.MessageType + " " + o.MessageBody).ToArray());
+			var onDuty = app.Call(() => SentBy("tap YES"));
 			app.Host("tap NO");
 			app.Host("tap SIGN LOGS");
-			var loggedOut = app.Call(() => AppProcess.SentBy(() => AppProcess.Execute("tap YES"), o => o.MessageType + " " + o.MessageBody).ToArray());
+			var loggedOut = app.Call(() => SentBy("tap YES"));
 
 			Assert.Contains(onDuty, s => s.StartsWith("HS 3,DAN,") && s.Contains(",1002,") && s.Contains(",Stopped at yard,"));
 			Assert.Contains(loggedOut, s => s.StartsWith("HS 3,DAN,") && s.Contains(",1006,"));
