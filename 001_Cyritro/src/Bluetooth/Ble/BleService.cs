@@ -697,8 +697,8 @@ namespace Cyritro.Bluetooth.Ble
                         // keeps it in order behind earlier chunks.
                         if (this.Count == 0 && Busy == false)
                         {
-                            this.WritePacket(packet);
-                            return;
+                            if (this.WritePacket(packet))
+                                return;
                         }
                         Enqueue(packet);
 
@@ -750,6 +750,7 @@ namespace Cyritro.Bluetooth.Ble
         public override void OnConnected(int btChannel, BluetoothDevice device)
         {
             base.OnConnected(btChannel, device);
+            lastReceivedIncomingTime = DateTimeHelper.GetTimeSecs(DateTime.UtcNow);
             if (bleIncomingMonitor == null)
             {
                 Logger.Debug(this, "Create BLE incoming message monitor");
