@@ -164,8 +164,8 @@ namespace Cyritro.Bluetooth
                     else
                     {
                         BluetoothDevice device = BluetoothSelector.This.GetDevice(DeviceAddress);
-                        // If DeviceName is null this throws.
-                        if (DeviceName.Equals(device.Name))
+                        // A null DeviceName only matches a device with no name.
+                        if (string.Equals(DeviceName, device.Name))
                         {
                             Service.Connect (DeviceAddress); // connect if name is not changed
                         }
