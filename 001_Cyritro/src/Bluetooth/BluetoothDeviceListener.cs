@@ -110,7 +110,7 @@ namespace Cyritro.Bluetooth
             scannerBluetoothService.StopScanner();
             // A one-second gap between stop and start gives the scanner time to shut down before
             // it restarts.
-            UIThreadRunnable.PostDelayed(() => scannerBluetoothService.StartScanner(this), 1000);
+            UIThreadRunnable.PostDelayed(() => { if (null != this.warningTimer) scannerBluetoothService.StartScanner(this); }, 1000);
         }
     }
 }
