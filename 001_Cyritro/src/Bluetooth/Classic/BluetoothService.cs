@@ -258,6 +258,12 @@ namespace Cyritro.Bluetooth.Classic
 					Logger.Warn (this, "Failed to create Bluetooth socket", jqe.Message);
 					Close ();
 
+					// No reconnect when this worker was already replaced or released by Disconnect.
+					lock (service) {
+						if (service.workThread != this)
+							return;
+					}
+
 					// A "read ret: -1" failure retries after 10 seconds; any other connect failure
 					// waits 60.
 					if (jqe.Message.EndsWith ("read ret: -1"))
@@ -277,7 +283,10 @@ namespace Cyritro.Bluetooth.Classic
 				while (running && socket != null) {
 					try {
 						// inner handler
-						int n = socket.InputStream.Read (buffer, 0, buffer.Length);
+						var s = socket;
+						if (s == null)
+							break;
+						int n = s.InputStream.Read (buffer, 0, buffer.Length);
 						if (n > 0) {
 							if (service.Acceptor != null)
 								service.Acceptor.Receive (service, buffer, n);
@@ -309,14 +318,15 @@ namespace Cyritro.Bluetooth.Classic
 			 */
 			public void Write (byte[] buffer)
 			{
-				if (!running || socket == null) {
+				var s = socket;
+				if (!running || s == null) {
 					return;
 				}
 
 				try {
 					if (buffer != null) {
-						socket.OutputStream.Write (buffer, 0, buffer.Length);
-						socket.OutputStream.Flush();
+						s.OutputStream.Write (buffer, 0, buffer.Length);
+						s.OutputStream.Flush();
 					}
 				} catch (IOException e) {
 					Logger.Error (this, "Exception during write", e);
