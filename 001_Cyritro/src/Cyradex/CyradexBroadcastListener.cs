@@ -8,8 +8,7 @@ using Evteza.Diagnostics;
 namespace Cyritro.Cyradex
 {
     /// <summary>
-    /// Registers itself on the application context when constructed and unregisters when disposed,
-    /// so each instance must be disposed exactly once.
+    /// Registers itself on the application context when constructed and unregisters when disposed.
     /// </summary>
     public class CyradexBroadcastListener : BroadcastReceiver, IDisposable
     {
@@ -61,8 +60,11 @@ namespace Cyritro.Cyradex
 
         protected override void Dispose(bool disposing)
         {
+            if (Handle != IntPtr.Zero)
+            {
+                Application.Context.UnregisterReceiver(this);
+            }
             base.Dispose(disposing);
-            Application.Context.UnregisterReceiver(this);
         }
     }
 }
