@@ -117,7 +117,7 @@ namespace Cyritro.Cyradex
                 if (go)
                 {
                     const int index = 0;
-                    const bool startLocationSimulation = true;
+                    const bool startLocationSimulation = false;
 
 
                     ApiNavigation.StartNavigation(destination, index, startLocationSimulation, errorIfInvalidPosition);
