@@ -23,7 +23,7 @@ namespace Cyritro.Locations
 				.AddFlags(ActivityFlags.SingleTop);		
 			// OneShot makes the pending intent usable once, and request code 0 with fixed id 2
 			// means each notification replaces the previous one.
-			PendingIntent pendingIntent = PendingIntent.GetActivity (Application.Context, 0, intent, PendingIntentFlags.OneShot);
+			PendingIntent pendingIntent = PendingIntent.GetActivity (Application.Context, 0, intent, PendingIntentFlags.OneShot | PendingIntentFlags.UpdateCurrent);
 			Notification.Builder builder = new Notification.Builder(Application.Context)
 				.SetContentIntent(pendingIntent)
 				.SetContentTitle(title)
