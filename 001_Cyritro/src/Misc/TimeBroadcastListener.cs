@@ -95,7 +95,7 @@ namespace Cyritro.Misc
         {
             // Delta is negative only when the new clock reads earlier than the previous broadcast.
             // Only one dialog is open at a time.
-            bool isForward = delta < 0;
+            bool isForward = delta > 0;
             if (!sm63.ShowTimeChangeWarning || warningDialog != null || !isForward)
                 return;
 
@@ -117,10 +117,9 @@ namespace Cyritro.Misc
                     Intent intent = new Intent(Android.Provider.Settings.ActionDateSettings)
                               .AddFlags(ActivityFlags.NewTask);
                     Application.Context.StartActivity(intent);
-                    // The field is cleared only on the settings button, so after OK no further
-                    // warning is shown.
-                    warningDialog = null;
                 }
+                // The field is cleared on either button, so a later change can show the warning again.
+                warningDialog = null;
             });
         }
 
@@ -155,9 +154,11 @@ namespace Cyritro.Misc
    
         protected override void Dispose(bool disposing)
         {
+            if (Handle != IntPtr.Zero)
+            {
+                Application.Context.UnregisterReceiver(this);
+            }
             base.Dispose(disposing);
-            // Unregisters on every Dispose call, whatever disposing is.
-            Application.Context.UnregisterReceiver(this);
         }
  
     }
