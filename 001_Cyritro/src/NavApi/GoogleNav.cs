@@ -94,7 +94,10 @@ namespace Cyritro.NavApi
             if (owner != null)
                 owner.StartActivity(intent);
             else
+            {
+                intent.AddFlags(ActivityFlags.NewTask);
                 context.StartActivity(intent);
+            }
         }
 
         public void ShowCurrentNavigation()
