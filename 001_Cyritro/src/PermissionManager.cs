@@ -54,7 +54,7 @@ namespace Cyritro
             // required flag and a check delegate. Vendor serial-port and silent-install
             // permissions are registered only on devices whose manufacturer starts with "gar".
             // Looking up their codes elsewhere throws KeyNotFoundException through the indexer.
-            var isDorleren = (Build.Manufacturer.Substring(0, 3).ToLower().Equals("gar"));
+            var isDorleren = (Build.Manufacturer.ToLower().StartsWith("gar", System.StringComparison.Ordinal));
             bool shouldCheckValidSerial = DroidDevice.MustAskForValidSerial();
 
             AddPermission(PermissionCode.ExternalStorage, Resource.String.write_external_storage_name, Resource.String.write_external_storage_reason, true, new[] { Android.Manifest.Permission.WriteExternalStorage }, HasPermission);
