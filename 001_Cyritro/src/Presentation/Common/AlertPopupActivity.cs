@@ -45,6 +45,8 @@ namespace Cyritro.Presentation.Common
 
         private int currentAlertLevel;
 
+        private readonly Handler finishHandler = new Handler(Looper.MainLooper);
+
         protected override void OnNewIntent(Intent intent)
         {
             base.OnNewIntent(intent);
@@ -164,9 +166,10 @@ namespace Cyritro.Presentation.Common
 
             SoundPlayer.This.PlaySound(alertSound);
 
-            // Finish is posted for each alert. An earlier post can close the activity while a
-            // later alert is still within its own timeout.
-            if (timeout > 0) Cyritro.UIThreadRunnable.PostDelayed(Finish, timeout);
+            // Any Finish still pending from an earlier alert is removed, so each alert keeps
+            // its own full timeout.
+            finishHandler.RemoveCallbacksAndMessages(null);
+            if (timeout > 0) finishHandler.PostDelayed(Finish, timeout);
 
         }
     }
