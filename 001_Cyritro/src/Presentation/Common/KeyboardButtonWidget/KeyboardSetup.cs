@@ -29,7 +29,7 @@ namespace Cyritro.Presentation.Common.KeyboardButtonWidget
                     editText.InputType = InputTypes.ClassNumber;
                     break;
                 case NumLockTypeFields.NUMLOCK_VISIBLE_OFF:
-                    editText.InputType = InputTypes.TextFlagNoSuggestions;
+                    editText.InputType = InputTypes.ClassText | InputTypes.TextVariationPassword | InputTypes.TextFlagNoSuggestions;
                     break;
                 case NumLockTypeFields.NONE:
                     Evteza.Diagnostics.Logger.Debug("KeyboardSetup", "NumLockTypeFields.NONE not implemented.");
