@@ -26,6 +26,7 @@ namespace Cyritro.Presentation.Driver {
     private Button btnLogon;
     private Button btnUpgrade = null;
     BoolState updateAvailable = null;
+    private Action<bool> updateHandler = null;
     private const string PwdRemainer = "PwdRemainer"; 
     private const string TermId = "TermId"; 
     private const int MaxPinNumber = 20;
@@ -69,10 +70,11 @@ namespace Cyritro.Presentation.Driver {
         updateAvailable = StateService.This.Find<BoolState>("update.available");
         // The handler uses btnUpgrade, assigned just below; it must be set before the state can
         // change.
-        updateAvailable.StateChanged += new Action<bool>(update => {
+        updateHandler = new Action<bool>(update => {
           btnUpgrade.Visibility = update ? ViewStates.Visible : ViewStates.Gone;
           btnUpgrade.PostInvalidate();
         });
+        updateAvailable.StateChanged += updateHandler;
       
         btnUpgrade = v.FindViewById<Button>(Resource.Id.Button_loginscreen_Upgrade);
         btnUpgrade.Visibility = updateAvailable.Value ?ViewStates.Visible : ViewStates.Gone;
@@ -109,6 +111,10 @@ namespace Cyritro.Presentation.Driver {
 
     public override void OnDestroyView() {
       base.OnDestroyView();
+      if (updateAvailable != null && updateHandler != null) {
+        updateAvailable.StateChanged -= updateHandler;
+        updateHandler = null;
+      }
       if (pinEditor != null && pinEditor.KeyListener != null) {
         pinEditor.KeyListener.Dispose();
         pinEditor.KeyListener = null;
