@@ -355,8 +355,8 @@ namespace Cyritro.Presentation.Driver
                 vh = new ViewHolder();
                 vh.titleView = v.FindViewById<TextView>(Resource.Id.driver_login_item_textView);
                 vh.timerView = v.FindViewById<ProgressTextView>(Resource.Id.driver_login_item_timer_view);
-                // These settings run only when a row view is first inflated. A recycled view keeps
-                // the title, response-view visibility and bar colour of the item it was built for.
+                // These settings run when a row view is first inflated. Title, response-view
+                // visibility and bar colour are applied again on every bind below.
                 vh.timerView.SetTextColor(workTime.TextColor);
                 vh.timerView.SetBackgroundColor(ThemeUtils.This.ColorTable.BackgroundColor);
 
@@ -394,6 +394,11 @@ namespace Cyritro.Presentation.Driver
             // Login and today rows never set Percent.
             if (workTime.Key >= (int)Key.WorkTimeKey)
                 vh.timerView.Percent = workTime.Percentage;
+
+            vh.titleView.Text = workTime.Title;
+            vh.respView.Visibility = (workTime.Key != (int)Key.LoginTimeKey) ? ViewStates.Invisible : ViewStates.Visible;
+            if (workTime.BarColor.ToArgb() != 0)
+                vh.timerView.ProgressBarColor = workTime.BarColor;
 
             vh.timerView.Text = workTime.Text;
             vh.timerView.SetTextColor(workTime.TextColor);
