@@ -55,8 +55,8 @@ namespace Cyritro.Presentation.ELD
 			
 		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) 
 		{
-			// This handler is removed in OnStop, so each OnCreateView after a stop adds it again
-			// without stacking up.
+			// This handler is removed in OnStop and added back in OnStart, which removes it first
+			// so it does not stack up.
 			EldMovingState = StateService.This.Find<BoolState>("eld.moving_state");
 
 			EldMovingState.StateChanged += VehicleMoveStateChanged;
@@ -298,6 +298,18 @@ namespace Cyritro.Presentation.ELD
 			catch (Exception x)
 			{
 				Logger.Error(this, x);
+			}
+		}
+
+		public override void OnStart()
+		{
+			base.OnStart();
+
+			if (EldMovingState != null)
+			{
+				EldMovingState.StateChanged -= VehicleMoveStateChanged;
+				EldMovingState.StateChanged += VehicleMoveStateChanged;
+				VehicleMoveStateChanged(EldMovingState.Value);
 			}
 		}
 
