@@ -354,10 +354,10 @@ namespace Cyritro.Presentation.ELD
                 {
                     logsTransferStatus.Visibility = ViewStates.Visible;
                     // The times are shown in the driver's configured time zone, falling back to
-                    // the device zone when that lookup gives null. A CompletedTime of
+                    // the device zone when it is missing or unknown. A CompletedTime of
                     // DateTime.MinValue means the transfer has not finished yet, and the completed
                     // time is then left blank.
-                    TimeZoneInfo tzi = TimeZoneInfo.FindSystemTimeZoneById(driver.DriverInfo.TimeZone);
+                    TimeZoneInfo tzi = (eldService as ELDService).GetDriverTimezoneInfo(driver);
                     string requestTime = Cyritro.Service.ELD.DateTimeHelper.GetLocalTime(transferLogsLocalData.RequestTime, tzi ?? TimeZoneInfo.Local).ToString();
                     string completedTime = transferLogsLocalData.CompletedTime > DateTime.MinValue ? Cyritro.Service.ELD.DateTimeHelper.GetLocalTime(transferLogsLocalData.CompletedTime, tzi ?? TimeZoneInfo.Local).ToString() : "";
                     string statusText = string.Empty;
@@ -402,8 +402,7 @@ namespace Cyritro.Presentation.ELD
             {
                 // The adapter is created once with the driver's time zone; later refreshes only
                 // replace its entries.
-                TimeZoneInfo tzi = driver != null && driver.DriverInfo != null ? TimeZoneInfo.FindSystemTimeZoneById(driver.DriverInfo.TimeZone)
-                                                                               : TimeZoneInfo.Local;
+                TimeZoneInfo tzi = (eldService as ELDService).GetDriverTimezoneInfo(driver);
                 eldDriverLogsListAdapter = new ELDDriverLogsListAdapter(Activity, LogsListRowList, tzi);
             }
 
