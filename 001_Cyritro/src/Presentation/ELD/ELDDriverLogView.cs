@@ -100,7 +100,7 @@ namespace Cyritro.Presentation.ELD
             {
                 // A recalculation for this driver discards any edit the driver had picked on the
                 // graph and tells them why, because the underlying log items may have changed.
-                if (graph.CurrentSuggestedEditItems != null && SuggestedEditItems.Count > 0)
+                if (graph.CurrentSuggestedEditItems != null && graph.CurrentSuggestedEditItems.Any())
                 {
                     graph.CurrentSuggestedEditItems.Clear();
                     var ctx = ((ServiceContainer.GetService<Android.App.Application>()) as Android.Content.Context).ApplicationContext;
@@ -181,10 +181,7 @@ namespace Cyritro.Presentation.ELD
             if (driver != null && driver.DriverInfo != null)
             {
                 driverLog = driver.DriverInfo.LogSummary.Logs.Where(l => l.Date.Equals(LogDateUtc)).FirstOrDefault();
-                // FindSystemTimeZoneById throws if the stored id is unknown on the device; an
-                // empty id falls back to the device zone.
-                driverLocalTimezone = !string.IsNullOrEmpty(driver.DriverInfo.TimeZone) ? TimeZoneInfo.FindSystemTimeZoneById(driver.DriverInfo.TimeZone)
-                                                                                        : TimeZoneInfo.Local;
+                driverLocalTimezone = eldService.GetDriverTimezoneInfo(driver);
             }
             else
             {
