@@ -222,6 +222,8 @@ namespace Cyritro.Presentation.ELD
         {
             breakTimerState.StateChanged -= HandleBreakTimerStateUpdate;
             isInMotion.StateChanged -= IsInMotion_StateChanged;
+            allowPersonalConveyance.StateChanged -= PersonalConveyanceEnableEventHandler;
+            allowYardMoves.StateChanged -= YardMoveEnableEventHandler;
             base.Dismiss();
         }
 
