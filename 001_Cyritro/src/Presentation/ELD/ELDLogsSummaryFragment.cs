@@ -160,9 +160,7 @@ namespace Cyritro.Presentation.ELD
             if (driver != null && driver.DriverInfo != null)
             {
                 logSummary = driver.DriverInfo.LogSummary;
-                // Throws TimeZoneNotFoundException for an unknown id; GetSummaryValue does not
-                // catch it.
-                timeZoneInfo = TimeZoneInfo.FindSystemTimeZoneById(driver.DriverInfo.TimeZone);
+                timeZoneInfo = eldService.GetDriverTimezoneInfo(driver);
             }
 
             //This is the list of the items that doesn't require log summary to be set
@@ -181,13 +179,9 @@ namespace Cyritro.Presentation.ELD
                 }
             }
 
-            //Return if we don't have log summary set.  Leaving this after so that Driver info from above is set with
+            //Skip the log summary rows if we don't have log summary set.  Leaving this after so that Driver info from above is set with
             //log summary.
-            if (logSummary == null)
-            {
-                return resultVal;
-            }
-
+            if (logSummary != null)
             switch (summaryKey)
             {
                 case LogsSummaryKey.DATE:
@@ -199,8 +193,9 @@ namespace Cyritro.Presentation.ELD
                     break;
 
                 case LogsSummaryKey.CURRENT_STATUS_TIME:
-                    // "hh" wraps at 24 hours, so 1500 minutes (25 hours) shows as 01:00.
-                    resultVal = TimeSpan.FromMinutes(logSummary.getCurrentStatusTimeMinutes()).ToString(@"hh\:mm");
+                    // Formatted by hand so times over 24 hours are kept, e.g. 1500 minutes shows as 25:00.
+                    var statusTime = TimeSpan.FromMinutes(logSummary.getCurrentStatusTimeMinutes());
+                    resultVal = $"{(int)statusTime.TotalHours:00}:{statusTime.Minutes:00}";
                     break;
 
                 case LogsSummaryKey.TOTAL_MILES:
