@@ -2794,7 +2794,7 @@ namespace Cyritro.Presentation.ELD
                 long ticks = 0;
                 if (long.TryParse(lastValidPositionTime, out ticks))
                 {
-                    lastPositionTime = new DateTime(ticks).ToUniversalTime();
+                    lastPositionTime = new DateTime(ticks, DateTimeKind.Utc);
                 }
 
                 // more than five miles driven since the last valid position
@@ -3340,8 +3340,7 @@ namespace Cyritro.Presentation.ELD
             UIThreadRunnable.RunOnUiThread(() =>
             {
                 ELDDriverUser driver_ = eldService.GetDriver();
-                TimeZoneInfo driverTimeZone = TimeZoneInfo.FindSystemTimeZoneById(driver_.DriverInfo.TimeZone);
-                driverTimeZone = driverTimeZone ?? TimeZoneInfo.Local;
+                TimeZoneInfo driverTimeZone = eldService.GetDriverTimezoneInfo(driver_);
                 string yesText = application.GetString(Resource.String.btYes);
                 string noText = application.GetString(Resource.String.btNo);
                 string title = application.GetString(Resource.String.unassigned_use_title);
