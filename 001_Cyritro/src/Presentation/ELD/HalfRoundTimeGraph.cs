@@ -167,7 +167,7 @@ namespace Cyritro.Presentation.ELD
                 bool tooBig;
                 do
                 {
-                    index -= 2;
+                    index = System.Math.Max(index - 2, startIndex);
                     testText = labelText.Substring(startIndex, index - startIndex + 1)+"-";
                     // The loop stops once the piece fits or cannot shrink further, so a very
                     // narrow width still gives at least one character.
