@@ -89,9 +89,9 @@ namespace Cyritro.Presentation.ELDDriver
         public override void Dismiss()
         {
             base.Dismiss();
-            // Only the timer subscription is removed; the moving-state handler stays attached
-            // after the dialog closes.
+            // The timer and moving-state subscriptions are removed when the dialog closes.
             breakTimeLeft.StateChanged -= HandleBreakTimerInSecondsUpdate;
+            EldMovingState.StateChanged -= VehicleMoveStateChanged;
             if (eldPlugin != null && eldPlugin.BreakTimerDialog != null)
                 eldPlugin.BreakTimerDialog = null;
 
