@@ -233,15 +233,15 @@ namespace Cyritro.Presentation.ELDDriver
             );
 
             // The fill is drawn first and the 2.5 px white stroke on top of it.
+            string text = Text;
             Paint colorFrame = getBGPaint(Context.Resources.GetColor(BackgroundColorId), true);
             Paint border = getBGPaint(Context.Resources.GetColor(Resource.Color.eldbg_white), false);
             canvas.DrawOval(frame, colorFrame);
             canvas.DrawOval(frame, border);
 
-            // Text is read here before BackgroundColorId's value would change for a later draw.
-            // The colours used in this call come from the previous read, except TextColor, which
-            // this call's read sets.
-            Paint txtPaint = getTextPaint(Text, banner, TextColor);
+            // Text was read above, before the fill, so the colours used in this call come from
+            // this call's read.
+            Paint txtPaint = getTextPaint(text, banner, TextColor);
             float textX = banner.CenterX() - txtPaint.MeasureText(Text) / 2;
             // Dividing the text size by 2.5 moves the baseline down to roughly centre the glyphs
             // vertically.
