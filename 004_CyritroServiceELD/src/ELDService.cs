@@ -438,15 +438,24 @@ namespace Cyritro.Service.ELD
 
         public TimeZoneInfo GetDriverTimezoneInfo(ELDDriverUser driver)
         {
-            if (driver != null && driver.DriverInfo != null && !string.IsNullOrEmpty(driver.DriverInfo.TimeZone))
+            return GetTimezoneInfo(driver != null && driver.DriverInfo != null ? driver.DriverInfo.TimeZone : null);
+        }
+
+        /// <summary>
+        /// The zone with the given id, or the device zone for an empty id or one the system
+        /// doesn't know.
+        /// </summary>
+        public static TimeZoneInfo GetTimezoneInfo(string timeZoneId)
+        {
+            if (!string.IsNullOrEmpty(timeZoneId))
             {
                 try
                 {
-                    return TimeZoneInfo.FindSystemTimeZoneById(driver.DriverInfo.TimeZone);
+                    return TimeZoneInfo.FindSystemTimeZoneById(timeZoneId);
                 }
                 catch (Exception e)
                 {
-                    Logger.Warn(TAG, "Unknown time zone " + driver.DriverInfo.TimeZone, e.Message);
+                    Logger.Warn(TAG, "Unknown time zone " + timeZoneId, e.Message);
                 }
             }
             return TimeZoneInfo.Local;

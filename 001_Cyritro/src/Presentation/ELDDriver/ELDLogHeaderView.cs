@@ -106,18 +106,16 @@ namespace Cyritro.Presentation.ELDDriver
                 else
                     _driver = eldService.GetDriver(_loggedInDriverId);
 
-                if (_driver != null && _driver.DriverInfo != null && !string.IsNullOrEmpty(_driver.DriverInfo.TimeZone))
-                    timeZoneInfo = TimeZoneInfo.FindSystemTimeZoneById(_driver.DriverInfo.TimeZone);
+                timeZoneInfo = eldService.GetDriverTimezoneInfo(_driver);
             }
 
             // Unauthorised logs are listed separately. Otherwise only logs without a summary
             // signature feed the co-driver, location and last-log rows.
             var logs = _isUnauthorised ? _driverLogObj.GetUnauthorisedLogs(false) : _driverLogObj.GetLogsWithoutSummarySignature(false);
             var count = 0;
-            // Reads _driver.DriverInfo without a null check, so a driver with no DriverInfo throws
-            // here as soon as any log has a co-driver. Distinct lists each co-driver once and
-            // leaves out the header driver.
-            var coDrivers = logs.Where(l => !string.IsNullOrEmpty(l.CoDriverID) && _driver.DriverInfo.DriverID != l.CoDriverID).Select(l => l.CoDriverID).Distinct().ToList();
+            // A missing driver or DriverInfo leaves every co-driver in the list. Distinct lists
+            // each co-driver once and leaves out the header driver.
+            var coDrivers = logs.Where(l => !string.IsNullOrEmpty(l.CoDriverID) && (_driver == null || _driver.DriverInfo == null || _driver.DriverInfo.DriverID != l.CoDriverID)).Select(l => l.CoDriverID).Distinct().ToList();
             foreach (var coId in coDrivers)
             {
                 var driver = eldService.GetDriver(coId);
@@ -229,13 +227,12 @@ namespace Cyritro.Presentation.ELDDriver
         }
         /// <summary>
         /// Returns the zone's daylight or standard display name at the current clock time. A null
-        /// id uses the device zone. An id the system doesn't know makes FindSystemTimeZoneById
-        /// throw.
+        /// or empty id, or one the system doesn't know, uses the device zone.
         /// </summary>
         public string GetTimeZoneAbbreviation(string timezone)
         {
             string abbreviation;
-            var cst = timezone != null ? TimeZoneInfo.FindSystemTimeZoneById(timezone) : TimeZoneInfo.Local;
+            var cst = ELDService.GetTimezoneInfo(timezone);
             cst.IsDaylightSavingTime(Cyritro.Clock.UtcNow);
 
             if (cst.IsDaylightSavingTime(Cyritro.Clock.UtcNow))
