@@ -156,7 +156,7 @@ namespace Cyritro.Presentation.ELDDriver
                 driver = eldService.GetDriver(driverId);
             else
                 driver = eldService.GetDriver();
-            timeZoneInfo = TimeZoneInfo.FindSystemTimeZoneById(driver.DriverInfo.TimeZone) ?? TimeZoneInfo.Local;
+            timeZoneInfo = eldService.GetDriverTimezoneInfo(driver);
 
             DriverLogsTable logsTable = ServiceContainer.GetService<DriverLogsTable>();
             if(itemId > 0)
@@ -752,7 +752,7 @@ namespace Cyritro.Presentation.ELDDriver
             {
                 // With no logs loaded or no vehicle entered, the value is only checked against the
                 // live odometer, and only when the field matches the current vehicle.
-                if(vehicleIdEditText.Text.Equals(eldService.CurrentVehicle.VehicleID))
+                if(eldService.CurrentVehicle != null && vehicleIdEditText.Text.Equals(eldService.CurrentVehicle.VehicleID))
                 {
                     // Kilometres times 10 gives hectometres, then this becomes miles. For example,
                     // 160.9 km becomes 1609 hm, shown as 100.0 miles.
@@ -862,9 +862,10 @@ namespace Cyritro.Presentation.ELDDriver
 
         private void SetChangedFlag()
         {
-            // Only the first change after setup enables Save, based on the errors visible at that
-            // moment. Later edits do not reevaluate the button; IsValidated runs again on click.
-            if(isInitialized && !hasChanged)
+            // The first change after setup enables Save, based on the errors visible at that
+            // moment; while Save stays disabled, later changes reevaluate it. IsValidated runs
+            // again on click.
+            if(isInitialized && (!hasChanged || !SaveButton.Enabled))
             {
                 hasChanged = true;                
                 SaveButton.Enabled = !HasValidationErrors();
@@ -988,6 +989,7 @@ namespace Cyritro.Presentation.ELDDriver
                     {
                         currentLogItem.CoDriverID = coDriverEditText.Text;
                     }
+                    if(hasChanged) SetChangedFlag();
                 }
             } catch(Exception ex) {
                 Logger.Warn(this, sender, ex.Message, ex.StackTrace);
