@@ -70,14 +70,14 @@ namespace Cyritro.Presentation.EMS
 
             emsController = EngineContext.Engine.FindPlugin<EMSPlugin>("EMS").EmsController;
 
-            screenCellArrayList = emsController.layoutMessage.ScreenCellArrayList;
+            screenCellArrayList = new List<ScreenCell>(emsController.layoutMessage.ScreenCellArrayList);
             // The count is taken before padding, so it stays the real number of configured rows.
             screenEntryCount = screenCellArrayList.Count;
 
             //Adding empty slots to avoid index errors
             for (int i = screenEntryCount; i < 8; i++)
             {
-                // Pads the controller's own list in place to 8 cells, so the setup code below can
+                // Pads this page's copy of the list to 8 cells, so the setup code below can
                 // index any of the 8 rows.
                 screenCellArrayList.Add(new ScreenCell(Sm27DataType.NONE, Sm27UnitType.NONE));
             }
@@ -140,7 +140,7 @@ namespace Cyritro.Presentation.EMS
             {
                 case Resource.Id.menu__dtDismiss:
                     // Saves to the controller only when dismissed. Leaving any other way throws
-                    // the edits away, though the list stays padded.
+                    // the edits away.
                     emsScreenLayoutSetup.setUnitSystem(currentUnit);
                     emsScreenLayoutSetup.setScreenCellArrayList(getUIScreenCells(), true);
 
@@ -311,11 +311,12 @@ namespace Cyritro.Presentation.EMS
                 spinner.ItemSelected += (object sender, AdapterView.ItemSelectedEventArgs args) =>
                 {
                     // The event also fires when a selection is set in code. Comparing against the
-                    // starting position skips that first call, but a user going back to the
-                    // starting item is skipped as well.
+                    // starting position skips that first call; after any call the baseline is
+                    // cleared, so a user going back to the starting item is handled.
                     if (args.Position != initialSpinnerPosition) {
                         setIndividualUnitSpinnerLabel(getSpinnerRowPosition(spinner), false);
                     }
+                    initialSpinnerPosition = -1;
                 };
             }
         }
