@@ -46,6 +46,7 @@ namespace Cyritro.Presentation.EMS
                 clearTimerFlag = true;
                 return;
             }
+            clearTimerFlag = false;
 
             // A repeat of the icon already shown is ignored, so the tone and timer do not restart.
             if (currentPopupId == msgIconId)
@@ -84,6 +85,7 @@ namespace Cyritro.Presentation.EMS
         protected override void OnDestroy()
         {
             qubeConnectivityState.StateChanged -= QubeConnectionStateChangedEvent;
+            StopTimer();
             base.OnDestroy();
         }
         
