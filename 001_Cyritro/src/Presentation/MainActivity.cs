@@ -182,9 +182,8 @@ namespace Cyritro.Presentation
                     bundle = new Bundle();
                     bundle.PutBoolean("container", false);
                     IMessageService msgService = ServiceContainer.GetService<IMessageService>();
-                    // Indexing with [0] assumes the inbox holds at least one message whenever this
-                    // notification arrives.
-                    if (msgService != null && msgService.Inbox != null)
+                    // The first message is only selected when the inbox holds at least one message.
+                    if (msgService != null && msgService.Inbox != null && msgService.Inbox.Count > 0)
                         msgService.Inbox.SelectedItem = msgService.Inbox[0];
                     break;
             }
