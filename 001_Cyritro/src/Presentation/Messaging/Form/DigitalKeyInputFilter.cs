@@ -28,10 +28,10 @@ namespace Cyritro.Presentation.Messaging.Form
             int dstart,
             int dend)
             {
-                // Builds the candidate text by inserting the whole source at dstart; text in
-                // dstart..dend that a replacement would remove is left in place.
+                // Builds the candidate text by replacing dstart..dend with source start..end.
                 string sourceString = dest.ToString();
-                string destString = sourceString.Insert(dstart, source.ToString());
+                string destString = sourceString.Remove(dstart, dend - dstart)
+                    .Insert(dstart, source.ToString().Substring(start, end - start));
 
                 // Returning null tells Android to accept the change as typed; an empty string
                 // drops the new characters.
