@@ -212,6 +212,11 @@ namespace Cyritro.Service.Messaging
 				// LAUNCH MAP - from "Go to map" icon
 				msgItem = gotoMessageItem;
 			}
+			else if (msgItem == null)
+			{
+				// A canned or new form has no message to show.
+				return;
+			}
 
 			TextMessage orgTextMsg = msgItem.TextMessage;
 			Navigation.OnPrepareJob(orgTextMsg, go);

@@ -388,8 +388,11 @@ namespace Cyritro.Presentation.Messaging.Form
                 case Resource.Id.menu_map:
                     ShowMap(Item, true);
                     break;
+                case global::Android.Resource.Id.Home:
+                case Resource.Id.menu_reply:
+                    break;
                 default:
-                    // Every id not handled above, including the default reply (0) and the form
+                    // Every id not handled above, that is the default reply (0) and the form
                     // actions (1..n), ends up here.
                     ServiceContainer.GetService<FormService>().OpenReplyView(formHolder, Item, itemId); //4448
                     break;
@@ -400,7 +403,7 @@ namespace Cyritro.Presentation.Messaging.Form
 
         private void ShowMap(MessageItem item, bool go)
         {
-            if (formHolder.HasRouteField)
+            if (formHolder.HasRouteField && formMessage != null)
             {
                 // The route field's coordinates are copied onto the message before the map is
                 // shown, so the map uses the address entered in the form.
