@@ -15,6 +15,7 @@ namespace Android.App
 		bool created;
 		bool cancelable = true;
 		IDialogInterfaceOnDismissListener dismissListener;
+		Message dismissMessage;
 		IDialogInterfaceOnCancelListener cancelListener;
 
 		public Dialog (Context context) : this (context, 0)
@@ -54,6 +55,13 @@ namespace Android.App
 		public event EventHandler CancelEvent;
 
 		public void SetOnDismissListener (IDialogInterfaceOnDismissListener listener) => dismissListener = listener;
+
+		/// <summary>Replaces the dismiss listener by a message sent on dismiss; null sends none.</summary>
+		public void SetDismissMessage (Message msg)
+		{
+			dismissListener = null;
+			dismissMessage = msg;
+		}
 
 		public void SetOnCancelListener (IDialogInterfaceOnCancelListener listener) => cancelListener = listener;
 
@@ -131,6 +139,7 @@ namespace Android.App
 			IsShowing = false;
 			OnStop ();
 			dismissListener?.OnDismiss (this);
+			dismissMessage?.SendToTarget ();
 			DismissEvent?.Invoke (this, EventArgs.Empty);
 		}
 

@@ -101,6 +101,8 @@ namespace Cyritro.Presentation.Messaging.Form
 
         public override void OnDestroyView()
         {
+            if (Dialog != null && RetainInstance)
+                Dialog.SetDismissMessage(null);
             base.OnDestroyView();
         }
 
