@@ -78,7 +78,7 @@ namespace Cyritro.Presentation.Messaging
 						.PutExtra("com.cyritro.notify.ui.target", (messageCount == 1) ? "com.cyritro.notify.reading" : "com.cyritro.notify.inbox")
 						.AddFlags(ActivityFlags.SingleTop);
 
-                    var pendingIntent = PendingIntent.GetActivity(Android.App.Application.Context, 0, intent, PendingIntentFlags.OneShot);
+                    var pendingIntent = PendingIntent.GetActivity(Android.App.Application.Context, 0, intent, PendingIntentFlags.OneShot | PendingIntentFlags.UpdateCurrent);
 
                     var builder = new Notification.Builder(Android.App.Application.Context)
                           .SetContentIntent(pendingIntent)
