@@ -19,8 +19,8 @@ namespace Cyritro.Presentation
         {
             this.application = application;
             this.navigation = navigation;
-            // A second instance built while one is registered never registers itself, yet its
-            // Dispose can unregister the shared flag.
+            // A second instance built while one is registered never registers itself, and its
+            // Dispose leaves the shared flag alone.
             if (!registered)
             {
                 var actionFilter = new IntentFilter();
@@ -28,19 +28,22 @@ namespace Cyritro.Presentation
                 actionFilter.AddAction("com.dorleren.android.fleet.intent.action.SPEED_LIMIT_CHANGED");
                 application.RegisterReceiver(this, actionFilter);
                 registered = true;
+                ownsRegistration = true;
             }
         }
 
         public void Dispose()
         {
-            if (registered)
+            if (ownsRegistration)
             {
                 application.UnregisterReceiver(this);
                 registered = false;
+                ownsRegistration = false;
             }
         }
 
         private static bool registered;
+        private bool ownsRegistration;
 
         public override void OnReceive(Context context, Intent intent)
         {
