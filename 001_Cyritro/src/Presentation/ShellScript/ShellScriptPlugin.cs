@@ -151,16 +151,22 @@ namespace Cyritro.Presentation.ShellScript
                 BufferedReader stdError = new BufferedReader(
                     new InputStreamReader(proc.ErrorStream));
 
+                var errTask = System.Threading.Tasks.Task.Factory.StartNew(() =>
+                {
+                    String line = null;
+                    while ((line = stdError.ReadLine()) != null)
+                    {
+                        Logger.Error(TAG, "s: ", line);
+                    }
+                });
+
                 String s = null;
                 while ((s = stdInput.ReadLine()) != null)
                 {
                     Logger.Info(TAG, "s: ", s);
                 }
 
-                while ((s = stdError.ReadLine()) != null)
-                {
-                    Logger.Error(TAG, "s: ", s);
-                }
+                errTask.Wait();
                 plugin?.ShowShellStatusToast(ShellScriptStatus.Done);
             }
             catch (Exception ex)
