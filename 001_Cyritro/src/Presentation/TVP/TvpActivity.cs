@@ -179,11 +179,26 @@ namespace Cyritro.Presentation.TVP
 
         public static string GetRealPathFromURI(Context context, Android.Net.Uri uri)
         {
-            // Only media-provider document URIs are resolved here. Other document URIs fall
-            // through and return null.
+            // External storage, downloads and media-provider document URIs are resolved here.
+            // Other document URIs fall through and return null.
             if ((int)Build.VERSION.SdkInt >= 19 && DocumentsContract.IsDocumentUri(context, uri))
             {
-                if (isMediaDocument(uri))
+                if (isExternalStorageDocument(uri))
+                {
+                    string docId = DocumentsContract.GetDocumentId(uri);
+                    string[] split = docId.Split(':');
+                    if ("primary".Equals(split[0], StringComparison.OrdinalIgnoreCase))
+                        return Android.OS.Environment.ExternalStorageDirectory.AbsolutePath + "/" + split[1];
+                }
+                else if (isDownloadsDocument(uri))
+                {
+                    string id = DocumentsContract.GetDocumentId(uri);
+                    if (id.StartsWith("raw:"))
+                        return id.Substring(4);
+                    Android.Net.Uri contentUri = ContentUris.WithAppendedId(Android.Net.Uri.Parse("content://downloads/public_downloads"), long.Parse(id));
+                    return getDataColumn(context, contentUri, null, null);
+                }
+                else if (isMediaDocument(uri))
                 {
                     string docId = DocumentsContract.GetDocumentId(uri);
                     // A document id looks like "video:42", giving type "video" and id "42". An id
