@@ -2,6 +2,7 @@ using System;
 
 using Android.App;
 using Android.Content;
+using Android.Provider;
 
 using Evteza;
 using Evteza.Diagnostics;
@@ -133,9 +134,10 @@ namespace Cyritro.Presentation.TVP
         {
             try
             {
-                // The removed card's mount path is passed as the _data value, which matches only a
-                // row with that exact path.
+                // The removed card's file URI is passed as the _data value, and every video row
+                // under the card's path is removed as well.
                 MediaScanner.RemoveFileFromGallery(path);
+                application.ContentResolver.Delete(MediaStore.Video.Media.ExternalContentUri, "_data LIKE ?", new[] { Android.Net.Uri.Parse(path).Path.TrimEnd('/') + "/%" });
                 base.ScanVideoFiles();
             }
             catch (System.Exception) { }
