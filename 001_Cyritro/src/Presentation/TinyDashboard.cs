@@ -61,7 +61,7 @@ namespace Cyritro.Presentation
             // writes to a half-set group of views.
             if (this.updating)
                 return;
-            if (this.timeView != null)
+            if (this.timeView != null && this.loginTime != null)
             {
                 // The cast assumes the logon time is a LogonAccumulativeTime; any other type
                 // throws InvalidCastException here.
@@ -98,7 +98,7 @@ namespace Cyritro.Presentation
             this.timeView = dashboardLayout.FindViewById<TextView>(Resource.Id.tiny_working_time);
             // ServiceLevel is compared as an int, so the driver service exposes it as an integer
             // rather than as the enum.
-            if ((int)ServiceLevel.Simple == this.driverService.ServiceLevel)
+            if (this.driverService == null || (int)ServiceLevel.Simple == this.driverService.ServiceLevel)
             {
                 var driverstatusItems = dashboardLayout.FindViewById<RelativeLayout>(Resource.Id.driver_status_items);
                 driverstatusItems.Visibility = Android.Views.ViewStates.Gone;
