@@ -579,7 +579,8 @@ namespace Cyritro.Presentation.UpdateApp
                 {
                     Status.Value = UpdateStatus.Downloading;
                     StopTimer();
-                    DownloadApkFile(UFSettings.Url, true);
+                    if (!DownloadApkFile(UFSettings.Url, true))
+                        OtapDownloadError();
                 }
                 else if (SM57CheckReady)
                 {
@@ -609,6 +610,8 @@ namespace Cyritro.Presentation.UpdateApp
                             if (DownloadApkFile(UFSettings.Url, true))
                             {
                             }//if fails no choice. drop from download.
+                            else
+                                OtapDownloadError();
 
                         }
                     }
@@ -681,6 +684,7 @@ namespace Cyritro.Presentation.UpdateApp
             catch (Exception e)
             {
                 Evteza.Diagnostics.Logger.Warn(this, "CheckServerForUpdate", "Could not read '" + BadgeServerFile + "'", e.Message);
+                Status.Value = UpdateStatus.None;
                 return false;
             }
             // find name of server APK file and its version
@@ -833,6 +837,7 @@ namespace Cyritro.Presentation.UpdateApp
             {
 
                 Evteza.Diagnostics.Logger.Error(this, $"{exp}");
+                OtapDownloadError();
                 return;
             }
             OtapDownloadComplete();
@@ -856,6 +861,7 @@ namespace Cyritro.Presentation.UpdateApp
             {
 
                 Evteza.Diagnostics.Logger.Error(this, $"{exp}");
+                OtapDownloadError();
                 return;
             }
             UFUpdateAvailable.Value = false; //library below parser is using this..should have better way of handling
