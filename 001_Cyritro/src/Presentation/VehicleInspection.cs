@@ -61,6 +61,7 @@ namespace Cyritro.Presentation
                         viewManager.PreShowHomeAction = lastPreShowHomeAction;
                         return (int)ViewDefines.VehicleInspect;
                     }
+                    return dest;
                 }
             }
 
