@@ -67,6 +67,8 @@ namespace Cyritro.Presentation.Workflow
     private int headerItemCount = 0;
     View borderError;
     string statusLabel;
+    /// <summary> The signature view whose dialog this view last opened </summary>
+    WorkflowSignatureView activeSignatureView;
 
     #endregion
 
@@ -90,7 +92,24 @@ namespace Cyritro.Presentation.Workflow
       topHeader = rootView.FindViewById<LinearLayout>(Resource.Id.topHeaderLayout);
       mainFooterLayout = rootView.FindViewById<LinearLayout>(Resource.Id.mainFooterLayout);
 
+      WorkflowSignatureDialog.AcceptButtonPressed -= OnSignatureAccepted;
+      WorkflowSignatureDialog.AcceptButtonPressed += OnSignatureAccepted;
+
       return rootView;
+    }
+
+    public override void OnDestroyView()
+    {
+      WorkflowSignatureDialog.AcceptButtonPressed -= OnSignatureAccepted;
+      activeSignatureView = null;
+      base.OnDestroyView();
+    }
+
+    private void OnSignatureAccepted(object s, EventArgs e)
+    {
+      if (null == activeSignatureView) return;
+      UpdateUiEditbox(true, activeSignatureView);
+      activeSignatureView = null;
     }
 
     protected void BuildActionFields()
@@ -182,6 +201,7 @@ namespace Cyritro.Presentation.Workflow
           {
             var sv = sender as WorkflowSignatureView;
             var sigDialog = new WorkflowSignatureDialog(sv.SignatureField, f.Label, etDate, etTime, timeFormat);
+            activeSignatureView = signatureView;
             sigDialog.Show(FragmentManager);
           }
           else
@@ -193,12 +213,8 @@ namespace Cyritro.Presentation.Workflow
         // Click the signature view parent to launch signature dialog
         btnClear.Click += delegate (object s, EventArgs e) { signatureView.CallOnClick(); };
 
-        // A static event, so every signature view built here also subscribes to acceptances from
-        // any dialog.
-        WorkflowSignatureDialog.AcceptButtonPressed += (s, e) =>
-        {
-          UpdateUiEditbox(true, signatureView);
-        };
+        // Acceptance is handled once per view by OnSignatureAccepted, for the signature view whose
+        // dialog was opened.
       }
 
       tvDateLabel.Visibility = timeVisible ? ViewStates.Visible : ViewStates.Gone;
