@@ -50,8 +50,8 @@ namespace Cyritro.Presentation.Workflow
         {
             base.OnResume();
 
-            // Buttons are built on every resume and added to the holder without clearing it first,
-            // so views added on an earlier resume stay in place.
+            // Buttons are built on every resume; the holder is cleared first, so views added on an
+            // earlier resume are replaced.
             LoadManualTaskButton();
         }
 
@@ -71,6 +71,7 @@ namespace Cyritro.Presentation.Workflow
                 int cnt = 0;
                 int taskIndex = 0;
                 var layout = (LinearLayout)rootView.FindViewById(Resource.Id.workflowManualTaskButtonLayoutHolder);
+                layout.RemoveAllViews();
                 var buttonRowLayout = GetLayoutRow();
 
                 foreach (var t in tasks)
