@@ -48,9 +48,9 @@ namespace Cyritro.Presentation.Workflow
             acceptButton = rootView.FindViewById<Button>(Resource.Id.acceptNotificationButton);
             acceptButton.Click += (a, b) =>
             {
-                // The count is compared with ">", so accepting is still allowed when the accepted
-                // count equals the maximum.
-                if (wfs.GetAcceptedRouteList().Count > wfs.Fleet.MaxAcceptedRouteCount)
+                // The count is compared with ">=", so accepting is refused once the accepted
+                // count reaches the maximum.
+                if (wfs.GetAcceptedRouteList().Count >= wfs.Fleet.MaxAcceptedRouteCount)
                 {
                     wfs.PopupService.Popup<string>("ERROR", GetString(Resource.String.maxRouteCount));
                 }
