@@ -248,8 +248,7 @@ namespace Cyritro.Presentation.Workflow
         #region UI stuff
         public override void UpdateBundle(Android.OS.Bundle args)
         {
-            // This uses the fragment Arguments rather than the new bundle, because
-            // InitDisplayTaskId overwrites its parameter.
+            // This uses the new bundle, falling back to the fragment Arguments when it is null.
             InitDisplayTaskId(args);
             RefreshView();
         }
@@ -267,9 +266,8 @@ namespace Cyritro.Presentation.Workflow
 
         private void InitDisplayTaskId(Bundle bundle)
         {
-            // The passed bundle is always replaced with Arguments, so a new bundle has no effect
-            // on the id.
-            bundle = Arguments;
+            // A null bundle falls back to Arguments.
+            bundle = bundle ?? Arguments;
             string index = bundle != null ? bundle.GetString("taskIndexByGuid") : string.Empty;
             // An empty or missing id leaves displayTaskID as it was. If it stays Guid.Empty,
             // RefreshView draws only the header button state.
