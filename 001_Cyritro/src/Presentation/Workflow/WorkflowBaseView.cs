@@ -123,7 +123,7 @@ namespace Cyritro.Presentation.Workflow
                     break;
 
                 case Resource.Id.menu_workflow_search:
-                    jd.ShowView(WorkflowViewId.CurrentRouteView);
+                    jd.ShowView(WorkflowViewId.RouteSearchView);
                     break;
 
                 case Resource.Id.routePlanner:
