@@ -141,8 +141,8 @@ namespace Cyritro.Pwm
         }
 
         /// <summary>
-        /// PowerOn only closes the dialog. Every other case records the cause, then either arms the
-        /// timer in Prepare or restores the display.
+        /// PowerOn ends the countdown and closes the dialog. Every other case records the cause,
+        /// then either arms the timer in Prepare or restores the display.
         /// </summary>
         public void PowerStateChanged(PowerCase powerCase)
         {
@@ -150,7 +150,7 @@ namespace Cyritro.Pwm
 
             if (powerCase == PowerCase.PowerOn)
             {
-                ClosePopup();
+                StopPopup();
             }
             else
             {
