@@ -19,6 +19,7 @@ namespace Cyritro.Pwm
     {
         bool connectedToApi;
         bool isFleet770;
+        PowerManager.WakeLock screenWakeLock;
 
         private const string ActionScreenOff = "com.dorleren.android.fleet.intent.action.SCREEN_OFF";
 
@@ -55,6 +56,8 @@ namespace Cyritro.Pwm
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && screenWakeLock != null && screenWakeLock.IsHeld)
+                screenWakeLock.Release();
             // Unbinds only when a bind succeeded, since unbinding an unbound service would throw.
             if (connectedToApi && disposing)
             {
@@ -66,6 +69,8 @@ namespace Cyritro.Pwm
 
         public override void TurnOffDisplay()
         {
+            if (screenWakeLock != null && screenWakeLock.IsHeld)
+                screenWakeLock.Release();
             if (!IsScreenOn)
                 return;
 
@@ -119,11 +124,13 @@ namespace Cyritro.Pwm
                             }
                         }
                     }
-                    // The wake lock is acquired with no timeout and never released here, so the
-                    // screen is kept bright.
-                    PowerManager.WakeLock wakeLock = powerManager.NewWakeLock(WakeLockFlags.ScreenBright
-                      | WakeLockFlags.AcquireCausesWakeup, "tag");
-                    wakeLock.Acquire();
+                    // The wake lock is acquired with no timeout and held until the display is
+                    // turned off, so the screen is kept bright.
+                    if (screenWakeLock == null)
+                        screenWakeLock = powerManager.NewWakeLock(WakeLockFlags.ScreenBright
+                          | WakeLockFlags.AcquireCausesWakeup, "tag");
+                    if (!screenWakeLock.IsHeld)
+                        screenWakeLock.Acquire();
                 }
             }
             catch (System.Exception e)

@@ -14,16 +14,24 @@ namespace Android.OS
 
 		public sealed class WakeLock : Java.Lang.Object
 		{
+			int count;
+
 			internal WakeLock ()
 			{
 			}
 
+			public bool IsHeld => count > 0;
+
 			public void Acquire ()
 			{
+				count++;
 			}
 
 			public void Release ()
 			{
+				if (count == 0)
+					throw new Java.Lang.RuntimeException ("WakeLock under-locked");
+				count--;
 			}
 		}
 	}
