@@ -65,18 +65,19 @@ namespace Cyritro
                 {
                     var uri = RingtoneManager.GetDefaultUri(type);
                     r = RingtoneManager.GetRingtone(Android.App.Application.Context, uri);
+                    var tone = r;
                     if (r != null)
                     {
                         r.Play();
                         // Stops and releases the tone after 2000 ms, so each alert lasts at most
-                        // about two seconds. The null check covers a tone that was already
-                        // cleared.
+                        // about two seconds. Only the tone started by this call is stopped, and
+                        // r is cleared only if it still refers to that tone.
                         UIThreadRunnable.PostDelayed(() =>
                         {
-                            if (r == null) return;
-                            r.Stop();
-                            r.Dispose();
-                            r = null;
+                            tone.Stop();
+                            tone.Dispose();
+                            if (r == tone)
+                                r = null;
                         }, 2000);
                     }
                 }
