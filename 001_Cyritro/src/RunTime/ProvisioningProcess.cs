@@ -108,7 +108,7 @@ namespace Cyritro.RunTime
                     {
                         if (moveRoot)
                         {
-                            Directory.Delete(internalPath);
+                            Directory.Delete(internalPath, true);
                             Directory.Move(oldFolder, internalPath);
                         }
                     }
@@ -116,6 +116,7 @@ namespace Cyritro.RunTime
                     {
                         Log.Error(TAG, "DoProvisioning", "Could not revert root folder move.", ex.Message);
                     }
+                    saveExistingRootFolder = false;
                 }
             }
 
