@@ -16,7 +16,7 @@ namespace Cyritro.Usb.Uart
 
         readonly private int size;
         public int Size { get { return size; } }
-        public bool IsFull { get { return  count > size - MaxInputBufferSize; } }
+        public bool IsFull { get { return  count >= size - MaxInputBufferSize; } }
         public bool Empty { get { return count == 0; } }
         private object lockItem = new object();
 
