@@ -47,6 +47,8 @@ namespace Cyritro.Usb.Uart {
 				inputstream = new FileInputStream(filedescriptor);
 				if (!readEnabled && inputstream != null) {
 					readEnabled = true;
+					if(circleBuffer == null)
+						circleBuffer = new CircleBuffer(64 * 1024);
 					readThread = new Thread(Run);
 					readThread.Priority = ThreadPriority.AboveNormal;
 					readThread.Start();
