@@ -319,9 +319,8 @@ namespace Cyritro.Usb.Uart {
 					if(totalSize > 0) {
 						byte[] buf = packet;
 						for(int offset = 0; offset < totalSize;) {
-							// The chunk length is bounded by the array length, not totalSize, so a
-							// smaller totalSize still sends the whole last chunk.
-							int readLength = Math.Min(64, buf.Length - offset);
+							// The chunk length is bounded by both totalSize and the array length.
+							int readLength = Math.Min(64, Math.Min(totalSize, buf.Length) - offset);
 							if(readLength == 0) { break; }
 							System.Buffer.BlockCopy(buf, offset, packetBuffer, 0, readLength);
 							offset += readLength;
