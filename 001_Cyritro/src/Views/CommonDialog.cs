@@ -526,7 +526,7 @@ namespace Cyritro.Views
             if (Editors.Any())
                 result.InputResult = string.Join("\r", Editors.Select(e => e.DefaultText));
             if (DropDownItems.Any())
-                result.DropdownResult = DropDownItems[SelectedIndex];
+                result.DropdownResult = DropDownItems[Math.Max(SelectedIndex, 0)];
             if (ListViewItems.Any())
                 result.SelectedIndex = SelectedIndex;
             if (checkboxes.Any())
