@@ -156,6 +156,8 @@ namespace Cyritro.Views
             {
                 foreach (var content in commonDialog.ContentTextList)
                 {
+                    if (String.IsNullOrEmpty(content.Content))
+                        continue;
                     // HTML entries show the dialog icon and keep the default width. Plain entries
                     // resize the dialog to DialogPercentage of the screen width instead.
                     if (content.IsHtml)
@@ -343,6 +345,8 @@ namespace Cyritro.Views
             // Delegates to the overload below, then overrides its centered 18sp style with
             // top-left 20sp.
             AddContent(content, false, -1);
+            if (String.IsNullOrEmpty(content))
+                return this;
             notifyTextView.Gravity = GravityFlags.Top | GravityFlags.Left;
             notifyTextView.SetTextSize(ComplexUnitType.Sp, 20);
             return this;
