@@ -80,7 +80,8 @@ namespace Cyritro.Views
 
             if (audioManager != null)
             {
-                // Only drops the reference, and the next PlaySound looks the manager up again.
+                // Gives up audio focus and drops the reference, and the next PlaySound looks the manager up again.
+                audioManager.AbandonAudioFocus(this);
                 audioManager = null;
             }
         }
