@@ -164,6 +164,8 @@ namespace Evteza.Client.Hub {
                 } else {
                     transmitManager.NotifySentMessage(sendingItem.Smdp);
                 }
+            } else {
+                return;
             }
 
 			if (transmitManager.RetryDebug) {
