@@ -71,6 +71,10 @@ namespace Evteza.Client.Hub
         public override QueueElement Dequeue()
         {
             QueueElement element = this.Peek();
+            if (element == null)
+            {
+                return null;
+            }
             this.Remove(element);
             Purge(element.Smdp);
             return element;
