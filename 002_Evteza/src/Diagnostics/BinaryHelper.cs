@@ -33,7 +33,7 @@ namespace Evteza.Diagnostics
 
     public string DumpString(string binary, string prompt)
     {
-      var binaryEx = binary.ToCharArray().Select(c => System.Convert.ToInt16(c)).ToArray();
+      var binaryEx = binary.ToCharArray().Select(c => unchecked((short)c)).ToArray();
       // Setting this changes the row width for later DumpData calls on the same instance too.
       this.EditingCharsInLine = 16;
       return this.DumpData<short>(binaryEx, prompt);
