@@ -133,8 +133,11 @@ namespace Evteza.Diagnostics
         // Merge or TryMerge moves them.
         if (traceChangedAction == null)
         {
-          base.Add(newLine);
-          CheckLimitation();
+          lock (this)
+          {
+            base.Add(newLine);
+            CheckLimitation();
+          }
         }
         else
         {
@@ -189,6 +192,8 @@ namespace Evteza.Diagnostics
       {
         AddRange(logCache);
         logCache.Clear();
+        while (Count >= MAX_LINES)
+          CheckLimitation();
       }
       return true;
     }
