@@ -37,6 +37,7 @@ namespace Evteza.IO
 
     private bool modified = false;
     long modifiedBeginTime = 0;
+    private volatile int changeCount = 0;
     public virtual bool Modified
     {
       get { return modified; }
@@ -45,6 +46,7 @@ namespace Evteza.IO
         modified = value;
         if (modified)
         {
+          changeCount++;
           if (worker == null)
           {
             // The first change creates the timer and starts the max-period clock.
@@ -67,7 +69,16 @@ namespace Evteza.IO
       if (this.Storage == null) return;
       modifiedBeginTime = DateTimeHelper.GetTimeSecs(DateTime.UtcNow);
       // Writing runs on a background task, so Save returns before the file is written.
-      System.Threading.Tasks.Task.Factory.StartNew(()=>this.Storage.Save());
+      int savedCount = changeCount;
+      var storage = this.Storage;
+      System.Threading.Tasks.Task.Factory.StartNew(() => {
+        storage.Save();
+        // A change made while writing is marked again so it gets written later.
+        if (changeCount != savedCount) {
+          storage.Modified = true;
+          this.Modified = true;
+        }
+      });
     }
 
     public void UpdateChanges(ScheduleTask task = null) {
