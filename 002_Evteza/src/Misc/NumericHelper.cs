@@ -15,10 +15,11 @@ namespace Evteza.Misc
 		public static decimal ToDecimal(string value, decimal defaultValue = 0)
 		{
 			var ret = defaultValue;
-			// TryParse writes 0 to ret on failure, so defaultValue survives only if the fallback
-			// branch is skipped. In that case the method actually returns 0.
-			if (!decimal.TryParse(value, NumberStyles.Any, CultureInfo.InvariantCulture, out ret))
+			// TryParse writes 0 to ret on failure, so defaultValue is restored before the fallback
+			// branch runs.
+			if (!decimal.TryParse(value, NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out ret))
 			{
+				ret = defaultValue;
 				if (!string.IsNullOrEmpty(value) && (CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator != CultureInfo.InvariantCulture.NumberFormat.NumberDecimalSeparator))
 				{
 					if (value.Contains(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator))
@@ -37,8 +38,9 @@ namespace Evteza.Misc
 		public static double ToDouble(string value, double defaultValue = 0)
 		{
 			var ret = defaultValue;
-			if (!double.TryParse(value, NumberStyles.Any, CultureInfo.InvariantCulture, out ret))
+			if (!double.TryParse(value, NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out ret))
 			{
+				ret = defaultValue;
 				if (!string.IsNullOrEmpty(value) && (CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator != CultureInfo.InvariantCulture.NumberFormat.NumberDecimalSeparator))
 				{
 					if (value.Contains(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator))
@@ -57,8 +59,9 @@ namespace Evteza.Misc
 		public static float ToFloat(string value, float defaultValue = 0)
 		{
 			var ret = defaultValue;
-			if (!float.TryParse(value, NumberStyles.Any, CultureInfo.InvariantCulture, out ret))
+			if (!float.TryParse(value, NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out ret))
 			{
+				ret = defaultValue;
 				if (!string.IsNullOrEmpty(value) && (CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator != CultureInfo.InvariantCulture.NumberFormat.NumberDecimalSeparator))
 				{
 					if (value.Contains(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator))
