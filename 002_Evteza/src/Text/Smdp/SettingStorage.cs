@@ -26,13 +26,14 @@ namespace Evteza.Text.Smdp {
             // even when writing throws, so a failed save is not retried until the next change.
             if (Modified == false) return;
             try {
-                var writer = new StreamWriter(smdpFilePath);
                 var output = new StringBuilder();
                 // Each handler appends its own lines, so the file order follows the dictionary's
                 // value order.
                 settings.Values.ToList().ForEach(h => { h.Save(output); });
-                writer.Write(output.ToString());
-                writer.Close();
+                using (var writer = new StreamWriter(smdpFilePath)) {
+                    writer.Write(output.ToString());
+                    writer.Close();
+                }
             } finally {
                 Modified = false;
             }
