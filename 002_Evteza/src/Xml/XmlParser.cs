@@ -145,9 +145,10 @@ namespace Evteza.Xml
           else if (stream != null)
           {
             tw = new XmlTextWriter(stream, Encoding.UTF8);
-            // Writing starts at the beginning of the stream, so an existing MemoryStream is
+            // A seekable stream is rewound, so an existing MemoryStream is
             // overwritten from the start.
-            stream.Position = 0;
+            if (stream.CanSeek)
+              stream.Position = 0;
           }
           else
             tw = new XmlTextWriter(xmlFilePath, Encoding.UTF8);
