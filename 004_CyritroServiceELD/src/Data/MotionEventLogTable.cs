@@ -250,9 +250,9 @@ WHERE ID = @id
 		/// </summary>
 		protected bool Insert (EventLogItem item)
         {
-            // Starts true, so if ExecuteNonQuery throws, result stays true and the id lookup still
-            // runs.
-            bool result = true;
+            // Starts false, so if ExecuteNonQuery throws, result stays false and the id lookup is
+            // skipped.
+            bool result = false;
 
 			string command = @"insert into [{0}] (VehicleID,EventTimeUTC,EventType,EventSource,Latitude,Longitude,Location,Odometer,EngineHours)
 VALUES (@vehicleid,@eventtimeutc,@eventtype,@eventsource,@latitude,@longitude,@location,@odometer,@enginehours)";
