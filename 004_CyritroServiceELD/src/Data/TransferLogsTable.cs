@@ -49,8 +49,7 @@ namespace Cyritro.Service.ELD.Data
 			AddColumn ("Method", ColType.Integer, notNull : false, defaultValue : "0");
 			AddColumn ("Comment", ColType.Text);
 			// The NOT NULL constraint with default "" applies only when the column is left out.
-			// Save always sends this column, and an empty ELDID becomes NULL, which this
-			// constraint can reject.
+			// Save always sends this column, so a missing ELDID is sent as "".
 			AddColumn ("ELDID", ColType.Text, notNull : true, defaultValue : "");
 			AddColumn ("Latitude",ColType.Decimal, notNull : true);
 			AddColumn ("Longitude", ColType.Decimal, notNull : true);
@@ -179,7 +178,7 @@ VALUES(@driverId,@requestTime,@method,@comment,@eldID,@latitude,@longitude,@comp
 					command.Parameters.Add(getDateTimeParameter("@requestTime", item.RequestTime));
 					command.Parameters.Add(CreateParameter("@method", DbType.Int32, (int)item.Method));
 					command.Parameters.Add(getStringParameter("@comment", item.Comment));
-					command.Parameters.Add(getStringParameter("@eldID", item.ELDID));
+					command.Parameters.Add(CreateParameter("@eldID", DbType.String, item.ELDID ?? ""));
 					command.Parameters.Add(CreateParameter("@latitude" ,DbType.Decimal, item.Latitude));
 					command.Parameters.Add(CreateParameter("@longitude" ,DbType.Decimal, item.Longitude));
 					command.Parameters.Add(getDateTimeParameter("@completedTime", item.CompletedTime));
@@ -250,7 +249,7 @@ WHERE ID = @id
 					command.Parameters.Add(getDateTimeParameter("@requestTime", item.RequestTime));
 					command.Parameters.Add(CreateParameter("@method", DbType.Int32, (int)item.Method));
 					command.Parameters.Add(getStringParameter("@comment", item.Comment));
-					command.Parameters.Add(getStringParameter("@eldID", item.ELDID));
+					command.Parameters.Add(CreateParameter("@eldID", DbType.String, item.ELDID ?? ""));
 					command.Parameters.Add(CreateParameter("@latitude" ,DbType.Decimal, item.Latitude));
 					command.Parameters.Add(CreateParameter("@longitude" ,DbType.Decimal, item.Longitude));
 					command.Parameters.Add(getDateTimeParameter("@completedTime", item.CompletedTime));
