@@ -114,7 +114,7 @@ namespace Cyritro.Service.ELD.Data
                 using (var conn = new SqliteConnection(db.ConnectionString))
                 {
                     conn.Open();
-                    data = Select(conn, string.Format("SELECT `_rowid_`, * FROM `{0}` WHERE  `_rowid_` > ? ORDER BY [StatusTime] Desc", Name), CreateParameter(DbType.Int32, usersToKeep));
+                    data = Select(conn, string.Format("SELECT `_rowid_`, * FROM `{0}` ORDER BY [StatusTime] Desc LIMIT -1 OFFSET ?", Name), CreateParameter(DbType.Int32, usersToKeep));
                     conn.Close();
                 }
             }
@@ -255,7 +255,7 @@ namespace Cyritro.Service.ELD.Data
             List<TSCode> tsCodes = new List<TSCode>();
             addTsCode("Ts1005", string.IsNullOrEmpty(item.DriverID), ref tsCodes);
             addTsCode("Ts1006", string.IsNullOrEmpty(item.Password) || ((item.DriverInfo != null) && string.IsNullOrEmpty(item.DriverInfo.Password)), ref tsCodes);
-            addTsCode("Ts1007", string.IsNullOrEmpty(item.Realname.TrimEnd()), ref tsCodes);
+            addTsCode("Ts1007", string.IsNullOrWhiteSpace(item.Realname), ref tsCodes);
             popupService.Popup("Diagnostics.DataRecording", tsCodes);
 
         }
