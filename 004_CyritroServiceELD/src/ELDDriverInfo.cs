@@ -914,13 +914,14 @@ namespace Cyritro.Service.ELD
                 RegulationIndex = smdp.GetInt(++index);
 
 				// Optional trailing fields let shorter messages still parse. Count is a field
-				// count and index is zero-based, so Count >= index + 2 means both index + 1 and
-				// index + 2 exist. The comment and label are read only as a pair. Otherwise both
-				// keep their current values, "Hyrail" on a fresh instance.
+				// count and index is zero-based, so Count >= index + 2 means index + 1 exists.
+				// The label is read only after the comment. A missing one keeps its current
+				// value, "Hyrail" on a fresh instance.
 				if (smdp.Count >= index + 2)
 				{
 					ExemptDrivingComment = smdp[++index];
-					ExemptDrivingLabel = smdp[++index];
+					if (smdp.Count >= index + 2)
+						ExemptDrivingLabel = smdp[++index];
 				}
 				// With no field left, the option is explicitly reset to AfterFirstRest rather than
 				// left at its previous value.
