@@ -353,7 +353,7 @@ namespace Cyritro.Service.ELD
             this.LastFullCalculateUTC = DateTime.MinValue;
             DriverInfo = driverInfo;
             Logs = new List<ELDDriverLog>(DriverInfo.LogLength + 1);
-            TimeZoneInfo timeZone = string.IsNullOrEmpty(DriverInfo.TimeZone) ? System.TimeZoneInfo.Local : System.TimeZoneInfo.FindSystemTimeZoneById(DriverInfo.TimeZone);
+            TimeZoneInfo timeZone = ELDService.GetTimezoneInfo(DriverInfo.TimeZone);
             this.logsSummaryDate = DateTimeHelper.GetLocalMidnightUTC(Clock.UtcNow, timeZone);
             // Noon is used as the anchor so that stepping back by whole days cannot land on the
             // wrong date across a DST change before the midnight is taken again.
@@ -372,8 +372,7 @@ namespace Cyritro.Service.ELD
         {
             bool isFixNeeded = false;
             int fixWeekDays = 0;
-            var driverTimeZone = string.IsNullOrEmpty(this.DriverInfo.TimeZone) ? System.TimeZoneInfo.Local : System.TimeZoneInfo.FindSystemTimeZoneById(this.DriverInfo.TimeZone);
-            if (driverTimeZone == null) driverTimeZone = System.TimeZoneInfo.Local;
+            var driverTimeZone = ELDService.GetTimezoneInfo(this.DriverInfo.TimeZone);
             this.logsSummaryDate = DateTimeHelper.GetLocalMidnightUTC(Clock.UtcNow, driverTimeZone);
             DateTime now = DateTimeHelper.GetLocalMidnightUTC(Clock.UtcNow, driverTimeZone).AddHours(12);
 
@@ -385,7 +384,7 @@ namespace Cyritro.Service.ELD
                 fixWeekDays = DateTimeHelper.DaysBetween(Logs[0].Date, now);
             }
 
-            for (int index = 0; index <= fixWeekDays - 1; index++)
+            for (int index = 0; index <= Math.Min(fixWeekDays, Logs.Count) - 1; index++)
             {
                 isFixNeeded = true;
                 ELDDriverLog aLog = new ELDDriverLog(DateTimeHelper.GetLocalMidnightUTC(now.AddDays(-index), driverTimeZone), this);
@@ -431,8 +430,7 @@ namespace Cyritro.Service.ELD
                         Logs[index].Calculate();
                     }
                 }
-                var driverTimeZone = string.IsNullOrEmpty(this.DriverInfo.TimeZone) ? System.TimeZoneInfo.Local : System.TimeZoneInfo.FindSystemTimeZoneById(this.DriverInfo.TimeZone);
-                if (driverTimeZone == null) driverTimeZone = System.TimeZoneInfo.Local;
+                var driverTimeZone = ELDService.GetTimezoneInfo(this.DriverInfo.TimeZone);
                 DateTime midNightUTC = DateTimeHelper.GetLocalMidnightUTC(Clock.UtcNow, driverTimeZone);
                 var driverLogDatabase = Evteza.ServiceContainer.GetService<DriverLogsTable>();
                 // The window runs from midnight minus the longer of the two cycle lengths up to
