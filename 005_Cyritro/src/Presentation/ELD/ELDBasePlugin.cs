@@ -1176,11 +1176,13 @@ namespace Cyritro.Presentation.ELD
         }
 
         /// <summary>
-        /// user is dereferenced below even when null, so an unknown driver ID throws.
+        /// An unknown or empty driver ID shows no panel.
         /// </summary>
         public void ShowDriverPanel(string driverId)
         {
             ELDDriverUser user = eldService.GetDriver(driverId);
+            if (user == null)
+                return;
             viewArgs vargs = new viewArgs();
             if (user != null)
             {
@@ -1774,7 +1776,7 @@ namespace Cyritro.Presentation.ELD
             var driver = eldService.GetDriver();
             // Prompts only when the active driver is Driving and that status began exactly one
             // second after the unassigned segment ended, which marks it as directly preceding.
-            if(driver == null || driver.Status != StatusCode.Driving || driver.StatusTime.AddSeconds(-1) != endUdt.StatusTime)
+            if(driver == null || endUdt == null || driver.Status != StatusCode.Driving || driver.StatusTime.AddSeconds(-1) != endUdt.StatusTime)
                 return;
 
             Logger.Debug(this, "New Preceding unassigned use detected", startUdt, endUdt);
