@@ -64,8 +64,7 @@ namespace Cyritro.MNav.EMS
         {
             Logger.Log(this, EmsLogMask, "Hearbeat(): {0}", dcuConnectionState.Value);
 
-            // The first message after a loss only sets the state to connected; the timer starts
-            // with the next message.
+            // The first message after a loss sets the state to connected and starts the timer.
             if (dcuConnectionState.Value == true)
             {
                 StopHeartbeatTimer();
@@ -74,6 +73,7 @@ namespace Cyritro.MNav.EMS
             else
             {
                 dcuConnectionState.Value = true;
+                StartHeartbeatTimer();
             }
             
         }
