@@ -176,6 +176,7 @@ namespace Cyritro.MNav.Setup
                     break;
                 case Sm27DataType.VEHICLE_ODOMETER:
                 case Sm27DataType.VEHICLE_TRIP_DISTANCE:
+                case Sm27DataType.BRAKING_DISTANCE_TRIP:
                     unitType = (unit == UnitSupport.US || unit == UnitSupport.UK) ? Sm27UnitType.MILES : Sm27UnitType.KILOMETER;
                     break;
                 case Sm27DataType.WHEEL_BASED_SPEED:
