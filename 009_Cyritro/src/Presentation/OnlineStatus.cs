@@ -41,6 +41,8 @@ namespace Cyritro.Presentation
 				IgnitionState.StateChanged += OnIgnition;
 
 				qubeDevice = ServiceContainer.GetService<QubeDevice>();
+				if (IgnitionState.Value)
+					tripBeginOdometer = qubeDevice.EventService.EventOdometer;
 
         // Restores the last trip distance so it survives a restart.
         tripEndDistance = RuntimeEnvironment.This.Config.MainSector.GetInt(LastTripDist);
