@@ -111,6 +111,14 @@ namespace Evteza.Maps
             return base.Equals(obj);
         }
 
+        public override int GetHashCode()
+        {
+            unchecked
+            {
+                return (Latitude.GetHashCode() * 397) ^ Longitude.GetHashCode();
+            }
+        }
+
         public override string ToString()
         {
             return ToString("0.0000");
