@@ -64,7 +64,7 @@ namespace Evteza.Maps
         /// <param name="metres">Meteres.</param>
         public static decimal MetersToInches(decimal metres)
         {
-            return (metres * 39.700874015748M);
+            return (metres * 39.37007874015748M);
         }
 
         /// <summary>
@@ -136,7 +136,7 @@ namespace Evteza.Maps
         /// <param name="nm">Nautical miles.</param>
         public static decimal NmToMiles(decimal nm)
         {
-            return (nm * 1151M);
+            return (nm * 1.151M);
         }
 
         //Converts fraction degrees to degrees
@@ -226,14 +226,16 @@ namespace Evteza.Maps
         /// <returns>An angle that is in -90 to 90 range.</returns>
         public static double FixLatitudinalAngle(double angle)
         {
+            angle = FixLongitudinalAngle(angle);
+
             while (angle < -90)
             {
-                angle += 90;
+                angle = -180 - angle;
             }
 
             while (angle > 90)
             {
-                angle -= 90;
+                angle = 180 - angle;
             }
 
             return angle;
@@ -437,9 +439,9 @@ namespace Evteza.Maps
                 case Units.Kilometers:
                     return (double)NmToMeters((decimal)distance) / 1000;
                 case Units.Knots:
-                    return (double)ToDecimal((decimal)distance) / 1000;
+                    return (double)ToDecimal((decimal)distance);
                 case Units.Miles:
-                    return (double)NmToMiles((decimal)distance) / 1000;
+                    return (double)NmToMiles((decimal)distance);
             }
 
             return distance;
