@@ -49,8 +49,9 @@ namespace Cyritro.Language
 
         public void Change(int langCode)
         {
-            // This path ignores Loaded and SelectedLang, so it always reloads and never updates
-            // them.
+            // This path ignores Loaded and SelectedLang, so it always reloads; it clears Loaded so
+            // a later load by name is not skipped.
+            Loaded = false;
             LoadStringFromResource(langCode);
         }
 
