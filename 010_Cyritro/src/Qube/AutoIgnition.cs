@@ -199,12 +199,12 @@ namespace Cyritro.Qube
 		{
 			float speed = Place.ToKiloMeter(this.avgSpeed.Value);
             // 어떤 최소 조건을 만족해 시동이 먼저 꺼지지 않도록 함.
-			if(speed >= IgnitionOnSpeedThreshold){
+			if(speed > IgnitionOffSpeedThreshold){
 				beginIgnitionOffTime=DateTimeHelper.GetTimeSecs(System.DateTime.UtcNow);
                 return;
 			}
 
-            // Speeds between the off and on thresholds neither reset the timer nor switch off.
+            // Speeds above the off threshold reset the timer; lower speeds switch off once it expires.
             // E.g. at 1 km/h for more than 180 s, ignition goes off.
             if (speed <= IgnitionOffSpeedThreshold && DateTimeHelper.GetTimeSecs(System.DateTime.UtcNow) - beginIgnitionOffTime > IgnitionOffTimeThreshold) {
 				ChangeIgnitionState(false, $"{IgnitionOffTimeThreshold/60} mins the speed was less than {IgnitionOffSpeedThreshold} km/h");
