@@ -193,7 +193,7 @@ namespace Cyritro.Qube
 							if (N1 > 0x00)
 								++cn;
 						}
-						else if ((N1 > 0x00) && (N2 < 0x00))
+						else if (N2 < 0x00)
 						{
 							if (cross < 0x00)
 								++cn;
@@ -342,7 +342,7 @@ namespace Cyritro.Qube
 
 
 		/// <summary>
-		/// The bounds are built on absolute coordinate values. The sign of each extreme is kept in
+		/// The bounds are built on signed coordinate values. The sign of each extreme is also kept in
 		/// the geofence's flags, above bit 0 (the popup bit).
 		/// </summary>
 		internal class IntRectangle
@@ -365,60 +365,60 @@ namespace Cyritro.Qube
 			{
 				int i;
 
-				topLeft.X = Math.Abs(geo.p[0].X);
+				topLeft.X = geo.p[0].X;
 				for (i = 0; i < geo.Count; i++)
 				{
-					if (Math.Abs(geo.p[i].X) < topLeft.X)
+					if (geo.p[i].X < topLeft.X)
 					{
 						if (geo.p[i].X != Math.Abs(geo.p[i].X))
 							geo.flags |= GFF_TLXNEG;
 						else
 							geo.flags &= ~(GFF_TLXNEG);
 
-						topLeft.X = Math.Abs(geo.p[i].X);
+						topLeft.X = geo.p[i].X;
 					}
 				}
 
-				topLeft.Y = Math.Abs(geo.p[0].Y);
+				topLeft.Y = geo.p[0].Y;
 				for (i = 0; i < geo.Count; i++)
 				{
-					if (Math.Abs(geo.p[i].Y) < topLeft.Y)
+					if (geo.p[i].Y < topLeft.Y)
 					{
 						if (geo.p[i].Y != Math.Abs(geo.p[i].Y))
 							geo.flags|= GFF_TLYNEG;
 						else
 							geo.flags &= ~(GFF_TLYNEG);
 
-						topLeft.Y = Math.Abs(geo.p[i].Y);
+						topLeft.Y = geo.p[i].Y;
 					}
 				}
 
 
-				bottomRight.X = Math.Abs(geo.p[0].X);
+				bottomRight.X = geo.p[0].X;
 				for (i = 0; i < geo.Count; i++)
 				{
-					if (Math.Abs(geo.p[i].X) > bottomRight.X)
+					if (geo.p[i].X > bottomRight.X)
 					{
 						if (geo.p[i].X != Math.Abs(geo.p[i].X))
 							geo.flags |= GFF_BRXNEG;
 						else
 							geo.flags &= ~(GFF_BRXNEG);
 
-						bottomRight.X = Math.Abs(geo.p[i].X);
+						bottomRight.X = geo.p[i].X;
 					}
 				}
 
-				bottomRight.Y = Math.Abs(geo.p[0].Y);
+				bottomRight.Y = geo.p[0].Y;
 				for (i = 0; i < geo.Count; i++)
 				{
-					if (Math.Abs(geo.p[i].Y) > bottomRight.Y)
+					if (geo.p[i].Y > bottomRight.Y)
 					{
 						if (geo.p[i].Y != Math.Abs(geo.p[i].Y))
 							geo.flags |= GFF_BRYNEG;
 						else
 							geo.flags &= ~(GFF_BRYNEG);
 
-						bottomRight.Y = Math.Abs(geo.p[i].Y);
+						bottomRight.Y = geo.p[i].Y;
 					}
 				}
 
@@ -426,8 +426,8 @@ namespace Cyritro.Qube
 
 			internal bool Contains(IntPoint point)
 			{
-				var x = Math.Abs(point.X);
-				var y = Math.Abs(point.Y);
+				var x = point.X;
+				var y = point.Y;
 
 				// The comparisons are strict, so a point lying exactly on the box edge is outside.
 				var conY = (y < bottomRight.Y) && (y > topLeft.Y);
