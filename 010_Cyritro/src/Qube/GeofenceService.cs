@@ -51,7 +51,10 @@ namespace Cyritro.Qube
 
 			SmdpDispatcher.This.Add("p", (t, s) =>
 			{
-				ParseMessage(t, s);
+				lock (geofences)
+				{
+					ParseMessage(t, s);
+				}
 				// Saving is debounced. The task sleeps 10 s for as long as new changes keep
 				// arriving, then saves once. The startSavingTask flag keeps a second task from
 				// starting.
@@ -195,7 +198,7 @@ namespace Cyritro.Qube
 					{
 						working = new Geofence(this, geoId);
 						working.Crc = working.Sum();
-						geofences.Add(geoId, working);
+						geofences[geoId] = working;
 					}
 					isAdd = true;
 					bChanged = true;
@@ -350,6 +353,8 @@ namespace Cyritro.Qube
 			try
 			{
 				var bld = new StringBuilder();
+				lock (geofences)
+				{
 
 				foreach (var geo in geofences.Values)
 				{
@@ -357,6 +362,7 @@ namespace Cyritro.Qube
 						.Format(geo.ToString());
 					
 					bld.Append(outmsg.Text);
+				}
 				}
 
 				System.IO.File.WriteAllText(RuntimeEnvironment.This.GetConfigFilePath("geo.smdp"), bld.ToString());
