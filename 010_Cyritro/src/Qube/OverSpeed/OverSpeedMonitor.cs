@@ -101,7 +101,7 @@ namespace Cyritro.Qube.OverSpeed
 
             if (production) {
                 //Samplingjob may receives Pending events when system busy, which cause this overSpeedChecker misoperation.
-                if ((int)(DateTime.UtcNow - lastSampleTime).TotalSeconds < SamplePeriod) {
+                if ((DateTime.UtcNow - lastSampleTime).TotalSeconds < SamplePeriod) {
                     return; //discard too soon event
                 }
             }
