@@ -147,7 +147,7 @@ namespace Cyritro.Service.Diagnostic
 			list.Add(gpsStatus);
 			list.Add(LangCode.Format("{0:F5}", Latitude));
 			list.Add(LangCode.Format("{0:F5}", Longitude));
-			list.Add(Heading.ToString());
+			list.Add(Heading.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			list.Add(LangCode.Format("{0:F1}", Speed));
 			list.Add((HwStatus ? "1" : "0"));
 			list.Add(EventCounter.ToString());
