@@ -102,12 +102,12 @@ namespace Cyritro.Service.Driver
             // Only default, log-on and log-off come from the message; the current status at index
             // 3 is never parsed.
             for (int i = 0; i < 3; i++) {
-                // A missing field reads as -2000000 and must then match a parsed status id like
-                // any other value.
+                // A missing field reads as -2000000, the disabled id; any other value must match a
+                // parsed status id.
                 int index1 = smdp.GetInt (index++, -2000000);
                 statusKeepers [i].SetId (index1);
 
-                if (!items.ContainsKey (index1)) {
+                if (index1 != DriverStatusKeeper.CONST_ID && !items.ContainsKey (index1)) {
                     smdp.Reason = SmdpMessage.AckReason.INVALID_DATA;
                     return false;
                 } 
@@ -156,7 +156,7 @@ namespace Cyritro.Service.Driver
 
         public int GetStatusPosition (int id)
         {
-            return items.Keys.ToList ().Find (k => {
+            return items.Keys.ToList ().FindIndex (k => {
                 return k == id;
             });
         }
