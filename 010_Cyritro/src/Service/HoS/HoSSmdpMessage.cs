@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 using Evteza;
 using Evteza.Text.Smdp;
@@ -141,7 +142,7 @@ namespace Cyritro.Service.HoS
             ServiceContainer.TryGetService<IHosEmsTranlatorService>(out emsTranslator);
 
             double hdopRounded = Math.Floor ((double)(this.gpsProvider.Hdop * 10f)) / 10;
-            string hdopText = hdopRounded.ToString ("0.#");
+            string hdopText = hdopRounded.ToString ("0.#", CultureInfo.InvariantCulture);
             Satellites_HDOP = string.Format ("{0}/{1}/{2}", this.gpsProvider.GpsFix, this.gpsProvider.Satellites, hdopText);
 
             Heading = string.Format("{0:##0}", this.gpsProvider.Bearing);
