@@ -43,6 +43,8 @@ namespace Cyritro.Service.JDS
 				isNavigating = value;
 				if (isNavigating)
 					RouteChanged(RouteChangeState.Created);
+				else if (destination != null && IsDestination)
+					OnArrive();
 				else RouteChanged(RouteChangeState.Cancel);
 			}
 		}
@@ -182,7 +184,7 @@ namespace Cyritro.Service.JDS
 				TestRunState();
 			}
 
-			if (seconds % (EtaTolerance * 60) == 0 && IsNavigating)
+			if (EtaTolerance > 0 && seconds % (EtaTolerance * 60) == 0 && IsNavigating)
 			{
 				UpdateTime();
 			}
