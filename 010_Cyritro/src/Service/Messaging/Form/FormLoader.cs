@@ -122,6 +122,7 @@ namespace Cyritro.Service.Messaging.Form
             }
             catch (Exception)
             {
+                FormHolder = null;
             }
         }
 
