@@ -11,8 +11,8 @@ namespace Cyritro.Service.Messaging.Form
 {
     /// <summary>
     /// Process-wide cache of form definitions keyed by DefId and of loaded form layouts keyed by
-    /// name. Outstanding server requests are tracked per key. None of these dictionaries is locked,
-    /// yet QueryForm reaches them from worker threads.
+    /// name. Outstanding server requests are tracked per key. The definition and request
+    /// dictionaries are guarded by syncRoot, since QueryForm reaches them from worker threads.
     /// </summary>
     public class FormStorage
     {
@@ -28,6 +28,7 @@ namespace Cyritro.Service.Messaging.Form
 
         private readonly Dictionary<String, FormHolder> formHolders = new Dictionary<String, FormHolder>();
         private readonly Dictionary<int, FormBase> formBases = new Dictionary<int, FormBase>();
+        private readonly object syncRoot = new object();
         public Dictionary<int, FormBase> FormBases { get { return formBases; } }
 
         /// <summary>
@@ -90,6 +91,7 @@ namespace Cyritro.Service.Messaging.Form
         /// </summary>
         public FormBase GetFormBase(int defId, Action<FormBase> delayAction = null)
         {
+            lock (syncRoot)
             if (formBases.ContainsKey(defId))
             {
                 return formBases[defId];
@@ -106,7 +108,9 @@ namespace Cyritro.Service.Messaging.Form
         {
             // Takes the highest DefId stored for the FormId. If the key asks for a newer DefId
             // than that, the server is asked by FormId and null is returned.
-            var last = formBases.Values.Where(b => b.FormId == formKey.FormId).OrderBy(b => b.DefId).LastOrDefault();
+            FormBase last;
+            lock (syncRoot)
+                last = formBases.Values.Where(b => b.FormId == formKey.FormId).OrderBy(b => b.DefId).LastOrDefault();
             if (last == null || formKey.DefId > last.DefId)
             {
                 QueryFormDefinition(formKey.FormId, -1, delayAction);
@@ -130,6 +134,8 @@ namespace Cyritro.Service.Messaging.Form
                 key = String.Format(",{0}", defId);
             }
 
+            lock (syncRoot)
+            {
             if (queryTable.TryGetValue(key, out tuple))
             {
                 // The same key is not requested again within 5 seconds. The delayAction of a
@@ -142,16 +148,20 @@ namespace Cyritro.Service.Messaging.Form
 
             // Overwrites any earlier entry, so only the latest callback for a key runs.
             queryTable[key] = new Tuple<DateTime, Action<FormBase>>(DateTime.Now, delayAction);
+            }
         }
 
         internal void Commit(FormDefinitionMessage formTempMessage, FormBase formBase)
         {
             Tuple<DateTime, Action<FormBase>> tuple;
-            String key = GetQueryItem(formTempMessage, out tuple);
+            String key;
+            lock (syncRoot)
+                key = GetQueryItem(formTempMessage, out tuple);
             if (tuple != null)
             {
                 var delayAction = tuple.Item2;
-                queryTable.Remove(key);
+                lock (syncRoot)
+                    queryTable.Remove(key);
 
                 if (delayAction != null)
                     delayAction(formBase);
@@ -181,7 +191,9 @@ namespace Cyritro.Service.Messaging.Form
         {
             // Dictionary.Add throws on a duplicate DefId; LoadFormBase catches that and returns
             // null.
-            if (formBase != null) formBases.Add(formBase.DefId, formBase);
+            if (formBase != null)
+                lock (syncRoot)
+                    formBases.Add(formBase.DefId, formBase);
         }
 
         internal FormBase LoadFormBase(String xmlFile)
@@ -216,6 +228,7 @@ namespace Cyritro.Service.Messaging.Form
                 String fName = null;
                 // An unknown defId leaves fName null, and the file removed is then just ".xml".
                 // All exceptions are swallowed.
+                lock (syncRoot)
                 if (formBases.ContainsKey(defId))
                 {
                     fName = formBases[defId].ToString();
@@ -233,7 +246,10 @@ namespace Cyritro.Service.Messaging.Form
         public void RemoveAll()
         {
             Logger.Debug(TAG, "removeAll");
-            foreach (FormBase fb in formBases.Values.ToArray())
+            FormBase[] all;
+            lock (syncRoot)
+                all = formBases.Values.ToArray();
+            foreach (FormBase fb in all)
             {
                 Remove(fb.FormId, fb.DefId);
             }
@@ -259,14 +275,16 @@ namespace Cyritro.Service.Messaging.Form
                     File.Delete(file);
             }
             if(cmd == 2)
-            	formBases.Clear();
+            	lock (syncRoot)
+            	    formBases.Clear();
         }
 
         public void ClearAll()
         {
             try
             {
-                formBases.Clear();
+                lock (syncRoot)
+                    formBases.Clear();
                 formHolders.Clear();
                 foreach (string file in Directory.GetFiles(RuntimeEnvironment.This.GetPath("forms", null)))
                 {
