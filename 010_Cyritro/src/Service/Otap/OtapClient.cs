@@ -189,6 +189,8 @@ namespace Cyritro.Service.Otap
 			catch (Exception)
 			{
 				dm.Reason = SmdpMessage.AckReason.NoStorageMemory;
+				lastBlockNo--;
+				UpdateState(dm.SequenceNumber, lastBlockNo);
 			}
 		}
 
@@ -204,6 +206,7 @@ namespace Cyritro.Service.Otap
 			}
 			else
 			{
+				dm.Reason = SmdpMessage.AckReason.IncorrectValue;
 				ServiceContainer.GetService<IPopupService>().Popup(PopupConst.OTAP_ERROR);
 			}
 
