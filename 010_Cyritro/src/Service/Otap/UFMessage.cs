@@ -59,9 +59,10 @@ namespace Cyritro.Service.Otap
 
 			try
 			{
+				bool isNewer = this.IsNewerVersion(smdp[4]);
 				NewAppVersion = smdp[4];
 				Url = smdp[5];
-				if (this.IsNewerVersion(this.NewAppVersion))
+				if (isNewer)
 				{
 					this.UpdateAvailableRemotely.Value = true;
 				}
