@@ -64,7 +64,11 @@ namespace Cyritro.Service.RPM
                     // most recently is the one replaced. With 2 routes, adding a third replaces
                     // the second.
                     if (base.Count >= MaxRoutes)
+                    {
+                        if (base[base.Count - 1].Equals(this.activeRoute))
+                            activeRoute = null;
                         base.RemoveAt(base.Count - 1);
+                    }
                     base.Add(route);
                 }
                 else
