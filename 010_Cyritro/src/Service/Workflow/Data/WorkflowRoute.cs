@@ -252,15 +252,9 @@ namespace Cyritro.Service.Workflow.Data
 
         public Guid GetStopTaskId(EventStatus eventStatus)
         {
-            // The index is taken from the raw instance list, which is in source order, not the
-            // arrival-time order of stopList.
-            if (this.TargetStopIndex < 0
-                || this.routeInstance.StopInstanceSmdps == null || this.TargetStopIndex >= this.routeInstance.StopInstanceSmdps.Count)
-            {
-                return Guid.Empty;
-            }
-
-            return this.routeInstance.StopInstanceSmdps[this.TargetStopIndex].TaskID;
+            // The task ID is taken from the target stop in stopList, in arrival-time order.
+            var target = this.GetTargetStop();
+            return target == null ? Guid.Empty : target.TaskId;
         }
 
         #region Properties
@@ -300,7 +294,8 @@ namespace Cyritro.Service.Workflow.Data
 
             // The first attribute matching both ID and data type wins; with no match, null is
             // passed on.
-            var rat = this.routeInstance.RouteInstanceAttributeSmdps.Where(x => x.AttributeID == id && x.DataType == type)
+            var attrs = this.routeInstance.RouteInstanceAttributeSmdps;
+            var rat = attrs == null ? null : attrs.Where(x => x.AttributeID == id && x.DataType == type)
                 .FirstOrDefault();
             return WorkflowStop.GetAttributeValue(f, rat);
         }
