@@ -446,8 +446,10 @@ namespace Cyritro.Presentation.Workflow
       if (AttributeDataType.Numeric == t)
       {
         // Numeric text is normalised through a double, for example "1.50" becomes "1.5", before
-        // validation.
-        editText.Text = editText.Text.ToDouble().ToString();
+        // validation; text that is no number stays, so validation refuses it.
+        var number = NumericHelper.ToDouble(editText.Text, double.NaN);
+        if (!double.IsNaN(number))
+          editText.Text = number.ToString();
       }
 
       f.SetActionFieldValue(editText.Text);

@@ -491,9 +491,10 @@ namespace Cyritro.Service.Workflow.Data
                     }
                 case AttributeDataType.Numeric:
                     {
-                        // Text that does not parse becomes 0 rather than null, so NumericDataType
-                        // never shows its "not a number" message for values set here.
-                        var afvNumericList = new List<ActionFieldValue> { new ActionFieldValue { NumericValue = NumericHelper.ToDouble(editText, 0d) } };
+                        // Text that does not parse becomes null, so NumericDataType shows its
+                        // "not a number" message for it.
+                        var parsed = NumericHelper.ToDouble(editText, double.NaN);
+                        var afvNumericList = new List<ActionFieldValue> { new ActionFieldValue { NumericValue = double.IsNaN(parsed) ? (double?)null : parsed } };
                         ActionFieldValues = afvNumericList;
                         break;
                     }
