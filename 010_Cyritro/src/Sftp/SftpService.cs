@@ -146,8 +146,8 @@ namespace Cyritro.Sftp
                     buffer = new byte[BufferSize];
                     offset = 0;
                     // Integer division, so the last block number equals totalPackage; e.g. 1300
-                    // bytes gives 1300/512 = 2, sent as blocks 0, 1 and 2.
-                    totalPackage = (int)(total / BufferSize);
+                    // bytes gives (1300-1)/512 = 2, sent as blocks 0, 1 and 2.
+                    totalPackage = (int)((total - 1) / BufferSize);
                     blockNumber = 0;
                     SendZipPacket();
                 } catch (Exception ex) {
