@@ -78,7 +78,10 @@ namespace Cyritro.Theme
 
         public bool TestNight(long time)
         {
-            // Night is any time outside the open interval between sunrise and sunset.
+            // Without sunrise and sunset times the last calculated state holds; otherwise night is
+            // any time outside the open interval between sunrise and sunset.
+            if (mSunrise == -1 && mSunset == -1)
+                return State;
             return !(mSunrise < time && mSunset > time);
         }
     }
