@@ -92,9 +92,7 @@ namespace Cyritro.VIM
 
         public void Parse(String msgId, SmdpMessage smdp)
         {
-            // At least seven fields are required, but index 7 is read below, so a message with
-            // exactly seven fields throws an out-of-range error that the FormatException handler
-            // does not catch.
+            // At least seven fields are required; the delay at index 7 may be left out.
             if (smdp.Count < NumOfFields) {
                 smdp.Reason = SmdpMessage.AckReason.InvalidParameter;
                 return;
@@ -106,7 +104,7 @@ namespace Cyritro.VIM
                 if (!string.IsNullOrEmpty(smdp[6])) {
                     Velocity = int.Parse(smdp[6]);
                 }
-                if (!string.IsNullOrEmpty(smdp[7])) {
+                if (smdp.Count > NumOfFields && !string.IsNullOrEmpty(smdp[7])) {
                     DelayTime = int.Parse(smdp[7]);
                 }
                 // StateChanged fires after every parse that succeeds, even when nothing changed.
