@@ -35,9 +35,9 @@ namespace Cyritro.VIM
 			// reset over-speed event when the setting changes
 			vimSettingMessage.StateChanged += (s, e) =>
 			{
-				// Clears the over-speed state quietly whenever the setting changes. This throws if
+				// Clears the over-speed state quietly whenever the setting changes. This is skipped if
 				// the change arrives before LoadCompletion has created the monitor.
-				vimMonitor.overSpeed.SetValue(false, false);
+				if (vimMonitor != null) vimMonitor.overSpeed.SetValue(false, false);
 
 				// Saves only when the app settings are marked modified, so a change applied while
 				// loading does not set the alert flag or write the file.
