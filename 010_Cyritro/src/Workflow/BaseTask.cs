@@ -71,9 +71,9 @@ namespace Cyritro.Workflow
 
                 EventStatus searchEventStatus = value.EventStatus;
 
-                // Locks only if the button for the saved event's status is lockable. This needs a
-                // non-null WorkflowAction.
-                ActionField f = WorkflowAction.ActionFields.Find(x => x.ActionFieldType == ActionFieldType.Button && x.EventStatus == searchEventStatus);
+                // Locks only if the button for the saved event's status is lockable. Without a
+                // WorkflowAction the task stays unlocked.
+                ActionField f = WorkflowAction == null ? null : WorkflowAction.ActionFields.Find(x => x.ActionFieldType == ActionFieldType.Button && x.EventStatus == searchEventStatus);
                 Locked = f != null && f.IsLockable;
             }
         }
