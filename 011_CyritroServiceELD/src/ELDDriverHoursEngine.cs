@@ -332,9 +332,8 @@ namespace Cyritro.Service.ELD
                         // contiguous.
                         this.currentSpan.Merge(this.LogItems[i], i);
 
-                        // With explosives attendance enabled, a 30-minute break item never closes
-                        // the current span, whatever its mapped status. Only LastDutyStatus
-                        // records it as on duty.
+                        // With explosives attendance enabled, a 30-minute break item opens an
+                        // on-duty span of its own, which counts as a rest break.
                         if (
                             this.DriverInfo.ExplosiveAttendanceEnable
                             && this.LogItems[i].Status == StatusCode._30MinBreak
@@ -344,7 +343,7 @@ namespace Cyritro.Service.ELD
                             dutyStatus = StatusCode.OnDuty;
                         }
                         // if status has changed
-                        else if (dutyStatus != this.currentSpan.DutyStatus)
+                        if (isExplosivesBreak || dutyStatus != this.currentSpan.DutyStatus)
                         {
                             // Classification must run before rest verification, because
                             // verifyRestTimes overrides IsWorkTime and isInWorkTime when a reset
