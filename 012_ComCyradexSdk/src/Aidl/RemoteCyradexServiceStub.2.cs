@@ -34,7 +34,7 @@ namespace Com.Cyradex.Sdk.Aidl {
                         return cb_findNearbyPoiList_ILjava_lang_String_IIII;
                 }
 
-                [global::Android.Runtime.Register ("findNearbyPoiList", "(ILjava/lang/String;III)[Landroid/os/Bundle;", "GetFindNearbyPoiList_ILjava_lang_String_IIIIHandler")]
+                [global::Android.Runtime.Register ("findNearbyPoiList", "(ILjava/lang/String;IIII)[Landroid/os/Bundle;", "GetFindNearbyPoiList_ILjava_lang_String_IIIIHandler")]
                 [return: global::Android.Runtime.GeneratedEnumAttribute]
                 static IntPtr n_FindNearbyPoiList_ILjava_lang_String_IIII (IntPtr jnienv, IntPtr native__this, int p0, IntPtr native_p1, int p2, int p3, int p4, int p5)
                 {
@@ -201,7 +201,7 @@ namespace Com.Cyradex.Sdk.Aidl {
                         return cb_getCurrentSpeedLimit_I;
                 }
 
-                [global::Android.Runtime.Register ("getCurrentSpeedLimit", "(I)I", "GetGetCurrentSpeedLimit_IHandler")]
+                [global::Android.Runtime.Register ("getCurrentSpeedLimit", "(I)Landroid/os/Bundle;", "GetGetCurrentSpeedLimit_IHandler")]
                 [return: global::Android.Runtime.GeneratedEnumAttribute]
                 static IntPtr n_GetCurrentSpeedLimit_I (IntPtr jnienv, IntPtr native__this, int p0)
                 {
