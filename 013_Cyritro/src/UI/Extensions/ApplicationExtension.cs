@@ -21,10 +21,10 @@ namespace Cyritro.UI.Extensions
         {
             try
             {
-                // Activities may be null for a package with none, in which case Select throws.
-                return app.PackageManager.GetPackageInfo(packageName, PackageInfoFlags.Activities).Activities
+                // Activities may be null for a package with none, which yields an empty list.
+                return app.PackageManager.GetPackageInfo(packageName, PackageInfoFlags.Activities).Activities?
                     .Select(a => a.Name)
-                    .ToList();
+                    .ToList() ?? new List<string>();
             }
             catch (PackageManager.NameNotFoundException ex)
             {
