@@ -65,9 +65,9 @@ namespace Cyritro
 
         static UIThreadRunnable()
 		{
-			// Captures whichever thread first touches this class; IsInUIThread is only right if
-			// that first touch happens on the main thread.
-			uiThread = Java.Lang.Thread.CurrentThread();
+			// Captures the main looper's thread, so IsInUIThread is right whichever thread
+			// first touches this class.
+			uiThread = Looper.MainLooper.Thread;
 			handler = new Handler(Looper.MainLooper);
 		}
 

@@ -61,6 +61,8 @@ namespace Android.OS
 
 		public System.Threading.Thread OwnerThread => thread;
 
+		public Java.Lang.Thread Thread => Java.Lang.Thread.Of (thread);
+
 		public static void Loop ()
 		{
 			var me = current;

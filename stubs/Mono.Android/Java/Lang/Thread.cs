@@ -1,5 +1,6 @@
 // Stand-in for the Android framework (Xamarin.Android's Mono.Android): plain, in-process, no real Java VM.
 using System;
+using System.Runtime.CompilerServices;
 using Android.Runtime;
 
 namespace Java.Lang
@@ -7,13 +8,17 @@ namespace Java.Lang
 	[Register ("java/lang/Thread", DoNotGenerateAcw = true)]
 	public class Thread : Object, IRunnable
 	{
-		[ThreadStatic]
-		static Thread current;
+		static readonly ConditionalWeakTable<System.Threading.Thread, Thread> peers = new ConditionalWeakTable<System.Threading.Thread, Thread> ();
 
 		/// <summary>The peer of the calling managed thread, the same object on each call from it.</summary>
 		public static Thread CurrentThread ()
 		{
-			return current ?? (current = new Thread ());
+			return Of (System.Threading.Thread.CurrentThread);
+		}
+
+		internal static Thread Of (System.Threading.Thread thread)
+		{
+			return thread == null ? null : peers.GetValue (thread, t => new Thread ());
 		}
 
 		public Thread ()
@@ -34,7 +39,7 @@ namespace Java.Lang
 		public virtual void Start ()
 		{
 			thread = new System.Threading.Thread (() => {
-				current = this;
+				peers.Add (System.Threading.Thread.CurrentThread, this);
 				Run ();
 			}) { IsBackground = true };
 			thread.Start ();
