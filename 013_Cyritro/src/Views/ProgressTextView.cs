@@ -215,7 +215,6 @@ namespace Cyritro.Views
             {
                 paint.TextAlign = Paint.Align.Left;
                 x = 15;
-                x = x + paint.MeasureText(showText);
             }
             canvas.DrawText(showText, x, y, paint);
         }
