@@ -30,7 +30,7 @@ namespace Cyritro.Views
                     var type = chilview.GetType();
                     // The final check matches through the cast below, so any view assignable to T
                     // is added.
-                    if (type.Equals(typeof(T)) || type.IsSubclassOf(typeof(T)) || type.IsAssignableFrom(typeof(T)) || type is T)
+                    if (type.Equals(typeof(T)) || type.IsSubclassOf(typeof(T)) || type.IsAssignableFrom(typeof(T)) || chilview is T)
                     {
                         var value = chilview as T;
                         if (value != null)
