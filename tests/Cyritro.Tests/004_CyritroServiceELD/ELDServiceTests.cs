@@ -213,6 +213,23 @@ namespace Cyritro.Tests.HoursOfService
 		}
 
 		[Fact]
+		public void ATransferWithoutAnEldIdIsStoredAndItsAnswerRecorded()
+		{
+			using (var host = new EldServiceHost())
+			{
+				host.LoginConfirmed("D1", "1234");
+
+				host.Service.RequestEldLogTransfer("D1", "roadside", null, DOTTransferLogsDeliveryMethod.Email);
+				var sent = host.SentHs(ELDSmdpMessage.TransferLogs).Single();
+				Assert.Equal(DOTTransferLogsResponseCode.Pending, host.Table<TransferLogsTable>().GetLastDOTTransferLogsData("D1").Status);
+
+				host.Receive("6,D1," + sent[6] + ",0,delivered");
+
+				Assert.Equal(DOTTransferLogsResponseCode.Success, host.Table<TransferLogsTable>().GetLastDOTTransferLogsData("D1").Status);
+			}
+		}
+
+		[Fact]
 		public void AMalfunctionIsRecordedAndClearedAndRecordsCarryItMeanwhile()
 		{
 			using (var host = new EldServiceHost())
