@@ -31,15 +31,15 @@ namespace Cyritro.Service.JDS
 		}
 
 		/// <summary>
-		/// Shifts by 90 rather than a full turn, so 100 becomes 10; the result stays within -90..90
-		/// but is not the reflected latitude.
+		/// Reflects at the poles, so 100 becomes 80.
 		/// </summary>
 		public static double FixLatitudinalAngle(double angle)
 		{
+			angle = FixLongitudinalAngle(angle);
 			while (angle < -90)
-				angle += 90;
+				angle = -180 - angle;
 			while (angle > 90)
-				angle -= 90;
+				angle = 180 - angle;
 			return angle;
 		}
 
