@@ -119,6 +119,36 @@ namespace Cyritro.Tests.Services
 		}
 
 		[Fact]
+		public void Geofence_TriangleEntryIsReported()
+		{
+			// The closing edge runs down and left, from the right of the point.
+			Assert.True(Env.Receive("3,0,90,p,A,11,0,Corner,3,45.60000,-73.60000,45.61000,-73.60000,45.61000,-73.59000").Success);
+			StateService.This.Find<BoolState>("ignition").Value = true;
+
+			NmeaDispatcher.This.Parse("GF", new NmeaDataMessage("$T,GF,1,45.59000,-73.61000"));
+			NmeaDispatcher.This.Parse("GF", new NmeaDataMessage("$T,GF,1,45.60500,-73.59800"));
+			var events = Events();
+			NmeaDispatcher.This.Parse("GF", new NmeaDataMessage("$T,GF,1,45.59000,-73.61000"));
+			Env.Receive("3,0,91,p,D,11");
+
+			Assert.Contains("G,11,", events);
+		}
+
+		[Fact]
+		public void OverSpeed_TheFirstLiveSampleCounts()
+		{
+			StateService.This.Find<BoolState>("ignition").Value = true;
+			Env.Receive("3,0,92,S,59,1,100,90,1,1,1");
+
+			// 30 m/s is 108 km/h.
+			qube.OverSpeedMonitor.TestOverSpeed(30f);
+			var events = Events();
+			Env.Receive("3,0,93,S,59,0");
+
+			Assert.Contains("J,101,108", events);
+		}
+
+		[Fact]
 		public void Geofence_WithTooManyPointsOrADuplicateIdIsRefused()
 		{
 			Env.Receive("3,0,83,p,A,9,0,Yard,3,45.1,-73.1,45.2,-73.2,45.3,-73.1");
