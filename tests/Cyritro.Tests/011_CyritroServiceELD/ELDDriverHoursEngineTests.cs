@@ -49,6 +49,20 @@ namespace Cyritro.Tests.ELD
 		}
 
 		[Fact]
+		public void ExplosivesBreak_OnDutyForThirtyMinutes_QualifiesAsARestBreak()
+		{
+			// With explosives attendance the rest break is logged as on duty, then the break item.
+			var driver = new FakeDriverInfo { ExplosiveAttendanceEnable = true, RestBreakComposition = "FS" };
+			var engine = Run(driver, At(0, 11, 0),
+				Item(0, 6, 0, StatusCode.Driving),
+				Item(0, 10, 0, StatusCode.OnDuty),
+				Item(0, 10, 0, StatusCode._30MinBreak),
+				Item(0, 10, 30, StatusCode.Driving));
+
+			Assert.Equal(At(0, 10, 30), engine.LastQualifedBreak);
+		}
+
+		[Fact]
 		public void ShiftRest_OfTenHoursAcrossSleeperAndOffDuty_StartsANewShift()
 		{
 			var engine = Run(new FakeDriverInfo(), At(1, 5, 30),
