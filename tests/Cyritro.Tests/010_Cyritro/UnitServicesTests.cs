@@ -94,6 +94,25 @@ namespace Cyritro.Tests.Services
 		}
 
 		[Fact]
+		public void UpdateNotice_WithAnUnreadableVersion_IsRefusedAndTheNextStartStillReadsTheSettings()
+		{
+			var device = ServiceContainer.GetService<DeviceInfo>();
+			var version = device.Version;
+			device.Version = "5.1.0";
+			try
+			{
+				new UFMessage();
+				Assert.Equal(SmdpMessage.AckReason.IncorrectValue, Env.Receive("3,0,7,UF,5.2.0-beta,http://updates/app.apk").Reason);
+
+				new UFMessage();
+			}
+			finally
+			{
+				device.Version = version;
+			}
+		}
+
+		[Fact]
 		public void SftpUpload_SendsTheZipInNumberedPacketsOneAckAtATime()
 		{
 			var log = new byte[1300];
