@@ -18,9 +18,12 @@ namespace Cyritro.Tests.App
 		{
 			public string Path;
 
+			/// <summary>The card is pulled while a folder is being copied from it.</summary>
+			public bool Pulled;
+
 			public string GetSDCardPath() => Path;
 
-			public bool CopyFolder(string sourcePath, string destPath, bool replace = true) => Misc.FileHelper.This.CopyFolder(sourcePath, destPath, replace);
+			public bool CopyFolder(string sourcePath, string destPath, bool replace = true) => Misc.FileHelper.This.CopyFolder(sourcePath, destPath, replace) && !Pulled;
 
 			public string CheckPathPartForCombine(string part, bool isRoot = false) => Misc.FileHelper.This.CheckPathPartForCombine(part, isRoot);
 		}
@@ -68,6 +71,18 @@ namespace Cyritro.Tests.App
 
 			card.Path = null;
 			Assert.Equal(ProvisioningProcess.RESULT_NO_CHANGE, ProvisioningProcess.This.Run(root));
+		}
+
+		[Fact]
+		public void ProvisioningFolder_CardPulledWhileCopying_PutsTheOldRootBack()
+		{
+			Write(root, "config/mnav.txt", "old");
+			System.Threading.Thread.Sleep(20);
+			Write(Path.Combine(card.Path, "nw.provisioning"), "config/mnav.txt", "devid=40");
+			card.Pulled = true;
+
+			Assert.Equal(ProvisioningProcess.RESULT_NO_CHANGE, ProvisioningProcess.This.Run(root));
+			Assert.Equal("old", File.ReadAllText(Path.Combine(root, "config", "mnav.txt")));
 		}
 
 		[Fact]
