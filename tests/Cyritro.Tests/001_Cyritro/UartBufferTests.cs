@@ -28,5 +28,17 @@ namespace Cyritro.Tests.App
 			Assert.True(buffer.Empty);
 			Assert.Equal(0, buffer.Read(rest));
 		}
+
+		[Fact]
+		public void Buffer_StreamedFullReadsStopBeforeTheRingOverflows()
+		{
+			// The read thread writes whole 1 KB reads until the buffer says it is full; nobody reads.
+			var buffer = new CircleBuffer();
+			var read = new byte[CircleBuffer.MaxReadBufferSize];
+			for (int i = 0; i < 64 && !buffer.IsFull; i++)
+				buffer.Write(read.Length, read);
+
+			Assert.Equal(63 * CircleBuffer.MaxReadBufferSize, buffer.Read(new byte[buffer.Size]));
+		}
 	}
 }
