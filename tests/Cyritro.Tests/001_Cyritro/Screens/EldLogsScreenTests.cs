@@ -212,6 +212,31 @@ namespace Cyritro.Tests.App.Screens
 			Assert.Contains("waiting for transfer", Screen());
 		}
 
+		[Fact]
+		public void DotTransfer_ShowsTheRequestOfADriverTheServerGaveNoTimeZone()
+		{
+			app.Call(() =>
+			{
+				SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,7,HS,{0}", HoursOfService.EldServiceHost.DriverSettings("DRV1", "1234"))));
+				AppProcess.Pump(200);
+				return true;
+			});
+			try
+			{
+				app.Host("tap eld_btn_nav");
+				app.Host("item menuListView 3");
+				app.Host("tap btnTopBarTransferLog");
+				app.Host("tap OK");
+				app.Host("tap CLOSE");
+				app.Call(() => DriverEldScreenTests.ClosePopups());
+				Assert.Contains("waiting for transfer", Screen());
+			}
+			finally
+			{
+				app.Call(() => ServerAnswers());
+			}
+		}
+
 		/// <summary>The gateway's answer to the driver's last transfer request, quoting its time.</summary>
 		static bool TransferAnswered()
 		{
