@@ -70,8 +70,11 @@ namespace Cyritro.Presentation.ShellScript
 
         protected override void Dispose(bool disposing)
         {
+            if (Handle != IntPtr.Zero)
+            {
+                Android.App.Application.Context.UnregisterReceiver(this);
+            }
             base.Dispose(disposing);
-            Android.App.Application.Context.UnregisterReceiver(this);
         }
     }
 }
