@@ -322,6 +322,25 @@ namespace Cyritro.Tests.App
 		}
 
 		[Fact]
+		public void ReadingNotification_TappedWhenTheInboxIsEmptyCrashesNothing()
+		{
+			var crash = app.Call(() =>
+			{
+				var error = "";
+				EventHandler<Android.Runtime.RaiseThrowableEventArgs> told = (s, e) => error = e.Exception.ToString();
+				Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser += told;
+				Application.StartActivity(new Android.Content.Intent(Application, typeof(Presentation.MainActivity))
+					.PutExtra("com.cyritro.notify.ui.target", "com.cyritro.notify.reading")
+					.AddFlags(Android.Content.ActivityFlags.SingleTop | Android.Content.ActivityFlags.NewTask));
+				AppProcess.Pump(500);
+				Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser -= told;
+				return ServiceContainer.GetService<Service.Messaging.IMessageService>().Inbox.Count + " " + error;
+			});
+
+			Assert.Equal("0 ", crash);
+		}
+
+		[Fact]
 		public void UnassignedUse_PairsEachStartWithTheNextEnd()
 		{
 			var items = app.Call(() =>
