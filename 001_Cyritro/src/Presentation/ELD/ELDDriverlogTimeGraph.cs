@@ -310,9 +310,7 @@ namespace Cyritro.Presentation.ELD
         protected override void OnDraw(Canvas canvas)
         {
             //Using driver time zone because driver logs are in driver's location
-            timeZoneInfo = string.IsNullOrEmpty(driverInfo.TimeZone)
-                ? TimeZoneInfo.Local
-                : TimeZoneInfo.FindSystemTimeZoneById(driverInfo.TimeZone);
+            timeZoneInfo = ELDService.GetTimezoneInfo(driverInfo.TimeZone);
 
             base.OnDraw(canvas);
 
