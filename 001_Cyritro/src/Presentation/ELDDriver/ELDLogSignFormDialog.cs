@@ -25,8 +25,8 @@ namespace Cyritro.Presentation.ELDDriver
         protected CommonDialog dialog;
 
         /// <summary>
-        /// Reads driver.DriverInfo and so needs a non-null driver. Without a time zone on the
-        /// driver, dates show in the device's local zone.
+        /// Needs a non-null driver. Without a time zone on the driver, or with one the device
+        /// doesn't know, dates show in the device's local zone.
         /// </summary>
         internal static ELDLogSignFormDialog ShowELDLogSignFormDialog(ELDDriverUser driver, ELDPlugin eLDPlugin, Action<bool> action, DateTime signedDate)
         {
@@ -36,7 +36,7 @@ namespace Cyritro.Presentation.ELDDriver
                 EldPlugin = eLDPlugin,
                 Action = action,
                 SignedDate = signedDate,
-                tzi = driver.DriverInfo != null && !String.IsNullOrEmpty(driver.DriverInfo.TimeZone) ? TimeZoneInfo.FindSystemTimeZoneById(driver.DriverInfo.TimeZone) : TimeZoneInfo.Local
+                tzi = Evteza.ServiceContainer.GetService<IELDService>().GetDriverTimezoneInfo(driver)
             };
             logSigningDialog.Show();
             return logSigningDialog;
