@@ -96,11 +96,8 @@ namespace Cyritro.Presentation.ELDDriver
                 holder = view.Tag as ViewHolder;
             }
 
-            // The device zone is used when the driver has no time zone. FindSystemTimeZoneById
-            // throws if the id is unknown on the device.
-            TimeZoneInfo tz = TimeZoneInfo.Local;
-            if (driver != null && driver.DriverInfo != null && !string.IsNullOrEmpty(driver.DriverInfo.TimeZone))
-                tz = TimeZoneInfo.FindSystemTimeZoneById(driver.DriverInfo.TimeZone);
+            // The device zone is used when the driver has no time zone or one unknown on the device.
+            TimeZoneInfo tz = Evteza.ServiceContainer.GetService<IELDService>().GetDriverTimezoneInfo(driver);
             // ConvertTimeFromUtc throws if the time's Kind is Local, so StartTime and EndTime must
             // be UTC or Unspecified.
             holder.startTime.SetText(TimeZoneInfo.ConvertTimeFromUtc(item.StartTime, tz).ToString(), TextView.BufferType.Normal);
