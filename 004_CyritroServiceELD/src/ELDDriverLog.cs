@@ -157,14 +157,7 @@ namespace Cyritro.Service.ELD
             this.Summary = summary;
             this.DriverID = summary.DriverInfo.DriverID;
 
-            if (this.Summary.DriverInfo != null && !string.IsNullOrEmpty(this.Summary.DriverInfo.TimeZone))
-            {
-                this.timeZoneInfo = TimeZoneInfo.FindSystemTimeZoneById(this.Summary.DriverInfo.TimeZone);
-            }
-            else
-            {
-                this.timeZoneInfo = TimeZoneInfo.Local;
-            }
+            this.timeZoneInfo = ELDService.GetTimezoneInfo(this.Summary.DriverInfo.TimeZone);
 
             // Start of the following local day, in UTC. Most queries use it as the exclusive upper
             // bound, so they cover exactly one local day starting at Date.
