@@ -13,7 +13,6 @@ using Android.App;
 using System.Runtime;
 using Android.Util;
 using Cyritro.Locations;
-using Literalog = Evteza.Diagnostics.Logger;
 
 namespace Cyritro.Presentation
 {

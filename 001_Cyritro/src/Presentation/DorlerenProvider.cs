@@ -5,7 +5,6 @@ using Evteza;
 using Evteza.Diagnostics;
 using Java.Lang.Reflect;
 using Cyritro.Misc;
-using Literalog = Evteza.Diagnostics.Logger;
 
 namespace Cyritro.Presentation
 {
@@ -38,7 +37,7 @@ namespace Cyritro.Presentation
                 isBound = value;
                 var status = isBound ? "Bound" : "Unbound";
                 status += " the Dorleren navigation service";
-                Literalog.Debug(this, status);
+                Logger.Debug(this, status);
             }
         }
 
@@ -50,7 +49,7 @@ namespace Cyritro.Presentation
                 isConnected = value;
                 var status = isConnected ? "Connected" : "Disconnected";
                 status += " the Dorleren navigation service";
-                Literalog.Debug(this, status);
+                Logger.Debug(this, status);
             }
         }
 
@@ -100,11 +99,11 @@ namespace Cyritro.Presentation
                         t.Stop();
                         navigation.OnAvailabled(true);
                         ServiceContainer.GetService<IPopupService>().Popup(DorlerenProviderReadyPopup, true);
-                        Literalog.Trace(this, "Dorleren NavigationProvider is ready!!");
+                        Logger.Trace(this, "Dorleren NavigationProvider is ready!!");
                     }
                     else
                     {
-                        Literalog.Trace(this, "Wait for the Dorleren NavigationProvider !!");
+                        Logger.Trace(this, "Wait for the Dorleren NavigationProvider !!");
                     }
                 },
             true);

@@ -7,7 +7,6 @@ using Android.Content;
 using Android.OS;
 using Com.Dorleren.Android.Comm;
 using Cyritro.Presentation;
-using Literalog = Evteza.Diagnostics.Logger;
 using PortAvailability = Evteza.BoolState;
 using Evteza;
 using Evteza.Text;
@@ -73,7 +72,7 @@ namespace Cyritro.Presentation
             }
             catch (Exception e)
             {
-                Literalog.Error(this, e);
+                Logger.Error(this, e);
                 isConfigSet = false;
             }
 
@@ -103,7 +102,7 @@ namespace Cyritro.Presentation
                     }
                     catch (PortInUseException)
                     {
-                        Literalog.Warn(this, "Port in use exception");
+                        Logger.Warn(this, "Port in use exception");
                     }
                     catch (PortNotAvailableException)
                     {
@@ -112,7 +111,7 @@ namespace Cyritro.Presentation
                     }
                     catch (Exception e)
                     {
-                        Literalog.Error(this, "Can't open serial port - " + e.Message + " " + portAvailable, Thread.CurrentThread.ManagedThreadId);
+                        Logger.Error(this, "Can't open serial port - " + e.Message + " " + portAvailable, Thread.CurrentThread.ManagedThreadId);
                     }
 
                     // The opened state arrives through the SerialPortOpened callback, so this
@@ -140,14 +139,14 @@ namespace Cyritro.Presentation
             {
                 if (IsOpened)
                 {
-                    Literalog.Debug(this, "Closing port", Thread.CurrentThread.ManagedThreadId);
+                    Logger.Debug(this, "Closing port", Thread.CurrentThread.ManagedThreadId);
                     isRunning = false;
                     serialPort.Close();
                 }
             }
             catch (Exception e)
             {
-                Literalog.Warn(this, "Closing port failed", e.Message, e.InnerException?.Message);
+                Logger.Warn(this, "Closing port failed", e.Message, e.InnerException?.Message);
             }
         }
 
@@ -189,7 +188,7 @@ namespace Cyritro.Presentation
                         }
                         catch (Exception exception)
                         {
-                            Literalog.Error(this, exception);
+                            Logger.Error(this, exception);
                         }
                     }
                 }
@@ -203,11 +202,11 @@ namespace Cyritro.Presentation
                         break;
                     }
                     else
-                        Literalog.Debug(this, e);
+                        Logger.Debug(this, e);
                 }
             }
             isRunning = false;
-            Literalog.Info(this, "Read thread stopped", Thread.CurrentThread.ManagedThreadId);
+            Logger.Info(this, "Read thread stopped", Thread.CurrentThread.ManagedThreadId);
         }
 
         public void Send(string message)
@@ -230,7 +229,7 @@ namespace Cyritro.Presentation
             }
             catch (Exception e)
             {
-                Literalog.Error(this, e);
+                Logger.Error(this, e);
             }
             return false;
         }
@@ -253,7 +252,7 @@ namespace Cyritro.Presentation
             }
             catch (Exception e)
             {
-                Literalog.Debug(this, e);
+                Logger.Debug(this, e);
             }            
         }
 
@@ -273,7 +272,7 @@ namespace Cyritro.Presentation
                 isOpened = value;
                 if (!isOpened)
                     isRunning = false;
-                Literalog.Info(this, $"{Name} was {(value ? "opened" : "closed")}", Thread.CurrentThread.ManagedThreadId);
+                Logger.Info(this, $"{Name} was {(value ? "opened" : "closed")}", Thread.CurrentThread.ManagedThreadId);
             }
         }
 
@@ -285,7 +284,7 @@ namespace Cyritro.Presentation
                 if (portAvailable == value)
                     return;
                 portAvailable = value;
-                Literalog.Info(this, $"{Name} was {((value ? "" : "not") + " available")}", Thread.CurrentThread.ManagedThreadId);
+                Logger.Info(this, $"{Name} was {((value ? "" : "not") + " available")}", Thread.CurrentThread.ManagedThreadId);
                 // Becoming available again starts an automatic reopen.
                 OnPortAvailabilityChanged(portAvailable);
             }
@@ -316,7 +315,7 @@ namespace Cyritro.Presentation
 
         public void SerialPortReleaseRequested(SerialPort port, string p1)
         {
-            Literalog.Debug(this, "SerialPortReleaseRequested()", "port", port, p1, "IsOpened", IsOpened, Thread.CurrentThread.ManagedThreadId);
+            Logger.Debug(this, "SerialPortReleaseRequested()", "port", port, p1, "IsOpened", IsOpened, Thread.CurrentThread.ManagedThreadId);
             // Gives up the port when another client asks for it.
             Close();
         }
