@@ -9,7 +9,6 @@ using Cyritro.Theme;
 using Cyritro.Views;
 using Cyritro.Workflow;
 using System.Collections.Generic;
-using java = Cyritro;
 
 namespace Cyritro.Presentation.Workflow
 {

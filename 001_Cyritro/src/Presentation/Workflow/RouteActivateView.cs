@@ -8,7 +8,6 @@ using Evteza.RunTime;
 using Cyritro.Service.Workflow.Data;
 using Cyritro.Workflow;
 using Android.Util;
-using java = Cyritro;
 using Cyritro;
 using System;
 

@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Widget;
 using System;
 using System.Collections.Generic;
-using java = Cyritro;
 using Cyritro;
 using Android.Content.Res;
 

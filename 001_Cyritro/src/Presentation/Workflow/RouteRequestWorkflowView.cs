@@ -10,7 +10,6 @@ using Android.OS;
 using Android.Views;
 using Cyritro.Theme;
 
-using java = Cyritro;
 using Cyritro;
 using Android.Widget;
 using System;

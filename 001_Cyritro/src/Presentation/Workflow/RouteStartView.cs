@@ -7,7 +7,6 @@ using Android.App;
 using Evteza.RunTime;
 using Cyritro.Service.Workflow.Data;
 using Android.Util;
-using java = Cyritro;
 using Cyritro;
 using System;
 
