@@ -28,7 +28,7 @@ namespace Evteza.Client.Hub
             {
                 if (!state)
                 {
-                    sendingItem.Smdp.ConvertToCellarMessage();
+                    sendingItem.Smdp.ConvertToCellularMessage();
                 }
 
             }

@@ -45,14 +45,14 @@ namespace Evteza.Text.Smdp
 
 		public static void ConvertToSatelliteMessage(this SmdpOutMessage smdp, bool isServer = false)
 		{
-			ConvertToCellarMessage(smdp, isServer, false);
+			ConvertToCellularMessage(smdp, isServer, false);
 		}
 
 		/// <summary>
 		/// Messages under 5 characters or without satellite enabled are left unchanged. The device
 		/// type character sits at index 3 for a server and index 1 otherwise.
 		/// </summary>
-		public static void ConvertToCellarMessage(this SmdpOutMessage smdp, bool isServer = false, bool inSatellite = true)
+		public static void ConvertToCellularMessage(this SmdpOutMessage smdp, bool isServer = false, bool inSatellite = true)
 		{
 			if (!smdp.SatelliteEnabled || smdp.Length < 5)
 			{
