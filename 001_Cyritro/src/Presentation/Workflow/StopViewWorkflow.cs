@@ -116,8 +116,8 @@ namespace Cyritro.Presentation.Workflow
 
             // The layout is assumed to place the button four levels below the task view that holds
             // the lock icons. A change to the nesting in TaskView would make this null.
-            var parend_parend_parend_parend = btn.Btn.Parent.Parent.Parent.Parent as LinearLayout;
-            SetLockIcons(parend_parend_parend_parend, task.Locked);
+            var taskRowLayout = btn.Btn.Parent.Parent.Parent.Parent as LinearLayout;
+            SetLockIcons(taskRowLayout, task.Locked);
             // A locked task changes how the stop is drawn, so the whole stop and its tasks are
             // rebuilt.
             if (task.Locked == true)
@@ -526,8 +526,8 @@ namespace Cyritro.Presentation.Workflow
         {
             // Uses the same four-level parent assumption as the lock path. A missing details
             // wrapper would throw here, before the dialog appears.
-            var parend_parend_parend_parend = btn.Btn.Parent.Parent.Parent.Parent as LinearLayout;
-            var taskDetails = parend_parend_parend_parend.FindViewById<LinearLayout>(Resource.Id.gradientFooterWrapper);
+            var taskRowLayout = btn.Btn.Parent.Parent.Parent.Parent as LinearLayout;
+            var taskDetails = taskRowLayout.FindViewById<LinearLayout>(Resource.Id.gradientFooterWrapper);
             var viewClicked = taskDetails.FindViewById<LinearLayout>(Resource.Id.gradientFooter);
 
             var ok = Resources.GetString(Resource.String.ok_button_text);
