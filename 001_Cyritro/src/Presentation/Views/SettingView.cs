@@ -471,11 +471,11 @@ namespace Cyritro.Presentation.Views
             {
                 UIThreadRunnable.RunOnUiThread(() =>
                 {
-                    var hubdroidid = Evteza.ServiceContainer.GetService<Android.App.Application>() as CyritroApplication;
-                    string buttonYes = hubdroidid. GetString(Resource.String.yes);
-                    var buttonNo = hubdroidid.GetString(Resource.String.no);
-                    var w = hubdroidid.GetString(Resource.String.settings_wifi_title);
-                    var c = new CommonDialog(hubdroidid.GetString(Resource.String.settings_wifi_subtitle), new List<string> { buttonNo, buttonYes }).AddContent
+                    var app = Evteza.ServiceContainer.GetService<Android.App.Application>() as CyritroApplication;
+                    string buttonYes = app. GetString(Resource.String.yes);
+                    var buttonNo = app.GetString(Resource.String.no);
+                    var w = app.GetString(Resource.String.settings_wifi_title);
+                    var c = new CommonDialog(app.GetString(Resource.String.settings_wifi_subtitle), new List<string> { buttonNo, buttonYes }).AddContent
                     (w, false);
                     c.ShowDialog((r) => {
                         // Buttons are compared by their text, so the yes and no strings must
