@@ -322,10 +322,10 @@ namespace Cyritro.Presentation.Views
             // if DetectDorlerenActivities found that activity. On a tablet the entries are removed.
             if (deviceInfo.Platform == PlatformKind.Dorleren)
             {
-                var garVoice = false;
-                var garWakeup = false;
+                var hasVoicePromptActivity = false;
+                var hasWakeUpActivity = false;
 
-                DetectDorlerenActivities(ref garVoice, ref garWakeup);
+                DetectDorlerenActivities(ref hasVoicePromptActivity, ref hasWakeUpActivity);
 
                 var shareNavigationInfoPref = base.FindPreference(base.GetString(Resource.String.pref_dorleren_share_nav_info));
                 shareNavigationInfoPref.PreferenceClick += (s, e) =>
@@ -333,7 +333,7 @@ namespace Cyritro.Presentation.Views
                     Evteza.ServiceContainer.GetService<INavigation>().ShowPage(ScreenCode.DorlerenSharedInfo);
                 };
                 var ttsTestPref = base.FindPreference(GetString(Resource.String.pref_dorleren_voice_prompts));
-                if (garVoice)
+                if (hasVoicePromptActivity)
                 {
                     ttsTestPref.PreferenceClick += (s, e) =>
                     {
@@ -343,7 +343,7 @@ namespace Cyritro.Presentation.Views
                 else
                     ttsTestPref.Enabled = false;
                 var helpPref = base.FindPreference(GetString(Resource.String.pref_dorleren_wake_up));
-                if (garWakeup)
+                if (hasWakeUpActivity)
                 {
                     helpPref.PreferenceClick += (s, e) =>
                     {
@@ -688,14 +688,14 @@ namespace Cyritro.Presentation.Views
         private const string DorlerenWakeUp = "com.dorleren.pnd.hydra.VoiceCommandActivity";
         private const string DorlerenTTS = "com.dorleren.pnd.hydra.ASRCheckActivity";
 
-        private void DetectDorlerenActivities(ref bool garVoice, ref bool garWakeup)
+        private void DetectDorlerenActivities(ref bool hasVoicePromptActivity, ref bool hasWakeUpActivity)
         {
             var activities = ServiceContainer.GetService<Application>().GetPackageActivities(DorlerenPackage);
             if (activities != null)
             {
                 // Each voice tool is enabled only when its exact activity name is in the package.
-                garVoice = activities.Where(s => DorlerenTTS.Equals(s)).Count() > 0;
-                garWakeup = activities.Where(s => DorlerenWakeUp.Equals(s)).Count() > 0;
+                hasVoicePromptActivity = activities.Where(s => DorlerenTTS.Equals(s)).Count() > 0;
+                hasWakeUpActivity = activities.Where(s => DorlerenWakeUp.Equals(s)).Count() > 0;
             }
         }
     }
