@@ -951,10 +951,10 @@ namespace Cyritro.Presentation.Workflow
     /// <param name="view">Set the object</param>
     private bool SetPersistedSignatureView(EditText editTextDate, EditText editTextTime, ActionField f, View view)
     {
-      var wfad = GetPersistedTaskTaskDetail(f);
-      if (null == wfad) return false;
+      var activityDetail = GetPersistedTaskTaskDetail(f);
+      if (null == activityDetail) return false;
 
-      var spv = wfad.ExtendedPropertyValue as SignatureExtendedPropertyValue;
+      var spv = activityDetail.ExtendedPropertyValue as SignatureExtendedPropertyValue;
       var sep = f.ExtendedProperties as SignatureExtendedProperties;
       // Stops early when there is no stored signature data, which leaves the view without
       // SigProps.
@@ -994,13 +994,13 @@ namespace Cyritro.Presentation.Workflow
       return new String[] { "d", "t" };
     }
 
-    private bool CheckFieldForDefault(WorkflowInstanceActivityDetail wfad, ActionField f)
+    private bool CheckFieldForDefault(WorkflowInstanceActivityDetail activityDetail, ActionField f)
     {
       // THERE ARE 2 conditions for a match
       //   1. field is defined as a task fieldwithdefault type: in which case it's optional
       //   2. field is not defined as a task field with default type, but is a route field with defualt, in which case - it's optional.
 
-      if (null == wfad)
+      if (null == activityDetail)
       {
         // No persisted detail means the default lookup should run.
         return true;
@@ -1010,14 +1010,14 @@ namespace Cyritro.Presentation.Workflow
       {
         case AttributeDataType.Alphanumeric:
         case AttributeDataType.LimitedText:
-          return (null == wfad.StringValue);
+          return (null == activityDetail.StringValue);
 
         case AttributeDataType.Date:
         case AttributeDataType.DateTime:
         case AttributeDataType.Time:
-          return !wfad.DateTimeValue.HasValue;
+          return !activityDetail.DateTimeValue.HasValue;
         case AttributeDataType.Numeric:
-          return !wfad.NumericValue.HasValue;
+          return !activityDetail.NumericValue.HasValue;
       }
 
       // Data types not listed here always fall through to the route default lookup.
@@ -1031,16 +1031,16 @@ namespace Cyritro.Presentation.Workflow
     {
       bool isDefault = false;
 
-      var wfad = GetPersistedTaskTaskDetail(f);
+      var activityDetail = GetPersistedTaskTaskDetail(f);
       // With no task-level value for this field, a route-level default is looked up; a value found
       // there is marked as a default.
-      if (CheckFieldForDefault(wfad, f))
+      if (CheckFieldForDefault(activityDetail, f))
       {
-        wfad = FindRouteBasedDefault(f);
-        isDefault = (null != wfad);
+        activityDetail = FindRouteBasedDefault(f);
+        isDefault = (null != activityDetail);
       }
 
-      if (null == wfad) return false;
+      if (null == activityDetail) return false;
 
       string s = string.Empty;
 
@@ -1048,10 +1048,10 @@ namespace Cyritro.Presentation.Workflow
       {
         case AttributeDataType.Alphanumeric:
         case AttributeDataType.LimitedText:
-          if (null != wfad.StringValue)
+          if (null != activityDetail.StringValue)
           {
-            s = wfad.StringValue;
-            f.ActionFieldValues = new List<ActionFieldValue>() { new ActionFieldValue() { StringValue = wfad.StringValue } };
+            s = activityDetail.StringValue;
+            f.ActionFieldValues = new List<ActionFieldValue>() { new ActionFieldValue() { StringValue = activityDetail.StringValue } };
           }
           break;
 
@@ -1061,21 +1061,21 @@ namespace Cyritro.Presentation.Workflow
           var dtv = view as DateTimeView;
           // Route or task defaults are not shown as errors.
           dtv.IsAutomaticDefault = isDefault; // Don't colour red if a route/task default e.g. "1-Jan-0001 12.00am"
-          if (wfad.DateTimeValue.HasValue)
+          if (activityDetail.DateTimeValue.HasValue)
           {
-            dtv.DateTime = wfad.DateTimeValue.Value;
+            dtv.DateTime = activityDetail.DateTimeValue.Value;
             f.ActionFieldValues = new List<ActionFieldValue>() { new ActionFieldValue() { DateTimeValue = dtv.DateTime } };
           }          
           // For dates the return value says whether a date was found; the shared text assignment
           // below is skipped because the view is not a TextView.
-          return wfad.DateTimeValue.HasValue;
+          return activityDetail.DateTimeValue.HasValue;
 
         case AttributeDataType.Numeric:
-          if (wfad.NumericValue.HasValue)
+          if (activityDetail.NumericValue.HasValue)
           {
             // Numbers are shown using the field's own format string.
-            s = wfad.NumericValue.Value.ToString(f.Format);
-            f.ActionFieldValues = new List<ActionFieldValue>() { new ActionFieldValue() { NumericValue = wfad.NumericValue.Value } };
+            s = activityDetail.NumericValue.Value.ToString(f.Format);
+            f.ActionFieldValues = new List<ActionFieldValue>() { new ActionFieldValue() { NumericValue = activityDetail.NumericValue.Value } };
           }
           break;
       }
@@ -1111,21 +1111,21 @@ namespace Cyritro.Presentation.Workflow
       var tt = baseTask as TaskTask;
       if (null == tt || null == tt.PersistedDetails) return null;
 
-      var wfad = tt.PersistedDetails.WorkflowInstanceActivityDetails.Find(x => x.ActionFieldID == f.ActionFieldID);
-      return wfad;
+      var activityDetail = tt.PersistedDetails.WorkflowInstanceActivityDetails.Find(x => x.ActionFieldID == f.ActionFieldID);
+      return activityDetail;
     }
 
     private WorkflowInstanceActivityDetail FindRouteBasedDefault(ActionField f)
     {
-      WorkflowInstanceActivityDetail wfad = null;
+      WorkflowInstanceActivityDetail activityDetail = null;
 
-      if (!(baseTask is TaskTask)) return wfad;
+      if (!(baseTask is TaskTask)) return activityDetail;
 
       WorkflowInstanceActivity wfa = ActiveRoute.TaskPersistEx.GetTaskDetail(f);
       if(null != wfa)
-        wfad = wfa.WorkflowInstanceActivityDetails.Find(x => x.ActionFieldID == f.ActionFieldID);
+        activityDetail = wfa.WorkflowInstanceActivityDetails.Find(x => x.ActionFieldID == f.ActionFieldID);
 
-      return wfad;
+      return activityDetail;
     }
 
     /// <summary>
@@ -1134,11 +1134,11 @@ namespace Cyritro.Presentation.Workflow
     /// <returns>True if a persisted data found and used to set the control</returns>
     private bool SetPersistedDropdownView(ActionField f, View view)
     {
-      var wfad = GetPersistedTaskTaskDetail(f);
+      var activityDetail = GetPersistedTaskTaskDetail(f);
       // Only spinners can be restored; other views report no persisted value.
-      if (null == wfad || null == (view as AndroidSpinner)) return false;
+      if (null == activityDetail || null == (view as AndroidSpinner)) return false;
 
-      var id = wfad.ActionFieldValueID;
+      var id = activityDetail.ActionFieldValueID;
       for (int i = 0; i < f.ActionFieldValues.Count; i++)
       {
         // Positions map to the Sequence order used by the adapter.
@@ -1158,15 +1158,15 @@ namespace Cyritro.Presentation.Workflow
     /// <returns>True, if persisted data used to set value</returns>
     private bool SetPersistedCheckBoxView(ActionField f, View view)
     {
-      var wfad = GetPersistedTaskTaskDetail(f);
-      if (null == wfad) return false;
+      var activityDetail = GetPersistedTaskTaskDetail(f);
+      if (null == activityDetail) return false;
 
       bool b = false;
       if (f.ActionFieldDataType == AttributeDataType.Boolean)
       {
         // A null stored boolean, or a field that is not Boolean, leaves the box unchecked while
         // still counting as persisted.
-        b = wfad.BooleanValue.HasValue ? wfad.BooleanValue.Value : false;
+        b = activityDetail.BooleanValue.HasValue ? activityDetail.BooleanValue.Value : false;
       }
 
       (view as CheckBox).Checked = b;
@@ -1512,7 +1512,7 @@ namespace Cyritro.Presentation.Workflow
         // If button pressed on Driver Task Window
         if (t != ActionFieldType.Dropdown && t != ActionFieldType.Textbox && t != ActionFieldType.Signature && t != ActionFieldType.Checkbox) continue;
 
-        var wfad = new WorkflowInstanceActivityDetail
+        var activityDetail = new WorkflowInstanceActivityDetail
         {
           ActionID = btn.ActionId,
           ActionFieldID = actionField.ActionFieldID,
@@ -1554,7 +1554,7 @@ namespace Cyritro.Presentation.Workflow
                 var selectedItem =
                   actionField.ActionFieldValues.OrderBy(x => x.Sequence).ToList()[selectedItemPosition];
                 rawValue = selectedItem.StringValue;
-                wfad.ActionFieldValueID = selectedItem.ActionFieldValueID;
+                activityDetail.ActionFieldValueID = selectedItem.ActionFieldValueID;
               }
             }
             break;
@@ -1626,19 +1626,19 @@ namespace Cyritro.Presentation.Workflow
           default:
             // Stop-task dropdowns store only ActionFieldValueID; the display string is left out.
             if (!((ActionFieldType.Dropdown == actionField.ActionFieldType) && (this is StopViewWorkflow)))
-              wfad.StringValue = rawValue;
+              activityDetail.StringValue = rawValue;
             break;
 
           case AttributeDataType.Signature:
 
             var swsv = (view as WorkflowSignatureView);
-            wfad.ExtendedPropertyValue = swsv.SigProps;
+            activityDetail.ExtendedPropertyValue = swsv.SigProps;
             break;
 
           case AttributeDataType.Numeric:
             double d;
             // An unparsable numeric string leaves NumericValue unset instead of failing.
-            if (double.TryParse(rawValue, out d)) wfad.NumericValue = d;
+            if (double.TryParse(rawValue, out d)) activityDetail.NumericValue = d;
             break;
 
           case AttributeDataType.Date:
@@ -1646,19 +1646,19 @@ namespace Cyritro.Presentation.Workflow
           case AttributeDataType.DateTime:
 
             var dtv = view as DateTimeView;
-            wfad.DateTimeValue = dtv.DateTime;
+            activityDetail.DateTimeValue = dtv.DateTime;
             // The device's current UTC offset is stored with the value, not the offset in force
             // when the date was picked.
-            wfad.DateTimeOffsetValue = DateTimeOffset.Now.Offset;
+            activityDetail.DateTimeOffsetValue = DateTimeOffset.Now.Offset;
             break;
 
           case AttributeDataType.Boolean:
             var cb = view as CheckBox;
-            wfad.BooleanValue = cb?.Checked ?? false;
+            activityDetail.BooleanValue = cb?.Checked ?? false;
             break;
         }
 
-        r.Add(wfad);
+        r.Add(activityDetail);
       }
 
       // Null tells DoTaskCompleteAction to show the required-field dialog; an empty list is a
