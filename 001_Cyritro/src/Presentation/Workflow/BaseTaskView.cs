@@ -1631,8 +1631,8 @@ namespace Cyritro.Presentation.Workflow
 
           case AttributeDataType.Signature:
 
-            var swsv = (view as WorkflowSignatureView);
-            activityDetail.ExtendedPropertyValue = swsv.SigProps;
+            var signatureView = (view as WorkflowSignatureView);
+            activityDetail.ExtendedPropertyValue = signatureView.SigProps;
             break;
 
           case AttributeDataType.Numeric:
