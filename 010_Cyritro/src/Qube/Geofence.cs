@@ -214,14 +214,14 @@ namespace Cyritro.Qube
 		private long GetMinBoundaryDist(IntPoint point)
 		{
 			short i;
-			var mb = line_seg_point_2d(p[1].X - p[0].X,
+			var mb = DistanceToSegment(p[1].X - p[0].X,
 					p[1].Y - p[0].Y,
 					point.X - p[0].X,
 					point.Y - p[0].Y);
 
 			for (i = 1; i < Count; i++)
 			{
-				var tmp = line_seg_point_2d(p[i + 1].X - p[i].X,
+				var tmp = DistanceToSegment(p[i + 1].X - p[i].X,
 						p[i + 1].Y - p[i].Y,
 						point.X - p[i].X,
 						point.Y - p[i].Y);
@@ -237,7 +237,7 @@ namespace Cyritro.Qube
 		/// This is an integer square root found bit by bit from 2^15 downward. The result is at
 		/// most 65535. For example, 100 gives 10.
 		/// </summary>
-		public static long mborg_isqrt3(long val)
+		public static long IntegerSqrt(long val)
 		{
 			int recTest,                  /* a running test in the reconstruction loop */
 			newRoot = 0,                  /* the partial answer, and eventually the root */         
@@ -265,7 +265,7 @@ namespace Cyritro.Qube
 		/// projection is kept in thousandths and clamped to 0–1000, so the closest point stays on
 		/// the segment.
 		/// </summary>
-		public static long line_seg_point_2d( int x2, int y2, int x, int y)
+		public static long DistanceToSegment( int x2, int y2, int x, int y)
 		{
 			long dist, 	//!< min dist to line seg AB and point P.
 			pointXSeg,	//!< point x on seg AB.
@@ -287,15 +287,15 @@ namespace Cyritro.Qube
 
 				// For example, with x2=10, y2=0, x=5, y=3: tp/a = 500, which gives the point (5,0)
 				// on the segment and a distance of isqrt(9) = 3.
-				var nPcBlast = Math.Min(Math.Max(tp / a, 0 ), PREC);
-				pointXSeg = nPcBlast * x2;
-				pointYSeg = nPcBlast * y2;
+				var projectionPermille = Math.Min(Math.Max(tp / a, 0 ), PREC);
+				pointXSeg = projectionPermille * x2;
+				pointYSeg = projectionPermille * y2;
 				pointXSeg /= PREC;
 				pointYSeg /= PREC;
 			}
 
 			// Equation requires longer integer multiplication
-			return mborg_isqrt3((pointXSeg - x) * (pointXSeg - x) + (pointYSeg - y) * (pointYSeg - y));
+			return IntegerSqrt((pointXSeg - x) * (pointXSeg - x) + (pointYSeg - y) * (pointYSeg - y));
 		}
 
 		/// <summary>
