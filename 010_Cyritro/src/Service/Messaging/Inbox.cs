@@ -19,13 +19,13 @@ namespace Cyritro.Service.Messaging
 
 		private MessageService msgService;
 		private int newCount;
-		private bool frezen;
+		private bool frozen;
 		private int lastNewCount;
 		public int NewCount {
 			get { return newCount;}
 			set {
 				newCount = value;
-				if (initialized && !frezen)
+				if (initialized && !frozen)
 				{
 					msgService.PopupService.Popup<Inbox>(MessagePopupEvents.NewCount, this);
 				}
@@ -41,13 +41,13 @@ namespace Cyritro.Service.Messaging
 
 		public void BeginUpdate()
 		{
-			frezen = true;
+			frozen = true;
 			lastNewCount = NewCount;
 		}
 
 		public void EndUpdate()
 		{
-			frezen = false;
+			frozen = false;
 			if (lastNewCount != NewCount)
 			{
 				msgService.PopupService.Popup<Inbox>(MessagePopupEvents.NewCount, this);
