@@ -105,7 +105,7 @@ namespace Cyritro.Service.ELD.Data
         /// Gets Driver Users that are older than the couple 50 users in order to remove them from storage
         /// </summary>
         /// <returns></returns>
-        public List<ELDDriverUser> GetOldDriverUsersToKull(int usersToKeep = 50)
+        public List<ELDDriverUser> GetOldDriverUsersToCull(int usersToKeep = 50)
         {
             List<ELDDriverUser> data = null;
 
@@ -120,7 +120,7 @@ namespace Cyritro.Service.ELD.Data
             }
             catch (Exception e)
             {
-                Logger.Error(TAG, "GetOldDriverUsersToKull", e.Message, e.InnerException);
+                Logger.Error(TAG, "GetOldDriverUsersToCull", e.Message, e.InnerException);
             }
 
             return data;
