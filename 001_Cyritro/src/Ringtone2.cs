@@ -15,15 +15,15 @@ namespace Cyritro
         {
             get
             {
-                // r is set while a tone plays and cleared once the delayed stop has run.
-                if (r != null)
-                    return r.IsPlaying;
+                // ringtone is set while a tone plays and cleared once the delayed stop has run.
+                if (ringtone != null)
+                    return ringtone.IsPlaying;
                 else
                     return false;
             }
         }
 
-        Ringtone r = null;
+        Ringtone ringtone = null;
         private Ringtone2()
         {
             Misc.Sound.This.SoundPlayer = Play2;
@@ -64,20 +64,20 @@ namespace Cyritro
                 if (!IsPlaying)
                 {
                     var uri = RingtoneManager.GetDefaultUri(type);
-                    r = RingtoneManager.GetRingtone(Android.App.Application.Context, uri);
-                    var tone = r;
-                    if (r != null)
+                    ringtone = RingtoneManager.GetRingtone(Android.App.Application.Context, uri);
+                    var tone = ringtone;
+                    if (ringtone != null)
                     {
-                        r.Play();
+                        ringtone.Play();
                         // Stops and releases the tone after 2000 ms, so each alert lasts at most
                         // about two seconds. Only the tone started by this call is stopped, and
-                        // r is cleared only if it still refers to that tone.
+                        // ringtone is cleared only if it still refers to that tone.
                         UIThreadRunnable.PostDelayed(() =>
                         {
                             tone.Stop();
                             tone.Dispose();
-                            if (r == tone)
-                                r = null;
+                            if (ringtone == tone)
+                                ringtone = null;
                         }, 2000);
                     }
                 }
