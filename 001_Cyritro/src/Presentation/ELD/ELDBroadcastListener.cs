@@ -80,22 +80,22 @@ namespace Cyritro.Presentation.ELD
             {
                 var view = ServiceContainer.GetService<ViewManager>();
                 var eldService = ServiceContainer.GetService<IELDService>();
-                // Login, data-protection, vehicle and credit screens do not count as activity.
-                // Selection, home and add-log screens count only for the co-driver, and only when
+                // Login, terms and co-driver list and login screens do not count as activity.
+                // The co-driver panel and log screens count only for the co-driver, and only when
                 // one is set. Any other screen counts for the active driver.
                 switch (view.ViewId)
                 {
-                        case (int)Cyritro.eLDView.LoginView:
-                        case (int)Cyritro.eLDView.DataProtection:
-                        case (int)Cyritro.eLDView.VehicleSelection:
-                        case (int)Cyritro.eLDView.CreditSelection:
+                        case (int)Cyritro.eLDView.ELDLogin:
+                        case (int)Cyritro.eLDView.ELDTermsAndConditions:
+                        case (int)Cyritro.eLDView.ELD_Co_Driver_List:
+                        case (int)Cyritro.eLDView.ELD_Co_Driver_Login:
                             break;
 
-                        case (int)Cyritro.eLDView.DriverSelection:
-                        case (int)Cyritro.eLDView.DriverVehicleSelection:
-                        case (int)Cyritro.eLDView.DriverVehicleViewLog:
-                        case (int)Cyritro.eLDView.HomeView:
-                        case (int)Cyritro.eLDView.AddLogView:
+                        case (int)Cyritro.eLDView.ELD_CO_DriverLog_Summary:
+                        case (int)Cyritro.eLDView.ELD_Co_Driver_Panel:
+                        case (int)Cyritro.eLDView.ELD_CO_DriverLogsList_View:
+                        case (int)Cyritro.eLDView.ELD_CO_DriverLog_View:
+                        case (int)Cyritro.eLDView.ELD_CO_Driver_LogItemEdit:
                             if (!string.IsNullOrEmpty(plugin.CoDriverID))
                             {
                                 var codriver = eldService.GetDriver(plugin.CoDriverID);

@@ -4,16 +4,15 @@ namespace Cyritro
 {
     public enum eLDView
     {
-        LoginView = ViewConst.ELDLogin,
-        ELDFirstDriver = ViewConst.ELDTermsAndConditions,
-        DataProtection = ViewConst.ELDTermsAndConditions,
-        VehicleSelection = ViewConst.ELD_Co_Driver_List,
-        CreditSelection = ViewConst.ELD_Co_Driver_Login,
-        DriverSigning = ViewConst.ELD_LogItemEdit,
-        DriverVehicleSelection = ViewConst.ELD_Co_Driver_Panel,
-        HomeView = ViewConst.ELD_CO_DriverLog_View,
-        DriverSelection = ViewConst.ELD_CO_DriverLog_Summary,
-        DriverVehicleViewLog = ViewConst.ELD_CO_DriverLogsList_View,
-        AddLogView = ViewConst.ELD_CO_Driver_LogItemEdit
+        ELDLogin = ViewConst.ELDLogin,
+        ELDTermsAndConditions = ViewConst.ELDTermsAndConditions,
+        ELD_Co_Driver_List = ViewConst.ELD_Co_Driver_List,
+        ELD_Co_Driver_Login = ViewConst.ELD_Co_Driver_Login,
+        ELD_LogItemEdit = ViewConst.ELD_LogItemEdit,
+        ELD_Co_Driver_Panel = ViewConst.ELD_Co_Driver_Panel,
+        ELD_CO_DriverLog_View = ViewConst.ELD_CO_DriverLog_View,
+        ELD_CO_DriverLog_Summary = ViewConst.ELD_CO_DriverLog_Summary,
+        ELD_CO_DriverLogsList_View = ViewConst.ELD_CO_DriverLogsList_View,
+        ELD_CO_Driver_LogItemEdit = ViewConst.ELD_CO_Driver_LogItemEdit
     }
 }

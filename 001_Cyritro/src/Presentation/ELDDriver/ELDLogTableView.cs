@@ -389,10 +389,10 @@ namespace Cyritro.Presentation.ELDDriver
             editBundle.PutLong("Logdate", date.ToFileTime());
 
             // if add/edit is called before or after driver signing, pass homeview to allow go back using back button
-            if (this.viewManager.ViewId == (int)eLDView.HomeView)
-                this.viewManager.ShowView((int)eLDView.AddLogView, editBundle);
+            if (this.viewManager.ViewId == (int)eLDView.ELD_CO_DriverLog_View)
+                this.viewManager.ShowView((int)eLDView.ELD_CO_Driver_LogItemEdit, editBundle);
             else
-                this.viewManager.ShowView((int)eLDView.DriverSigning, editBundle);
+                this.viewManager.ShowView((int)eLDView.ELD_LogItemEdit, editBundle);
         }
 
         private List<string> currentSuggestedItemID;

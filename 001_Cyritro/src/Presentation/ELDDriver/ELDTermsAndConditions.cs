@@ -30,7 +30,7 @@ namespace Cyritro.Presentation.ELDDriver
         private string password;
 
         public ELDTermsAndConditions()
-            : base((int)Cyritro.eLDView.ELDFirstDriver, "ELDTermsAndConditions")
+            : base((int)Cyritro.eLDView.ELDTermsAndConditions, "ELDTermsAndConditions")
         {
             IsTopLevel = false;
             this.application = ((Cyritro.CyritroApplication)ServiceContainer.GetService<Android.App.Application>());
