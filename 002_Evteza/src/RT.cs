@@ -139,7 +139,7 @@ namespace Evteza
             /// </summary>
             public const string UpdateProgress = "update.progress";
 
-            public const string UpdateSatus = "update.status";
+            public const string UpdateStatus = "update.status";
 
             public const string UpdateAvailable = "update.available";
             

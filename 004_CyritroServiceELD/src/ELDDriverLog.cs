@@ -604,7 +604,7 @@ namespace Cyritro.Service.ELD
         /// <returns>The diagnostic logs for driver.</returns>
         public List<ELDDiagnosticItem> GetDiagnosticLogsForDriver()
         {
-            return eldService.db.malfunctionDiagnosticTable.GetAllDiagnoticEventsForDriverByTimeRange(Summary.DriverInfo.DriverID, this.Date, DateToUTC);
+            return eldService.db.malfunctionDiagnosticTable.GetAllDiagnosticEventsForDriverByTimeRange(Summary.DriverInfo.DriverID, this.Date, DateToUTC);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace Cyritro
         /// selected channel is a Bluetooth one; otherwise all outputs fall back to "none" and
         /// false.
         /// </summary>
-        public static void QueryBluetoothInfomation(this DeviceInfo deviceInfo, out string name, out string mac, out bool ble)
+        public static void QueryBluetoothInformation(this DeviceInfo deviceInfo, out string name, out string mac, out bool ble)
         {
             IniFile config = RuntimeEnvironment.This.Config;
             if (config.MainSector.ContainsKey("ble") &&

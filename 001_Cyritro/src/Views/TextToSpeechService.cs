@@ -23,7 +23,7 @@ namespace Cyritro.Views
         private Handler _handler;
         private bool _ttsInited;
         private ConcurrentQueue<string> _messageQueue;
-        private const int SERVICE_LIFETIME_MILLISECONS = 15000; // 15 seconds
+        private const int SERVICE_LIFETIME_MILLISECONDS = 15000; // 15 seconds
 
         public override void OnCreate()
         {
@@ -34,7 +34,7 @@ namespace Cyritro.Views
 
             _handler = new Handler();
             _messageQueue = new ConcurrentQueue<string>();
-            _handler.PostDelayed(new Java.Lang.Runnable(() => StopSelf()), SERVICE_LIFETIME_MILLISECONS);
+            _handler.PostDelayed(new Java.Lang.Runnable(() => StopSelf()), SERVICE_LIFETIME_MILLISECONDS);
             Logger.Debug(TAG, "OnCreate");
         }
         

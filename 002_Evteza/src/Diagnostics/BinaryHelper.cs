@@ -14,7 +14,7 @@ namespace Evteza.Diagnostics
       if (noCR)
         nextLine = "\n";
     }
-    const int AddressLegth = 4;
+    const int AddressLength = 4;
     int editingCharsInLine = 32;
     public int EditingCharsInLine
     {

@@ -298,7 +298,7 @@ as L3 ";
             return result;
         }
 
-        public List<ELDDriverLogItem> GetDriverUnauthroizedDrivingOrLogoutLogsByTimeRange(string driverId , DateTime statusTimeFrom, DateTime statusTimeTo)
+        public List<ELDDriverLogItem> GetDriverUnauthorizedDrivingOrLogoutLogsByTimeRange(string driverId , DateTime statusTimeFrom, DateTime statusTimeTo)
         {
             Logger.Debug(this,"GetLogsByStatusAndTimeRange()");
             List<ELDDriverLogItem> result = new List<ELDDriverLogItem>();

@@ -62,7 +62,7 @@ namespace Cyritro.Service.ELD.Data
         /// today starts at 00:00 UTC on day 10, the window runs from day 2 00:00 up to, but not
         /// including, day 11 00:00.
         /// </summary>
-        public List<ELDDiagnosticItem> GetAllDiagnoticEventsForUnauthorizedDriver ()
+        public List<ELDDiagnosticItem> GetAllDiagnosticEventsForUnauthorizedDriver ()
         {
             DateTime startTime = DateTime.Today.ToUniversalTime();
             List<ELDDiagnosticItem> results;
@@ -100,7 +100,7 @@ namespace Cyritro.Service.ELD.Data
             }
             return results;
         }
-        public List<ELDDiagnosticItem> GetAllDiagnoticEventsForUnauthorizedDriver(DateTime statusTimeFrom, DateTime statusTimeTo)
+        public List<ELDDiagnosticItem> GetAllDiagnosticEventsForUnauthorizedDriver(DateTime statusTimeFrom, DateTime statusTimeTo)
         {
 
             List<ELDDiagnosticItem> results;
@@ -120,7 +120,7 @@ namespace Cyritro.Service.ELD.Data
        /// This is the only query that sorts, ascending by StatusTime. A null or empty driverId
        /// matches no rows, because "= ?" never equals NULL.
        /// </summary>
-       public List<ELDDiagnosticItem> GetAllDiagnoticEventsForDriverByTimeRange(string driverId, DateTime statusTimeFrom, DateTime statusTimeTo)
+       public List<ELDDiagnosticItem> GetAllDiagnosticEventsForDriverByTimeRange(string driverId, DateTime statusTimeFrom, DateTime statusTimeTo)
        {
             List<ELDDiagnosticItem> results;
             using (var conn = new SqliteConnection(db.ConnectionString))

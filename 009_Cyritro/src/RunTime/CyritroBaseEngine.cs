@@ -687,7 +687,7 @@ namespace Cyritro.RunTime
 				case "BT":
           bool isPaired;
           string btState, btInfo;
-					di.QueryBluetoothInfomation(out btState, out btInfo, out isPaired);
+					di.QueryBluetoothInformation(out btState, out btInfo, out isPaired);
 					message = string.Format("BT,{0},{1},{2}", btInfo, btState, MessageHelper.ToInt(isPaired));
 					break;
 			}

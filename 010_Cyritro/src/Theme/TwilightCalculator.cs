@@ -9,7 +9,7 @@ namespace Cyritro.Theme
         /// </summary>
         private const float DEGREES_TO_RADIANS = ((float)(Math.PI / 180));
         private const float J0 = 0.0009f;
-        private const float ALTIDUTE_CORRECTION_CIVIL_TWILIGHT = (float)(-6 * DEGREES_TO_RADIANS);
+        private const float ALTITUDE_CORRECTION_CIVIL_TWILIGHT = (float)(-6 * DEGREES_TO_RADIANS);
         private const float C1 = 0.0334196f;
         private const float C2 = 0.000349066f;
         private const float C3 = 0.000005236f;
@@ -43,7 +43,7 @@ namespace Cyritro.Theme
 
             double latRad = latiude * DEGREES_TO_RADIANS;
 
-            double cosDelta = (Math.Sin(ALTIDUTE_CORRECTION_CIVIL_TWILIGHT) - Math.Sin(latRad) * Math.Sin(dec))
+            double cosDelta = (Math.Sin(ALTITUDE_CORRECTION_CIVIL_TWILIGHT) - Math.Sin(latRad) * Math.Sin(dec))
                     / (Math.Cos(latRad) * Math.Cos(dec));
 
 

@@ -509,20 +509,20 @@ namespace Cyritro.Presentation.ELD
                     eldService.SaveAllLoggedInDriverStates();
                     // Once the activity is no longer visible, the floating status buttons take
                     // over; Resume hides them again.
-                    ShowOrHideFloatinStatusView(true);
+                    ShowOrHideFloatingStatusView(true);
                     break;
                 }
 
                 case BaseActivity.OnActivityStatusChangeState.Destroy:
                 {
                     eldService.SaveAllLoggedInDriverStates();
-                    ShowOrHideFloatinStatusView(true);
+                    ShowOrHideFloatingStatusView(true);
                     break;
                 }
 
                 case BaseActivity.OnActivityStatusChangeState.Resume:
                 {
-                    ShowOrHideFloatinStatusView(false);
+                    ShowOrHideFloatingStatusView(false);
                     HideShowEldButton(IsMainEldMenuAvailable());
                     break;
                 }
@@ -628,7 +628,7 @@ namespace Cyritro.Presentation.ELD
         {
             floatingStatusView = view;
             // Starts hidden; the Stop and Destroy activity states show it.
-            ShowOrHideFloatinStatusView(false);
+            ShowOrHideFloatingStatusView(false);
         }
 
         /// <summary>
@@ -636,7 +636,7 @@ namespace Cyritro.Presentation.ELD
         /// is created before the actvity is hidden.
         /// </summary>
         /// <param name="show"></param>
-        public override void ShowOrHideFloatinStatusView(bool show)
+        public override void ShowOrHideFloatingStatusView(bool show)
         {
             if (floatingStatusView != null)
             {
@@ -1036,7 +1036,7 @@ namespace Cyritro.Presentation.ELD
             {
                 // Hidden before the service is stopped, and the reference is dropped so it is not
                 // shown again.
-                ShowOrHideFloatinStatusView(false);
+                ShowOrHideFloatingStatusView(false);
 
                 application.ApplicationContext.StopService(globalStatusIntent);
                 floatingStatusView = null;
@@ -1786,7 +1786,7 @@ namespace Cyritro.Presentation.ELD
             dialog.ShowDialog();
         }
 
-        protected override void ShowNonCDLExemptPropmpt(Action YesAction)
+        protected override void ShowNonCDLExemptPrompt(Action YesAction)
         {
             Context appContext = (Context)ServiceContainer.GetService<Android.App.Application>();
             string msg = appContext.GetString(Resource.String.eld_non_cdl_exempt_prompt);
@@ -1810,7 +1810,7 @@ namespace Cyritro.Presentation.ELD
             });
         }
 
-        protected override void ShowNonCDLExemptCancelledPropmpt()
+        protected override void ShowNonCDLExemptCancelledPrompt()
         {
             Context appContext = (Context)ServiceContainer.GetService<Android.App.Application>();
             string msg = appContext.GetString(Resource.String.eld_non_cdl_exempt_cancelled);

@@ -63,7 +63,7 @@ namespace Cyritro.Usb.Uart {
 		/// Only stops reading; readEnabled is cleared by the caller, so the read thread ends once
 		/// inputstream is null or readEnabled is false.
 		/// </summary>
-		protected void CloseAcceossoryInput() {
+		protected void CloseAccessoryInput() {
 			if (PartialEmbedded) {
 				if(uartInput != null)
 					uartInput.Stop();

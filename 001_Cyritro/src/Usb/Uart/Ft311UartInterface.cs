@@ -286,7 +286,7 @@ namespace Cyritro.Usb.Uart {
 			} catch(IOException) {
 			}
 
-			CloseAcceossoryInput();
+			CloseAccessoryInput();
 
 			filedescriptor = null;
 			outputstream = null;

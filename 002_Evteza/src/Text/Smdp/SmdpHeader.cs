@@ -3,7 +3,7 @@ using System.Text;
 
 namespace Evteza.Text.Smdp {
     public class SmdpHeader : ISmdpHeader {
-        private static bool delaySeqeuence = false;
+        private static bool delaySequence = false;
         private string avlId;
         public static bool ServerMode;
         public static bool NoAvlId;
@@ -12,8 +12,8 @@ namespace Evteza.Text.Smdp {
         /// FALSE: Server timeout function will work and gateway must care to regenerate sequence.
         /// </summary>
         public static bool DelaySequenceGeneration {
-            get { return delaySeqeuence; }
-            set { delaySeqeuence = value; }
+            get { return delaySequence; }
+            set { delaySequence = value; }
         }
         /// <summary>
         /// 目的地

@@ -446,7 +446,7 @@ namespace Cyritro.Presentation.ELD
                 if(!driver.IsExemptDriver && driver.IsDriverNonCDLExemptable && !driver.HasShownNonCDLPrompt)
                 {
                     driver.NonCDLSelected = false;
-                    ShowNonCDLExemptPropmpt(() =>
+                    ShowNonCDLExemptPrompt(() =>
                     {
                         driver.NonCDLSelected = true;
                         ChangeStatus(driver.DriverID, StatusCode.ExemptDriving, driver.DriverInfo.ExemptDrivingComment);
@@ -456,7 +456,7 @@ namespace Cyritro.Presentation.ELD
                 else if (driver.Status == StatusCode.ExemptDriving && !driver.DriverInfo.DriverOption1.HasFlag(DriverOption1enum.CdsOnExemptChange) && !driver.IsDriverNonCDLExemptable)
                 {
                     ChangeStatus(driver.DriverID, StatusCode.OnDuty, true);
-                    ShowNonCDLExemptCancelledPropmpt();
+                    ShowNonCDLExemptCancelledPrompt();
                 }
             }
         }
@@ -865,9 +865,9 @@ namespace Cyritro.Presentation.ELD
 
 		abstract protected void EldEngineStateChanged(bool obj);
 
-        abstract protected void ShowNonCDLExemptPropmpt(Action YesAction);
+        abstract protected void ShowNonCDLExemptPrompt(Action YesAction);
 
-        abstract protected void ShowNonCDLExemptCancelledPropmpt();
+        abstract protected void ShowNonCDLExemptCancelledPrompt();
 
         abstract protected void UpdateLoginButtonText(bool state);
 
@@ -947,7 +947,7 @@ namespace Cyritro.Presentation.ELD
 
 		public abstract void ShowDriverDetails(string driverId);
 
-		public abstract void ShowOrHideFloatinStatusView(bool show);
+		public abstract void ShowOrHideFloatingStatusView(bool show);
 
         public abstract void ShowChangeStatus(String driverID);
         public abstract void ShowAlertMessage(string message);
@@ -1087,7 +1087,7 @@ namespace Cyritro.Presentation.ELD
             }
             if (dotInspection)
             {
-                ShowOrHideFloatinStatusView(false);
+                ShowOrHideFloatingStatusView(false);
             }
         }
 

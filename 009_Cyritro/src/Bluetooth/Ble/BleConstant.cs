@@ -12,7 +12,7 @@ namespace Cyritro.Bluetooth.Ble
         /// turn on notifications.
         /// </summary>
         public const string UartDescriptorUuid = "00002902-0000-1000-8000-00805f9b34fb";
-        public const string UartCharacterticsUuid = "49535343-1e4d-4bd9-ba61-23c647249616";
+        public const string UartCharacteristicsUuid = "49535343-1e4d-4bd9-ba61-23c647249616";
         public const string UartTxCharacterticsUuid = "49535343-8841-43f4-a8d4-ecbe34729bb3";
     }
 }

@@ -12,10 +12,10 @@ namespace Cyritro.Service.Driver
 			this.drvScheme=drvScheme;
 			
 			// Registers for "SE" messages when constructed, so each instance adds its own handler.
-			SmdpDispatcher.This.Add( "SE", SubscriveEventHandler );
+			SmdpDispatcher.This.Add( "SE", SubscribeEventHandler );
 		}
 		
-		private void SubscriveEventHandler( string msgType, SmdpMessage smdp ) {
+		private void SubscribeEventHandler( string msgType, SmdpMessage smdp ) {
 			int schemeId=smdp.GetInt( 4 );
 
 			// Only scheme ids 0 to 7 are accepted; anything else is acked as invalid data.

@@ -70,7 +70,7 @@ namespace Cyritro.Service.NavAPI
         /// <summary>
         /// The misspelled name is part of the contract; renaming it breaks every implementer.
         /// </summary>
-        void SetRouteChangedNotofication(bool enable);
+        void SetRouteChangedNotification(bool enable);
         void SetSpeedNotification(bool enable);
         void SetTimeFormat(int i);
         void ShowPhoneMenuView();

@@ -256,7 +256,7 @@ namespace Cyritro.Service.NavAPI
 				if (this.enabledRouteChangedNotification != value)
 				{
 					this.enabledRouteChangedNotification = value;
-					this.SetRouteChangedNotofication(value);
+					this.SetRouteChangedNotification(value);
 				}
 			}
 		}
@@ -265,7 +265,7 @@ namespace Cyritro.Service.NavAPI
 		{
 		}
 
-		public virtual void SetRouteChangedNotofication(bool enable)
+		public virtual void SetRouteChangedNotification(bool enable)
 		{
 		}
 
