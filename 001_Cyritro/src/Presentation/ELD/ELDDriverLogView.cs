@@ -323,17 +323,17 @@ namespace Cyritro.Presentation.ELD
             {
                 if (driverLog.IsSigned)
                     DriverLogStatusRecord.Text = string.Format("{0} ({1})", 
-                        ((Context)app).ApplicationContext.GetText(Resource.String.lbDriverLogStatusCertified),
+                        app.ApplicationContext.GetText(Resource.String.lbDriverLogStatusCertified),
                         Cyritro.Service.ELD.DateTimeHelper.GetLocalTime(driverLog.SignedTimeUTC, driverLocalTimezone).ToString("MM/dd/yyyy hh:mm tt"));
                 else
-                    DriverLogStatusRecord.Text = ((Context)app).ApplicationContext.GetText(Resource.String.lbDriverLogStatusChanged);
+                    DriverLogStatusRecord.Text = app.ApplicationContext.GetText(Resource.String.lbDriverLogStatusChanged);
             }
 
             if (statusView != null)
             {
                 if (driverLog.IsSigned)
                 {
-                    statusView.Text = ((Context)app).ApplicationContext.GetText(Resource.String.lbDriverLogStatusCertified);
+                    statusView.Text = app.ApplicationContext.GetText(Resource.String.lbDriverLogStatusCertified);
                     signLogButton.Visibility = ViewStates.Invisible;
                     signLogButton.Click -= signButtonOnCick;
                 }
@@ -344,11 +344,11 @@ namespace Cyritro.Presentation.ELD
                     // updateData runs.
                     signLogButton.Click -= signButtonOnCick;
                     signLogButton.Click += signButtonOnCick;
-                    statusView.Text = ((Context)app).ApplicationContext.GetText(Resource.String.lbDriverLogStatusChanged);
+                    statusView.Text = app.ApplicationContext.GetText(Resource.String.lbDriverLogStatusChanged);
                 }
             }
             if (driverName != null)
-                driverName.Text = IsDOTUnauthorised ? ((Context)app).ApplicationContext.GetText(Resource.String.lbSelectUnAuthDriver) : 
+                driverName.Text = IsDOTUnauthorised ? app.ApplicationContext.GetText(Resource.String.lbSelectUnAuthDriver) : 
                                         (eldService.DriverID != DriverID || DOTInspection ? driver.Realname : "");
             if (string.IsNullOrEmpty(driverName.Text)) driverName.Visibility = ViewStates.Gone;
             else driverName.Visibility = ViewStates.Visible;
