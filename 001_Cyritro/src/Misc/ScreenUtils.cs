@@ -10,8 +10,7 @@ namespace Cyritro.Misc
         public static float convertDpToPixel(float dp)
         {
             Android.Util.DisplayMetrics metrics = Application.Context.Resources.DisplayMetrics;
-            float px = dp * metrics.Density;
-            return px;
+            return dp * metrics.Density;
         }
 
         public static float converPixelToDp(float px)

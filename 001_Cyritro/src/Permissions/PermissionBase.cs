@@ -32,8 +32,7 @@ namespace Cyritro.Permissions
         /// </summary>
         public bool HasPermission(bool requestIfNotGranted, Action grantedAction, Action deniedAction)
         {
-            var hasPermission = HasPermissionAction != null && HasPermissionAction(this, requestIfNotGranted, grantedAction, deniedAction);
-            return hasPermission;
+            return HasPermissionAction != null && HasPermissionAction(this, requestIfNotGranted, grantedAction, deniedAction);
         }
 
         public delegate bool HasPermissionDelegate(IPermission permission, bool requestIfNotGranted, Action grantedAction, Action deniedAction);

@@ -362,8 +362,7 @@ namespace Cyritro.Views
             // registry enumeration order is taken.
             var displayed = CommonDialog.Registry.Values.Where<CommonDialog>(c => c.RealDialog != null).ToList();
             var count = displayed.Count;
-            var firstDisplayed = count >= 1 ? displayed[0] : null;
-            return firstDisplayed;
+            return count >= 1 ? displayed[0] : null;
         }
 
         internal static bool ShowNextDialog(CommonDialogActivity activity)

@@ -137,8 +137,7 @@ namespace Cyritro.Presentation.DVIR
             // "Tractor" + "PartType" + "Brakes"; renaming a property requires renaming its
             // resource.
             int Id = Context.Resources.GetIdentifier(type + "PartType" + property, "string", Context.ApplicationContext.PackageName);
-            string result = "-" + Context.Resources.GetString(Id);
-            return result;
+            return "-" + Context.Resources.GetString(Id);
         }
         #endregion
 

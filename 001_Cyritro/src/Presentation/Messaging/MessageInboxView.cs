@@ -173,8 +173,7 @@ namespace Cyritro.Presentation.Messaging
             {
                 // Counts outbox items in any state other than Sent, for example 5 items with 2
                 // sent gives 3.
-                var ret = msgService.Outbox.Items.Where(m => m.State != MessageItem.IconOption.Reply).Count();
-                return ret;
+                return msgService.Outbox.Items.Where(m => m.State != MessageItem.IconOption.Reply).Count();
             }
         }
 

@@ -185,8 +185,7 @@ namespace Cyritro.Presentation.RPM
         {
             get
             {
-                Stop stop = (ActiveRoute == null) ? null : ActiveRoute.CurrentStop;
-                return stop;
+                return (ActiveRoute == null) ? null : ActiveRoute.CurrentStop;
             }
         }
 
@@ -194,8 +193,7 @@ namespace Cyritro.Presentation.RPM
         {
             get
             {
-                Task task = (Stop == null) ? null : Stop.CurrentTask;
-                return task;
+                return (Stop == null) ? null : Stop.CurrentTask;
             }
         }
 
@@ -205,8 +203,7 @@ namespace Cyritro.Presentation.RPM
             {
                 // This checks Stop but then reads Task. It yields null only when there is no
                 // current stop.
-                Payload payload = (Stop == null) ? null : Task.Payload;
-                return payload;
+                return (Stop == null) ? null : Task.Payload;
             }
         }
 

@@ -373,8 +373,7 @@ namespace Cyritro.Presentation.RPM {
 
         public override string ToString()
         {
-            string s = $"50,{(int) Enabled}";
-            return s;
+            return $"50,{(int) Enabled}";
         }
 
         public EnabledEnum Enabled

@@ -86,8 +86,7 @@ namespace Cyritro.Presentation.Terms
                     jd.ShowHome();
                 }
             };
-            var androidview = v;
-            return androidview;
+            return v;
         }
 
         private void HideButton(Button btn)

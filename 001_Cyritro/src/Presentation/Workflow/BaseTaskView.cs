@@ -267,8 +267,7 @@ namespace Cyritro.Presentation.Workflow
       var r = f.IsRequired;
       // Required labels get an asterisk prefix, for example "* Name".
       var s = r ? $"{Asterix} {f.Label}" : f.Label;
-      var ss = HighlightString(r, s);
-      return ss;
+      return HighlightString(r, s);
     }
 
     protected SpannableString HighlightString(bool required, string s)
@@ -276,8 +275,7 @@ namespace Cyritro.Presentation.Workflow
       Color color = Resources.GetColor(Resource.Color.primary);
   
       // Only the first character, the asterisk, is coloured.
-      var ss = required ? HighlightString(s, color, 0, 1) : new SpannableString(s);
-      return ss;
+      return required ? HighlightString(s, color, 0, 1) : new SpannableString(s);
     }
 
     protected SpannableString HighlightString(string s, Color color, int start = 0, int end = 1)
@@ -772,8 +770,7 @@ namespace Cyritro.Presentation.Workflow
     {
       // The label matches even with surrounding spaces or a colon, for example "Status: " matches
       // "Status".
-      var r = (StatusLabel == label.Trim().Replace(":", ""));
-      return r;
+      return (StatusLabel == label.Trim().Replace(":", ""));
     }
 
     /// <summary>
@@ -1111,8 +1108,7 @@ namespace Cyritro.Presentation.Workflow
       var tt = baseTask as TaskTask;
       if (null == tt || null == tt.PersistedDetails) return null;
 
-      var activityDetail = tt.PersistedDetails.WorkflowInstanceActivityDetails.Find(x => x.ActionFieldID == f.ActionFieldID);
-      return activityDetail;
+      return tt.PersistedDetails.WorkflowInstanceActivityDetails.Find(x => x.ActionFieldID == f.ActionFieldID);
     }
 
     private WorkflowInstanceActivityDetail FindRouteBasedDefault(ActionField f)
@@ -1271,20 +1267,17 @@ namespace Cyritro.Presentation.Workflow
     }
     private string GetRouteAttributeValue(ActionField f)
     {
-      string r = ActiveRoute.GetRouteInstanceAttributeByIdAndType(f);
-      return r;
+      return ActiveRoute.GetRouteInstanceAttributeByIdAndType(f);
     }
 
     private string GetStopAttributeValue(ActionField f)
     {
-      string r = ActiveRoute.GetDisplayedStop().GetStopInstanceAttributeByIdAndType(f);
-      return r;
+      return ActiveRoute.GetDisplayedStop().GetStopInstanceAttributeByIdAndType(f);
     }
 
     private string GetTaskAttributeValue(ActionField f, Guid taskInstanceId)
     {
-      string r = ActiveRoute.GetDisplayedStop().GetTaskInstanceAttributeByIdAndType(f, taskInstanceId);
-      return r;
+      return ActiveRoute.GetDisplayedStop().GetTaskInstanceAttributeByIdAndType(f, taskInstanceId);
     }
 
     private void AddButtonView(ActionField f)
@@ -1712,8 +1705,7 @@ namespace Cyritro.Presentation.Workflow
       // found on the grandparent.
       LinearLayout parentLayout = (LinearLayout)(view is WorkflowSignatureView ? view.Parent.Parent : view.Parent);
 
-      var r = parentLayout.FindViewById<TextView>(Resource.Id.tvInvalidField);
-      return r;      
+      return parentLayout.FindViewById<TextView>(Resource.Id.tvInvalidField);
     }
 
     private void ShowActionFieldRequiredDialog(ActionButton btn)
@@ -1833,14 +1825,12 @@ namespace Cyritro.Presentation.Workflow
     {
       // Locked task tasks are read-only for all fields; otherwise only driver-input fields are
       // editable.
-      var result = (baseTask is TaskTask) ? (baseTask as TaskTask).Locked || !f.IsDriverInput : !f.IsDriverInput;
-      return result;
+      return (baseTask is TaskTask) ? (baseTask as TaskTask).Locked || !f.IsDriverInput : !f.IsDriverInput;
     }
 
     private bool IsReadOnly(ActionField f, BaseActionField bf)
     {
-      var result = IsReadOnly(f) || !bf.IsDriverInput;
-      return result;
+      return IsReadOnly(f) || !bf.IsDriverInput;
     }
 
     private bool IsStopVisited()
@@ -1848,8 +1838,7 @@ namespace Cyritro.Presentation.Workflow
       WorkflowStop currentStop = ActiveRoute.GetDisplayedStop();
 
       // No displayed stop counts as not visited.
-      var result = (null != currentStop && currentStop.Visited);
-      return result;
+      return (null != currentStop && currentStop.Visited);
     }
 
     /// <summary>
@@ -1873,8 +1862,7 @@ namespace Cyritro.Presentation.Workflow
 
       // Only a valid signature supplies a time; the first WorkflowSignatureView in the list is the
       // one used.
-      var result = (sigFieldProps != null && sigFieldProps.SigProps != null && sigFieldProps.SigProps.IsValid) ? (DateTime?)sigFieldProps.SigProps.SignatureDateTime : null;
-      return result;
+      return (sigFieldProps != null && sigFieldProps.SigProps != null && sigFieldProps.SigProps.IsValid) ? (DateTime?)sigFieldProps.SigProps.SignatureDateTime : null;
     }
 
     /// <summary>

@@ -25,8 +25,7 @@ namespace Cyritro.Presentation.Workflow
         {
             base.OnCreateView(inflater, container, savedInstanceState);
             Activity.Title = GetString(Resource.String.routeSearch);
-            var rootView = inflater.Inflate(Resource.Layout.RouteFinishView, container, false);
-            return rootView;
+            return inflater.Inflate(Resource.Layout.RouteFinishView, container, false);
         }
 
         public override void OnStart()
