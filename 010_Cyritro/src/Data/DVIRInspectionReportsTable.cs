@@ -33,8 +33,7 @@ namespace Cyritro.Data
 
         protected override DVIRInspectionReportItem Read(DbDataReader r)
         {
-            var items = new DVIRInspectionReportItem(r);
-            return items;
+            return new DVIRInspectionReportItem(r);
         }
 
         /// <summary>

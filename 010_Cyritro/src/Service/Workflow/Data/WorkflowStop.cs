@@ -196,8 +196,7 @@ namespace Cyritro.Service.Workflow.Data
                 return null;
             var id = f.AttributeID.Value;
             var dataType = f.ActionFieldDataType;
-            var stopInstanceAttrbiute = StopInstanceAttributes.Where(x => x.AttributeID == id && x.DataType == dataType).FirstOrDefault();
-            return stopInstanceAttrbiute;
+            return StopInstanceAttributes.Where(x => x.AttributeID == id && x.DataType == dataType).FirstOrDefault();
         }
 
         /// <summary>
