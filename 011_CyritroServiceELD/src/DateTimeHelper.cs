@@ -39,8 +39,7 @@ namespace Cyritro.Service.ELD
 			var ddd = dd.Date;
 			// Converting local midnight back to UTC keeps the day boundary in the given zone, not
 			// in UTC.
-			var utctime = ddd.GetUtcTime(tzInfo);
-			return utctime;
+			return ddd.GetUtcTime(tzInfo);
 		}
 
 		/// <summary>

@@ -933,21 +933,18 @@ namespace Cyritro.Service.ELD
         private double getDurationInMinutes(DateTime startTime, DateTime endTime)
         {
             var timeSpan = endTime.Subtract(startTime);
-            var result = timeSpan.TotalMinutes;
-            return result;
+            return timeSpan.TotalMinutes;
         }
 
         private bool cycleRestartWindow_A_Enabled()
         {
             // A window with equal start and end is disabled.
-            var value = this.DriverInfo.FirstWorkCycleRestWindowStartTime != this.DriverInfo.FirstWorkCycleRestWindowEndTime;
-            return value;
+            return this.DriverInfo.FirstWorkCycleRestWindowStartTime != this.DriverInfo.FirstWorkCycleRestWindowEndTime;
         }
 
         private bool cycleRestartWindow_B_Enabled()
         {
-            var value = this.DriverInfo.SecondWorkCycleRestWindowStartTime != this.DriverInfo.SecondWorkCycleRestWindowEndTime;
-            return value;
+            return this.DriverInfo.SecondWorkCycleRestWindowStartTime != this.DriverInfo.SecondWorkCycleRestWindowEndTime;
         }
 
         private bool restPeriodsOverlap(
