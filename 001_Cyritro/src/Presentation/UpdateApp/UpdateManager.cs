@@ -131,7 +131,7 @@ namespace Cyritro.Presentation.UpdateApp
         {
             get
             {
-                string serverPath = string.Format("{0}{1}", ServerPath, string.Format("{0}.txt", FileName));
+                string serverPath = string.Format("{0}{1}.txt", ServerPath, FileName);
                 return serverPath;
             }
         }
@@ -140,7 +140,7 @@ namespace Cyritro.Presentation.UpdateApp
         {
             get
             {
-                string serverFile = string.Format("{0}{1}", ServerPath, string.Format("{0}.apk", FileName));
+                string serverFile = string.Format("{0}{1}.apk", ServerPath, FileName);
                 return serverFile;
             }
         }

@@ -104,7 +104,7 @@ namespace Cyritro.Presentation.UpdateApp
             get
 
             {
-                string url = $"{SM57Settings.Url}{$"{application.PackageName}.txt"}";
+                string url = $"{SM57Settings.Url}{application.PackageName}.txt";
                 return url;
             }
         }
@@ -114,7 +114,7 @@ namespace Cyritro.Presentation.UpdateApp
             // full path of the upgrade-file on the server
             get
             {
-                string url = $"{SM57Settings.Url}{$"{ApkFileName}"}";
+                string url = $"{SM57Settings.Url}{ApkFileName}";
                 return url;
             }
         }
@@ -128,7 +128,7 @@ namespace Cyritro.Presentation.UpdateApp
             get
 
             {
-                string url = $"{SM57Settings.Url}{$"{application.PackageName}"}";
+                string url = $"{SM57Settings.Url}{application.PackageName}";
                 return url;
             }
         }
