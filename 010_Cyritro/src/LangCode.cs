@@ -68,31 +68,31 @@ namespace Cyritro
         {
             switch (registryCode)
             {
-            case 7:
+            case Danish:
                 return "da";
-            case 5:
+            case German:
                 return "de";
-            case 2:
+            case Spanish:
                 return "es";
-            case 1:
+            case French:
                 return "fr";
-            case 6:
+            case Italian:
                 return "it";
-			case 0:
+			case English_UK:
 				return "en";
-			case 4:
+			case English_US:
 				return "en-US";
-			case 3:
+			case Dutch:
 				return "nl";
-			case 8:
+			case Swedish:
 				return "sv";
-			case 9:
+			case Polish:
 				return "pl";
-			case 10:
+			case Finnish:
 				return "fi";
-			case 11:
+			case Chinese_Traditional:
 				return "zh-hant";
-			case 12:
+			case Chinese_Simplified:
 				return "zh-hans";
             default:
                 return "en";
