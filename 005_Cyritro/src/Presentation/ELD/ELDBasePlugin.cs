@@ -247,30 +247,30 @@ namespace Cyritro.Presentation.ELD
 
                     switch (viewManager.ViewId)
                     {
-                        case 401:
-                        case 402:
-                        case 403:
-                        case 404:
-                        case 405:
-                        case 406:
-                        case 408:
-                        case 409:
-                        case 410:
-                        case 420:
-                        case 421:
-                        case 422:
-                        case 423:
-                        case 424:
-                        case 425:
-                        case 430:
-                        case 431:
-                        case 432:
-                        case 433:
-                        case 434:
-                        case 435:
-                        case 436:
-                        case 437:
-                        case 443:
+                        case ViewConst.ELDLogin:
+                        case ViewConst.ELDTermsAndConditions:
+                        case ViewConst.ELD_Driver_Details:
+                        case ViewConst.ELD_Change_Status:
+                        case ViewConst.ELD_Trailer:
+                        case ViewConst.ELD_Manifest:
+                        case ViewConst.ELD_Diagnostic:
+                        case ViewConst.ELD_Change_Pin:
+                        case ViewConst.ELD_Driver_Panel:
+                        case ViewConst.ELDDriverLogs:
+                        case ViewConst.ELD_DriverLog_View:
+                        case ViewConst.ELD_DriverLog_Summary:
+                        case ViewConst.ELD_DriverLogsList_View:
+                        case ViewConst.ELD_UnauthorizedDriverLog_View:
+                        case ViewConst.ELD_LogItemEdit:
+                        case ViewConst.ELD_Co_Driver_List:
+                        case ViewConst.ELD_Co_Driver_Panel:
+                        case ViewConst.ELD_Co_Driver_Switch_Driver:
+                        case ViewConst.ELD_Co_Driver_Login:
+                        case ViewConst.ELD_CO_DriverLog_View:
+                        case ViewConst.ELD_CO_DriverLog_Summary:
+                        case ViewConst.ELD_CO_DriverLogsList_View:
+                        case ViewConst.ELD_CO_Driver_LogItemEdit:
+                        case ViewConst.ELD_Manual_Location:
                             ShowHome();
                             break;
                     }
@@ -661,13 +661,13 @@ namespace Cyritro.Presentation.ELD
         {
             switch (key)
             {
-				case 1:
+				case MenuKey.Login:
 
 					ELDDriverUser driver = eldService.GetDriver();
 					ClickLoginLogoutButton(driver);
 
                     break;
-				case 20:
+				case MenuKey.Eld:
 					ClickELDButton();
                     break;
             }
@@ -1482,36 +1482,36 @@ namespace Cyritro.Presentation.ELD
             
             var nav = ServiceContainer.GetService<INavigation>();
             //Only Redirect The Home Screen To Driver Panel If Nav App Is Foregrounded And We're Not Active In The CyritroApp.
-            if((vId == 0 || vId == 6) && nav!= null && nav.IsMapActive && IsAppBackgroundedAndNavAppForegrounded())
+            if((vId == ViewConst.Home || vId == 6) && nav!= null && nav.IsMapActive && IsAppBackgroundedAndNavAppForegrounded())
             {
                 // Home or view 6 is treated like view 1 when the nav app is in front, so the user
                 // is not pulled away from the map.
-                vId = 1;
+                vId = ViewConst.Navigation;
             }
 
             switch (vId)
             {
-                case 403:
-                case 420:
-                case 421:
-                case 422:
-                case 423:
-                case 424:
-                case 425:
+                case ViewConst.ELD_Driver_Details:
+                case ViewConst.ELDDriverLogs:
+                case ViewConst.ELD_DriverLog_View:
+                case ViewConst.ELD_DriverLog_Summary:
+                case ViewConst.ELD_DriverLogsList_View:
+                case ViewConst.ELD_UnauthorizedDriverLog_View:
+                case ViewConst.ELD_LogItemEdit:
                     moveToMainPanel = true;
                     isHomeRedirect = false;
                     break;
 
-                case 1:
-                case 410:
-                case 430:
-                case 431:
-                case 432:
-                case 433:
-                case 434:
-                case 435:
-                case 436:
-                case 437:
+                case ViewConst.Navigation:
+                case ViewConst.ELD_Driver_Panel:
+                case ViewConst.ELD_Co_Driver_List:
+                case ViewConst.ELD_Co_Driver_Panel:
+                case ViewConst.ELD_Co_Driver_Switch_Driver:
+                case ViewConst.ELD_Co_Driver_Login:
+                case ViewConst.ELD_CO_DriverLog_View:
+                case ViewConst.ELD_CO_DriverLog_Summary:
+                case ViewConst.ELD_CO_DriverLogsList_View:
+                case ViewConst.ELD_CO_Driver_LogItemEdit:
                     moveToMainPanel = false;
                     isHomeRedirect = false;
                     break;
