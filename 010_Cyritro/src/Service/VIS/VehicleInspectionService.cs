@@ -84,7 +84,7 @@ namespace Cyritro.Service.VIS
 		public bool IsInFront
 		{
 			// Stage 0 counts as in front along with the result page.
-			get { return stage == 0 || stage == InspectionStage.ResultPage; }
+			get { return stage == InspectionStage.Begin || stage == InspectionStage.ResultPage; }
 		}
 
 		public bool AllowVehicleInspection
