@@ -64,7 +64,7 @@ namespace Cyritro.Service.Otap
 
 		public void Parse(string msgId, SmdpMessage smdp)
 		{
-			if (smdp.Count < 6)
+			if (smdp.Count < NumOfFields)
 			{
 				this.Url="";
 				this.Period=0;
