@@ -38,7 +38,7 @@ namespace Evteza.Text.Smdp
 		{
 			// | binds before &&: compression needs either destination "0" or TestMode, and also
 			// length over size.
-			if ((smdp.Destination == "0") | TestMode && smdp.Length > size)
+			if ((smdp.Destination == DeviceKind.Server) | TestMode && smdp.Length > size)
 			{
 				var body = MessageHelper.GetBody(smdp.Packet, false);
 				var oldMsg = smdp;

@@ -115,9 +115,9 @@ namespace Evteza.Text.Smdp {
             // A message to the server has its source prefixed with the AVL id. A message from the
             // server has its destination prefixed. For example, source "4" with AVL id "A12"
             // becomes "A12/4".
-            if(Destination == "0") {
+            if(Destination == DeviceKind.Server) {
                 source = GetRouteAddress(source);
-            } else if(Source == "0") {
+            } else if(Source == DeviceKind.Server) {
                 destination = GetRouteAddress(destination);
             }
             return string.Format("{0},{1},{2},{3}", destination, source, Sequence, MessageType);

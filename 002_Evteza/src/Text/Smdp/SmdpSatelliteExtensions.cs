@@ -12,9 +12,9 @@ namespace Evteza.Text.Smdp
 		{
 			// Source "8" always marks satellite; "0" counts as satellite only while satelliteMode
 			// is on. Either way the source is normalised to "0".
-			if (smdp.Source == "8" || (satelliteMode && smdp.Source == "0"))
+			if (smdp.Source == DeviceKind.Satellite || (satelliteMode && smdp.Source == DeviceKind.Server))
 			{
-				smdp.Source = "0";
+				smdp.Source = DeviceKind.Server;
 				smdp.SatelliteEnabled = true;
 			}
 		}
@@ -23,11 +23,11 @@ namespace Evteza.Text.Smdp
 		/// A device type of "8" marks the message as satellite and resets its destination to "0";
 		/// any other type leaves it unchanged.
 		/// </summary>
-		public static void TryLoadSatelliteMessageFromTable(this SmdpOutMessage smdp, string deviceType = "0")
+		public static void TryLoadSatelliteMessageFromTable(this SmdpOutMessage smdp, string deviceType = DeviceKind.Server)
 		{
-			if (deviceType == "8")
+			if (deviceType == DeviceKind.Satellite)
 			{
-				smdp.Destination = "0";
+				smdp.Destination = DeviceKind.Server;
 				smdp.SatelliteEnabled = true;
 			}
 		}
@@ -39,7 +39,7 @@ namespace Evteza.Text.Smdp
 		{
 			if (smdp.SatelliteEnabled)
 			{
-				smdp.Destination = "8";
+				smdp.Destination = DeviceKind.Satellite;
 			}
 		}
 
@@ -60,13 +60,13 @@ namespace Evteza.Text.Smdp
 			}
 
 			int pos = isServer ? 3 : 1;
-			string deviceType = inSatellite ? "0" : "8";
+			string deviceType = inSatellite ? DeviceKind.Server : DeviceKind.Satellite;
 
 			if (smdp.IsBinaryMode)
 			{
 				// Writing "8" always happens; writing "0" only replaces an existing "8". The
 				// checksum is recomputed after the byte changes so the packet stays consistent.
-				if (deviceType == "8" || smdp.Packet[pos] == (byte)'8')
+				if (deviceType == DeviceKind.Satellite || smdp.Packet[pos] == (byte)'8')
 				{
 					smdp.Packet[pos] = (byte)deviceType[0];
 					smdp.Packet = SmdpExtension.CheckSum(smdp.Packet);
@@ -75,7 +75,7 @@ namespace Evteza.Text.Smdp
 				return;
 			}
 
-			if (deviceType == "8" || smdp.Text[pos] == '8')
+			if (deviceType == DeviceKind.Satellite || smdp.Text[pos] == '8')
 			{
 				// Text mode replaces the single character at pos, then recomputes the checksum
 				// over the UTF-8 bytes.
