@@ -180,7 +180,7 @@ namespace Cyritro.Pwm
                     if (powerCase == PowerCase.PowerOff)
                         Mills = 1000;
                     else
-                        Mills = 90 * 1000;
+                        Mills = Duration * 1000;
                 }
                 else
                 {
