@@ -715,7 +715,7 @@ namespace Cyritro.Service.ELD
 			MaximumAdverseDriveTimeMinutes = 12 * MINUTES_PER_HOUR;
 			MinEgregiousTimeMinutes = 0 * MINUTES_PER_HOUR;
 			MaximumInCabOffDutyTimeMinutes = 2 * MINUTES_PER_HOUR;
-			OilWellWaitEnable = 0;
+			OilWellWaitEnable = YesOrNo125.No;
 
 			MaxBigDayDutyShiftTimeMinutes = 12 * MINUTES_PER_HOUR;
 			BigDayConsecutivePastDutyShifts = 2;
