@@ -146,8 +146,6 @@ namespace Cyritro.Presentation.TVP
             Logger.Debug(this, "OnRestart");
         }
 
-        //Step1:弹出影視列表
-
         private void ShowVideoList()
         {
             Intent mediaintent = new Intent("android.intent.action.MEDIA_SEARCH");

@@ -322,7 +322,7 @@ namespace Cyritro.Presentation.Messaging.Form
 
                     if (field.Kind == FieldKind.Address)
                         // for pretty JSON format, otherwise JSON wouldn't be well formatted
-                        field.Text = et.Text.Trim(); // 1484 Issue
+                        field.Text = et.Text.Trim();
                     else
                         field.Text = et.Text.Trim();
                 }
@@ -452,7 +452,7 @@ namespace Cyritro.Presentation.Messaging.Form
 
             // The form holder comes from shared storage and is reused. On a rotation it is not
             // reset, so the edits stored by OnSaveInstanceState's UpdateFields survive.
-            if (!isRotation) // Issue 4616
+            if (!isRotation)
                 formHolder.Reset();
 
             var option = formHolder.Option;
