@@ -357,9 +357,9 @@ namespace Cyritro.Presentation.ELD
                     // the device zone when it is missing or unknown. A CompletedTime of
                     // DateTime.MinValue means the transfer has not finished yet, and the completed
                     // time is then left blank.
-                    TimeZoneInfo tzi = (eldService as ELDService).GetDriverTimezoneInfo(driver);
-                    string requestTime = Cyritro.Service.ELD.DateTimeHelper.GetLocalTime(transferLogsLocalData.RequestTime, tzi ?? TimeZoneInfo.Local).ToString();
-                    string completedTime = transferLogsLocalData.CompletedTime > DateTime.MinValue ? Cyritro.Service.ELD.DateTimeHelper.GetLocalTime(transferLogsLocalData.CompletedTime, tzi ?? TimeZoneInfo.Local).ToString() : "";
+                    TimeZoneInfo tzi = eldService.GetDriverTimezoneInfo(driver);
+                    string requestTime = Cyritro.Service.ELD.DateTimeHelper.GetLocalTime(transferLogsLocalData.RequestTime, tzi).ToString();
+                    string completedTime = transferLogsLocalData.CompletedTime > DateTime.MinValue ? Cyritro.Service.ELD.DateTimeHelper.GetLocalTime(transferLogsLocalData.CompletedTime, tzi).ToString() : "";
                     string statusText = string.Empty;
                     // Any status other than the three handled below shows empty text in the
                     // default colour.
@@ -402,7 +402,7 @@ namespace Cyritro.Presentation.ELD
             {
                 // The adapter is created once with the driver's time zone; later refreshes only
                 // replace its entries.
-                TimeZoneInfo tzi = (eldService as ELDService).GetDriverTimezoneInfo(driver);
+                TimeZoneInfo tzi = eldService.GetDriverTimezoneInfo(driver);
                 eldDriverLogsListAdapter = new ELDDriverLogsListAdapter(Activity, LogsListRowList, tzi);
             }
 
