@@ -1184,10 +1184,7 @@ namespace Cyritro.Presentation.ELD
             if (user == null)
                 return;
             viewArgs vargs = new viewArgs();
-            if (user != null)
-            {
-                vargs.PutString("parCoDriverID", driverId);
-            }
+            vargs.PutString("parCoDriverID", driverId);
 
             string activeDriverId = eldService.DriverID;
 
