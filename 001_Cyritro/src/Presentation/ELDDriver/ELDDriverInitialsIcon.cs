@@ -242,11 +242,11 @@ namespace Cyritro.Presentation.ELDDriver
             // Text was read above, before the fill, so the colours used in this call come from
             // this call's read.
             Paint txtPaint = getTextPaint(text, banner, TextColor);
-            float textX = banner.CenterX() - txtPaint.MeasureText(Text) / 2;
+            float textX = banner.CenterX() - txtPaint.MeasureText(text) / 2;
             // Dividing the text size by 2.5 moves the baseline down to roughly centre the glyphs
             // vertically.
             float textY = banner.CenterY() + txtPaint.TextSize / 2.5f;
-            canvas.DrawText(Text, textX, textY, txtPaint);
+            canvas.DrawText(text, textX, textY, txtPaint);
             #endregion #colo circle frame
         }
         private Paint getBGPaint(Color color, bool fill)
