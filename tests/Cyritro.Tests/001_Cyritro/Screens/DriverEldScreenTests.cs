@@ -220,6 +220,17 @@ namespace Cyritro.Tests.App.Screens
 		}
 
 		[Fact]
+		public void PanelMenu_ShippingDocumentsOpensTheManifest()
+		{
+			OpenPanel();
+			app.Host("tap eld_btn_nav");
+
+			Item("menuListView", "Shipping Documents");
+
+			Assert.Equal(ViewConst.ELD_Manifest, app.Call(() => ServiceContainer.GetService<ViewManager>().ViewId));
+		}
+
+		[Fact]
 		public void CoDriverLogin_AddsASecondDriverBesideTheActiveOne()
 		{
 			OpenPanel();
