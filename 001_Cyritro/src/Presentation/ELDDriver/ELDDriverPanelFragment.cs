@@ -335,8 +335,8 @@ namespace Cyritro.Presentation.ELDDriver
 			menu[21].Click += (a1, a2) => ELDPlugin.ShowManifest();
 			menu[22].Click += (a1, a2) => ELDPlugin.ShowTrailer();
 			// Passing a boxed true as sender asks the logs screen to open in transfer mode.
-			menu[24].Click += (a1, a2) => Eld_btn_logs_Click(true, null);
-			menu[23].Click += (a1, a2) =>
+			menu[23].Click += (a1, a2) => Eld_btn_logs_Click(true, null);
+			menu[24].Click += (a1, a2) =>
 			{
 				Finish();
 				ELDPlugin.LockOutDriver();

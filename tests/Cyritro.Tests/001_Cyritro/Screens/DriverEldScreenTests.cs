@@ -231,6 +231,18 @@ namespace Cyritro.Tests.App.Screens
 		}
 
 		[Fact]
+		public void PanelMenu_DvirOpensTheLogsForTheInspection()
+		{
+			OpenPanel();
+			app.Host("tap eld_btn_nav");
+
+			Item("menuListView", "DVIR");
+
+			Assert.Contains("MainActivity \"DOT Inspection\"", Screen());
+			Assert.Equal(ViewConst.ELD_DriverLogsList_View, app.Call(() => ServiceContainer.GetService<ViewManager>().ViewId));
+		}
+
+		[Fact]
 		public void CoDriverLogin_AddsASecondDriverBesideTheActiveOne()
 		{
 			OpenPanel();

@@ -201,7 +201,7 @@ namespace Cyritro.Tests.App.Screens
 		public void DotTransfer_SendsTheRequestAndWaits()
 		{
 			app.Host("tap eld_btn_nav");
-			app.Host("item menuListView 3");
+			app.Host("item menuListView 2");
 			Assert.Contains("\"DOT Inspection\"", Screen());
 			app.Host("tap btnTopBarTransferLog");
 			Assert.Contains("\"Transfer Logs\"", Screen());
@@ -224,7 +224,7 @@ namespace Cyritro.Tests.App.Screens
 			try
 			{
 				app.Host("tap eld_btn_nav");
-				app.Host("item menuListView 3");
+				app.Host("item menuListView 2");
 				app.Host("tap btnTopBarTransferLog");
 				app.Host("tap OK");
 				app.Host("tap CLOSE");
@@ -251,7 +251,7 @@ namespace Cyritro.Tests.App.Screens
 		public void DotTransfer_TheServersAnswerShowsTheResult()
 		{
 			app.Host("tap eld_btn_nav");
-			app.Host("item menuListView 3");
+			app.Host("item menuListView 2");
 			app.Host("tap btnTopBarTransferLog");
 			app.Host("tap OK");
 			app.Call(() => TransferAnswered());
