@@ -98,12 +98,12 @@ namespace Cyritro.Presentation.ELDDriver
                     text = Context.Resources.GetString(Resource.String.eld_statustext_driver_authority);
                     break;
                 case StatusCode.CREW_DRIVING:
-                    iconRes = Resource.Drawable.eld_status_work;
+                    iconRes = Resource.Drawable.eld_status_drive;
                     color = Context.Resources.GetColor(Resource.Color.eldbg_warningRed);
                     text = Context.Resources.GetString(Resource.String.eld_statustext_driving);
                     break;
                 case StatusCode.CREW_ONDUTY:
-                    iconRes = Resource.Drawable.eld_status_drive;
+                    iconRes = Resource.Drawable.eld_status_work;
                     color = Context.Resources.GetColor(Resource.Color.eldbg_warningRed);
                     text = Context.Resources.GetString(Resource.String.eld_statustext_onduty);
                     break;
