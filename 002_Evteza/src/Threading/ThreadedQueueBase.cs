@@ -220,12 +220,12 @@ namespace Evteza.Threading
 		public void Stop(PendingItemAction pendingItemAction = PendingItemAction.ProcessPendingItems)
 		{
 			ThrowIfDisposedOrDisposing();
-			// The flag is set before the worker is woken, so the woken pass sees the chosen
-			// action.
+			// The flags are set before the worker is woken, so the woken pass sees the chosen
+			// action and the stop.
 			abortPendingItems = pendingItemAction == PendingItemAction.AbortPendingItems;
+			stopping.Set();
 			// Wakes the worker out of WaitOne even when no item arrived.
 			itemArrived.Set();
-			stopping.Set();
 		}
 
 		/// <summary>
