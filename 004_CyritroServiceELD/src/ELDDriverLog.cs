@@ -723,7 +723,9 @@ namespace Cyritro.Service.ELD
                     {
                         // add the currently accumulated in-progress time
                         if (this.lastKnownStatus == StatusCode.OnDuty ||
-                            this.lastKnownStatus == StatusCode.Driving)
+                            this.lastKnownStatus == StatusCode.Driving ||
+                            this.lastKnownStatus == StatusCode.SleeperBerth ||
+                            this.lastKnownStatus == StatusCode.YardMoveOn)
                         {
                             // Uses the last record's time from the most recent Calculate. Values
                             // grow between calls even without a new Calculate.

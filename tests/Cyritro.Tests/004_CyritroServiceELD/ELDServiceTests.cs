@@ -117,6 +117,27 @@ namespace Cyritro.Tests.HoursOfService
 		}
 
 		[Fact]
+		public void TodaysOnDutyTimeKeepsRunningInAYardMove()
+		{
+			using (var host = new EldServiceHost())
+			{
+				var today = host.LoginConfirmed("D1", "1234").DriverInfo.LogSummary.Logs[0];
+				host.Service.UpdateDutyStatus("D1", "1234", StatusCode.YardMoveOn, "");
+				today.Calculate();
+				try
+				{
+					Env.ClockAhead(TimeSpan.FromMinutes(30));
+
+					Assert.InRange(today.OnDutyTimeMinutes - today.YardMovesTimeMinutes, -1, 1);
+				}
+				finally
+				{
+					Env.ClockAhead(TimeSpan.Zero);
+				}
+			}
+		}
+
+		[Fact]
 		public void ALogEditKeepsTheFormerValuesAndTheDayCanBeCertified()
 		{
 			using (var host = new EldServiceHost())
