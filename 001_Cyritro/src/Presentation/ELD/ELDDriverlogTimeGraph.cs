@@ -638,10 +638,11 @@ namespace Cyritro.Presentation.ELD
             {
                 var firstItemIndex = 1;
                 // An item before LogDate is the status carried over from the previous day. It sets
-                // the starting row and is then skipped. Otherwise the day starts in OFF_DUTY and
-                // every item is plotted.
+                // the starting row, OFF_DUTY when its status has no row, and is then skipped.
+                // Otherwise the day starts in OFF_DUTY and every item is plotted.
                 if (Data[0].StatusTime < LogDate)
                 {
+                    currentStatus = StatusCode.OffDuty;
                     updateCurrentStatus(Data[0].Status);
                     originalStatus = currentStatus;
                 }

@@ -197,6 +197,42 @@ namespace Cyritro.Tests.App.Screens
 			Assert.Contains("#origin \"Unidentified Driver\"", log);
 		}
 
+		/// <summary>The server's record of the driver's last status yesterday (HS,3): waiting at a well, an hour before midnight.</summary>
+		static bool WaitedAtAWellLastNight()
+		{
+			var time = Clock.UtcNow.Date.AddHours(-1).ToString("ddMMyy,HHmmss");
+			SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,11,HS,3,DRV1,,,TRUCK1,1031,{0},DRV1,2,1,0,0,45.5,-73.5,1,1000,3600,,,,,,1031,,0,0,0,Montreal QC,,,,1,{0},,0",
+				time)));
+			AppProcess.Pump(200);
+			return true;
+		}
+
+		static IEnumerable<Android.Views.View> Views(Android.Views.View view)
+		{
+			var group = view as Android.Views.ViewGroup;
+			return new[] { view }.Concat(group == null ? new Android.Views.View[0] : Enumerable.Range(0, group.ChildCount).SelectMany(i => Views(group.GetChildAt(i))));
+		}
+
+		/// <summary>Draws the day's graph the log screen shows.</summary>
+		static bool GraphDrawn()
+		{
+			var graph = Views(Android.App.ActivityThread.TopActivity.Window.DecorView).OfType<Cyritro.Presentation.ELD.ELDDriverlogTimeGraph>().Single();
+			// The graph's own colours are not among the app's resources here.
+			graph.HeaderBackgroundColorID = graph.KeyBackgroundColorID = graph.GridBackgroundColorID = graph.GraphAddColorID = graph.FontColorID = graph.CurrentTimeLineColorID = Resource.Color.grey;
+			graph.Layout(0, 0, 800, 280);
+			graph.Draw(new Android.Graphics.Canvas(Android.Graphics.Bitmap.CreateBitmap(800, 280, Android.Graphics.Bitmap.Config.Argb8888)));
+			return true;
+		}
+
+		[Fact]
+		public void DayLog_DrawsTheGraphAfterAStatusWithoutARowCarriedOverFromYesterday()
+		{
+			app.Call(() => WaitedAtAWellLastNight());
+			app.Host("tap eld_btn_logs");
+			app.Host("item driverlogslistview 0");
+			Assert.True(app.Call(() => GraphDrawn()));
+		}
+
 		[Fact]
 		public void DotTransfer_SendsTheRequestAndWaits()
 		{
