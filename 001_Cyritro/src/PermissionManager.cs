@@ -125,14 +125,12 @@ namespace Cyritro
         }
 
         /// <summary>
-        /// FineLocation is never registered in AddPermissions, so this indexer lookup throws
-        /// KeyNotFoundException.
+        /// FineLocation is never registered in AddPermissions, so it counts as denied.
         /// </summary>
         [System.Obsolete(ObsoleteMessage, false)]
         public bool HasFineLocationPermission(bool requestIfNotGranted = true, Activity activity = null, System.Action grantedAction = null, System.Action deniedAction = null)
         {
-            var permission = Permissions[PermissionCode.FineLocation];
-            return permission.HasPermission(requestIfNotGranted, grantedAction, deniedAction);
+            return HasPermission(PermissionCode.FineLocation, requestIfNotGranted, grantedAction, deniedAction);
         }
 
         [System.Obsolete(ObsoleteMessage, false)]

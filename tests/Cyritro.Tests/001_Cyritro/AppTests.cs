@@ -265,6 +265,12 @@ namespace Cyritro.Tests.App
 		}
 
 		[Fact]
+		public void FineLocationCheck_ReportsDeniedAsTheAppNeverAsksForIt()
+		{
+			Assert.False(app.Call(() => PermissionManager.This.HasFineLocationPermission(false)));
+		}
+
+		[Fact]
 		public void EmsText_NamesDataTypesAndUnits()
 		{
 			var texts = app.Call(() => new[]
