@@ -37,10 +37,10 @@ namespace Cyritro.Presentation.ELD
         {
             // Unregistering happens only on an explicit Dispose, and the isRegistered flag stops a
             // second unregister call from throwing.
-            base.Dispose(disposing);
-
             if(disposing)
                 UnRegisterBroadcastReceiver();
+
+            base.Dispose(disposing);
         }
 
         private void RegisterBroadcastReceiver()
