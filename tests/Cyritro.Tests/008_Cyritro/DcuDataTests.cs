@@ -113,6 +113,22 @@ namespace Cyritro.Tests.Ems
 		}
 
 		[Fact]
+		public void IdleTimeCell_KeepsFractionsInItsTripStatistics()
+		{
+			WithDcu((ems, dcu) =>
+			{
+				Assert.True(MNavEnv.Receive("1,0,1,SM,27,2,4,26,10,2,25").Success);
+				var idleCell = ems.layoutMessage.ScreenCellArrayList.First(c => c.sm27DataType == Sm27DataType.IDLE_TIME);
+
+				Data(DataType.TripStarted, 1, DataType.TripIdleTime, 5400);
+				Data(DataType.TripIdleTime, 9000);
+
+				Assert.Equal("1.5", idleCell.tripData.getMin());
+				Assert.Equal("2.5", idleCell.tripData.getMax());
+			});
+		}
+
+		[Fact]
 		public void EventState_ReportsTheFirstExceededThreshold()
 		{
 			WithDcu((ems, dcu) =>

@@ -31,7 +31,6 @@ namespace Cyritro.MNav.Setup
 				case UnitSupport.Sm27DataType.BRAKING_COUNT:
 				case UnitSupport.Sm27DataType.PTO_COUNT:
 				case UnitSupport.Sm27DataType.WATER_TEMP:
-				case UnitSupport.Sm27DataType.IDLE_TIME:
 				case UnitSupport.Sm27DataType.BRAKING_HARSH_TRIP_COUNT:
 					tripData = new TripData(false);
 					break;
@@ -50,6 +49,7 @@ namespace Cyritro.MNav.Setup
 				case UnitSupport.Sm27DataType.BRAKING_DISTANCE_TRIP:
 				case UnitSupport.Sm27DataType.VEHICLE_TRIP_DISTANCE:
 				case UnitSupport.Sm27DataType.PTO_TIME:
+				case UnitSupport.Sm27DataType.IDLE_TIME:
 				case UnitSupport.Sm27DataType.ENGINE_HOURS:
 				case UnitSupport.Sm27DataType.VEHICLE_VIN:
 				case UnitSupport.Sm27DataType.OIL_PRESSURE:
