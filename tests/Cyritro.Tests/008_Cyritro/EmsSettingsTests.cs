@@ -2,6 +2,7 @@ using System.Linq;
 using Evteza;
 using Evteza.Text.Smdp;
 using Xunit;
+using static Cyritro.MNav.Setup.UnitSupport;
 
 namespace Cyritro.Tests.Ems
 {
@@ -108,6 +109,13 @@ namespace Cyritro.Tests.Ems
 			{
 				MNavEnv.Release(ems);
 			}
+		}
+
+		[Fact]
+		public void LayoutCodes_TurnBackIntoTheirDataAndUnitTypes()
+		{
+			Assert.Equal(Sm27DataType.IDLE_TIME, getDataTypeByValue(26));
+			Assert.Equal(Sm27UnitType.HOUR, getUnitTypeByValue(3));
 		}
 
 		[Fact]

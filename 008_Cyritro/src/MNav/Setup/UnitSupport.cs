@@ -90,11 +90,23 @@ namespace Cyritro.MNav.Setup
         }
 
         /// <summary>
-        /// Nothing in this class fills these maps, so the lookups below throw KeyNotFoundException
-        /// unless entries are added elsewhere.
+        /// Filled from the enum values, so the lookups below throw KeyNotFoundException only for a
+        /// value no member has.
         /// </summary>
         private static readonly IDictionary<int?, Sm27DataType> DataType_MAP = new Dictionary<int?, Sm27DataType>();
         private static readonly IDictionary<int?, Sm27UnitType> UnitType_MAP = new Dictionary<int?, Sm27UnitType>();
+
+        static UnitSupport()
+        {
+            foreach (Sm27DataType dataType in System.Enum.GetValues(typeof(Sm27DataType)))
+            {
+                DataType_MAP[(int)dataType] = dataType;
+            }
+            foreach (Sm27UnitType unitType in System.Enum.GetValues(typeof(Sm27UnitType)))
+            {
+                UnitType_MAP[(int)unitType] = unitType;
+            }
+        }
 
         /// <summary>
         /// True when the unit is one this data type may be shown in. NONE accepts any unit, and
