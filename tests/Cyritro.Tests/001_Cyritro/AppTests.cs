@@ -307,6 +307,14 @@ namespace Cyritro.Tests.App
 		}
 
 		[Fact]
+		public void CemSettings_WithoutEventsEndTheSubscription()
+		{
+			var replies = app.Call(() => Replies("1,0,73,SM,49,1,10,Harsh brake,", "1,0,74,SM,49,0,,").Where(m => m.StartsWith("ES ")).ToArray());
+
+			Assert.Equal("ES 6,0", replies.LastOrDefault());
+		}
+
+		[Fact]
 		public void DashboardStatus_ShowsConnectivityAndRetries()
 		{
 			var texts = app.Call(() =>

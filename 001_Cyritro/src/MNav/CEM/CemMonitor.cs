@@ -50,14 +50,14 @@ namespace Cyritro.MNav.CEM
 				// Touching the singleton ensures its popup handlers are registered before any SE3
 				// data arrives.
 				var popup = CemPopupManager.This;
-				SmdpBroker.ToQube("ES")
-				          .Format("{0},{1}", SchemeChannel, state ? TriggerCompoundEvents : Nil)
-				          .Send();
 			}
 			else
 			{
 				SmdpDispatcher.This[SE3].Handler -= OnProcessSubscriptionData;
 			}
+			SmdpBroker.ToQube("ES")
+			          .Format("{0},{1}", SchemeChannel, state ? TriggerCompoundEvents : Nil)
+			          .Send();
 		}
 				
 		void OnProcessSubscriptionData(string msgId, SmdpMessage smdp)
