@@ -84,8 +84,8 @@ namespace Cyritro.Presentation.Driver {
       return v;
     }
 
-    public override void OnStart() {
-      base.OnStart();
+    public override void OnResume() {
+      base.OnResume();
       if (doAutoStatusChange) {
         // After a 30 second delay the status changes on its own; the task stops itself so it fires
         // once.
@@ -102,7 +102,7 @@ namespace Cyritro.Presentation.Driver {
 
     public override void OnPause() {
       // Leaving the view cancels the pending automatic change; doAutoStatusChange stays set, so
-      // OnStart runs it again.
+      // OnResume runs it again.
       if (worker != null) { worker.Stop(); worker = null; }
       base.OnPause();
     }

@@ -361,6 +361,39 @@ namespace Cyritro.Tests.App.Screens
 			Assert.Contains("#Button_loginscreen_logon", app.Host("screen"));
 		}
 
+		[Fact]
+		public void IgnitionOnStatus_ChangesByItselfAfterADialogCoveredTheList()
+		{
+			LogIn();
+
+			var status = app.Call(() =>
+			{
+				var schedule = ServiceContainer.GetService<IScheduleTaskService>();
+				var ticking = new ScheduleTaskService(20);
+				ServiceContainer.AddService<IScheduleTaskService>(ticking);
+				try
+				{
+					Driver.ChangeStatus(Driver.statusService.DefaultLogoff.Status, false);
+					Evteza.RunTime.EngineContext.Engine.FindPlugin<Presentation.Driver.DriverPlugin>("Driver").ShowStatusView(StatusViewState.ChangeInIgnitionOn);
+					AppProcess.Pump(200);
+					new CommonDialog("Notice", new List<string> { "OK" }).ShowDialog();
+					AppProcess.Pump(200);
+					DriverEldScreenTests.ClosePopups();
+					AppProcess.Pump(1500);
+					return Driver.statusService.StatusId;
+				}
+				finally
+				{
+					ticking.Stop();
+					ServiceContainer.AddService(schedule);
+					ServiceContainer.GetService<ViewManager>().ShowView(ViewConst.Home);
+					AppProcess.Pump(200);
+				}
+			});
+
+			Assert.Equal(1, status);
+		}
+
 		static bool Setting(string setting)
 		{
 			SmdpParser.This.Parse(SmdpMessage.Parse(MessageHelper.ToNmeaMessage("1,3,7," + setting)));
