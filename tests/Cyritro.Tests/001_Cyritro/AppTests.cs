@@ -355,6 +355,25 @@ namespace Cyritro.Tests.App
 		}
 
 		[Fact]
+		public void DotTransferLogs_OpenedBeforeTheUnitHasAVehicleCrashesNothing()
+		{
+			var crash = app.Call(() =>
+			{
+				var error = "";
+				EventHandler<Android.Runtime.RaiseThrowableEventArgs> told = (s, e) => error = e.Exception.ToString();
+				Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser += told;
+				ServiceContainer.GetService<ViewManager>().ShowView(ViewConst.ELD_Dot_Inspection_Transfer_Logs);
+				AppProcess.Pump(300);
+				Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser -= told;
+				ServiceContainer.GetService<ViewManager>().ShowView(ViewConst.Home);
+				AppProcess.Pump(100);
+				return (ServiceContainer.GetService<IELDService>().CurrentVehicle == null) + " " + error;
+			});
+
+			Assert.Equal("True ", crash);
+		}
+
+		[Fact]
 		public void UnassignedUse_PairsEachStartWithTheNextEnd()
 		{
 			var items = app.Call(() =>

@@ -276,7 +276,7 @@ namespace Cyritro.Presentation.ELD
                 ELDService service = eldService as ELDService;
                 // The status line is refreshed straight after the request so it can show the
                 // waiting state before any response arrives.
-                service.RequestEldLogTransfer(driverID, comment, eldService.CurrentVehicle.ELDIdentifierId, transferMethod);
+                service.RequestEldLogTransfer(driverID, comment, eldService.CurrentVehicle?.ELDIdentifierId, transferMethod);
                 SetLogsTransferStatus();
                 sentDialog = new CommonDialog(GetString(Resource.String.dlg_log_transfer), new List<string> { GetString(Resource.String.btn_close) }).AddContent(string.Format(GetString(Resource.String.dlg_log_transfer_Sent), driver.Realname), false, -1);
                 // The "sent" notice closes itself after 30 seconds if no response arrives first; a

@@ -57,8 +57,8 @@ namespace Cyritro.Presentation.ELD
             ELDPlugin.isDOTInspection = true;
             eldService = ServiceContainer.GetService<IELDService>();
             Vehicle = (eldService as ELDService).CurrentVehicle;
-            // Throws if there is no current vehicle.
-            EldId = Vehicle.ELDIdentifierId;
+            // Without a current vehicle the transfer goes without an ELD id.
+            EldId = Vehicle?.ELDIdentifierId;
             vehicleInfoTable = ServiceContainer.GetService<VehicleInfoTable>();
             application = ServiceContainer.GetService<Android.App.Application>() as CyritroApplication;
             SetTitle(Resources.GetString(Resource.String.dotTransferLogs));
