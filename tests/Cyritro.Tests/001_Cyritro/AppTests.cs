@@ -335,19 +335,29 @@ namespace Cyritro.Tests.App
 			Assert.Equal(new[] { "Online:3", "Offline" }, texts);
 		}
 
+		/// <summary>Runs the steps and returns the exception the app raised as unhandled meanwhile, "" when none.</summary>
+		static string Unhandled(Action steps)
+		{
+			var error = "";
+			EventHandler<Android.Runtime.RaiseThrowableEventArgs> told = (s, e) => error = e.Exception.ToString();
+			Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser += told;
+			steps();
+			Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser -= told;
+			return error;
+		}
+
 		[Fact]
 		public void ReadingNotification_TappedWhenTheInboxIsEmptyCrashesNothing()
 		{
 			var crash = app.Call(() =>
 			{
-				var error = "";
-				EventHandler<Android.Runtime.RaiseThrowableEventArgs> told = (s, e) => error = e.Exception.ToString();
-				Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser += told;
-				Application.StartActivity(new Android.Content.Intent(Application, typeof(Presentation.MainActivity))
-					.PutExtra("com.cyritro.notify.ui.target", "com.cyritro.notify.reading")
-					.AddFlags(Android.Content.ActivityFlags.SingleTop | Android.Content.ActivityFlags.NewTask));
-				AppProcess.Pump(500);
-				Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser -= told;
+				var error = Unhandled(() =>
+				{
+					Application.StartActivity(new Android.Content.Intent(Application, typeof(Presentation.MainActivity))
+						.PutExtra("com.cyritro.notify.ui.target", "com.cyritro.notify.reading")
+						.AddFlags(Android.Content.ActivityFlags.SingleTop | Android.Content.ActivityFlags.NewTask));
+					AppProcess.Pump(500);
+				});
 				return ServiceContainer.GetService<Service.Messaging.IMessageService>().Inbox.Count + " " + error;
 			});
 
@@ -359,12 +369,11 @@ namespace Cyritro.Tests.App
 		{
 			var crash = app.Call(() =>
 			{
-				var error = "";
-				EventHandler<Android.Runtime.RaiseThrowableEventArgs> told = (s, e) => error = e.Exception.ToString();
-				Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser += told;
-				ServiceContainer.GetService<ViewManager>().ShowView(ViewConst.ELD_Dot_Inspection_Transfer_Logs);
-				AppProcess.Pump(300);
-				Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser -= told;
+				var error = Unhandled(() =>
+				{
+					ServiceContainer.GetService<ViewManager>().ShowView(ViewConst.ELD_Dot_Inspection_Transfer_Logs);
+					AppProcess.Pump(300);
+				});
 				ServiceContainer.GetService<ViewManager>().ShowView(ViewConst.Home);
 				AppProcess.Pump(100);
 				return (ServiceContainer.GetService<IELDService>().CurrentVehicle == null) + " " + error;
