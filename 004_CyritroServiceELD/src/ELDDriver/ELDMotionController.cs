@@ -96,7 +96,8 @@ namespace Cyritro.Service.ELD.ELDDriver
 
 		private void _ignitionState_StateChanged(bool ignitionOn)
 		{
-			if (!ignitionOn)
+			// Only a trip that started and has not ended yet is ended by the ignition.
+			if (!ignitionOn && LastMotionEvent != null && LastMotionEvent.EventType == EventItemType.MotionStart)
 			{
 				if (stoppedSnapshot == null)
 					stoppedSnapshot = ELDVehicleSnapshot.GetVehicleSnapshot();

@@ -211,6 +211,41 @@ namespace Cyritro.Tests.HoursOfService
 		}
 
 		[Fact]
+		public void IgnitionOffEndsAStartedTripOnce()
+		{
+			var ignition = StateService.This.Find<BoolState>("ignition");
+			var moving = StateService.This.Find<BoolState>("eld.moving_state");
+			var connected = StateService.This.Find<BoolState>("ems.connectivity");
+			var ignitionBefore = ignition.Value;
+			using (var host = new EldServiceHost())
+			{
+				host.Receive("9,MOTION1");
+				connected.Value = true;
+				try
+				{
+					moving.Value = true;
+					moving.Value = false;
+					// The first ignition off ends the trip; the second has none to end.
+					for (int i = 0; i < 2; i++)
+					{
+						ignition.Value = true;
+						ignition.Value = false;
+					}
+				}
+				finally
+				{
+					connected.Value = false;
+					ignition.Value = ignitionBefore;
+				}
+
+				// The services of earlier tests watch the same states and database, so each logs a trip.
+				var types = host.Table<MotionEventLogTable>().GetByVehicleAndTimeRange("MOTION1", Now().AddHours(-1), Now().AddHours(1)).Select(e => e.EventType).ToList();
+				Assert.Contains(EventItemType.MotionStart, types);
+				Assert.Equal(types.Count(t => t == EventItemType.MotionStart), types.Count(t => t == EventItemType.MotionEnd));
+			}
+		}
+
+		[Fact]
 		public void ADotTransferRequestIsSentAndItsAnswerRecorded()
 		{
 			using (var host = new EldServiceHost())
