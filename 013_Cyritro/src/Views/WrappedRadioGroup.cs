@@ -90,7 +90,6 @@ namespace Cyritro.Views
 
                 MeasureChild(child, childWidthMeasureSpec, childHeightMeasureSpec);
 
-                maxWidth = Math.Max(maxWidth, child.MeasuredWidth);
                 var bottom = top + child.MeasuredHeight;
 
                 // Starts a new column to the right of the widest child of the previous column.
@@ -101,6 +100,7 @@ namespace Cyritro.Views
                     bottom = top + child.MeasuredHeight;
                     maxWidth = child.MeasuredWidth;
                 }
+                maxWidth = Math.Max(maxWidth, child.MeasuredWidth);
 
                 var right = left + child.MeasuredWidth;
                 viewRects.Add(child, new Rect(left, top, right, bottom));
@@ -147,7 +147,6 @@ namespace Cyritro.Views
 
                 MeasureChild(child, childWidthMeasureSpec, childHeightMeasureSpec);
 
-                maxHeight = Math.Max(maxHeight, child.MeasuredHeight);
                 var right = left + child.MeasuredWidth;
 
                 // Starts a new row below the tallest child of the previous row.
@@ -158,6 +157,7 @@ namespace Cyritro.Views
                     right = left + child.MeasuredWidth;
                     maxHeight = child.MeasuredHeight;
                 }
+                maxHeight = Math.Max(maxHeight, child.MeasuredHeight);
 
                 var bottom = top + child.MeasuredHeight;
                 viewRects.Add(child, new Rect(left, top, right, bottom));

@@ -72,6 +72,28 @@ namespace Cyritro.Tests.Droid
 			}
 		}
 
+		[Fact]
+		public void WrappedGroup_StartsANewColumnOrRowBesideTheWholePreviousOne()
+		{
+			foreach (var orientation in new[] { Orientation.Vertical, Orientation.Horizontal })
+			{
+				var group = new WrappedRadioGroup(Application.Context) { Orientation = orientation };
+				var narrow = new View(Application.Context);
+				var wide = new View(Application.Context);
+				bool vertical = orientation == Orientation.Vertical;
+				group.AddView(narrow, vertical ? 40 : 60, vertical ? 60 : 40);
+				group.AddView(wide, vertical ? 100 : 60, vertical ? 60 : 100);
+
+				var limit = View.MeasureSpec.MakeMeasureSpec(100, MeasureSpecMode.Exactly);
+				var free = View.MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified);
+				group.Measure(vertical ? free : limit, vertical ? limit : free);
+				group.Layout(0, 0, group.MeasuredWidth, group.MeasuredHeight);
+
+				Assert.Equal(40, vertical ? wide.Left : wide.Top);
+				Assert.Equal(140, vertical ? group.MeasuredWidth : group.MeasuredHeight);
+			}
+		}
+
 		class EchoService : Android.App.Service
 		{
 			public override IBinder OnBind(Intent intent) => new ServiceBinder<EchoService>(this);
