@@ -110,7 +110,7 @@ namespace Cyritro.Presentation.ELDDriver
 				driverMenu = initMenuList(driverId);
 				SetSecondBarViews(isPrimaryDriver);
 
-				driver_name.Text = driver.Realname;
+				driver_name.Text = driver?.Realname;
 
 				// set colors for time graphs
 				int defaultTrackColorResID = isNightMode ? Resource.Color.DarkRed : Resource.Color.LightGray;
@@ -412,7 +412,7 @@ namespace Cyritro.Presentation.ELDDriver
 			// Force Download Log Button
 			eld_btn_ForceDownload = secondBarLayout.FindViewById<ImageView>(Resource.Id.eld_btn_forceDownload);
 			eld_btn_ForceDownload.SetImageResource(Resource.Drawable.refresh);
-			eld_btn_ForceDownload.Visibility = eldService.GetDriver(driverId).AllowForceDownloadLogs ? ViewStates.Visible : ViewStates.Gone;
+			eld_btn_ForceDownload.Visibility = driver != null && driver.AllowForceDownloadLogs ? ViewStates.Visible : ViewStates.Gone;
 			eld_btn_ForceDownload.Click += Eld_btn_ForceDownload_Click;
 		}
 

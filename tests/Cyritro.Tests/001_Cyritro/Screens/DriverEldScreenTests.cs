@@ -220,6 +220,15 @@ namespace Cyritro.Tests.App.Screens
 		}
 
 		[Fact]
+		public void Panel_OpenedBeforeItsDriverIsKnownShowsEmptyGauges()
+		{
+			app.Call(() => { ServiceContainer.GetService<ViewManager>().ShowView(ViewConst.ELD_Driver_Panel); AppProcess.Pump(300); return true; });
+
+			Assert.Equal(ViewConst.ELD_Driver_Panel, app.Call(() => ServiceContainer.GetService<ViewManager>().ViewId));
+			Assert.Contains("#on_duty_graph", Screen());
+		}
+
+		[Fact]
 		public void PanelMenu_ShippingDocumentsOpensTheManifest()
 		{
 			OpenPanel();
