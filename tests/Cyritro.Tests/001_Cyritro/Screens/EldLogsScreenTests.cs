@@ -207,16 +207,12 @@ namespace Cyritro.Tests.App.Screens
 			return true;
 		}
 
-		static IEnumerable<Android.Views.View> Views(Android.Views.View view)
-		{
-			var group = view as Android.Views.ViewGroup;
-			return new[] { view }.Concat(group == null ? new Android.Views.View[0] : Enumerable.Range(0, group.ChildCount).SelectMany(i => Views(group.GetChildAt(i))));
-		}
-
 		/// <summary>Draws the day's graph the log screen shows.</summary>
 		static bool GraphDrawn()
 		{
-			var graph = Views(Android.App.ActivityThread.TopActivity.Window.DecorView).OfType<Cyritro.Presentation.ELD.ELDDriverlogTimeGraph>().Single();
+			var graphs = new List<Cyritro.Presentation.ELD.ELDDriverlogTimeGraph>();
+			Android.App.ActivityThread.TopActivity.Window.DecorView.GetAllChildViews(graphs);
+			var graph = graphs.Single();
 			// The graph's own colours are not among the app's resources here.
 			graph.HeaderBackgroundColorID = graph.KeyBackgroundColorID = graph.GridBackgroundColorID = graph.GraphAddColorID = graph.FontColorID = graph.CurrentTimeLineColorID = Resource.Color.grey;
 			graph.Layout(0, 0, 800, 280);
